@@ -1,0 +1,10 @@
+namespace Obvoto.BaseClasses.WinUI.Ui.DeviceOnboarding;
+
+/// <summary>
+/// Image is the zero value, so an unset field means Image.
+/// </summary>
+public enum WizardFinishPageVisual
+{
+    Image,
+    IconGlyph
+}

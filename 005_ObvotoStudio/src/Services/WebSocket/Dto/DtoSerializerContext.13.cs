@@ -1,0 +1,52 @@
+using System.Text.Json.Nodes;
+using System.Text.Json.Serialization;
+namespace Obvoto.Studio.Services.WebSocket.Dto;
+// The source generator builds serialization metadata only for the types listed here and the types
+// they reach. A new message type must be added, or serializing it through this context fails at
+// runtime. The JsonNode entries let loosely typed values pass through unchanged. Null members are
+// left out of the output, so a reader must treat a missing field as null. Names are written in
+// camel case, so "IsRecording" becomes "isRecording".
+[JsonSerializable(typeof(GetApplicationInfoResponse))]
+[JsonSerializable(typeof(SetIsRecordingRequest))]
+[JsonSerializable(typeof(SetIsRecordingResponse))]
+[JsonSerializable(typeof(GetLastRecordingItemInformationResponse))]
+[JsonSerializable(typeof(OpenStorageLocationResponse))]
+[JsonSerializable(typeof(GetPreviewInformationResponse))]
+[JsonSerializable(typeof(SetPreviewInformationRequest))]
+[JsonSerializable(typeof(SetPreviewInformationResponse))]
+[JsonSerializable(typeof(GetRecordingInformationResponse))]
+[JsonSerializable(typeof(GetSignalInformationResponse))]
+[JsonSerializable(typeof(TakeSnapshotResponse))]
+[JsonSerializable(typeof(ChatInformationResponse))]
+[JsonSerializable(typeof(SetChatInformationRequest))]
+[JsonSerializable(typeof(GetDevicesRequest))]
+[JsonSerializable(typeof(GetDevicesResponse))]
+[JsonSerializable(typeof(GetSupportedPropertiesRequest))]
+[JsonSerializable(typeof(GetSupportedPropertiesResponse))]
+[JsonSerializable(typeof(GetSupportedActionsRequest))]
+[JsonSerializable(typeof(GetSupportedActionsResponse))]
+[JsonSerializable(typeof(GetPropertyRequest))]
+[JsonSerializable(typeof(GetPropertyResponse))]
+[JsonSerializable(typeof(SetPropertyRequest))]
+[JsonSerializable(typeof(SetPropertyResponse))]
+[JsonSerializable(typeof(ResetPropertyRequest))]
+[JsonSerializable(typeof(ResetPropertyResponse))]
+[JsonSerializable(typeof(ResetCategoryRequest))]
+[JsonSerializable(typeof(ResetCategoryResponse))]
+[JsonSerializable(typeof(InvokeActionRequest))]
+[JsonSerializable(typeof(InvokeActionResponse))]
+[JsonSerializable(typeof(SetSubscriptionRequest))]
+[JsonSerializable(typeof(SetSubscriptionResponse))]
+[JsonSerializable(typeof(PropertyChangedParams))]
+[JsonSerializable(typeof(DeviceDto))]
+[JsonSerializable(typeof(PropertyDescriptorDto))]
+[JsonSerializable(typeof(ValueInfoDto))]
+[JsonSerializable(typeof(EnumValueDto))]
+[JsonSerializable(typeof(ActionDescriptorDto))]
+[JsonSerializable(typeof(PropertyChangedSubscriptionConfig))]
+[JsonSerializable(typeof(JsonNode))]
+[JsonSerializable(typeof(JsonObject))]
+[JsonSerializable(typeof(JsonArray))]
+[JsonSerializable(typeof(JsonValue))]
+[JsonSourceGenerationOptions(WriteIndented = true, PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]
+internal partial class DtoSerializerContext : JsonSerializerContext;

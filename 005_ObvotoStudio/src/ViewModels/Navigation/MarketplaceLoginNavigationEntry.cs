@@ -1,0 +1,96 @@
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using Obvoto.BaseClasses.WinUI.Localization;
+using Obvoto.BaseClasses.WinUI.Ui.Navigation.Sidebar;
+using Obvoto.Studio.ViewModels.Marketplace;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Media.Imaging;
+
+namespace Obvoto.Studio.ViewModels.Navigation;
+
+internal sealed class MarketplaceLoginNavigationEntry : SidebarNavigationEntry, IDisposable
+{
+    private readonly MarketplaceViewModel _marketplaceViewModel;
+    private readonly ILocalizationManager _localizationManager;
+    /// <summary>
+    /// Kept in a field so Dispose can unsubscribe the same delegate instance; a fresh lambda would
+    /// not detach.
+    /// </summary>
+    private readonly PropertyChangedEventHandler _propertyChangedHandler;
+
+    [SetsRequiredMembers]
+    public MarketplaceLoginNavigationEntry(MarketplaceViewModel marketplaceViewModel, ILocalizationManager localizationManager)
+    {
+        _marketplaceViewModel = marketplaceViewModel;
+        _localizationManager = localizationManager;
+
+        Context = new Contexts.MarketplaceLoginNavigationContext();
+        // Computed once here because the handler below only reacts to later changes.
+        Title = ComputeTitle();
+
+        _propertyChangedHandler = (_, e) =>
+        {
+            switch (e.PropertyName)
+            {
+                // Login state drives the title and both visibilities, which must flip together.
+                case nameof(MarketplaceViewModel.IsLoggedIn):
+                    Title = ComputeTitle();
+                    OnPropertyChanged(nameof(SignedInVisibility));
+                    OnPropertyChanged(nameof(SignedOutVisibility));
+                    break;
+                case nameof(MarketplaceViewModel.UserFullName):
+                    Title = ComputeTitle();
+                    break;
+                case nameof(MarketplaceViewModel.UserInitials):
+                    OnPropertyChanged(nameof(UserInitials));
+                    break;
+                // Sign-in progress outranks login state in the title, so it must be recomputed
+                // here too.
+                case nameof(MarketplaceViewModel.IsSignInInProgress):
+                    Title = ComputeTitle();
+                    OnPropertyChanged(nameof(IsSigningIn));
+                    break;
+                case nameof(MarketplaceViewModel.UserAvatarImage):
+                    OnPropertyChanged(nameof(UserAvatarImage));
+                    break;
+                // Deliberately ignored; nothing on this entry exposes the avatar colour.
+                case nameof(MarketplaceViewModel.DefaultAvatarColor):
+                    break;
+            }
+        };
+        _marketplaceViewModel.PropertyChanged += _propertyChangedHandler;
+    }
+
+    /// <summary>
+    /// Without this the view model's event keeps a reference to this entry.
+    /// </summary>
+    public void Dispose()
+    {
+        _marketplaceViewModel.PropertyChanged -= _propertyChangedHandler;
+    }
+
+    /// <summary>
+    /// Order matters: signing in wins over signed in. A null, empty or whitespace name falls back
+    /// to the generic account text.
+    /// </summary>
+    private string ComputeTitle()
+    {
+        if (_marketplaceViewModel.IsSignInInProgress)
+        {
+            return _localizationManager.Get("NavigationBar_MarketplaceSigningIn");
+        }
+        if (_marketplaceViewModel.IsLoggedIn)
+        {
+            return !string.IsNullOrWhiteSpace(_marketplaceViewModel.UserFullName) ? _marketplaceViewModel.UserFullName : _localizationManager.Get("NavigationBar_MarketplaceAccount");
+        }
+        return _localizationManager.Get("NavigationBar_MarketplaceAccount");
+    }
+
+    public bool IsSigningIn => _marketplaceViewModel.IsSignInInProgress;
+    public MarketplaceViewModel MarketplaceViewModel => _marketplaceViewModel;
+    public string? UserInitials => _marketplaceViewModel.UserInitials;
+    public BitmapImage? UserAvatarImage => _marketplaceViewModel.UserAvatarImage;
+
+    public Visibility SignedInVisibility => _marketplaceViewModel.IsLoggedIn ? Visibility.Visible : Visibility.Collapsed;
+    public Visibility SignedOutVisibility => _marketplaceViewModel.IsLoggedIn ? Visibility.Collapsed : Visibility.Visible;
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Empty class with only a public constructor.
+/// </summary>
+public class EWLWPluginManager_API {
+  public EWLWPluginManager_API() {
+  }
+
+}

@@ -1,0 +1,24 @@
+namespace Obvoto.WaveLink.AppLogic.Datatypes.Enums;
+
+/// <summary>
+/// Discrete results of a peer validation. The integer values must stay in lockstep with the WaveCast side.
+/// </summary>
+public enum WaveCastPeerValidationStatus
+{
+    /// <summary>
+    /// Starts at 1, so the zero default is no status; ReadyForConnect is the only success value.
+    /// </summary>
+    ReadyForConnect = 1,
+    VersionMismatch = 2,
+    RemoteLicensingRequired = 3,
+    RemoteLicensingOffered = 4,
+    PeerInvalid = 5,
+    AlreadyValidated = 6,
+    ResultIncomplete = 7,
+    RemoteRemoved = 8,
+    ValidationTimedOut = 9,
+    NeitherPeerLicensed = 10,
+    VariantMismatch = 11,
+    PeerBlocked = 12,
+    PeerBlockedUs = 13
+}

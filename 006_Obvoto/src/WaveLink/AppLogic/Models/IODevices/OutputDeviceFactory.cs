@@ -1,0 +1,35 @@
+using Microsoft.Extensions.Logging;
+using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
+
+namespace Obvoto.WaveLink.AppLogic.Models.IODevices
+{
+    internal class OutputDeviceFactory : IOutputDeviceFactory
+    {
+        private ILoggerFactory _loggerFactory;
+        private IAudioDeviceManager _audioDeviceManager;
+
+        public OutputDeviceFactory(ILoggerFactory _loggerFactory, IAudioDeviceManager _audioDeviceManager)
+        {
+            this._loggerFactory = _loggerFactory;
+            this._audioDeviceManager = _audioDeviceManager;
+        }
+
+        public IOutputDevice Create(Datatypes.Interfaces.IAudioDeviceInfo audioDeviceInfo)
+        {
+            var deviceInformation = IOAudioDeviceInformation.Create(audioDeviceInfo, false);
+            // Every call returns a new device with its own logger; nothing is cached, so two calls
+            // for one device give separate objects sharing one device manager.
+            var device = new OutputDevice(deviceInformation, this._audioDeviceManager, this._loggerFactory.CreateLogger<OutputDevice>());
+            return device;
+        }
+
+        public IOutputDevice Create(IOAudioDeviceInformation audioDeviceInformation)
+        {
+            // Prepared information is passed through unchanged.
+            var device = new OutputDevice(audioDeviceInformation, this._audioDeviceManager, this._loggerFactory.CreateLogger<OutputDevice>());
+            return device;
+
+        }
+
+    }
+}

@@ -1,0 +1,11 @@
+namespace Obvoto.WaveLink.AppLogic.Services.HealthReport;
+
+// Point-in-time health report of all currently-known Wave Link audio sessions and inputs/outputs.
+
+public record AudioSessionReport(
+    DateTime GeneratedAt,
+    List<AudioInputReport> Inputs,
+    List<AudioMixReport> Mixes,
+    List<RoutedAppReport> RoutedApplications,
+    List<UnroutedAppReport> UnroutedApplications,
+    List<ObservedSessionReport> ObservedSessions);

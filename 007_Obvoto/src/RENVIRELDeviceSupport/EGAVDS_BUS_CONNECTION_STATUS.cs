@@ -1,0 +1,15 @@
+namespace Obvoto.RENVIRELDeviceSupport
+{
+    /// <summary>
+    /// Members are implicitly numbered 0 to 4, so adding one in the middle shifts the values after
+    /// it.
+    /// </summary>
+    public enum EGAVDS_BUS_CONNECTION_STATUS
+    {
+        EGAVDS_BUS_CONNECTION_STATUS_NONE,
+        EGAVDS_BUS_CONNECTION_STATUS_BELOW_RECOMMENDED,
+        EGAVDS_BUS_CONNECTION_STATUS_BELOW_REQUIRED,
+        EGAVDS_BUS_CONNECTION_STATUS_PCIE_LANES,
+        EGAVDS_BUS_CONNECTION_STATUS_USB2_ATTACHED,
+    }
+}

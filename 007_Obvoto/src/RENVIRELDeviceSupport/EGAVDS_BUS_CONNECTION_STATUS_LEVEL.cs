@@ -1,0 +1,15 @@
+namespace Obvoto.RENVIRELDeviceSupport
+{
+    /// <summary>
+    /// Implicit values run 0 to 4 in order of rising severity; reordering them changes both the
+    /// shared numbers and any severity comparison.
+    /// </summary>
+    public enum EGAVDS_BUS_CONNECTION_STATUS_LEVEL
+    {
+        EGAVDS_BUS_CONNECTION_STATUS_LEVEL_UNKNOWN,
+        EGAVDS_BUS_CONNECTION_STATUS_LEVEL_OK,
+        EGAVDS_BUS_CONNECTION_STATUS_LEVEL_INFO,
+        EGAVDS_BUS_CONNECTION_STATUS_LEVEL_WARNING,
+        EGAVDS_BUS_CONNECTION_STATUS_LEVEL_ERROR,
+    }
+}

@@ -1,0 +1,13 @@
+namespace Obvoto.RENVIRELDeviceSupport
+{
+    /// <summary>
+    /// Invalid is -1, so a zero default selects the internal EDID.
+    /// </summary>
+    public enum EGAVDS_EDID_MODE
+    {
+        EGAVDS_EDID_MODE_INVALID = -1,
+        EGAVDS_EDID_MODE_INTERNAL = 0,
+        EGAVDS_EDID_MODE_DISPLAY = 1,
+        EGAVDS_EDID_MODE_MIX = 2,
+    }
+}

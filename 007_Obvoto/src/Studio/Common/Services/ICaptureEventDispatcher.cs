@@ -1,0 +1,21 @@
+    using Windows.Win32;
+    using Windows.Win32.System.Diagnostics.Debug.Extensions;
+    using Windows.Win32.System.Com;
+    using Windows.Win32.Media.Audio;
+    using System.Web;
+    using System.Collections.Concurrent;
+    using Microsoft.Extensions.Logging;
+    using Obvoto.RENVIRELDeviceSupport;
+    using Microsoft.Extensions.DependencyInjection;
+
+    namespace Obvoto.Studio.Common.Services
+    {
+        public interface ICaptureEventDispatcher {
+            /// <summary>
+            /// A registered handler receives capture events until it is passed to
+            /// UnregisterCaptureHandler.
+            /// </summary>
+            void RegisterCaptureHandler(ICaptureEventHandler handler);
+            void UnregisterCaptureHandler(ICaptureEventHandler handler);
+        }
+    }

@@ -1,0 +1,2 @@
+#pragma warning disable // Disable all warnings
+#pragma warning restore // Restore all warnings

@@ -1,0 +1,41 @@
+#region Using Directives
+
+
+#endregion
+
+namespace Obvoto.BaseClasses.Core.DriverUpdate;
+
+public enum DriverUpdateResult
+{
+  UpToDate,
+  Canceled,
+  Error,
+  Succeeded,
+  SucceededWithRestartRequired,
+  AdminRightsRequired
+}
+
+public enum DriverUpdateState
+{
+  Uninitialized,
+  Ready,
+  Downloading,
+  Executing
+}
+
+public enum DriverUpdateUrgency
+{
+  Low,
+  Normal,
+  High
+}
+
+/// <summary>
+/// This is not the same type as FirmwareUpdate.UpdateFinishResult, which has the same name but more
+/// members.
+/// </summary>
+public enum UpdateFinishResult
+{
+  Succeeded,
+  SucceededWithRestartRequired
+}

@@ -1,0 +1,24 @@
+namespace Obvoto.BaseClasses.Core.Notifications;
+
+/// <summary>
+/// Categories match CMS notification topics for UI icons and filtering.
+/// </summary>
+public enum NotificationCategory
+{
+    /// <summary>
+    /// General is the default value for an item that has no more specific category.
+    /// </summary>
+    General,
+    Warning,
+    FirmwareUpdate,
+    DriverUpdate,
+    SoftwareUpdate,
+    MarketplaceDownload,
+    Download,
+    ReleaseNotes,
+    MarketplaceContent,
+    PluginHighlight,
+    ProductLaunch,
+    Campaign,
+    Survey
+}

@@ -1,0 +1,11 @@
+using Windows.System;
+
+namespace Obvoto.BaseClasses.Core.Shortcuts;
+
+public interface IKeyboardLayoutMap
+{
+    /// <summary>
+    /// Returns null when the key has no printable character in the current layout.
+    /// </summary>
+    char? GetCharacter(VirtualKey key);
+}

@@ -1,0 +1,87 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace Windows.Win32.Graphics.Direct3D12
+{
+    [global::System.Flags]
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+    public enum D3D12_RESOURCE_STATES : int
+    {
+        /// <summary>
+        /// COMMON and PRESENT are both 0, and PREDICATION equals INDIRECT_ARGUMENT (512), so one
+        /// value can carry two names.
+        /// </summary>
+        D3D12_RESOURCE_STATE_COMMON = 0,
+
+        D3D12_RESOURCE_STATE_VERTEX_AND_CONSTANT_BUFFER = 1,
+
+        D3D12_RESOURCE_STATE_INDEX_BUFFER = 2,
+
+        D3D12_RESOURCE_STATE_RENDER_TARGET = 4,
+
+        D3D12_RESOURCE_STATE_UNORDERED_ACCESS = 8,
+
+        D3D12_RESOURCE_STATE_DEPTH_WRITE = 16,
+
+        D3D12_RESOURCE_STATE_DEPTH_READ = 32,
+
+        D3D12_RESOURCE_STATE_NON_PIXEL_SHADER_RESOURCE = 64,
+
+        D3D12_RESOURCE_STATE_PIXEL_SHADER_RESOURCE = 128,
+
+        D3D12_RESOURCE_STATE_STREAM_OUT = 256,
+
+        D3D12_RESOURCE_STATE_INDIRECT_ARGUMENT = 512,
+
+        D3D12_RESOURCE_STATE_COPY_DEST = 1024,
+
+        D3D12_RESOURCE_STATE_COPY_SOURCE = 2048,
+
+        D3D12_RESOURCE_STATE_RESOLVE_DEST = 4096,
+
+        D3D12_RESOURCE_STATE_RESOLVE_SOURCE = 8192,
+
+        D3D12_RESOURCE_STATE_RAYTRACING_ACCELERATION_STRUCTURE = 4194304,
+
+        D3D12_RESOURCE_STATE_SHADING_RATE_SOURCE = (int)0x1000000,
+
+        D3D12_RESOURCE_STATE_RESERVED_INTERNAL_8000 = 32768,
+
+        D3D12_RESOURCE_STATE_RESERVED_INTERNAL_4000 = 16384,
+
+        D3D12_RESOURCE_STATE_RESERVED_INTERNAL_100000 = (int)0x100000,
+
+        D3D12_RESOURCE_STATE_RESERVED_INTERNAL_40000000 = (int)0x40000000,
+
+        /// <summary>
+        /// unchecked is needed because 0x80000000 exceeds int.MaxValue, which makes the stored
+        /// value negative.
+        /// </summary>
+        D3D12_RESOURCE_STATE_RESERVED_INTERNAL_80000000 = unchecked((int)0x80000000),
+
+        /// <summary>
+        /// This is the sum of the read states: 1 + 2 + 64 + 128 + 512 + 2048 = 2755.
+        /// </summary>
+        D3D12_RESOURCE_STATE_GENERIC_READ = 2755,
+
+        /// <summary>
+        /// The two shader-resource bits: 64 + 128 = 192.
+        /// </summary>
+        D3D12_RESOURCE_STATE_ALL_SHADER_RESOURCE = 192,
+
+        D3D12_RESOURCE_STATE_PRESENT = 0,
+
+        D3D12_RESOURCE_STATE_PREDICATION = 512,
+
+        D3D12_RESOURCE_STATE_VIDEO_DECODE_READ = 65536,
+
+        D3D12_RESOURCE_STATE_VIDEO_DECODE_WRITE = 131072,
+
+        D3D12_RESOURCE_STATE_VIDEO_PROCESS_READ = 262144,
+
+        D3D12_RESOURCE_STATE_VIDEO_PROCESS_WRITE = 524288,
+
+        D3D12_RESOURCE_STATE_VIDEO_ENCODE_READ = 2097152,
+
+        D3D12_RESOURCE_STATE_VIDEO_ENCODE_WRITE = 8388608,
+    }
+}

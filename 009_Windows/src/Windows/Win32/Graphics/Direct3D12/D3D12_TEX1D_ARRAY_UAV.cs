@@ -1,0 +1,15 @@
+namespace Windows.Win32.Graphics.Direct3D12
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+    public partial struct D3D12_TEX1D_ARRAY_UAV
+    {
+        /// <summary>
+        /// A UAV writes the one mip level chosen here, across the listed slices.
+        /// </summary>
+        public uint MipSlice;
+
+        public uint FirstArraySlice;
+
+        public uint ArraySize;
+    }
+}

@@ -1,0 +1,16 @@
+namespace Windows.Win32.Graphics.Direct3D12
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+    public partial struct D3D12_TEX1D_SRV
+    {
+        public uint MostDetailedMip;
+
+        /// <summary>
+        /// uint.MaxValue takes all remaining mips, so a 10-mip resource viewed from level 3 gives
+        /// 7.
+        /// </summary>
+        public uint MipLevels;
+
+        public float ResourceMinLODClamp;
+    }
+}

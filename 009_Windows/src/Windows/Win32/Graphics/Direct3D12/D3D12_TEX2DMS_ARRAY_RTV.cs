@@ -1,0 +1,14 @@
+namespace Windows.Win32.Graphics.Direct3D12
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+    public partial struct D3D12_TEX2DMS_ARRAY_RTV
+    {
+        public uint FirstArraySlice;
+
+        /// <summary>
+        /// Slices are counted from FirstArraySlice, and no mip field exists for multisampled
+        /// textures.
+        /// </summary>
+        public uint ArraySize;
+    }
+}

@@ -1,0 +1,13 @@
+namespace Windows.Win32.Graphics.Direct3D12
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+    public partial struct D3D12_TEX2DMS_ARRAY_SRV
+    {
+        /// <summary>
+        /// The view holds only a slice range. The sample count comes from the resource.
+        /// </summary>
+        public uint FirstArraySlice;
+
+        public uint ArraySize;
+    }
+}

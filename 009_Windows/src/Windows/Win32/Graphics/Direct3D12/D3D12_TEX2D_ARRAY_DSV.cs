@@ -1,0 +1,15 @@
+namespace Windows.Win32.Graphics.Direct3D12
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+    public partial struct D3D12_TEX2D_ARRAY_DSV
+    {
+        public uint MipSlice;
+
+        /// <summary>
+        /// FirstArraySlice plus ArraySize must not exceed the resource's DepthOrArraySize.
+        /// </summary>
+        public uint FirstArraySlice;
+
+        public uint ArraySize;
+    }
+}

@@ -1,0 +1,17 @@
+namespace Windows.Win32.Media.MediaFoundation;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+public partial struct D3D12_FEATURE_DATA_VIDEO_EXTENSION_COMMAND_SUPPORT
+{
+    public uint NodeIndex;
+
+    public System.Guid CommandId;
+
+    public unsafe void* pInputData;
+
+    public nuint InputDataSizeInBytes;
+
+    public unsafe void* pOutputData;
+
+    public nuint OutputDataSizeInBytes;
+}

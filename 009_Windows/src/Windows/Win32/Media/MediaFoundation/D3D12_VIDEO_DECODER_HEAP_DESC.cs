@@ -1,0 +1,21 @@
+namespace Windows.Win32.Media.MediaFoundation;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+public partial struct D3D12_VIDEO_DECODER_HEAP_DESC
+{
+    public uint NodeMask;
+
+    public D3D12_VIDEO_DECODE_CONFIGURATION Configuration;
+
+    public uint DecodeWidth;
+
+    public uint DecodeHeight;
+
+    public Windows.Win32.Graphics.Dxgi.Common.DXGI_FORMAT Format;
+
+    public Windows.Win32.Graphics.Dxgi.Common.DXGI_RATIONAL FrameRate;
+
+    public uint BitRate;
+
+    public uint MaxDecodePictureBufferCount;
+}

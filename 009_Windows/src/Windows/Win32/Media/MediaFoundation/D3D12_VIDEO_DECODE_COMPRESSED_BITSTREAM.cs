@@ -1,0 +1,11 @@
+namespace Windows.Win32.Media.MediaFoundation;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+public partial struct D3D12_VIDEO_DECODE_COMPRESSED_BITSTREAM
+{
+    public Windows.Win32.Graphics.Direct3D12.ID3D12Resource pBuffer;
+
+    public ulong Offset;
+
+    public ulong Size;
+}

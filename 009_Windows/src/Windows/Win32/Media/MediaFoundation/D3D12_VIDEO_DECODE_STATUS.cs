@@ -1,0 +1,15 @@
+namespace Windows.Win32.Media.MediaFoundation;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+public enum D3D12_VIDEO_DECODE_STATUS : int
+{
+    D3D12_VIDEO_DECODE_STATUS_OK = 0,
+
+    D3D12_VIDEO_DECODE_STATUS_CONTINUE = 1,
+
+    D3D12_VIDEO_DECODE_STATUS_CONTINUE_SKIP_DISPLAY = 2,
+
+    D3D12_VIDEO_DECODE_STATUS_RESTART = 3,
+
+    D3D12_VIDEO_DECODE_STATUS_RATE_EXCEEDED = 4,
+}

@@ -1,0 +1,10 @@
+namespace Windows.Win32.Media.MediaFoundation;
+
+[global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+public partial struct D3D12_VIDEO_ENCODER_INPUT_MAP_DATA_QUANTIZATION_MATRIX_unmanaged
+{
+    /// <summary>
+    /// This raw pointer is not reference counted, so the resource must outlive its use.
+    /// </summary>
+    public unsafe Windows.Win32.Graphics.Direct3D12.ID3D12Resource_unmanaged* pQuantizationMap;
+}

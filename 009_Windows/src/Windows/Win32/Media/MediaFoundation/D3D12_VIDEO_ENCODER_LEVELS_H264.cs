@@ -1,0 +1,49 @@
+namespace Windows.Win32.Media.MediaFoundation;
+
+/// <summary>
+/// Values are consecutive ordinals, not level numbers times ten. Level 3.1 is 9, not 31, and 1b
+/// takes the value 1, which moves every later level up by one.
+/// </summary>
+[global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+public enum D3D12_VIDEO_ENCODER_LEVELS_H264 : int
+{
+    D3D12_VIDEO_ENCODER_LEVELS_H264_1 = 0,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_1b = 1,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_11 = 2,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_12 = 3,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_13 = 4,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_2 = 5,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_21 = 6,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_22 = 7,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_3 = 8,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_31 = 9,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_32 = 10,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_4 = 11,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_41 = 12,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_42 = 13,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_5 = 14,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_51 = 15,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_52 = 16,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_6 = 17,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_61 = 18,
+
+    D3D12_VIDEO_ENCODER_LEVELS_H264_62 = 19,
+}

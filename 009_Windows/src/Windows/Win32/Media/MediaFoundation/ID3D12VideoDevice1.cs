@@ -1,0 +1,29 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Runtime.InteropServices;
+
+namespace Windows.Win32.Media.MediaFoundation;
+
+[ComImport]
+[Guid("981611AD-A144-4C83-9890-F30E26D658AB")]
+[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+public interface ID3D12VideoDevice1 : ID3D12VideoDevice
+{
+    new unsafe void CheckFeatureSupport(D3D12_FEATURE_VIDEO FeatureVideo, void* pFeatureSupportData, uint FeatureSupportDataSize);
+
+
+    new unsafe void CreateVideoDecoder(D3D12_VIDEO_DECODER_DESC* pDesc, Guid* riid, out void* ppVideoDecoder);
+
+
+    new unsafe void CreateVideoDecoderHeap(D3D12_VIDEO_DECODER_HEAP_DESC* pVideoDecoderHeapDesc, Guid* riid, out void* ppVideoDecoderHeap);
+
+
+    new unsafe void CreateVideoProcessor(uint NodeMask, D3D12_VIDEO_PROCESS_OUTPUT_STREAM_DESC* pOutputStreamDesc, uint NumInputStreamDescs, D3D12_VIDEO_PROCESS_INPUT_STREAM_DESC* pInputStreamDescs, Guid* riid, out void* ppVideoProcessor);
+
+
+    new unsafe void CreateVideoMotionEstimator(D3D12_VIDEO_MOTION_ESTIMATOR_DESC* pDesc, [Optional] Windows.Win32.Graphics.Direct3D12.ID3D12ProtectedResourceSession pProtectedResourceSession, Guid* riid, out void* ppVideoMotionEstimator);
+
+
+    new unsafe void CreateVideoMotionVectorHeap(D3D12_VIDEO_MOTION_VECTOR_HEAP_DESC* pDesc, [Optional] Windows.Win32.Graphics.Direct3D12.ID3D12ProtectedResourceSession pProtectedResourceSession, Guid* riid, out void* ppVideoMotionVectorHeap);
+}

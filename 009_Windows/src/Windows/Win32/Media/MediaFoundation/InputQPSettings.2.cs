@@ -1,0 +1,52 @@
+using Windows.Win32;
+using Windows.Win32.Foundation;
+using Windows.Win32.Graphics.Direct3D;
+using Windows.Win32.Graphics.Direct3D11;
+using Windows.Win32.Graphics.Direct3D12;
+using Windows.Win32.Graphics.Dxgi;
+using Windows.Win32.Graphics.Dxgi.Common;
+using Windows.Win32.Graphics.Gdi;
+using Windows.Win32.Media.Audio;
+using Windows.Win32.Media.DxMediaObjects;
+using Windows.Win32.Media.KernelStreaming;
+using Windows.Win32.Security;
+using Windows.Win32.Security.Cryptography;
+using Windows.Win32.Security.Credentials;
+using Windows.Win32.System.Com;
+using Windows.Win32.System.Com.StructuredStorage;
+using Windows.Win32.System.ComponentServices;
+using Windows.Win32.System.DeviceQuery;
+using Windows.Win32.System.ParallelPrograms;
+using Windows.Win32.System.Pipes;
+using Windows.Win32.System.Threading;
+using Windows.Win32.System.Variant;
+using static Windows.Win32.PInvoke;
+
+namespace Windows.Win32.Media.MediaFoundation;
+
+/// <summary>
+/// Sequential layout must match the native struct, so keep field order and types unchanged.
+/// </summary>
+[global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
+public struct InputQPSettings
+{
+    public uint minBlockSize;
+
+    public uint maxBlockSize;
+
+    public uint stepsBlockSize;
+
+    /// <summary>
+    /// The element type decides how the min, max and step values below are read.
+    /// </summary>
+    public eAVEncVideoQPMapElementDataType dataType;
+
+    /// <summary>
+    /// The signed 16-bit bounds allow negative values, for example a range of -51 to 51.
+    /// </summary>
+    public short minValue;
+
+    public short maxValue;
+
+    public ushort step;
+}

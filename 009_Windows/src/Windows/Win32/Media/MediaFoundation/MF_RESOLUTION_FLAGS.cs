@@ -1,0 +1,22 @@
+namespace Windows.Win32.Media.MediaFoundation;
+
+/// <summary>
+/// Combinable bits; bits 4 to 8 of the range and 11 to 15 are unused here, and read and write sit
+/// at 65536 and 131072.
+/// </summary>
+[global::System.FlagsAttribute]
+[global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
+public enum MF_RESOLUTION_FLAGS : int
+{
+    MF_RESOLUTION_MEDIASOURCE = 1,
+    MF_RESOLUTION_BYTESTREAM = 2,
+    MF_RESOLUTION_CONTENT_DOES_NOT_HAVE_TO_MATCH_EXTENSION_OR_MIME_TYPE = 16,
+    MF_RESOLUTION_KEEP_BYTE_STREAM_ALIVE_ON_FAIL = 32,
+    MF_RESOLUTION_DISABLE_LOCAL_PLUGINS = 64,
+    MF_RESOLUTION_PLUGIN_CONTROL_POLICY_APPROVED_ONLY = 128,
+    MF_RESOLUTION_PLUGIN_CONTROL_POLICY_WEB_ONLY = 256,
+    MF_RESOLUTION_PLUGIN_CONTROL_POLICY_WEB_ONLY_EDGEMODE = 512,
+    MF_RESOLUTION_ENABLE_STORE_PLUGINS = 1024,
+    MF_RESOLUTION_READ = 65536,
+    MF_RESOLUTION_WRITE = 131072,
+}

@@ -1,0 +1,10 @@
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Media.MediaFoundation;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
+public enum OPM_HDCP_STATUS : int
+{
+    OPM_HDCP_STATUS_ON = 0,
+    OPM_HDCP_STATUS_OFF = 1,
+}

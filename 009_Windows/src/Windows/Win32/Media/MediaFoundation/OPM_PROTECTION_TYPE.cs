@@ -1,0 +1,16 @@
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Media.MediaFoundation;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
+public enum OPM_PROTECTION_TYPE : int
+{
+    OPM_PROTECTION_TYPE_OTHER = unchecked((int)(0x80000000)),
+    OPM_PROTECTION_TYPE_NONE = 0,
+    OPM_PROTECTION_TYPE_COPP_COMPATIBLE_HDCP = 0x1,
+    OPM_PROTECTION_TYPE_ACP = 0x2,
+    OPM_PROTECTION_TYPE_CGMSA = 0x4,
+    OPM_PROTECTION_TYPE_HDCP = 0x8,
+    OPM_PROTECTION_TYPE_DPCP = 0x10,
+    OPM_PROTECTION_TYPE_TYPE_ENFORCEMENT_HDCP = 0x20,
+}

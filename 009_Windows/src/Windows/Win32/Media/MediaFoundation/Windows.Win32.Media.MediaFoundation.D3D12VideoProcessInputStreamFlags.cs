@@ -1,0 +1,13 @@
+using System;
+
+namespace Windows.Win32.Media.MediaFoundation
+{
+    [Flags]
+    [System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
+    public enum D3D12_VIDEO_PROCESS_INPUT_STREAM_FLAGS : int
+    {
+        D3D12_VIDEO_PROCESS_INPUT_STREAM_FLAG_NONE = 0,
+        D3D12_VIDEO_PROCESS_INPUT_STREAM_FLAG_FRAME_DISCONTINUITY = 1,
+        D3D12_VIDEO_PROCESS_INPUT_STREAM_FLAG_FRAME_REPEAT = 2,
+    }
+}

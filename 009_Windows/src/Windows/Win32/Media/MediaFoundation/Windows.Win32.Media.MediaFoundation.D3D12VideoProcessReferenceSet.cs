@@ -1,0 +1,13 @@
+namespace Windows.Win32.Media.MediaFoundation
+{
+    [System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
+    public struct D3D12_VIDEO_PROCESS_REFERENCE_SET
+    {
+        public uint NumPastFrames;
+        public Windows.Win32.Graphics.Direct3D12.ID3D12Resource[] ppPastFrames;
+        public unsafe uint* pPastSubresources;
+        public uint NumFutureFrames;
+        public Windows.Win32.Graphics.Direct3D12.ID3D12Resource[] ppFutureFrames;
+        public unsafe uint* pFutureSubresources;
+    }
+}

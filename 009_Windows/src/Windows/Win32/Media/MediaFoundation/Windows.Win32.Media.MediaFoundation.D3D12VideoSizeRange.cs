@@ -1,0 +1,11 @@
+namespace Windows.Win32.Media.MediaFoundation
+{
+    [System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
+    public struct D3D12_VIDEO_SIZE_RANGE
+    {
+        public uint MaxWidth;
+        public uint MaxHeight;
+        public uint MinWidth;
+        public uint MinHeight;
+    }
+}

@@ -1,0 +1,11 @@
+namespace Windows.Win32.Media.MediaFoundation
+{
+    [System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
+    public struct D3D12_VIDEO_PROCESS_FILTER_RANGE
+    {
+        public int Minimum;
+        public int Maximum;
+        public int Default;
+        public float Multiplier;
+    }
+}

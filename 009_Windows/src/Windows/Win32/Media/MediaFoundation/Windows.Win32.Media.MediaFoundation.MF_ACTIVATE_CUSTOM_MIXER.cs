@@ -1,0 +1,10 @@
+namespace Windows.Win32.Media.MediaFoundation;
+
+[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
+public enum MF_ACTIVATE_CUSTOM_MIXER : int 
+{
+    /// <summary>
+    /// Value one is the only flag defined here and must match the native value.
+    /// </summary>
+    MF_ACTIVATE_CUSTOM_MIXER_ALLOWFAIL = 1,
+}

@@ -1,0 +1,9 @@
+namespace Windows.Win32.Media.MediaFoundation;
+
+[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
+public struct MF_FLOAT3 
+{
+    public float x;
+    public float y;
+    public float z;
+}

@@ -1,0 +1,11 @@
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.System.Com;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+public struct IDLDESC
+{
+    public nuint dwReserved;
+
+    public IDLFLAGS wIDLFlags;
+}

@@ -1,0 +1,12 @@
+namespace Windows.Win32.System.Com.StructuredStorage;
+
+[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
+public unsafe partial struct CACY
+{
+    /// <summary>
+    /// Counted array of CY currency values.
+    /// </summary>
+    public uint cElems;
+
+    public CY* pElems;
+}

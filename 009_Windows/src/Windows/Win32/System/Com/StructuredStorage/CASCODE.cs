@@ -1,0 +1,12 @@
+namespace Windows.Win32.System.Com.StructuredStorage;
+
+[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
+public unsafe partial struct CASCODE
+{
+    /// <summary>
+    /// Counted array of SCODE values.
+    /// </summary>
+    public uint cElems;
+
+    public int* pElems;
+}

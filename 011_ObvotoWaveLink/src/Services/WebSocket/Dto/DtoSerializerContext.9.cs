@@ -1,0 +1,46 @@
+namespace Obvoto.WaveLink.Services.WebSocket.Dto;
+
+using System.Text.Json.Serialization;
+
+/// <summary>
+/// Represents the source generation context for serializing and deserializing WebSocket transport DTOs.
+/// </summary>
+[JsonSourceGenerationOptions(
+	WriteIndented = true,
+	PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
+	DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]
+[JsonSerializable(typeof(GetApplicationInfoResponse))]
+[JsonSerializable(typeof(SetPluginInfoRequest))]
+[JsonSerializable(typeof(SetPluginInfoResponse))]
+[JsonSerializable(typeof(CreateProfileRequest))]
+[JsonSerializable(typeof(GetInputDevicesResponse))]
+[JsonSerializable(typeof(SetInputDeviceRequest))]
+[JsonSerializable(typeof(SetInputDeviceResponse))]
+[JsonSerializable(typeof(GetOutputDevicesResponse))]
+[JsonSerializable(typeof(SetOutputDeviceRequest))]
+[JsonSerializable(typeof(SetOutputDeviceResponse))]
+[JsonSerializable(typeof(GetChannelsResponse))]
+[JsonSerializable(typeof(SetChannelRequest))]
+[JsonSerializable(typeof(SetChannelResponse))]
+[JsonSerializable(typeof(GetMixesResponse))]
+[JsonSerializable(typeof(SetMixRequest))]
+[JsonSerializable(typeof(SetMixResponse))]
+[JsonSerializable(typeof(GetRemoteMixersResponse))]
+[JsonSerializable(typeof(AddToChannelRequest))]
+[JsonSerializable(typeof(AddToChannelResponse))]
+[JsonSerializable(typeof(SetSubscriptionRequest))]
+[JsonSerializable(typeof(SetSubscriptionResponse))]
+[JsonSerializable(typeof(FocusedAppChangedNotification))]
+[JsonSerializable(typeof(LevelMeterChangedNotification))]
+[JsonSerializable(typeof(WindowModeConfig))]
+[JsonSerializable(typeof(SetWindowModeRequest))]
+[JsonSerializable(typeof(WindowModeSettings))]
+[JsonSerializable(typeof(GetSoundsResponse))]
+[JsonSerializable(typeof(SoundConfig))]
+[JsonSerializable(typeof(TriggerSoundRequest))]
+[JsonSerializable(typeof(TriggerSoundResponse))]
+[JsonSerializable(typeof(SoundChangedNotification))]
+[JsonSerializable(typeof(GetSoundCategoriesResponse))]
+[JsonSerializable(typeof(TriggerRandomSoundRequest))]
+[JsonSerializable(typeof(TriggerRandomSoundResponse))]
+internal partial class DtoSerializerContext : JsonSerializerContext;

@@ -1,0 +1,10 @@
+namespace Obvoto.WaveLink.Services.WebSocket.Dto
+{
+    internal class GetApplicationInfoRequest
+    {
+        /// <summary>
+        /// This request carries no parameters; only the method name is used.
+        /// </summary>
+        internal const string Method = "getApplicationInfo";
+    }
+}

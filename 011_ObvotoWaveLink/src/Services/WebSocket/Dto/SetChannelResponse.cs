@@ -1,0 +1,9 @@
+namespace Obvoto.WaveLink.Services.WebSocket.Dto
+{
+    /// <summary>
+    /// Has the same fields as SetChannelRequest and adds none.
+    /// </summary>
+    internal class SetChannelResponse : SetChannelRequest
+    {
+    }
+}

@@ -1,0 +1,26 @@
+namespace Obvoto.WaveLink.ViewModels.MixingTable;
+
+public static class InputGroupTypeExtensions
+{
+    /// <summary>
+    /// Priorities 50 and 75 share a group; any priority not listed, including negatives, counts as
+    /// installed.
+    /// </summary>
+    public static InputGroupType GetGroupType(int priority)
+    {
+        switch (priority)
+        {
+            case 75:
+                return InputGroupType.SuggestedApps;
+
+            case 50:
+                return InputGroupType.SuggestedApps;
+
+            case 100:
+                return InputGroupType.ActiveApps;
+
+            default:
+                return InputGroupType.InstalledApps;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Obvoto.WaveLink.Views.Resources;
+
+/// <summary>
+/// Medium is the zero value and so the default size.
+/// </summary>
+public enum InfoButtonSize
+{
+    Medium,
+    Large
+}

@@ -1,0 +1,33 @@
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
+
+using Obvoto.Prompter.Rendering;
+
+namespace Obvoto.Prompter.Controller.SerializerContext;
+
+/// <summary>
+/// Source generated deserializer context for the scroll rendering notifications.
+/// </summary>
+[JsonSourceGenerationOptions(
+	UseStringEnumConverter = true,
+	NumberHandling = JsonNumberHandling.AllowReadingFromString,
+	GenerationMode = JsonSourceGenerationMode.Metadata
+)]
+[JsonSerializable(typeof(NotificationEnvelope<PrompterNotification>))]
+[JsonSerializable(typeof(WordChangedNotification))]
+[JsonSerializable(typeof(VisibleTextChangedNotification))]
+[JsonSerializable(typeof(StateChangedNotification))]
+[JsonSerializable(typeof(ScriptReadyNotification))]
+[JsonSerializable(typeof(LogNotification))]
+[JsonSerializable(typeof(ScrollStateNotification))]
+[JsonSerializable(typeof(ChatScrollStateNotification))]
+[JsonSerializable(typeof(ChatMessageGeneratedNotification))]
+[JsonSerializable(typeof(ChatFakeViewerCountsNotification))]
+[JsonSerializable(typeof(ChatEmoteSetChangedNotification))]
+[JsonSerializable(typeof(MirrorActionNotification))]
+[JsonSerializable(typeof(AtStartChangedNotification))]
+[JsonSerializable(typeof(CountdownStateNotification))]
+[JsonSerializable(typeof(OverlayStateNotification))]
+internal partial class PrompterRenderingNotificationDeserializerContext : JsonSerializerContext
+{ }

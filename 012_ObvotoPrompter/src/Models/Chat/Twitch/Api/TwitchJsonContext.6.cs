@@ -1,0 +1,21 @@
+using System.Text.Json;
+using System.Text.Json.Serialization;
+
+namespace Obvoto.Prompter.Models.Chat.Twitch.Api;
+
+/// <summary>
+/// Source-generated JSON context for Twitch EventSub and Helix API types.
+/// </summary>
+[JsonSourceGenerationOptions(JsonSerializerDefaults.Web)]
+// EventSub envelope types
+[JsonSerializable(typeof(EventSubEnvelope))]
+[JsonSerializable(typeof(EventSubSessionPayload))]
+[JsonSerializable(typeof(EventSubNotificationPayload<TwitchChatMessageEvent>), TypeInfoPropertyName = "ChatMessageNotification")]
+[JsonSerializable(typeof(EventSubNotificationPayload<TwitchChatMessageDeleteEvent>), TypeInfoPropertyName = "ChatMessageDeleteNotification")]
+[JsonSerializable(typeof(EventSubNotificationPayload<TwitchChatClearUserMessagesEvent>), TypeInfoPropertyName = "ChatClearUserMessagesNotification")]
+[JsonSerializable(typeof(EventSubSubscriptionRequest))]
+// Helix API response types
+[JsonSerializable(typeof(TwitchUsersResponse))]
+[JsonSerializable(typeof(TwitchStreamsResponse))]
+[JsonSerializable(typeof(TwitchChatBadgeSetsResponse))]
+internal partial class TwitchJsonContext : JsonSerializerContext;

@@ -1,0 +1,25 @@
+using System.Text.Json;
+using System.Text.Json.Serialization;
+
+namespace Obvoto.Prompter.Models.Chat.Twitch.Api;
+
+/// <summary>
+/// Source-generated JSON serialization context for Twitch API types — Helix
+/// REST responses and EventSub WebSocket envelopes.
+/// </summary>
+[JsonSourceGenerationOptions(JsonSerializerDefaults.Web)]
+[JsonSerializable(typeof(EventSubEnvelope))]
+[JsonSerializable(typeof(EventSubSessionPayload))]
+[JsonSerializable(typeof(EventSubNotificationPayload<TwitchChatMessageEvent>),
+    TypeInfoPropertyName = "ChatMessageNotification")]
+[JsonSerializable(typeof(EventSubNotificationPayload<TwitchChatMessageDeleteEvent>),
+    TypeInfoPropertyName = "ChatMessageDeleteNotification")]
+[JsonSerializable(typeof(EventSubNotificationPayload<TwitchChatClearUserMessagesEvent>),
+    TypeInfoPropertyName = "ChatClearUserMessagesNotification")]
+[JsonSerializable(typeof(EventSubSubscriptionRequest))]
+[JsonSerializable(typeof(TwitchUsersResponse))]
+[JsonSerializable(typeof(TwitchStreamsResponse))]
+[JsonSerializable(typeof(TwitchChatBadgeSetsResponse))]
+internal partial class TwitchJsonContext : JsonSerializerContext
+{
+}

@@ -1,0 +1,75 @@
+using System.Text.Json.Serialization;
+
+namespace Obvoto.Prompter.Rendering;
+
+// Source generation emits serialization metadata only for the types listed here and for the types
+// they contain, so serializing or deserializing any other top-level type through this context
+// fails at runtime. Arrays used at the top level need their own entry, as with string[] and
+// PrompterChatAccount[]. AllowReadingFromString lets every int, double and their nullable forms
+// accept quoted JSON such as "12" as well as 12, while writing still emits bare numbers. The class
+// must stay partial so the generator can supply its members.
+[JsonSourceGenerationOptions(
+	NumberHandling = JsonNumberHandling.AllowReadingFromString)]
+[JsonSerializable(typeof(bool))]
+[JsonSerializable(typeof(int))]
+[JsonSerializable(typeof(int?))]
+[JsonSerializable(typeof(double))]
+[JsonSerializable(typeof(double?))]
+[JsonSerializable(typeof(string))]
+[JsonSerializable(typeof(string[]))]
+[JsonSerializable(typeof(System.Text.Json.JsonElement))]
+[JsonSerializable(typeof(AtStartChangedNotification))]
+[JsonSerializable(typeof(CountdownStateNotification))]
+[JsonSerializable(typeof(LogNotification))]
+[JsonSerializable(typeof(MirrorActionNotification))]
+[JsonSerializable(typeof(MirrorSyncNotification))]
+[JsonSerializable(typeof(OverlayStateNotification))]
+[JsonSerializable(typeof(PrompterAutoScrollSpeedMode))]
+[JsonSerializable(typeof(PrompterChatAccount))]
+[JsonSerializable(typeof(PrompterChatAccount[]))]
+[JsonSerializable(typeof(PrompterChatBadge))]
+[JsonSerializable(typeof(PrompterChatCheermoteData))]
+[JsonSerializable(typeof(PrompterChatEmoteData))]
+[JsonSerializable(typeof(PrompterChatFragment))]
+[JsonSerializable(typeof(PrompterChatFragmentType))]
+[JsonSerializable(typeof(PrompterChatGifData))]
+[JsonSerializable(typeof(PrompterChatMentionData))]
+[JsonSerializable(typeof(PrompterChatProvider))]
+[JsonSerializable(typeof(PrompterChatReplyData))]
+[JsonSerializable(typeof(PrompterChatStrings))]
+[JsonSerializable(typeof(PrompterCountdownState))]
+[JsonSerializable(typeof(PrompterFontFamily))]
+[JsonSerializable(typeof(PrompterIncomingChatMessage))]
+[JsonSerializable(typeof(PrompterKickChatMessage))]
+[JsonSerializable(typeof(PrompterLogLevel))]
+[JsonSerializable(typeof(PrompterMode))]
+[JsonSerializable(typeof(PrompterNotification))]
+[JsonSerializable(typeof(PrompterNotificationEnvelope))]
+[JsonSerializable(typeof(PrompterNumericRange))]
+[JsonSerializable(typeof(PrompterOverlayElement))]
+[JsonSerializable(typeof(PrompterOverlayPosition))]
+[JsonSerializable(typeof(PrompterOverlayState))]
+[JsonSerializable(typeof(PrompterOverlayTheme))]
+[JsonSerializable(typeof(PrompterPaywallState))]
+[JsonSerializable(typeof(PrompterPlatformViewerCount))]
+[JsonSerializable(typeof(PrompterScriptDirection))]
+[JsonSerializable(typeof(PrompterScriptStrings))]
+[JsonSerializable(typeof(PrompterScrollPhase))]
+[JsonSerializable(typeof(PrompterSharedStrings))]
+[JsonSerializable(typeof(PrompterSuperChatData))]
+[JsonSerializable(typeof(PrompterSuperStickerData))]
+[JsonSerializable(typeof(PrompterThirdPartyEmoteProvider))]
+[JsonSerializable(typeof(PrompterTwitchChatMessage))]
+[JsonSerializable(typeof(PrompterViewerMetrics))]
+[JsonSerializable(typeof(PrompterVisibleLine))]
+[JsonSerializable(typeof(PrompterVisibleText))]
+[JsonSerializable(typeof(PrompterWheelScrollMode))]
+[JsonSerializable(typeof(PrompterYouTubeChatMessage))]
+[JsonSerializable(typeof(ScriptReadyNotification))]
+[JsonSerializable(typeof(StateChangedNotification))]
+[JsonSerializable(typeof(ViewportChangedNotification))]
+[JsonSerializable(typeof(VisibleTextChangedNotification))]
+[JsonSerializable(typeof(WordChangedNotification))]
+public partial class PrompterRenderingJsonContext : System.Text.Json.Serialization.JsonSerializerContext
+{
+}

@@ -1,0 +1,75 @@
+using System.Text.Json;
+using System.Text.Json.Serialization;
+
+namespace Obvoto.Prompter.Rendering;
+
+// The generator fills in this partial class at build time, and only the types listed here can be
+// the root of a serialize or deserialize call through it. A new message or state type sent at top
+// level needs its own entry, and arrays and nullable values need separate entries too. Number
+// handling here covers every listed type. For example, "42" in a JSON string reads as 42, and
+// "12.5" reads as 12.5 into a double. Writing still produces plain JSON numbers, and a string that
+// is not a number still fails to read.
+[JsonSourceGenerationOptions(NumberHandling = JsonNumberHandling.AllowReadingFromString)]
+[JsonSerializable(typeof(bool))]
+[JsonSerializable(typeof(int))]
+[JsonSerializable(typeof(int?))]
+[JsonSerializable(typeof(double))]
+[JsonSerializable(typeof(double?))]
+[JsonSerializable(typeof(string))]
+[JsonSerializable(typeof(string[]))]
+[JsonSerializable(typeof(JsonElement))]
+[JsonSerializable(typeof(AtStartChangedNotification))]
+[JsonSerializable(typeof(CountdownStateNotification))]
+[JsonSerializable(typeof(LogNotification))]
+[JsonSerializable(typeof(MirrorActionNotification))]
+[JsonSerializable(typeof(MirrorSyncNotification))]
+[JsonSerializable(typeof(OverlayStateNotification))]
+[JsonSerializable(typeof(PrompterAutoScrollSpeedMode))]
+[JsonSerializable(typeof(PrompterChatAccount))]
+[JsonSerializable(typeof(PrompterChatAccount[]))]
+[JsonSerializable(typeof(PrompterChatBadge))]
+[JsonSerializable(typeof(PrompterChatCheermoteData))]
+[JsonSerializable(typeof(PrompterChatEmoteData))]
+[JsonSerializable(typeof(PrompterChatFragment))]
+[JsonSerializable(typeof(PrompterChatFragmentType))]
+[JsonSerializable(typeof(PrompterChatGifData))]
+[JsonSerializable(typeof(PrompterChatMentionData))]
+[JsonSerializable(typeof(PrompterChatProvider))]
+[JsonSerializable(typeof(PrompterChatReplyData))]
+[JsonSerializable(typeof(PrompterChatStrings))]
+[JsonSerializable(typeof(PrompterCountdownState))]
+[JsonSerializable(typeof(PrompterFontFamily))]
+[JsonSerializable(typeof(PrompterIncomingChatMessage))]
+[JsonSerializable(typeof(PrompterKickChatMessage))]
+[JsonSerializable(typeof(PrompterLogLevel))]
+[JsonSerializable(typeof(PrompterMode))]
+[JsonSerializable(typeof(PrompterNotification))]
+[JsonSerializable(typeof(PrompterNotificationEnvelope))]
+[JsonSerializable(typeof(PrompterNumericRange))]
+[JsonSerializable(typeof(PrompterOverlayElement))]
+[JsonSerializable(typeof(PrompterOverlayPosition))]
+[JsonSerializable(typeof(PrompterOverlayState))]
+[JsonSerializable(typeof(PrompterOverlayTheme))]
+[JsonSerializable(typeof(PrompterPaywallState))]
+[JsonSerializable(typeof(PrompterPlatformViewerCount))]
+[JsonSerializable(typeof(PrompterScriptDirection))]
+[JsonSerializable(typeof(PrompterScriptStrings))]
+[JsonSerializable(typeof(PrompterScrollPhase))]
+[JsonSerializable(typeof(PrompterSharedStrings))]
+[JsonSerializable(typeof(PrompterSuperChatData))]
+[JsonSerializable(typeof(PrompterSuperStickerData))]
+[JsonSerializable(typeof(PrompterThirdPartyEmoteProvider))]
+[JsonSerializable(typeof(PrompterTwitchChatMessage))]
+[JsonSerializable(typeof(PrompterViewerMetrics))]
+[JsonSerializable(typeof(PrompterVisibleLine))]
+[JsonSerializable(typeof(PrompterVisibleText))]
+[JsonSerializable(typeof(PrompterWheelScrollMode))]
+[JsonSerializable(typeof(PrompterYouTubeChatMessage))]
+[JsonSerializable(typeof(ScriptReadyNotification))]
+[JsonSerializable(typeof(StateChangedNotification))]
+[JsonSerializable(typeof(ViewportChangedNotification))]
+[JsonSerializable(typeof(VisibleTextChangedNotification))]
+[JsonSerializable(typeof(WordChangedNotification))]
+public partial class PrompterRenderingJsonContext : JsonSerializerContext
+{
+}

@@ -1,0 +1,75 @@
+#nullable enable
+using System.Text.Json.Serialization;
+
+namespace Obvoto.Prompter.Rendering;
+
+// The source generator fills in this partial class, and it supplies type info only for the types
+// listed below and the types reachable through their members. Passing any other type through this
+// context at the top level fails at run time instead of falling back to reflection. That is why
+// string[] and PrompterChatAccount[] need their own entries. AllowReadingFromString affects reads
+// only: a quoted "42" is accepted where an int or double is expected, but numbers are still
+// written unquoted. Text that is not a number still fails to read.
+[JsonSourceGenerationOptions(NumberHandling = JsonNumberHandling.AllowReadingFromString)]
+[JsonSerializable(typeof(bool))]
+[JsonSerializable(typeof(int))]
+[JsonSerializable(typeof(int?))]
+[JsonSerializable(typeof(double))]
+[JsonSerializable(typeof(double?))]
+[JsonSerializable(typeof(string))]
+[JsonSerializable(typeof(string[]))]
+[JsonSerializable(typeof(System.Text.Json.JsonElement))]
+[JsonSerializable(typeof(AtStartChangedNotification))]
+[JsonSerializable(typeof(CountdownStateNotification))]
+[JsonSerializable(typeof(LogNotification))]
+[JsonSerializable(typeof(MirrorActionNotification))]
+[JsonSerializable(typeof(MirrorSyncNotification))]
+[JsonSerializable(typeof(OverlayStateNotification))]
+[JsonSerializable(typeof(PrompterAutoScrollSpeedMode))]
+[JsonSerializable(typeof(PrompterChatAccount))]
+[JsonSerializable(typeof(PrompterChatAccount[]))]
+[JsonSerializable(typeof(PrompterChatBadge))]
+[JsonSerializable(typeof(PrompterChatCheermoteData))]
+[JsonSerializable(typeof(PrompterChatEmoteData))]
+[JsonSerializable(typeof(PrompterChatFragment))]
+[JsonSerializable(typeof(PrompterChatFragmentType))]
+[JsonSerializable(typeof(PrompterChatGifData))]
+[JsonSerializable(typeof(PrompterChatMentionData))]
+[JsonSerializable(typeof(PrompterChatProvider))]
+[JsonSerializable(typeof(PrompterChatReplyData))]
+[JsonSerializable(typeof(PrompterChatStrings))]
+[JsonSerializable(typeof(PrompterCountdownState))]
+[JsonSerializable(typeof(PrompterFontFamily))]
+[JsonSerializable(typeof(PrompterIncomingChatMessage))]
+[JsonSerializable(typeof(PrompterKickChatMessage))]
+[JsonSerializable(typeof(PrompterLogLevel))]
+[JsonSerializable(typeof(PrompterMode))]
+[JsonSerializable(typeof(PrompterNotification))]
+[JsonSerializable(typeof(PrompterNotificationEnvelope))]
+[JsonSerializable(typeof(PrompterNumericRange))]
+[JsonSerializable(typeof(PrompterOverlayElement))]
+[JsonSerializable(typeof(PrompterOverlayPosition))]
+[JsonSerializable(typeof(PrompterOverlayState))]
+[JsonSerializable(typeof(PrompterOverlayTheme))]
+[JsonSerializable(typeof(PrompterPaywallState))]
+[JsonSerializable(typeof(PrompterPlatformViewerCount))]
+[JsonSerializable(typeof(PrompterScriptDirection))]
+[JsonSerializable(typeof(PrompterScriptStrings))]
+[JsonSerializable(typeof(PrompterScrollPhase))]
+[JsonSerializable(typeof(PrompterSharedStrings))]
+[JsonSerializable(typeof(PrompterSuperChatData))]
+[JsonSerializable(typeof(PrompterSuperStickerData))]
+[JsonSerializable(typeof(PrompterThirdPartyEmoteProvider))]
+[JsonSerializable(typeof(PrompterTwitchChatMessage))]
+[JsonSerializable(typeof(PrompterViewerMetrics))]
+[JsonSerializable(typeof(PrompterVisibleLine))]
+[JsonSerializable(typeof(PrompterVisibleText))]
+[JsonSerializable(typeof(PrompterWheelScrollMode))]
+[JsonSerializable(typeof(PrompterYouTubeChatMessage))]
+[JsonSerializable(typeof(ScriptReadyNotification))]
+[JsonSerializable(typeof(StateChangedNotification))]
+[JsonSerializable(typeof(ViewportChangedNotification))]
+[JsonSerializable(typeof(VisibleTextChangedNotification))]
+[JsonSerializable(typeof(WordChangedNotification))]
+public partial class PrompterRenderingJsonContext : JsonSerializerContext
+{
+}

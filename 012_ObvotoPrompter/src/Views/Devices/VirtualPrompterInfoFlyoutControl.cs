@@ -1,0 +1,15 @@
+using Obvoto.Prompter.ViewModels.Devices;
+using Microsoft.UI.Xaml.Controls;
+
+namespace Obvoto.Prompter.Views.Devices;
+
+public partial class VirtualPrompterInfoFlyoutControl : UserControl
+{
+    public virtual VirtualPrompterViewModel? ViewModel { get; set; }
+
+    /// <summary>
+    /// Does nothing when no view model is bound. The page binds ViewModel here one-way.
+    /// </summary>
+    protected virtual void RestoreDefaultButtonClicked(object sender, Microsoft.UI.Xaml.RoutedEventArgs e) =>
+        ViewModel?.Reset();
+}
