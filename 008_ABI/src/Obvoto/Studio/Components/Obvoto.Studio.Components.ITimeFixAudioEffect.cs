@@ -149,3 +149,17 @@ namespace Obvoto.Studio.Components
         }
     }
 }
+
+namespace Obvoto.Studio.Components
+{
+    /// <summary>
+    /// The default interface of TimeFixAudioEffect. It adds no member: everything the class does goes
+    /// through IBasicAudioEffect and IMediaExtension. The component's metadata is not in the tree, so
+    /// its IID is the name-based one (UUID v5 over the full name, in WinRT's namespace).
+    /// </summary>
+    [global::WinRT.WindowsRuntimeType("Obvoto.Studio.Components")]
+    [global::System.Runtime.InteropServices.Guid("F66D5B5B-C7F5-589F-9B80-08CFBB827DBD")]
+    internal interface ITimeFixAudioEffect
+    {
+    }
+}

@@ -23,9 +23,9 @@ namespace ABI.Obvoto.Studio.Components
         /// A null object yields a null reference, not a marshaler. unwrapObject lets a projected
         /// wrapper pass its existing native object rather than a new one.
         /// </summary>
-        public static WinRT.IObjectReference CreateMarshaler(global::Obvoto.Studio.Components.TimeFixAudioEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Obvoto.Studio.Components.TimeFixAudioEffect>.CreateMarshaler<WinRT.Interop.IUnknownVftbl>(obj, ABI.Obvoto.Studio.Components.ITimeFixAudioEffectMethods.IID, true/*unwrapObject*/) : null;
-        public static WinRT.ObjectReferenceValue CreateMarshaler2(global::Obvoto.Studio.Components.TimeFixAudioEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, ABI.Obvoto.Studio.Components.ITimeFixAudioEffectMethods.IID, true/*unwrapObject*/);
-        public static IntPtr GetAbi(WinRT.IObjectReference value) => value is null ? IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Obvoto.Studio.Components.TimeFixAudioEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Obvoto.Studio.Components.TimeFixAudioEffect>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, ABI.Obvoto.Studio.Components.ITimeFixAudioEffectMethods.IID, true/*unwrapObject*/) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Obvoto.Studio.Components.TimeFixAudioEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, ABI.Obvoto.Studio.Components.ITimeFixAudioEffectMethods.IID, true/*unwrapObject*/);
+        public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
 
         /// <summary>
         /// The class's own FromAbi maps a zero pointer to null.
@@ -47,7 +47,7 @@ namespace ABI.Obvoto.Studio.Components
         public static void CopyAbiArray(global::Obvoto.Studio.Components.TimeFixAudioEffect[] array, object box) => global::WinRT.MarshalInterfaceHelper<global::Obvoto.Studio.Components.TimeFixAudioEffect>.CopyAbiArray(array, box, FromAbi);
         public static (int length, IntPtr data) FromManagedArray(global::Obvoto.Studio.Components.TimeFixAudioEffect[] array) => global::WinRT.MarshalInterfaceHelper<global::Obvoto.Studio.Components.TimeFixAudioEffect>.FromManagedArray(array, (o) => FromManaged(o));
 
-        public static void DisposeMarshaler(WinRT.IObjectReference value) => global::WinRT.MarshalInspectable<object>.DisposeMarshaler(value);
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInspectable<object>.DisposeMarshaler(value);
         public static void DisposeMarshalerArray(global::WinRT.MarshalInterfaceHelper<global::Obvoto.Studio.Components.TimeFixAudioEffect>.MarshalerArray array) => global::WinRT.MarshalInterfaceHelper<global::Obvoto.Studio.Components.TimeFixAudioEffect>.DisposeMarshalerArray(array);
         public static void DisposeAbi(IntPtr abi) => global::WinRT.MarshalInspectable<object>.DisposeAbi(abi);
         public static void DisposeAbiArray(object box) => global::WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
@@ -64,5 +64,17 @@ namespace ABI.Obvoto.Studio.Components
         {
             return new global::Obvoto.Studio.Components.TimeFixAudioEffect(inspectable.ObjRef);
         }
+    }
+}
+
+namespace ABI.Obvoto.Studio.Components
+{
+    /// <summary>
+    /// The default interface has no member, so only its IID is needed: it is read from the
+    /// interface's Guid attribute.
+    /// </summary>
+    internal static class ITimeFixAudioEffectMethods
+    {
+        public static readonly global::System.Guid IID = typeof(global::Obvoto.Studio.Components.ITimeFixAudioEffect).GUID;
     }
 }
