@@ -1,7 +1,5 @@
 using Obvoto.BaseClasses.Hid;
 using Obvoto.WaveLink.AppLogic.Datatypes.Interfaces;
-using Obvoto.WaveLink.AppLogic.Infrastructure;
-using Obvoto.WaveLink.AppLogic.Models.IOAggregatorDataSources;
 using Microsoft.Windows.AppLifecycle;
 using System.Collections.Concurrent;
 

@@ -1,4 +1,3 @@
-using Obvoto.WaveLink.AppLogic.Infrastructure;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 

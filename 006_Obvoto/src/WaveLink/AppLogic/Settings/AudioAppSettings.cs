@@ -1,4 +1,3 @@
-using Obvoto.WaveLink.AppLogic.Extensions;
 using System.Text.Json.Serialization;
 
 namespace Obvoto.WaveLink.AppLogic.Settings

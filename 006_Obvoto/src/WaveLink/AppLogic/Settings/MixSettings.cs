@@ -1,5 +1,4 @@
 using Obvoto.WaveLink.AppLogic.Models;
-using Obvoto.WaveLink.AppLogic.Subsystems.Settings;
 using System.Text.Json.Serialization;
 
 namespace Obvoto.WaveLink.AppLogic.Settings

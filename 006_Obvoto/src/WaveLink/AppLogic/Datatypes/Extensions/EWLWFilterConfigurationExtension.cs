@@ -1,7 +1,7 @@
 namespace Obvoto.WaveLink.AppLogic.Datatypes.Extensions;
 
-using Obvoto.WaveLink.AppLogic.Helper;
-using MonitorPluginsSC;
+using global::WaveLink;
+
 internal static class EWLWFilterConfigurationExtension
 {
     /// <summary>

@@ -1,8 +1,6 @@
 using Obvoto.BaseClasses.Core.FirmwareUpdate;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.WaveLink.AppLogic.Definitions;
-using Obvoto.WaveLink.AppLogic.Mappers;
-using Obvoto.WaveLink.AppLogic.Repositories;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 using Microsoft.Extensions.Logging;
 

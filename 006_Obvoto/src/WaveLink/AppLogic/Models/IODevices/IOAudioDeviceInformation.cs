@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using Obvoto.WaveLink.AppLogic.Datatypes.Enums;
 using Obvoto.WaveLink.AppLogic.Datatypes.Interfaces;
 using Obvoto.WaveLink.AppLogic.Datatypes.Records;
-using Obvoto.WaveLink.AppLogic.Datatypes.Serialization;
 using Obvoto.WaveLink.AppLogic.Settings;
 using Windows.Win32.Media.Audio;
 

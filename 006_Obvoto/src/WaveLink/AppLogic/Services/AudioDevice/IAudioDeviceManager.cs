@@ -3,26 +3,16 @@ using Obvoto.WaveLink.AppLogic.Datatypes.Enums;
 using Obvoto.WaveLink.AppLogic.Datatypes.Interfaces;
 using Obvoto.WaveLink.AppLogic.Datatypes.Records;
 using Obvoto.WaveLink.AppLogic.Models;
-using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioDevice;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.IODevices;
-using Obvoto.WaveLink.AppLogic.Modules.Process.Notifications;
 using Obvoto.WaveLink.AppLogic.Services.Configuration;
-using Obvoto.WaveLink.AppLogic.Services.Eq;
-using Obvoto.WaveLink.AppLogic.Services.ErrorNotifierService;
-using Obvoto.WaveLink.AppLogic.Services.HostedServices;
-using Obvoto.WaveLink.AppLogic.Services.HostedServices.D2d;
-using Obvoto.WaveLink.AppLogic.Services.HostedServices.DM2;
-using Obvoto.WaveLink.AppLogic.Services.LXServerService;
-using Obvoto.WaveLink.AppLogic.Services.ShowcaseManager;
-using Obvoto.WaveLink.AppLogic.Services.Telemetry;
 using Obvoto.WaveLink.AppLogic.Settings;
 using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 
-namespace Obvoto.WaveLink.AppLogic.Services.AudioDevice
+namespace Obvoto.WaveLink.AppLogic.Services.DeviceSupport
 {
     /// <summary>
     /// Tracks system audio endpoints and default devices, and reconciles their state after sleep or

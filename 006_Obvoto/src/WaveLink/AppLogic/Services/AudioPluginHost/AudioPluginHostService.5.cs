@@ -3,7 +3,6 @@ using Obvoto.WaveLink.AppLogic.Datatypes;
 using Obvoto.WaveLink.AppLogic.Datatypes.Extensions;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
-using Obvoto.WaveLink.AppLogic.Extensions;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost.Elmetec;

@@ -1,4 +1,3 @@
-using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost.Interfaces;
 
 namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;
 

@@ -1,4 +1,3 @@
-using Obvoto.WaveLink.AppLogic.Models.AudioPluginHost;
 using Microsoft.Extensions.Logging;
 
 namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;

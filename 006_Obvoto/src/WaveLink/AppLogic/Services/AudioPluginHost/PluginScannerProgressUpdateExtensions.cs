@@ -1,4 +1,3 @@
-using Obvoto.WaveLink.AppLogic.Models.AudioPluginHost;
 
 namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;
 

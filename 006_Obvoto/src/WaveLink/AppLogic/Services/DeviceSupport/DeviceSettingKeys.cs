@@ -1,5 +1,4 @@
 using System.Collections.Frozen;
-using Obvoto.BaseClasses.Core.Logger;
 using Obvoto.WaveLink.AppLogic.Datatypes;
 using Obvoto.WaveLink.AppLogic.Definitions;
 using Obvoto.WaveLink.AppLogic.Models;

@@ -16,7 +16,6 @@ using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
 using Obvoto.WaveLink.AppLogic.Models.Utility;
 using Obvoto.WaveLink.AppLogic.Services.ActionExecution;
-using Obvoto.WaveLink.AppLogic.Services.Analytics;
 using Obvoto.WaveLink.AppLogic.Services.Configuration;
 using Obvoto.WaveLink.AppLogic.Settings;
 using Obvoto.WaveLink.AppLogic.Utility;

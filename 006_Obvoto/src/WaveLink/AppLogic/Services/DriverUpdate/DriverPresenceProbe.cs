@@ -1,10 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Security;
 using Obvoto.BaseClasses.Core.AppInfo;
-using Obvoto.BaseClasses.Core.Driver;
 using Obvoto.BaseClasses.Core.DriverUpdate;
-using Obvoto.BaseClasses.Core.Helper.Extension;
-using Obvoto.WaveLink.AppLogic.Models.ActivationServices;
 using Microsoft.Extensions.Logging;
 using Microsoft.Win32;
 using Testably.Abstractions;

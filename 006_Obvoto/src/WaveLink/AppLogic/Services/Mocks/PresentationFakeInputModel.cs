@@ -4,7 +4,6 @@ using Obvoto.WaveLink.AppLogic.Definitions;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
-using Obvoto.WaveLink.AppLogic.Models.Enums;
 using Obvoto.WaveLink.AppLogic.Models.IODevices;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 using Obvoto.WaveLink.AppLogic.Settings;

@@ -9,7 +9,6 @@ using System.ComponentModel;
 using Obvoto.WaveLink.AppLogic.Datatypes.Records;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
-using Obvoto.WaveLink.AppLogic.Models.IODevices.WindowsConfigurationDevices;
 using Obvoto.WaveLink.AppLogic.Services;
 using Obvoto.WaveLink.AppLogic.Services.AudioPipelines;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;

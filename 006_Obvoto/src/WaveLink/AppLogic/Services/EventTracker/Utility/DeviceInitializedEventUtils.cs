@@ -6,7 +6,6 @@ using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
 using Obvoto.WaveLink.AppLogic.Models.Utility;
-using Obvoto.WaveLink.AppLogic.Services.Analytics;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 using Obvoto.WaveLink.AppLogic.Utility;
 using AudioDeviceType = Obvoto.EventTracking.AudioDeviceType;
