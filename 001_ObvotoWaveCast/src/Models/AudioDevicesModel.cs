@@ -118,7 +118,7 @@ namespace Obvoto.WaveCast.Models
         /// </summary>
         public AudioDevice GetWaveCastVirtualAudio(bool remote)
         {
-            WaveCastAPI.SOLTETROOutputDeviceInstance device;
+            WaveCastAPI.EGACOutputDeviceInstance device;
 
             if (!WaveCastAPI.GetWaveCastVirtualOutput(out device, remote))
             {
@@ -136,7 +136,7 @@ namespace Obvoto.WaveCast.Models
         /// </summary>
         public AudioDevice GetCurrentOutput()
         {
-            WaveCastAPI.SOLTETROOutputDeviceInstance device;
+            WaveCastAPI.EGACOutputDeviceInstance device;
 
             if (!WaveCastAPI.GetLocalSelectedDevice(false, out device))
             {
@@ -147,7 +147,7 @@ namespace Obvoto.WaveCast.Models
 
         public AudioDevice GetCurrentInput()
         {
-            WaveCastAPI.SOLTETROOutputDeviceInstance device;
+            WaveCastAPI.EGACOutputDeviceInstance device;
 
             if (!WaveCastAPI.GetLocalSelectedDevice(true, out device))
             {
@@ -167,7 +167,7 @@ namespace Obvoto.WaveCast.Models
 
             for (uint i = 0; i < devicesCount; i++)
             {
-                WaveCastAPI.SOLTETROOutputDeviceInstance device;
+                WaveCastAPI.EGACOutputDeviceInstance device;
 
                 // Indexes whose fetch fails, and devices that fail IsValid, are skipped, so list
                 // positions need not match backend indexes.
@@ -196,7 +196,7 @@ namespace Obvoto.WaveCast.Models
 
             for (uint i = 0; i < devicesCount; i++)
             {
-                WaveCastAPI.SOLTETROOutputDeviceInstance device;
+                WaveCastAPI.EGACOutputDeviceInstance device;
 
                 if (WaveCastAPI.GetLocalDeviceAtIndex(i, true, out device))
                 {
@@ -224,7 +224,7 @@ namespace Obvoto.WaveCast.Models
 
             for (uint i = 0; i < devicesCount; i++)
             {
-                WaveCastAPI.SOLTETROOutputDeviceInstance device;
+                WaveCastAPI.EGACOutputDeviceInstance device;
 
                 if (WaveCastAPI.GetRemoteDeviceAtIndex(i, false, out device))
                 {
@@ -251,7 +251,7 @@ namespace Obvoto.WaveCast.Models
 
             for (uint i = 0; i < deviceCount; i++)
             {
-                WaveCastAPI.SOLTETROOutputDeviceInstance device;
+                WaveCastAPI.EGACOutputDeviceInstance device;
 
                 if (WaveCastAPI.GetRemoteDeviceAtIndex(i, true, out device))
                 {
@@ -271,7 +271,7 @@ namespace Obvoto.WaveCast.Models
         //Get current ouput device selected in Obvoto backend
         public AudioDevice GetSelectedOutputDeviceAtRemote()
         {
-            WaveCastAPI.SOLTETROOutputDeviceInstance device;
+            WaveCastAPI.EGACOutputDeviceInstance device;
 
             if (!WaveCastAPI.GetCurrentSelectedDeviceFromRemote(out device, false))
             {
@@ -284,7 +284,7 @@ namespace Obvoto.WaveCast.Models
         //Get current input device selected in Obvoto backend
         public AudioDevice GetSelectedInputDeviceAtRemote()
         {
-            WaveCastAPI.SOLTETROOutputDeviceInstance device;
+            WaveCastAPI.EGACOutputDeviceInstance device;
 
             if (!WaveCastAPI.GetCurrentSelectedDeviceFromRemote(out device, true))
             {
@@ -309,7 +309,7 @@ namespace Obvoto.WaveCast.Models
         /// </summary>
         private AudioDevice GetDefaultOutputDevice(bool remote)
         {
-            WaveCastAPI.SOLTETROOutputDeviceInstance device;
+            WaveCastAPI.EGACOutputDeviceInstance device;
 
             WaveCastAPI.GetCurrentDefaultDevice(remote, false, out device);
 
@@ -335,7 +335,7 @@ namespace Obvoto.WaveCast.Models
 
         private AudioDevice GetDefaultInputDevice(bool remote)
         {
-            WaveCastAPI.SOLTETROOutputDeviceInstance device;
+            WaveCastAPI.EGACOutputDeviceInstance device;
 
             WaveCastAPI.GetCurrentDefaultDevice(remote, true, out device);
 

@@ -71,7 +71,7 @@ namespace Obvoto.WaveCast.Models
 
             for (uint i = 0; i < processesCount; i++)
             {
-                WaveCastAPI.SOLTETROProcessInstance proc;
+                WaveCastAPI.EGACProcessInstance proc;
 
                 // The result of this fetch is not checked. Entries that fail IsValid are what keep
                 // a failed fetch out of the list.
@@ -99,7 +99,7 @@ namespace Obvoto.WaveCast.Models
 
             for (uint i = 0; i < processesCount; i++)
             {
-                WaveCastAPI.SOLTETROProcessInstance proc;
+                WaveCastAPI.EGACProcessInstance proc;
 
                 WaveCastAPI.GetRemoteProcessAtIndex(i, out proc);
 

@@ -1,6 +1,6 @@
 using Obvoto.WaveCast.Models;
 using Obvoto.WaveCast.Services;
-using Obvoto.WaveCast.Services.WaveCastAPI;
+using static Obvoto.WaveCast.Services.WaveCastAPI;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;
 using System.Globalization;

@@ -6,7 +6,7 @@ using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.WaveCast.Models;
 using Obvoto.WaveCast.Services;
-using Obvoto.WaveCast.Services.WaveCastAPI;
+using static Obvoto.WaveCast.Services.WaveCastAPI;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.UI.Xaml;
 
@@ -212,13 +212,13 @@ public class MainWindowViewModel : INotifyPropertyChanged
         Logger.LogDebug("Connect command called..");
         // Toggles the connection: a connected session is disconnected, anything else starts a
         // connect.
-        if (MainModel.IsConnected)
+        if (mMainModel.IsConnected)
         {
-            MainModel.DisconnectInitiated();
+            mMainModel.DisconnectInitiated();
         }
         else
         {
-            MainModel.ConnectInitiated();
+            mMainModel.ConnectInitiated();
         }
     }
     /// <summary>

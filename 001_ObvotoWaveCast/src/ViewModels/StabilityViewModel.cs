@@ -1,7 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.WaveCast.Models;
-using Obvoto.WaveCast.Services.WaveCastAPI;
+using static Obvoto.WaveCast.Services.WaveCastAPI;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
