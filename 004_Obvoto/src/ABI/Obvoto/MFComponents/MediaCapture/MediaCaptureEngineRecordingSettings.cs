@@ -15,17 +15,17 @@ namespace ABI.Obvoto.MFComponents.MediaCapture
         /// A null argument gives null; otherwise the caller must free the result with
         /// DisposeMarshaler.
         /// </summary>
-        public static WinRT.IObjectReference CreateMarshaler(global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings obj) => obj is not null ? MarshalInspectable<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Obvoto.MFComponents.MediaCapture.IMediaCaptureEngineRecordingSettingsMethods.IID, true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings obj) => obj is not null ? MarshalInspectable<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Obvoto.MFComponents.MediaCapture.IMediaCaptureEngineRecordingSettingsMethods.IID, true) : null;
 
         /// <summary>
         /// Does no null check; FromManaged is the null-checked path.
         /// </summary>
-        public static WinRT.ObjectReferenceValue CreateMarshaler2(global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Obvoto.MFComponents.MediaCapture.IMediaCaptureEngineRecordingSettingsMethods.IID, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Obvoto.MFComponents.MediaCapture.IMediaCaptureEngineRecordingSettingsMethods.IID, true);
 
         /// <summary>
         /// Maps null to IntPtr.Zero.
         /// </summary>
-        public static IntPtr GetAbi(WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
+        public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
         
         public static global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings FromAbi(IntPtr thisPtr) => global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings.FromAbi(thisPtr);
 
@@ -38,7 +38,7 @@ namespace ABI.Obvoto.MFComponents.MediaCapture
         /// <summary>
         /// Free the returned marshaler array with DisposeMarshalerArray once the call completes.
         /// </summary>
-        public static WinRT.MarshalInterfaceHelper<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.MarshalerArray CreateMarshalerArray(global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings[] array) => MarshalInterfaceHelper<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
+        public static global::WinRT.MarshalInterfaceHelper<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.MarshalerArray CreateMarshalerArray(global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings[] array) => MarshalInterfaceHelper<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
 
         public static (int length, IntPtr data) GetAbiArray(object box) => MarshalInterfaceHelper<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.GetAbiArray(box);
         public static global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings[] FromAbiArray(object box) => MarshalInterfaceHelper<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.FromAbiArray(box, FromAbi);
@@ -53,8 +53,8 @@ namespace ABI.Obvoto.MFComponents.MediaCapture
         /// </summary>
         public static (int length, IntPtr data) FromManagedArray(global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings[] array) => MarshalInterfaceHelper<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.FromManagedArray(array, (o) => FromManaged(o));
 
-        public static void DisposeMarshaler(WinRT.IObjectReference value) => MarshalInspectable<object>.DisposeMarshaler(value);
-        public static void DisposeMarshalerArray(WinRT.MarshalInterfaceHelper<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.MarshalerArray array) => MarshalInterfaceHelper<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.DisposeMarshalerArray(array);
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => MarshalInspectable<object>.DisposeMarshaler(value);
+        public static void DisposeMarshalerArray(global::WinRT.MarshalInterfaceHelper<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.MarshalerArray array) => MarshalInterfaceHelper<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingSettings>.DisposeMarshalerArray(array);
 
         public static void DisposeAbi(IntPtr abi) => MarshalInspectable<object>.DisposeAbi(abi);
 
