@@ -1,0 +1,243 @@
+using System.IO.Abstractions;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using Microsoft.UI.Dispatching;
+using Microsoft.UI.Xaml;
+using Microsoft.Windows.AppLifecycle;
+using Microsoft.Windows.AppNotifications;
+using Obvoto.BaseClasses.Core;
+using Obvoto.BaseClasses.Core.Tasks;
+using Obvoto.BaseClasses.WinUI.Theme;
+using Obvoto.BaseClasses.WinUI.Wrappers;
+
+namespace Obvoto.BaseClasses.WinUI;
+
+/// <summary>
+/// The application frame both programs derive from. It builds the services (<see cref="RegisterServices"/>),
+/// keeps the program to one instance (a second launch is handed to the first, see <see cref="OnActivatedAsync"/>),
+/// runs start-up (<see cref="OnPreInitializeAsync"/>, then <see cref="OnInitializeAsync"/>, which opens the main
+/// window), routes toast clicks (<see cref="OnAppNotificationInvoked"/>) and shuts down
+/// (<see cref="OnShutdownStartingAsync"/>).
+/// </summary>
+public abstract partial class ApplicationBase : Application, IApplicationBase
+{
+    /// <summary>Launch switch that starts the program without showing its main window.</summary>
+    private const string SilentSwitch = "S";
+
+    protected readonly IApplicationConfiguration _configuration;
+    protected readonly DispatcherQueue _dispatcherQueue;
+    protected ILogger? _log;
+
+    private readonly ServiceProvider _services;
+    private bool _shutdownHandled;
+
+    protected ApplicationBase(IApplicationConfiguration configuration)
+    {
+        Current = this;
+        _configuration = configuration;
+        _dispatcherQueue = DispatcherQueue.GetForCurrentThread();
+
+        var services = new ServiceCollection();
+        RegisterServices(services);
+        _services = services.BuildServiceProvider();
+        _log = _services.GetRequiredService<ILoggerFactory>().CreateLogger(GetType());
+
+        UnhandledException += OnUnhandledException;
+    }
+
+    /// <summary>The running application.</summary>
+    public static new ApplicationBase Current { get; private set; } = null!;
+
+    public IServiceProvider Services => _services;
+
+    /// <summary>The main window, once start-up has created it.</summary>
+    public WindowBase? MainWindow { get; private set; }
+
+    IWindowBase? IApplicationBase.MainWindow => MainWindow;
+
+    /// <summary>Shows the main window and brings it to the front, creating it again if it was closed.</summary>
+    public void ShowMainWindow()
+    {
+        if (MainWindow is null)
+        {
+            CreateMainWindow();
+        }
+        MainWindow!.AppWindow.Show();
+        MainWindow.Activate();
+    }
+
+    /// <summary>
+    /// Registers the services the shared code provides. Programs add theirs after calling the base.
+    /// </summary>
+    protected virtual void RegisterServices(ServiceCollection services)
+    {
+        services.AddLogging(builder => builder.SetMinimumLevel(LogLevel.Information));
+        services.AddSingleton(_configuration);
+        services.AddSingleton<IApplicationEnvironment>(_configuration);
+        services.AddSingleton<IApplicationBase>(this);
+        services.AddSingleton(TimeProvider.System);
+        services.AddSingleton<IFileSystem, FileSystem>();
+        services.AddSingleton(_dispatcherQueue);
+        services.AddSingleton<IDispatcherQueueWrapper>(new DispatcherQueueWrapper(_dispatcherQueue));
+        services.AddSingleton<AppThemeWatcher>();
+        services.AddSingleton<IAppThemeWatcher>(sp => sp.GetRequiredService<AppThemeWatcher>());
+        services.AddSingleton<IAppCommandManager, AppCommandManager>();
+    }
+
+    /// <summary>The type of the main window; by default the configuration's.</summary>
+    protected virtual Type GetWindowTypeToShow() => _configuration.MainWindowType;
+
+    /// <summary>
+    /// Runs first at start-up, before any window exists.
+    /// </summary>
+    protected virtual Task OnPreInitializeAsync(AppActivationArguments args)
+    {
+        _log?.LogInformation("{App} {Version} starting ({Kind} activation)", _configuration.AppName, _configuration.ExeVersion, args.Kind);
+        return Task.CompletedTask;
+    }
+
+    /// <summary>
+    /// Creates the main window and shows it, unless the program was launched with the silent switch.
+    /// </summary>
+    protected virtual Task OnInitializeAsync(AppActivationArguments args)
+    {
+        CreateMainWindow();
+        if (!IsSilentLaunch(args))
+        {
+            MainWindow!.Activate();
+        }
+        return Task.CompletedTask;
+    }
+
+    /// <summary>
+    /// Called on the UI thread when another launch of the program is redirected to this instance: shows the main
+    /// window. Programs handle the protocol and file activations after calling the base.
+    /// </summary>
+    protected virtual Task OnActivatedAsync(object? sender, AppActivationArguments e)
+    {
+        _log?.LogInformation("Activated again ({Kind})", e.Kind);
+        if (e.Kind is ExtendedActivationKind.Launch or ExtendedActivationKind.Protocol or ExtendedActivationKind.File)
+        {
+            ShowMainWindow();
+        }
+        return Task.CompletedTask;
+    }
+
+    /// <summary>Called when the user clicks one of the program's toast notifications.</summary>
+    protected virtual void OnAppNotificationInvoked(AppNotificationManager sender, AppNotificationActivatedEventArgs args)
+    {
+        _log?.LogInformation("Toast notification invoked: {Arguments}", args.Argument);
+    }
+
+    /// <summary>
+    /// Called once when the UI thread starts shutting down; the base disposes the services last.
+    /// </summary>
+    protected virtual async Task OnShutdownStartingAsync(DispatcherQueue sender, DispatcherQueueShutdownStartingEventArgs args)
+    {
+        _log?.LogInformation("Shutting down");
+        await _services.DisposeAsync();
+    }
+
+    protected override async void OnLaunched(LaunchActivatedEventArgs launchArgs)
+    {
+        try
+        {
+            var args = AppInstance.GetCurrent().GetActivatedEventArgs();
+            var mainInstance = AppInstance.FindOrRegisterForKey(_configuration.AppName);
+            if (!mainInstance.IsCurrent)
+            {
+                // Another instance runs: it handles this launch, and this one ends.
+                await mainInstance.RedirectActivationToAsync(args);
+                Exit();
+                return;
+            }
+            mainInstance.Activated += OnInstanceActivated;
+            _dispatcherQueue.ShutdownStarting += OnDispatcherShutdownStarting;
+            AppNotificationManager.Default.NotificationInvoked += OnNotificationInvoked;
+            AppNotificationManager.Default.Register();
+
+            await OnPreInitializeAsync(args);
+            await OnInitializeAsync(args);
+        }
+        catch (Exception ex)
+        {
+            _log?.LogCritical(ex, "Start-up failed");
+            throw;
+        }
+    }
+
+    private static bool IsSilentLaunch(AppActivationArguments args) =>
+        args.Data is Windows.ApplicationModel.Activation.ILaunchActivatedEventArgs launch
+        && CommandlineParser.Parse(launch.Arguments ?? string.Empty)
+            .Any(option => SilentSwitch.Equals(option.Switch, StringComparison.OrdinalIgnoreCase));
+
+    private void CreateMainWindow()
+    {
+        MainWindow = (WindowBase)Services.GetRequiredService(GetWindowTypeToShow());
+        MainWindow.Closed += OnMainWindowClosed;
+    }
+
+    private void OnMainWindowClosed(object sender, WindowEventArgs args)
+    {
+        if (ReferenceEquals(sender, MainWindow))
+        {
+            MainWindow = null;
+        }
+    }
+
+    private void OnInstanceActivated(object? sender, AppActivationArguments e)
+    {
+        // Raised on a background thread.
+        _dispatcherQueue.TryEnqueue(async () =>
+        {
+            try
+            {
+                await OnActivatedAsync(sender, e);
+            }
+            catch (Exception ex)
+            {
+                _log?.LogError(ex, "Handling an activation failed");
+            }
+        });
+    }
+
+    private void OnNotificationInvoked(AppNotificationManager sender, AppNotificationActivatedEventArgs args)
+    {
+        try
+        {
+            OnAppNotificationInvoked(sender, args);
+        }
+        catch (Exception ex)
+        {
+            _log?.LogError(ex, "Handling a toast notification failed");
+        }
+    }
+
+    private async void OnDispatcherShutdownStarting(DispatcherQueue sender, DispatcherQueueShutdownStartingEventArgs args)
+    {
+        if (_shutdownHandled)
+        {
+            return;
+        }
+        _shutdownHandled = true;
+        var deferral = args.GetDeferral();
+        try
+        {
+            AppNotificationManager.Default.NotificationInvoked -= OnNotificationInvoked;
+            await OnShutdownStartingAsync(sender, args);
+        }
+        catch (Exception ex)
+        {
+            _log?.LogError(ex, "Shutdown failed");
+        }
+        finally
+        {
+            deferral.Complete();
+        }
+    }
+
+    private void OnUnhandledException(object sender, Microsoft.UI.Xaml.UnhandledExceptionEventArgs e)
+    {
+        _log?.LogCritical(e.Exception, "Unhandled exception");
+    }
+}

@@ -1,0 +1,165 @@
+using System.Runtime.InteropServices;
+using Microsoft.UI.Windowing;
+using Microsoft.UI.Xaml;
+using Obvoto.BaseClasses.WinUI.Theme;
+using Windows.Graphics;
+using Windows.Win32.Foundation;
+using WinRT.Interop;
+
+namespace Obvoto.BaseClasses.WinUI;
+
+/// <summary>
+/// The base of the applications' windows: follows the app theme, opens at its startup size centred on its
+/// display, keeps to its minimum and maximum size, and hands the window's messages to
+/// <see cref="OnWindowMessageReceived"/>.
+/// </summary>
+public abstract partial class WindowBase : Window, IWindowBase
+{
+    private const uint WM_NCLBUTTONDBLCLK = 0x00A3;
+    private const uint WM_NCDESTROY = 0x0082;
+
+    private delegate nint SubclassProc(nint hWnd, uint uMsg, nuint wParam, nint lParam, nuint uIdSubclass, nuint dwRefData);
+
+    [DllImport("comctl32.dll")]
+    private static extern bool SetWindowSubclass(nint hWnd, SubclassProc pfnSubclass, nuint uIdSubclass, nuint dwRefData);
+
+    [DllImport("comctl32.dll")]
+    private static extern bool RemoveWindowSubclass(nint hWnd, SubclassProc pfnSubclass, nuint uIdSubclass);
+
+    [DllImport("comctl32.dll")]
+    private static extern nint DefSubclassProc(nint hWnd, uint uMsg, nuint wParam, nint lParam);
+
+    [DllImport("user32.dll")]
+    private static extern uint GetDpiForWindow(nint hwnd);
+
+    // Kept in a field so the delegate lives as long as the window uses it.
+    private readonly SubclassProc _subclassProc;
+    private AppWindowPresenterKind _presenterKind;
+    private string? _icon;
+    private SizeInt32? _minSize;
+    private SizeInt32? _maxSize;
+
+    protected WindowBase(IAppThemeWatcher appThemeWatcher)
+    {
+        Hwnd = WindowNative.GetWindowHandle(this);
+        ThemeManager = new WindowThemeManager(this, appThemeWatcher);
+        _presenterKind = AppWindow.Presenter.Kind;
+        AppWindow.Changed += OnAppWindowChanged;
+
+        _subclassProc = OnSubclassMessage;
+        SetWindowSubclass(Hwnd, _subclassProc, 1, 0);
+
+        // Derived windows set these with property initializers, which run before this constructor.
+        if (StartupSize is { } startupSize)
+        {
+            AppWindow.Resize(new SizeInt32((int)(startupSize.Width * DpiScale), (int)(startupSize.Height * DpiScale)));
+            CenterOnDisplay();
+        }
+    }
+
+    /// <summary>Raised when the window's presenter changes (overlapped, full screen, compact overlay).</summary>
+    public event EventHandler<AppWindowPresenterKind>? PresenterKindChanged;
+
+    public nint Hwnd { get; }
+
+    public WindowThemeManager ThemeManager { get; }
+
+    /// <summary>Physical pixels per device-independent pixel on the window's display.</summary>
+    public double DpiScale => GetDpiForWindow(Hwnd) is var dpi and > 0 ? dpi / 96d : 1d;
+
+    public XamlRoot? XamlRoot => Content?.XamlRoot;
+
+    /// <summary>The window's icon file, relative to the installation folder.</summary>
+    public string? Icon
+    {
+        get => _icon;
+        set
+        {
+            _icon = value;
+            if (!string.IsNullOrEmpty(value))
+            {
+                AppWindow.SetIcon(value);
+            }
+        }
+    }
+
+    /// <summary>Smallest size the user can give the window, in device-independent pixels.</summary>
+    public SizeInt32? MinSize
+    {
+        get => _minSize;
+        set
+        {
+            _minSize = value;
+            if (AppWindow.Presenter is OverlappedPresenter presenter)
+            {
+                presenter.PreferredMinimumWidth = value is { } size ? (int)(size.Width * DpiScale) : null;
+                presenter.PreferredMinimumHeight = value is { } min ? (int)(min.Height * DpiScale) : null;
+            }
+        }
+    }
+
+    /// <summary>Largest size the user can give the window, in device-independent pixels.</summary>
+    public SizeInt32? MaxSize
+    {
+        get => _maxSize;
+        set
+        {
+            _maxSize = value;
+            if (AppWindow.Presenter is OverlappedPresenter presenter)
+            {
+                presenter.PreferredMaximumWidth = value is { } size ? (int)(size.Width * DpiScale) : null;
+                presenter.PreferredMaximumHeight = value is { } max ? (int)(max.Height * DpiScale) : null;
+            }
+        }
+    }
+
+    /// <summary>Whether a double click on the title bar maximizes the window.</summary>
+    public bool CanDoubleClickToMaximize { get; set; } = true;
+
+    /// <summary>The key under which the window's placement is kept.</summary>
+    protected virtual string PlacementPersistenceKey => GetType().Name;
+
+    /// <summary>The size the window opens with, in device-independent pixels; null keeps the system's.</summary>
+    protected virtual SizeInt32? StartupSize => null;
+
+    /// <summary>
+    /// Called for each message the window receives. Returns the result that ends the message, or null to let
+    /// the window handle it as usual.
+    /// </summary>
+    protected virtual LRESULT? OnWindowMessageReceived(HWND hWnd, uint uMsg, WPARAM wParam, LPARAM lParam, nuint uIdSubclass, nuint dwRefData)
+    {
+        if (uMsg == WM_NCLBUTTONDBLCLK && !CanDoubleClickToMaximize)
+        {
+            return new LRESULT(0);
+        }
+        return null;
+    }
+
+    private nint OnSubclassMessage(nint hWnd, uint uMsg, nuint wParam, nint lParam, nuint uIdSubclass, nuint dwRefData)
+    {
+        if (uMsg == WM_NCDESTROY)
+        {
+            RemoveWindowSubclass(hWnd, _subclassProc, uIdSubclass);
+        }
+        var result = OnWindowMessageReceived(new HWND(hWnd), uMsg, new WPARAM(wParam), new LPARAM(lParam), uIdSubclass, dwRefData);
+        return result?.Value ?? DefSubclassProc(hWnd, uMsg, wParam, lParam);
+    }
+
+    private void CenterOnDisplay()
+    {
+        var workArea = DisplayArea.GetFromWindowId(AppWindow.Id, DisplayAreaFallback.Nearest).WorkArea;
+        var size = AppWindow.Size;
+        AppWindow.Move(new PointInt32(
+            workArea.X + Math.Max(0, (workArea.Width - size.Width) / 2),
+            workArea.Y + Math.Max(0, (workArea.Height - size.Height) / 2)));
+    }
+
+    private void OnAppWindowChanged(AppWindow sender, AppWindowChangedEventArgs args)
+    {
+        if (args.DidPresenterChange && sender.Presenter.Kind != _presenterKind)
+        {
+            _presenterKind = sender.Presenter.Kind;
+            PresenterKindChanged?.Invoke(this, _presenterKind);
+        }
+    }
+}
