@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace Obvoto.RENVIRELDeviceSupport;
+namespace Obvoto.EGAVDeviceSupport;
 
 public class CAMERA_LED_SETTINGS : IDisposable {
   private HandleRef swigCPtr;

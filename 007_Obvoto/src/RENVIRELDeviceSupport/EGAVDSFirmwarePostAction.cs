@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// The three members name different cold reboot paths: USB powered, USB and PCI.

@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// NumTypes counts the real types 0 to 9, so it can size per-type arrays; a new type goes

@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// Implicit values run 0 to 4 in order of rising severity; reordering them changes both the

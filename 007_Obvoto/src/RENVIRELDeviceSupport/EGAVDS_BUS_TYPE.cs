@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// Invalid is -1 and Unknown is 0; USB and PCI follow implicitly as 1 and 2.

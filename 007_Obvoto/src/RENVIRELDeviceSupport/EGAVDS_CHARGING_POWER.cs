@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// Values are indexes, not watts; 3 stands for 15.0 W.

@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// Plain indexes 0 to 2; the mask enum uses 1 shifted left by each index, e.g. camera 1 gives

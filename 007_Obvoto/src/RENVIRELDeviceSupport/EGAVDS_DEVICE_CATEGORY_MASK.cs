@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// Flags that can be combined with OR; All is 7, that is 1 | 2 | 4, and must be updated when a

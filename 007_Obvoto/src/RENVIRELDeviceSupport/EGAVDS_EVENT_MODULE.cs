@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// Count is 3 and can size per-module tables; the prompter module takes the value that the core

@@ -1,6 +1,6 @@
 using System.Linq;
 
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// Values are grouped in ranges by module, so each block can grow inside its own range without

@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     public enum EGAVDS_INPUT_COLOR_SPACE
     {

@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// Values are model ids shared with the native layer; gaps are allowed, e.g. 26 to 30 are

@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// NUM_ follows MJPG implicitly as 4 and counts the formats; new formats go before it.

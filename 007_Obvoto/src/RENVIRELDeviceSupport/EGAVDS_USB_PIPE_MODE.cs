@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// Undefined is 0 and distinct from Invalid at -1; bulk and isoch follow as 1 and 2.

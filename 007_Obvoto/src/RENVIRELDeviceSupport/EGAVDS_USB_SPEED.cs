@@ -1,4 +1,4 @@
-namespace Obvoto.RENVIRELDeviceSupport
+namespace Obvoto.EGAVDeviceSupport
 {
     /// <summary>
     /// Implicit values run 0 to 4 in order of rising speed; 20G is 4 and must keep the same number

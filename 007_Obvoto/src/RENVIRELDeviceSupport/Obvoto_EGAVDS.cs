@@ -5,7 +5,7 @@
 
     #pragma warning disable CS0414
 
-    namespace Obvoto.RENVIRELDeviceSupport
+    namespace Obvoto.EGAVDeviceSupport
     {
         /// <summary>
         /// Members after UNKNOWN take implicit values 1, 2 and 3, so inserting a member shifts
@@ -80,7 +80,7 @@
 	            PROMPTER_ROTATION_STATE_180 = 180,
 	            PROMPTER_ROTATION_STATE_270 = 270,
 	        };
-    } // namespace Obvoto.RENVIRELDeviceSupport
+    } // namespace Obvoto.EGAVDeviceSupport
 
     #pragma warning restore CS0414
 

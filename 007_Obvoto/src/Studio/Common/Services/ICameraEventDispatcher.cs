@@ -1,4 +1,4 @@
-    using Obvoto.RENVIRELDeviceSupport;
+    using Obvoto.EGAVDeviceSupport;
     using System.Collections.Concurrent;
     using Microsoft.Extensions.Logging;
     using Microsoft.Extensions.DependencyInjection;

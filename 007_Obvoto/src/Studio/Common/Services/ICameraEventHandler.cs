@@ -1,4 +1,4 @@
-    using Obvoto.RENVIRELDeviceSupport;
+    using Obvoto.EGAVDeviceSupport;
     using Obvoto.Studio.Common.Services;
     using Microsoft.Extensions.Logging;
 

@@ -5,7 +5,7 @@
     using System.Web;
     using System.Collections.Concurrent;
     using Microsoft.Extensions.Logging;
-    using Obvoto.RENVIRELDeviceSupport;
+    using Obvoto.EGAVDeviceSupport;
     using Microsoft.Extensions.DependencyInjection;
 
     namespace Obvoto.Studio.Common.Services

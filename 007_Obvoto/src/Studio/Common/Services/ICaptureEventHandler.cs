@@ -1,5 +1,5 @@
     using Microsoft.Extensions.Logging;
-    using Obvoto.RENVIRELDeviceSupport;
+    using Obvoto.EGAVDeviceSupport;
     using Obvoto.Studio.Common.Services;
 
 #pragma warning disable CS0169, CS1587, CS1591, CS1712, CS0067, CS0414, IDE0060, CA1822, CA1718, SA1204, SA1310, SA1315, SA1600  // Needed because this file contains a mix of well documented code and stubbed only code based on interface definitions

@@ -1,0 +1,66 @@
+// C# proxy of a std::vector<string> of the native EGAVDS device-support library, in the shape SWIG generates, written from its callers.
+// The native library itself is not part of this tree.
+
+namespace Obvoto.EGAVDeviceSupport {
+
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+public class StringVector : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal StringVector(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(StringVector obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~StringVector() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          EGAVDSPINVOKE.delete_StringVector(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  public int Count {
+    get {
+      return (int)EGAVDSPINVOKE.StringVector_size(swigCPtr);
+    }
+  }
+
+  private string getitem(int index) {
+    string ret = EGAVDSPINVOKE.StringVector_getitem(swigCPtr, index);
+    if (EGAVDSPINVOKE.SWIGPendingException.Pending) throw EGAVDSPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public string[] ToArray() {
+    string[] array = new string[Count];
+    for (int i = 0; i < array.Length; i++) {
+      array[i] = getitem(i);
+    }
+    return array;
+  }
+
+}
+
+}
