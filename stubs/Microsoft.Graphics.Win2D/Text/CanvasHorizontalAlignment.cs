@@ -1,0 +1,8 @@
+// Stand-in for Win2D (Microsoft.Graphics.Win2D), which no registry reached here serves (README.md):
+// where text sits across its layout box.
+namespace Microsoft.Graphics.Canvas.Text;
+
+public enum CanvasHorizontalAlignment
+{
+    Center,
+}
