@@ -51,7 +51,10 @@ namespace Windows.Win32.Foundation
         public uint LowPart;
         public int HighPart;
     }
+}
 
+namespace Windows.Win32.UI.Shell.PropertiesSystem
+{
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
     public struct PROPERTYKEY
     {

@@ -1,0 +1,44 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.Versioning;
+using Windows.Win32.Foundation;
+
+namespace Windows.Win32;
+
+/// <summary>Imports from KERNEL32.dll.</summary>
+public static partial class PInvoke
+{
+    [DllImport("KERNEL32.dll", ExactSpelling = true, EntryPoint = "GetModuleHandleW", SetLastError = true)]
+    [SupportedOSPlatform("windows5.1.2600")]
+    public static extern HMODULE GetModuleHandle(PCWSTR lpModuleName);
+
+    [DllImport("KERNEL32.dll", ExactSpelling = true, SetLastError = true)]
+    [SupportedOSPlatform("windows6.0.6000")]
+    public static extern unsafe int GetLocaleInfoEx(PCWSTR lpLocaleName, uint LCType, PWSTR lpLCData, int cchData);
+
+    /// <summary>Reads locale information LCType of lpLocaleName (the user's default locale when null) into lpLCData.</summary>
+    /// <returns>The number of characters written, or 0 on failure (see GetLastError).</returns>
+    public static unsafe int GetLocaleInfoEx(string? lpLocaleName, uint LCType, Span<char> lpLCData)
+    {
+        fixed (char* lpLCDataLocal = lpLCData)
+        {
+            fixed (char* lpLocaleNameLocal = lpLocaleName)
+            {
+                return GetLocaleInfoEx(lpLocaleNameLocal, LCType, lpLCDataLocal, lpLCData.Length);
+            }
+        }
+    }
+
+    [DllImport("KERNEL32.dll", ExactSpelling = true)]
+    [SupportedOSPlatform("windows8.0")]
+    public static extern WIN32_ERROR VerifyApplicationUserModelId(PCWSTR appUserModelId);
+
+    /// <summary>Returns ERROR_SUCCESS when appUserModelId is a well-formed application user model id.</summary>
+    public static unsafe WIN32_ERROR VerifyApplicationUserModelId(string appUserModelId)
+    {
+        fixed (char* appUserModelIdLocal = appUserModelId)
+        {
+            return VerifyApplicationUserModelId(new PCWSTR(appUserModelIdLocal));
+        }
+    }
+}
