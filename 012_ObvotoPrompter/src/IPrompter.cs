@@ -1,7 +1,6 @@
 using Obvoto.Prompter.ViewModels;
 using Obvoto.Prompter.ViewModels.Content.Chat;
 using Obvoto.Prompter.ViewModels.Content.Display;
-using Obvoto.Prompter.ViewModels.Content.Message;
 using Obvoto.Prompter.ViewModels.Content.Script;
 using Obvoto.Prompter.ViewModels.Content.Script.VoiceSync;
 using Obvoto.Prompter.ViewModels.Editor.Documents;
@@ -106,6 +105,7 @@ public interface IPrompter : IDisposable
 
         services.AddSingleton<Services.Chat.IChatProfileImageCache, Services.Chat.ChatProfileImageCache>();
         services.AddSingleton<Services.Chat.IMockChatAccountStore, Services.Chat.MockChatAccountStore>();
+        services.AddSingleton<Services.Chat.IWatchedChatChannelStore, Services.Chat.WatchedChatChannelStore>();
         services.AddSingleton<Services.Chat.IChatService, Services.Chat.ChatService>();
 
         // Auth providers are keyed by ChatPlatform. Resolving with a platform that has no

@@ -6,7 +6,6 @@ using Obvoto.Prompter.Datatypes.Records;
 using Obvoto.Prompter.Models.Prompter.Display;
 using Obvoto.Prompter.Services;
 using Obvoto.Prompter.ViewModels.Content.Display;
-using Obvoto.Prompter.ViewModels.Content.Prompter;
 using Obvoto.Prompter.Views.Content.Camera;
 using Windows.Foundation;
 using Windows.Graphics;

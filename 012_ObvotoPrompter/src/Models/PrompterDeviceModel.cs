@@ -1,4 +1,3 @@
-using Obvoto.Prompter.Common.Datatypes;
 using Obvoto.Prompter.Models.Prompter.EGAVDS;
 using Obvoto.Prompter.Services.DeviceSupport;
 using EGAVDS = Obvoto.EGAVDeviceSupport;

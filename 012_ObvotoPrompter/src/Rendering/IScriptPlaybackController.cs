@@ -2,7 +2,6 @@ using Obvoto.Prompter.Datatypes;
 using Obvoto.Prompter.Datatypes.Delegates;
 using Obvoto.Prompter.Models.Prompter.Display;
 using Obvoto.Prompter.Models.Scripts;
-using Obvoto.Prompter.Rendering.VoiceSync;
 using Obvoto.Prompter.Services.Statistics;
 using Windows.Graphics;
 

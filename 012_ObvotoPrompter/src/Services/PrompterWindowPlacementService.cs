@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.Prompter.Configuration;
-using Obvoto.Prompter.Configuration.GlobalDefinitions;
+using static Obvoto.Prompter.Configuration.GlobalDefinitions;
 using Obvoto.Prompter.Datatypes.Devices;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI;

@@ -1,5 +1,5 @@
 using System.Text.Json.Serialization;
-using Obvoto.Prompter.Configuration.GlobalDefinitions;
+using static Obvoto.Prompter.Configuration.GlobalDefinitions;
 using Obvoto.Prompter.Helpers;
 using Windows.UI;
 using WindowsColor = Windows.UI.Color;

@@ -1,6 +1,4 @@
-using Obvoto.Prompter.Common.Datatypes;
 using Obvoto.Prompter.Datatypes;
-using Obvoto.Prompter.Models.EditScript;
 using Obvoto.Prompter.Services.Editor;
 using Obvoto.Prompter.Services.ScriptManagement;
 

@@ -61,6 +61,12 @@ public class BririVel {
     return (tallarex_result)ret;
   }
 
+  public static tallarex_result default_matching_tokens_for_language(string input, TokenVector reference_tokens, tallarex_match_thresholds thresholds, string language, StringVector reference_lines, tallarex_match_result_string out_match_result) {
+    int ret = BririVelPINVOKE.default_matching_tokens_for_language(input, TokenVector.getCPtr(reference_tokens), tallarex_match_thresholds.getCPtr(thresholds), language, StringVector.getCPtr(reference_lines), tallarex_match_result_string.getCPtr(out_match_result));
+    if (BririVelPINVOKE.SWIGPendingException.Pending) throw BririVelPINVOKE.SWIGPendingException.Retrieve();
+    return (tallarex_result)ret;
+  }
+
   /// <summary>
   /// Unlike the wrappers above, this and the next call skip the pending-exception check and return
   /// the raw status, so callbacks that raise during them go unreported here.
@@ -102,6 +108,7 @@ public class BririVel {
   public static readonly double TALLAREX_DEFAULT_TOKEN_MATCH_SHORT_THRESHOLD = BririVelPINVOKE.TALLAREX_DEFAULT_TOKEN_MATCH_SHORT_THRESHOLD_get();
   public static readonly double TALLAREX_DEFAULT_LINE_MATCH_THRESHOLD = BririVelPINVOKE.TALLAREX_DEFAULT_LINE_MATCH_THRESHOLD_get();
   public static readonly double TALLAREX_DEFAULT_TOKEN_POSITION_DECAY = BririVelPINVOKE.TALLAREX_DEFAULT_TOKEN_POSITION_DECAY_get();
+  public static readonly double TALLAREX_DEFAULT_TOKEN_DISTANCE_DECAY = BririVelPINVOKE.TALLAREX_DEFAULT_TOKEN_DISTANCE_DECAY_get();
 }
 
 }

@@ -13,7 +13,8 @@ public enum tallarex_result
 {
     TALLAREX_OK,
     TALLAREX_ERROR_INVALID_ARGUMENT,
-    TALLAREX_ERROR_INTERNAL
+    TALLAREX_ERROR_INTERNAL,
+    TALLAREX_RESULT_SUCCESS = TALLAREX_OK
 }
 
 public enum tallarex_token_type

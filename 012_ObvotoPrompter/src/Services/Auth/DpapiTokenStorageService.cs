@@ -6,7 +6,6 @@ using System.Text.Json;
 using System.Threading;
 using Obvoto.BaseClasses.WinUI;
 using Obvoto.Prompter.Datatypes.Enums;
-using Obvoto.Prompter.Services.Auth.Contracts;
 using Microsoft.Extensions.Logging;
 
 namespace Obvoto.Prompter.Services.Auth;

@@ -9,7 +9,6 @@ using Obvoto.BaseClasses.WinUI;
 using Obvoto.Prompter.Configuration;
 using Obvoto.Prompter.Datatypes.Enums;
 using Obvoto.Prompter.Datatypes.Records;
-using Obvoto.Prompter.Services.Chat.Contracts;
 using Microsoft.Extensions.Logging;
 
 namespace Obvoto.Prompter.Services.Chat;

@@ -1,5 +1,4 @@
 using Obvoto.Prompter.Datatypes.Exceptions;
-using Obvoto.Prompter.Datatypes.Exceptions.VersionBarrier;
 using Obvoto.Prompter.Models.Prompter.EGAVDS;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,7 +1,7 @@
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Settings.Adaptors;
 using Obvoto.BaseClasses.WinUI.Wrappers;
-using Obvoto.Prompter.Configuration.Settings;
+using static Obvoto.Prompter.Configuration.Settings;
 
 namespace Obvoto.Prompter.Services.Editor;
 

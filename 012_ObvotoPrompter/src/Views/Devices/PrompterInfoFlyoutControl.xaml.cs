@@ -3,7 +3,6 @@ using CommunityToolkit.Mvvm.Input;
 using Obvoto.BaseClasses.WinUI.DriverUpdate;
 using Obvoto.BaseClasses.WinUI.Ui.Controls;
 using Obvoto.BaseClasses.WinUI.Ui.Extensions;
-using Obvoto.Prompter.Dialogs;
 using Obvoto.Prompter.ViewModels.Content.Camera;
 using Obvoto.Prompter.ViewModels.Devices;
 using Obvoto.Studio.Extensions.Localization;

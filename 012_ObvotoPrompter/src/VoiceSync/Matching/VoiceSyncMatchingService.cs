@@ -4,7 +4,7 @@ using System.Threading;
 using Obvoto.BaseClasses.Core;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BririVel;
-using Obvoto.Prompter.Configuration.Settings.VoiceSync;
+using static Obvoto.Prompter.Configuration.Settings.VoiceSync;
 using Obvoto.Prompter.Rendering;
 using Microsoft.Extensions.Logging;
 

@@ -1,6 +1,5 @@
 using System.Net.Http;
 using Obvoto.BaseClasses.Core.Extensions;
-using Obvoto.Prompter.Constants;
 using Obvoto.Prompter.Datatypes.Exceptions;
 using Obvoto.Prompter.Models.Chat.Twitch.Api;
 using Obvoto.Prompter.Services.Chat;

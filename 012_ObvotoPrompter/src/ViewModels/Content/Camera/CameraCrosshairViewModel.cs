@@ -4,7 +4,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.Prompter.Configuration;
-using Obvoto.Prompter.Configuration.GlobalDefinitions;
+using static Obvoto.Prompter.Configuration.GlobalDefinitions;
 using Obvoto.Prompter.Controller;
 using Obvoto.Prompter.Datatypes.Records;
 using Obvoto.Prompter.Models.Prompter;

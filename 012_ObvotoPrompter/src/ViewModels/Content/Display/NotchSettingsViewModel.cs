@@ -1,6 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Obvoto.Prompter.Configuration.GlobalDefinitions;
+using static Obvoto.Prompter.Configuration.GlobalDefinitions;
 using Obvoto.Prompter.Services;
 
 namespace Obvoto.Prompter.ViewModels.Content.Display;

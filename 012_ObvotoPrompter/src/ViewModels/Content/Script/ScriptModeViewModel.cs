@@ -16,7 +16,7 @@ using Obvoto.EGAVDeviceSupport;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Dispatching;
 using Obvoto.Prompter.Configuration;
-using Obvoto.Prompter.Configuration.Settings.Scrolling;
+using static Obvoto.Prompter.Configuration.Settings.Scrolling;
 using Obvoto.Prompter.Controller;
 using Obvoto.Prompter.Datatypes;
 using Obvoto.Prompter.Datatypes.Devices;

@@ -3,7 +3,6 @@ using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.Prompter.Controller;
-using Obvoto.Prompter.Factory;
 using Obvoto.Prompter.Helpers;
 using Obvoto.Prompter.Services.Editor;
 using Obvoto.Prompter.Services.ScriptManagement;

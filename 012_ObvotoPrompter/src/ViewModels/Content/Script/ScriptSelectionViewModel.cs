@@ -6,7 +6,6 @@ using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.Prompter.Configuration;
 using Obvoto.Prompter.Controller;
 using Obvoto.Prompter.Datatypes;
-using Obvoto.Prompter.Factory;
 using Obvoto.Prompter.Helpers;
 using Obvoto.Prompter.Models.Scripts;
 using Obvoto.Prompter.Rendering;

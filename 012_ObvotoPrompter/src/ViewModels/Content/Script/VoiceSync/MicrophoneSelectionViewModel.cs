@@ -5,7 +5,7 @@ using CommunityToolkit.Mvvm.Input;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Wrappers;
-using Obvoto.Prompter.Configuration.Settings.Scrolling;
+using static Obvoto.Prompter.Configuration.Settings.Scrolling;
 using Obvoto.Studio.Common.Models.AudioDevice;
 using Obvoto.Studio.Common.Services;
 using Obvoto.Studio.Common.ViewModels.AudioDevice;

@@ -1,7 +1,7 @@
 using CommunityToolkit.Mvvm.Input;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI.Localization;
-using Obvoto.Prompter.Configuration.Settings.VoiceSync;
+using static Obvoto.Prompter.Configuration.Settings.VoiceSync;
 
 namespace Obvoto.Prompter.ViewModels.Content.Script.VoiceSync;
 
