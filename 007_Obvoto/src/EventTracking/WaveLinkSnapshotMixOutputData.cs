@@ -1,0 +1,48 @@
+// C# proxy of a struct of the native event-tracking library, in the shape SWIG generates, written from its callers.
+// The native library itself is not part of this tree.
+
+namespace Obvoto.EventTracking {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class WaveLinkSnapshotMixOutputData : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal WaveLinkSnapshotMixOutputData(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(WaveLinkSnapshotMixOutputData obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~WaveLinkSnapshotMixOutputData() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          ObvotoEventtrackingPINVOKE.delete_WaveLinkSnapshotMixOutputData(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  public WaveLinkSnapshotMixOutputData(int inMixIndex, string inMixName, string inHardwareId, string inDeviceName, string inManufacturer, string inIconSource, int inVolumePercentage) : this(ObvotoEventtrackingPINVOKE.new_WaveLinkSnapshotMixOutputData__SWIG_1(inMixIndex, inMixName, inHardwareId, inDeviceName, inManufacturer, inIconSource, inVolumePercentage), true) {
+  }
+
+}
+
+}
