@@ -400,6 +400,11 @@ internal partial interface IVideoDeviceModel : IDisposable
     void SetRestoreHardwareTonemappingOnUninitialize(bool isEnabled);
 
     /// <summary>
+    /// Clears a pending cold boot after the user dismissed its notice.
+    /// </summary>
+    Task DismissColdBootPendingAsync();
+
+    /// <summary>
     /// Gets a value indicating whether this device is a camera.
     /// </summary>
     bool IsCameraDevice { get; }
