@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 using Obvoto.Prompter.Datatypes.Devices;
 using Obvoto.Prompter.Models.Prompter.EGAVDS;
 

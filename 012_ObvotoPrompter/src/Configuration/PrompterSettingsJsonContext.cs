@@ -119,42 +119,42 @@ namespace Obvoto.Prompter.Configuration
             return jsonTypeInfo;
         }
 
-        private JsonTypeInfo<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE>? _PROMPTER_DEVICE_TYPE;
+        private JsonTypeInfo<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE>? _PROMPTER_DEVICE_TYPE;
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE> PROMPTER_DEVICE_TYPE
+        public JsonTypeInfo<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE> PROMPTER_DEVICE_TYPE
         {
-            get => _PROMPTER_DEVICE_TYPE ??= (JsonTypeInfo<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE>)Options.GetTypeInfo(typeof(global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE));
+            get => _PROMPTER_DEVICE_TYPE ??= (JsonTypeInfo<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE>)Options.GetTypeInfo(typeof(global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE));
         }
 
-        private JsonTypeInfo<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE> Create_PROMPTER_DEVICE_TYPE(JsonSerializerOptions options)
+        private JsonTypeInfo<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE> Create_PROMPTER_DEVICE_TYPE(JsonSerializerOptions options)
         {
-            if (!TryGetTypeInfoForRuntimeCustomConverter<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE>(options, out JsonTypeInfo<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE> jsonTypeInfo))
+            if (!TryGetTypeInfoForRuntimeCustomConverter<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE>(options, out JsonTypeInfo<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE> jsonTypeInfo))
             {
-                JsonConverter converter = ExpandConverter(typeof(global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE), new JsonStringEnumConverter<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE>(), options, true);
-                jsonTypeInfo = JsonMetadataServices.CreateValueInfo<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE>(options, converter);
+                JsonConverter converter = ExpandConverter(typeof(global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE), new JsonStringEnumConverter<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE>(), options, true);
+                jsonTypeInfo = JsonMetadataServices.CreateValueInfo<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE>(options, converter);
             }
 
             jsonTypeInfo.OriginatingResolver = this;
             return jsonTypeInfo;
         }
 
-        private JsonTypeInfo<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE?>? _NullablePROMPTER_DEVICE_TYPE;
+        private JsonTypeInfo<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE?>? _NullablePROMPTER_DEVICE_TYPE;
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE?> NullablePROMPTER_DEVICE_TYPE
+        public JsonTypeInfo<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE?> NullablePROMPTER_DEVICE_TYPE
         {
-            get => _NullablePROMPTER_DEVICE_TYPE ??= (JsonTypeInfo<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE?>)Options.GetTypeInfo(typeof(global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE?));
+            get => _NullablePROMPTER_DEVICE_TYPE ??= (JsonTypeInfo<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE?>)Options.GetTypeInfo(typeof(global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE?));
         }
 
-        private JsonTypeInfo<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE?> Create_NullablePROMPTER_DEVICE_TYPE(JsonSerializerOptions options)
+        private JsonTypeInfo<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE?> Create_NullablePROMPTER_DEVICE_TYPE(JsonSerializerOptions options)
         {
-            if (!TryGetTypeInfoForRuntimeCustomConverter<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE?>(options, out JsonTypeInfo<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE?> jsonTypeInfo))
+            if (!TryGetTypeInfoForRuntimeCustomConverter<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE?>(options, out JsonTypeInfo<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE?> jsonTypeInfo))
             {
-                JsonConverter converter = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.GetNullableConverter<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE>(options);
-                jsonTypeInfo = JsonMetadataServices.CreateValueInfo<global::Obvoto.RENVIRELDeviceSupport.PROMPTER_DEVICE_TYPE?>(options, converter);
+                JsonConverter converter = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.GetNullableConverter<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE>(options);
+                jsonTypeInfo = JsonMetadataServices.CreateValueInfo<global::Obvoto.EGAVDeviceSupport.PROMPTER_DEVICE_TYPE?>(options, converter);
             }
 
             jsonTypeInfo.OriginatingResolver = this;

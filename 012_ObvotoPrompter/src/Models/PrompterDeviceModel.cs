@@ -1,6 +1,7 @@
 using Obvoto.Prompter.Models.Prompter.EGAVDS;
 using Obvoto.Prompter.Services.DeviceSupport;
 using EGAVDS = Obvoto.EGAVDeviceSupport;
+using Microsoft.Extensions.Logging;
 
 namespace Obvoto.Prompter.Models;
 

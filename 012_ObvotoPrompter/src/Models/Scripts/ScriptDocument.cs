@@ -1,6 +1,7 @@
 using Obvoto.Prompter.Datatypes;
 using Obvoto.Prompter.Services.Editor;
 using Obvoto.Prompter.Services.ScriptManagement;
+using Microsoft.Extensions.Logging;
 
 namespace Obvoto.Prompter.Models.Scripts;
 

@@ -1,6 +1,6 @@
 using Obvoto.BaseClasses.Core.Wrapper;
 
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 
 using Obvoto.Prompter.Datatypes.Devices;
 using Obvoto.Prompter.Datatypes.Exceptions;
@@ -97,7 +97,7 @@ internal class PrompterDeviceSupportService : IPrompterDeviceSupportService
         }
     }
 
-    private async Task<bool> WaitForDeviceConnectionEstablished(Obvoto.RENVIRELDeviceSupport.Prompter prompter, CancellationToken token)
+    private async Task<bool> WaitForDeviceConnectionEstablished(Obvoto.EGAVDeviceSupport.Prompter prompter, CancellationToken token)
     {
         while (!prompter.IsOpen() && !token.IsCancellationRequested)
         {

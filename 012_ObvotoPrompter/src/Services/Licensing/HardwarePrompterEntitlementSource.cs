@@ -4,6 +4,7 @@ using Obvoto.Prompter.Services.Devices;
 using Obvoto.Prompter.ViewModels.Devices;
 
 using Microsoft.UI.Dispatching;
+using Microsoft.Extensions.Logging;
 
 namespace Obvoto.Prompter.Services.Licensing;
 

@@ -1,5 +1,6 @@
 using Obvoto.BaseClasses.Core.Entitlements;
 using Obvoto.Studio.Common.Models;
+using Microsoft.Extensions.Logging;
 
 namespace Obvoto.Prompter.Services.Licensing;
 

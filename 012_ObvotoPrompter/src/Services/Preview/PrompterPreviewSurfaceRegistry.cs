@@ -1,6 +1,7 @@
 using Obvoto.Prompter.Services.Devices;
 using Obvoto.Prompter.ViewModels.Devices;
 using Obvoto.Studio.Common.Services.Devices.PreviewToPrompter;
+using Microsoft.Extensions.Logging;
 
 namespace Obvoto.Prompter.Services.Preview;
 

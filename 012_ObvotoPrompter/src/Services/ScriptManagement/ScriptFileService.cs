@@ -3,6 +3,7 @@ using System.Threading;
 using Obvoto.BaseClasses.Core.Extensions;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.Prompter.Datatypes;
+using Microsoft.Extensions.Logging;
 
 namespace Obvoto.Prompter.Services.ScriptManagement;
 

@@ -2,6 +2,7 @@ using System.Collections.Concurrent;
 using System.IO.Abstractions;
 using Obvoto.Prompter.Helpers;
 using Obvoto.Prompter.Services.ScriptManagement.TextConversion;
+using Microsoft.Extensions.Logging;
 
 namespace Obvoto.Prompter.Services.ScriptManagement;
 

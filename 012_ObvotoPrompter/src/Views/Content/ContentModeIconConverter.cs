@@ -1,5 +1,6 @@
 using Obvoto.BaseClasses.WinUI.Ui;
 using Obvoto.Prompter.Datatypes.Devices;
+using Microsoft.UI.Xaml.Data;
 
 namespace Obvoto.Prompter.Views.Content;
 

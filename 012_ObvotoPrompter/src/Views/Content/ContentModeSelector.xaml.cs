@@ -2,6 +2,8 @@ using System.Collections;
 using Obvoto.BaseClasses.WinUI.Ui;
 using Obvoto.BaseClasses.WinUI.Ui.Controls;
 using Obvoto.Prompter.Datatypes.Devices;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
 
 namespace Obvoto.Prompter.Views.Content;
 

@@ -25,7 +25,7 @@ namespace Obvoto.Prompter.Models.Chat.Kick
         private readonly HttpClient _httpClient;
         private readonly ILogger<KickChatPlatformProvider> _logger;
 
-        private const string _chatroomBridgeBaseUrl = "https://kick-auth-bridge.example";
+        internal const string _chatroomBridgeBaseUrl = "https://kick-auth-bridge.example";
         private const string _baseApiUrl = "https://api.kick.com/public/v1";
 
         public KickChatPlatformProvider(

@@ -6,6 +6,7 @@ using Obvoto.Studio.Common.Configuration;
 using Microsoft.Extensions.Logging;
 using Microsoft.Security.Authentication.OAuth;
 using Windows.Foundation;
+using Microsoft.UI;
 
 namespace Obvoto.Prompter.Models.Chat.YouTube;
 

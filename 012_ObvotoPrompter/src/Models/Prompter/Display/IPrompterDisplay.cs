@@ -1,4 +1,4 @@
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 using Obvoto.Prompter.Datatypes.Devices;
 using Obvoto.Prompter.Datatypes.Keys;
 using Obvoto.Prompter.Services;

@@ -1,4 +1,4 @@
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 using Obvoto.Prompter.Services;
 
 namespace Obvoto.Prompter.Models.Prompter.Display;
