@@ -41,4 +41,8 @@ public static partial class PInvoke
             return VerifyApplicationUserModelId(new PCWSTR(appUserModelIdLocal));
         }
     }
+
+    [DllImport("KERNEL32.dll", ExactSpelling = true)]
+    [SupportedOSPlatform("windows8.0")]
+    public static extern unsafe WIN32_ERROR GetCurrentPackageFullName(uint* packageFullNameLength, PWSTR packageFullName);
 }

@@ -1,6 +1,6 @@
 using System.IO.Abstractions;
 using System.Net;
-using Obvoto.BaseClasses.Core.Marketplace.MarketplaceDataStructures;
+using static Obvoto.BaseClasses.Core.Marketplace.MarketplaceDataStructures;
 using Microsoft.Extensions.Logging;
 
 namespace Obvoto.BaseClasses.Core.Marketplace;

@@ -2,7 +2,7 @@ using System.Diagnostics;
 using System.IO.Abstractions;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Microsoft.Extensions.Logging;
-using static MarketplaceDataStructures;
+using static Obvoto.BaseClasses.Core.Marketplace.MarketplaceDataStructures;
 
 namespace Obvoto.BaseClasses.Core.Marketplace;
 

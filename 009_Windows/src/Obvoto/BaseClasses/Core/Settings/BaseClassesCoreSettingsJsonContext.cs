@@ -1,6 +1,6 @@
 using Obvoto.BaseClasses.Core.Entitlements.Pricing;
 using Obvoto.BaseClasses.Core.Marketplace;
-using Obvoto.BaseClasses.Core.Marketplace.MarketplaceDataStructures;
+using static Obvoto.BaseClasses.Core.Marketplace.MarketplaceDataStructures;
 using Obvoto.BaseClasses.Core.Shortcuts;
 using Obvoto.BaseClasses.Core.Sidebar;
 using Environment = Obvoto.BaseClasses.Core.Marketplace.MarketplaceDataStructures.Environment;

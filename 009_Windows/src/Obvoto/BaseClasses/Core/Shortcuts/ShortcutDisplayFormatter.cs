@@ -17,8 +17,8 @@ public sealed class ShortcutDisplayFormatter : IShortcutDisplayFormatter
     /// <inheritdoc />
     public string Format(ShortcutBinding binding)
     {
-        // A null binding or one without a key yields an empty label, not a bare modifier prefix.
-        if (binding is null || binding.Key == VirtualKey.None)
+        // A binding without a key yields an empty label, not a bare modifier prefix.
+        if (binding.Key == VirtualKey.None)
         {
             return string.Empty;
         }

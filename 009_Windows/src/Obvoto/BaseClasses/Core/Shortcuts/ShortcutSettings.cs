@@ -16,14 +16,14 @@ public static class ShortcutSettings
     private static IList<ReservedKeyCombination> GetDefaultOsReservedCombinations() =>
     [
         // Ctrl+Alt+Delete
-        new ReservedKeyCombination(Windows.System.VirtualKey.Delete, controlKey: true, shiftKey: false, altKey: true),
+        new ReservedKeyCombination(Windows.System.VirtualKey.Delete, Ctrl: true, Shift: false, Alt: true),
         // Alt+F4 (alt + F4)
-        new ReservedKeyCombination(Windows.System.VirtualKey.F4, controlKey: false, shiftKey: false, altKey: true),
+        new ReservedKeyCombination(Windows.System.VirtualKey.F4, Ctrl: false, Shift: false, Alt: true),
         // Ctrl+Alt+Left / Ctrl+Alt+Right / Ctrl+Alt+Up / Ctrl+Alt+Down
-        new ReservedKeyCombination(Windows.System.VirtualKey.Left, controlKey: true, shiftKey: false, altKey: true),
-        new ReservedKeyCombination(Windows.System.VirtualKey.Right, controlKey: true, shiftKey: false, altKey: true),
-        new ReservedKeyCombination(Windows.System.VirtualKey.Up, controlKey: true, shiftKey: false, altKey: true),
-        new ReservedKeyCombination(Windows.System.VirtualKey.Down, controlKey: true, shiftKey: false, altKey: true),
+        new ReservedKeyCombination(Windows.System.VirtualKey.Left, Ctrl: true, Shift: false, Alt: true),
+        new ReservedKeyCombination(Windows.System.VirtualKey.Right, Ctrl: true, Shift: false, Alt: true),
+        new ReservedKeyCombination(Windows.System.VirtualKey.Up, Ctrl: true, Shift: false, Alt: true),
+        new ReservedKeyCombination(Windows.System.VirtualKey.Down, Ctrl: true, Shift: false, Alt: true),
     ];
 
     /// <summary>
