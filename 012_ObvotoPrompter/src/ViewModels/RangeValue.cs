@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Numerics;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Obvoto.Prompter.Rendering;
 
@@ -8,7 +9,7 @@ namespace Obvoto.Prompter.ViewModels;
 /// <summary>
 /// Represents a numeric value with range semantics and change callback.
 /// </summary>
-public class RangeValue : ObservableObject
+public class RangeValue<T> : ObservableObject where T : struct, INumber<T>
 {
     #region Fields
 
@@ -16,7 +17,7 @@ public class RangeValue : ObservableObject
     /// The constructor assigns this last, so it is still null while the initial Value is set and
     /// the callback never fires for the starting value.
     /// </summary>
-    private readonly Action<double> _onValueChanged;
+    private readonly Action<T>? _onValueChanged;
 
     #endregion
 
@@ -25,14 +26,14 @@ public class RangeValue : ObservableObject
     /// <summary>
     /// Gets or sets the current value.
     /// </summary>
-    public double Value
+    public T Value
     {
         get => field;
         set
         {
-            // EqualityComparer<double>.Default uses double.Equals, so NaN equals NaN and 0.0
+            // EqualityComparer<T>.Default uses T.Equals, so NaN equals NaN and 0.0
             // equals -0.0. Repeating either value raises no notifications and no callback.
-            if (!EqualityComparer<double>.Default.Equals(field, value))
+            if (!EqualityComparer<T>.Default.Equals(field, value))
             {
                 OnPropertyChanging();
                 field = value;
@@ -47,7 +48,7 @@ public class RangeValue : ObservableObject
     /// <summary>
     /// Gets or sets the minimum value.
     /// </summary>
-    public double Minimum
+    public T Minimum
     {
         get;
         set => SetProperty(ref field, value);
@@ -56,7 +57,7 @@ public class RangeValue : ObservableObject
     /// <summary>
     /// Gets or sets the maximum value.
     /// </summary>
-    public double Maximum
+    public T Maximum
     {
         get;
         set => SetProperty(ref field, value);
@@ -65,7 +66,7 @@ public class RangeValue : ObservableObject
     /// <summary>
     /// Gets or sets the step value.
     /// </summary>
-    public double Step
+    public T Step
     {
         get;
         set => SetProperty(ref field, value);
@@ -76,20 +77,36 @@ public class RangeValue : ObservableObject
     #region Constructors
 
     /// <summary>
-    /// Initializes a new instance of the <see cref="RangeValue"/> class.
+    /// Initializes a new instance of the <see cref="RangeValue{T}"/> class.
     /// </summary>
     /// <param name="value">The current value.</param>
     /// <param name="minimum">The minimum value.</param>
     /// <param name="maximum">The maximum value.</param>
     /// <param name="step">The step value.</param>
     /// <param name="onValueChanged">Callback invoked when value changes.</param>
-    public RangeValue(double value = 0, double minimum = 0, double maximum = 100, double step = 1, Action<double> onValueChanged = null)
+    public RangeValue(T value, T minimum, T maximum, T step, Action<T>? onValueChanged = null)
     {
         Value = value;
         Minimum = minimum;
         Maximum = maximum;
         Step = step;
         _onValueChanged = onValueChanged;
+    }
+
+    /// <summary>
+    /// A range of 0 to 100 in steps of 1, starting at <paramref name="value"/>.
+    /// </summary>
+    public RangeValue(T value, Action<T>? onValueChanged)
+        : this(value, T.Zero, T.CreateChecked(100), T.One, onValueChanged)
+    {
+    }
+
+    /// <summary>
+    /// A range of 0 to 100 in steps of 1, starting at 0.
+    /// </summary>
+    public RangeValue(Action<T>? onValueChanged = null)
+        : this(T.Zero, onValueChanged)
+    {
     }
 
     #endregion
@@ -102,17 +119,17 @@ public class RangeValue : ObservableObject
     /// <param name="range">The range model to apply.</param>
     public void ApplyRange(PrompterNumericRange range)
     {
-        Minimum = range.Min;
+        Minimum = T.CreateChecked(range.Min);
         // A null Max leaves Maximum at its previous value instead of resetting it.
         if (range.Max.HasValue)
         {
-            Maximum = range.Max.Value;
+            Maximum = T.CreateChecked(range.Max.Value);
         }
 
-        Step = range.Step;
+        Step = T.CreateChecked(range.Step);
     }
 
-    private void OnValueChanged(double value)
+    private void OnValueChanged(T value)
     {
         _onValueChanged?.Invoke(value);
     }

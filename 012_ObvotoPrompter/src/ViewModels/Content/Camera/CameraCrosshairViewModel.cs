@@ -62,8 +62,8 @@ public sealed partial class CameraCrosshairViewModel : ObservableObject, IDispos
     // OnScaleChanged.
     Scale = new RangeValue<int>(
       CameraCrosshairDefinitions.ToPercent(_controller.Scale),
-      min: 50,
-      max: 200,
+      minimum: 50,
+      maximum: 200,
       step: 5,
       onValueChanged: OnScaleChanged);
     Pan = CreatePositionRange(_controller.NormalizedX);
@@ -110,8 +110,8 @@ public sealed partial class CameraCrosshairViewModel : ObservableObject, IDispos
   private RangeValue<int> CreatePositionRange(double normalizedValue) =>
     new(
       CameraCrosshairDefinitions.ToPercent(normalizedValue),
-      min: 0,
-      max: 100,
+      minimum: 0,
+      maximum: 100,
       step: 1,
       onValueChanged: _ => MoveOverlayToSliderPosition());
 
