@@ -135,9 +135,4 @@ public partial class App : ApplicationBase
 
         await base.OnShutdownStartingAsync(sender, args);
     }
-
-    protected override Type GetWindowTypeToShow()
-    {
-        return typeof(MainWindow);
-    }
 }

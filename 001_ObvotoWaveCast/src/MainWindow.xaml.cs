@@ -13,7 +13,7 @@ public sealed partial class MainWindow : WindowBase
 {
     public MainWindowViewModel ViewModel { get; }
 
-    protected override SizeInt32? StartupSize { get; } = new(width: 520, height: 720);
+    protected override SizeInt32? StartupSize { get; } = new(520, 720);
 
     public MainWindow(IAppThemeWatcher appThemeWatcher, MainWindowViewModel viewModel) : base(appThemeWatcher)
     {
