@@ -6,8 +6,13 @@ using Microsoft.UI.Xaml;
 using Microsoft.Windows.AppLifecycle;
 using Microsoft.Windows.AppNotifications;
 using Obvoto.BaseClasses.Core;
+using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Tasks;
+using Obvoto.BaseClasses.Core.Wrapper;
+using Obvoto.BaseClasses.WinUI.Eula;
+using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Theme;
+using Obvoto.BaseClasses.WinUI.Ui;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 
 namespace Obvoto.BaseClasses.WinUI;
@@ -82,6 +87,14 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         services.AddSingleton<AppThemeWatcher>();
         services.AddSingleton<IAppThemeWatcher>(sp => sp.GetRequiredService<AppThemeWatcher>());
         services.AddSingleton<IAppCommandManager, AppCommandManager>();
+        services.AddSingleton<ISettingsService>(sp => new SettingsService(
+            sp.GetRequiredService<IFileSystem>(), _configuration.SettingsFilePath,
+            sp.GetRequiredService<ILogger<SettingsService>>(), sp.GetService<SettingsJsonContext>()));
+        services.AddSingleton<ILocalizationManager>(_ => LocalizedString.Manager);
+        services.AddSingleton<IEnvironmentWrapper, EnvironmentWrapper>();
+        services.AddSingleton<IRegistryWrapper, RegistryWrapper>();
+        services.AddSingleton<IDialogService, DialogService>();
+        services.AddSingleton<EulaViewModel>();
     }
 
     /// <summary>The type of the main window; by default the configuration's.</summary>
@@ -97,16 +110,25 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
     }
 
     /// <summary>
-    /// Creates the main window and shows it, unless the program was launched with the silent switch.
+    /// Creates the main window and shows it, unless the program was launched with the silent switch. Until
+    /// the user has accepted the EULA, the window shows it first, and the program ends if it is not accepted.
     /// </summary>
-    protected virtual Task OnInitializeAsync(AppActivationArguments args)
+    protected virtual async Task OnInitializeAsync(AppActivationArguments args)
     {
         CreateMainWindow();
+        var eula = Services.GetRequiredService<EulaViewModel>();
+        if (!eula.IsEulaAccepted)
+        {
+            MainWindow!.Activate();
+            // The dialog's primary button accepts the EULA (EulaViewModel.AcceptEula).
+            await Services.GetRequiredService<IDialogService>().ShowDialogAsync<EulaContentDialog>(
+                MainWindow, behaviors: DialogBehaviors.DisableWindowCloseButton);
+            eula.ExitIfEulaIsNotAccepted();
+        }
         if (!IsSilentLaunch(args))
         {
             MainWindow!.Activate();
         }
-        return Task.CompletedTask;
     }
 
     /// <summary>

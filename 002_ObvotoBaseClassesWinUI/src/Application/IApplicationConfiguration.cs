@@ -38,6 +38,9 @@ public interface IApplicationConfiguration : IApplicationEnvironment
 
     string SettingsFilePath { get; }
 
+    /// <summary>The application's key under HKEY_CURRENT_USER.</summary>
+    string RegistryPath { get; }
+
     string IconPath { get; }
 
     string AppUpdateCheckUrl { get; }

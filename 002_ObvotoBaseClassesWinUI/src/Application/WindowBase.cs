@@ -38,10 +38,13 @@ public abstract partial class WindowBase : Window, IWindowBase
     private string? _icon;
     private SizeInt32? _minSize;
     private SizeInt32? _maxSize;
+    private static readonly List<WindowBase> _openWindows = [];
 
     protected WindowBase(IAppThemeWatcher appThemeWatcher)
     {
         Hwnd = WindowNative.GetWindowHandle(this);
+        _openWindows.Add(this);
+        Closed += (_, _) => _openWindows.Remove(this);
         ThemeManager = new WindowThemeManager(this, appThemeWatcher);
         _presenterKind = AppWindow.Presenter.Kind;
         AppWindow.Changed += OnAppWindowChanged;
@@ -59,6 +62,9 @@ public abstract partial class WindowBase : Window, IWindowBase
 
     /// <summary>Raised when the window's presenter changes (overlapped, full screen, compact overlay).</summary>
     public event EventHandler<AppWindowPresenterKind>? PresenterKindChanged;
+
+    /// <summary>The application's windows that are open, oldest first.</summary>
+    public static IReadOnlyList<WindowBase> OpenWindows => _openWindows;
 
     public nint Hwnd { get; }
 

@@ -1,12 +1,15 @@
 using Microsoft.UI.Xaml;
+using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI.Interop;
+using Obvoto.BaseClasses.WinUI.Settings;
 using Windows.UI;
 using Windows.UI.ViewManagement;
 
 namespace Obvoto.BaseClasses.WinUI.Theme;
 
 /// <summary>
-/// Watches the Windows theme and accent colour (UISettings) and applies the app's theme preference.
+/// Watches the Windows theme and accent colour (UISettings) and applies the app's theme preference, which
+/// follows the <see cref="CommonUiSettings.Theme"/> setting.
 /// </summary>
 public sealed class AppThemeWatcher : IAppThemeWatcher, IDisposable
 {
@@ -15,12 +18,16 @@ public sealed class AppThemeWatcher : IAppThemeWatcher, IDisposable
     private ThemePreference _themePreference;
     private WindowsTheme _systemTheme;
     private Color _accentColor;
+    private readonly ISettingsService _settings;
 
-    public AppThemeWatcher()
+    public AppThemeWatcher(ISettingsService settings)
     {
+        _settings = settings;
+        _themePreference = settings.Get(CommonUiSettings.Theme);
         _systemTheme = SystemThemeReader.ReadSystemTheme();
         _accentColor = _uiSettings.GetColorValue(UIColorType.Accent);
         _uiSettings.ColorValuesChanged += OnColorValuesChanged;
+        settings.Changed += OnSettingChanged;
     }
 
     public event EventHandler<ThemePreference>? ThemePreferenceChanged;
@@ -83,7 +90,19 @@ public sealed class AppThemeWatcher : IAppThemeWatcher, IDisposable
 
     public Color AccentColorLight2 => _uiSettings.GetColorValue(UIColorType.AccentLight2);
 
-    public void Dispose() => _uiSettings.ColorValuesChanged -= OnColorValuesChanged;
+    public void Dispose()
+    {
+        _uiSettings.ColorValuesChanged -= OnColorValuesChanged;
+        _settings.Changed -= OnSettingChanged;
+    }
+
+    private void OnSettingChanged(ISettingsService sender, (string Category, string Id) key)
+    {
+        if (CommonUiSettings.Theme.Equals(key))
+        {
+            ThemePreference = sender.Get(CommonUiSettings.Theme);
+        }
+    }
 
     private void OnColorValuesChanged(UISettings sender, object args)
     {

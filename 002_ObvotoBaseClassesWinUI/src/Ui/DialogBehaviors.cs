@@ -32,4 +32,10 @@ public enum DialogBehaviors
     /// </para>
     /// </summary>
     DisableWindowCloseButton = 1 << 0,
+    /// <summary>The same as <see cref="None"/>.</summary>
+    Default = None,
+    /// <summary>A dialog in its owner window is always modal to it, so this adds nothing to <see cref="None"/>.</summary>
+    IsModal = None,
+    /// <summary>The user can't close the owner window while the dialog is open: <see cref="DisableWindowCloseButton"/>.</summary>
+    Mandatory = DisableWindowCloseButton,
 }

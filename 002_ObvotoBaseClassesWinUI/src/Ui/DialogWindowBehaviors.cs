@@ -63,4 +63,14 @@ public enum DialogWindowBehaviors
     /// instead of using the value -1 as the owner which will happen otherwise.
     /// </remarks>
     AutoChooseOwnerWindow = 1 << 3,
+    /// <summary>
+    /// Centers the window on its owner; without an owner the window is centered on the main window, where there is one.
+    /// </summary>
+    AppCenterFallback = 1 << 4,
+    /// <summary>The same as <see cref="IsModal"/>.</summary>
+    Modal = IsModal,
+    /// <summary>Centers the window on its owner window (which the window does whenever it has one).</summary>
+    CenterOnOwner = 1 << 5,
+    /// <summary>The same as <see cref="CenterOnOwner"/>.</summary>
+    OwnerCentered = CenterOnOwner,
 }

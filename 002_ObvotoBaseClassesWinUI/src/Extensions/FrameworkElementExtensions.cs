@@ -1,0 +1,17 @@
+using Microsoft.UI.Xaml;
+
+namespace Obvoto.BaseClasses.WinUI.Extensions;
+
+public static class FrameworkElementExtensions
+{
+    /// <summary>
+    /// Makes the element look up its theme resources again, e.g. after content was loaded into it that
+    /// brought its own colors.
+    /// </summary>
+    public static void RefreshThemeResources(this FrameworkElement element)
+    {
+        var theme = element.RequestedTheme;
+        element.RequestedTheme = theme == ElementTheme.Dark ? ElementTheme.Light : ElementTheme.Dark;
+        element.RequestedTheme = theme;
+    }
+}

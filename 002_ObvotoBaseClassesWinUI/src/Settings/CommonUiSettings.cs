@@ -1,0 +1,14 @@
+using Obvoto.BaseClasses.Core.Settings;
+using Obvoto.BaseClasses.WinUI.Theme;
+
+namespace Obvoto.BaseClasses.WinUI.Settings;
+
+/// <summary>The user-interface settings every application built on these base classes shares.</summary>
+public static class CommonUiSettings
+{
+    /// <summary>Whether the user accepted the EULA; the application ends at start-up until they do.</summary>
+    public static Setting<bool> IsEulaAccepted { get; } = new(CommonSettings.GeneralCategory, nameof(IsEulaAccepted), false);
+
+    /// <summary>The theme the user chose for the application.</summary>
+    public static Setting<ThemePreference> Theme { get; } = new(CommonSettings.GeneralCategory, nameof(Theme), ThemePreference.SameAsSystem);
+}
