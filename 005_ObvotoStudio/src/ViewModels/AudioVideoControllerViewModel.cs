@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
+using Obvoto.BaseClasses.Core.AppInfo;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Wrappers;
@@ -120,7 +121,7 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
     public partial bool IsPreviewOnPrompter { get; set; }
 
     [ObservableProperty]
-    [NotifyPropertyChangedFor(nameof(Status), nameof(IsStreamingWithSignal))]
+    [NotifyPropertyChangedFor(nameof(Status), nameof(IsStreamingWithSignal), nameof(IsInUseByOtherAppBadgeVisible), nameof(LastErrorDetails))]
     public partial AudioVideoStatus DeviceStatus { get; private set; } = AudioVideoStatus.Loading;
 
     [ObservableProperty]
@@ -147,6 +148,31 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
 
     [ObservableProperty]
     public partial AudioVolumeData AudioPeakVolume { get; private set; }
+
+    /// <summary>
+    /// The other app that streams from or controls the device, when one does.
+    /// </summary>
+    [ObservableProperty]
+    [NotifyPropertyChangedFor(nameof(IsInUseByOtherAppBadgeVisible))]
+    public partial AppInfo? AppUsingVideoDevice { get; private set; }
+
+    /// <summary>
+    /// True while another app controls the device, so it, not Studio, chose the video format.
+    /// </summary>
+    [ObservableProperty]
+    public partial bool IsVideoFormatSetByOtherApp { get; private set; }
+
+    /// <summary>
+    /// The badge over the preview shows while another app also streams from the device.
+    /// </summary>
+    public bool IsInUseByOtherAppBadgeVisible => AppUsingVideoDevice is not null && DeviceStatus != AudioVideoStatus.InUseByOtherApp;
+
+    /// <summary>
+    /// What the capture service reported about its last failure, for the error screen.
+    /// </summary>
+    public string LastErrorDetails => _mediaCapture?.LastErrorDetails is { } details && !string.IsNullOrEmpty(details.Message)
+        ? $"{details.Message} (0x{details.HResult:X8})"
+        : string.Empty;
 
     /// <summary>
     /// What the page shows: the prompter notice while the preview is on a prompter, loading while
@@ -300,6 +326,32 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
     }
 
     public Task UninitializeAsync() => StopMediaSessionAsync();
+
+    /// <summary>
+    /// Turns the device's preview on or off; off ends the session, on builds a recording one.
+    /// </summary>
+    public async Task SetIsPreviewRequestedAsync(bool isPreviewRequested)
+    {
+        _settings.Set(AppSettings.IsPreviewRequested.WithScope(VideoDevice.Id), isPreviewRequested);
+        if (isPreviewRequested)
+        {
+            await EnsureMediaSessionInitializedAsync(AudioDevice, MediaCaptureMode.Recording);
+        }
+        else
+        {
+            await StopMediaSessionAsync();
+        }
+    }
+
+    /// <summary>
+    /// Builds the session again after a failure, in the mode it had.
+    /// </summary>
+    public async Task ReinitializeAsync()
+    {
+        var mode = MediaCaptureMode == MediaCaptureMode.None ? (MediaCaptureMode?)null : MediaCaptureMode;
+        await StopMediaSessionAsync();
+        await EnsureMediaSessionInitializedAsync(AudioDevice, mode);
+    }
 
     /// <summary>
     /// Starts or stops recording. A recording starts only in a recording session and while no
@@ -570,6 +622,8 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
         mediaCapture.EventOccurred += OnMediaCaptureEventOccurred;
         mediaCapture.SourceFormatChanged += OnMediaCaptureSourceFormatChanged;
         mediaCapture.RecordingStopped += OnMediaCaptureRecordingStopped;
+        mediaCapture.AppUsingDeviceChanged += OnAppUsingDeviceChanged;
+        mediaCapture.IsControlledByOtherAppChanged += OnAppUsingDeviceChanged;
     }
 
     private void DetachMediaCapture(IMediaCaptureService mediaCapture)
@@ -578,7 +632,18 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
         mediaCapture.EventOccurred -= OnMediaCaptureEventOccurred;
         mediaCapture.SourceFormatChanged -= OnMediaCaptureSourceFormatChanged;
         mediaCapture.RecordingStopped -= OnMediaCaptureRecordingStopped;
+        mediaCapture.AppUsingDeviceChanged -= OnAppUsingDeviceChanged;
+        mediaCapture.IsControlledByOtherAppChanged -= OnAppUsingDeviceChanged;
     }
+
+    private void OnAppUsingDeviceChanged(object? sender, EventArgs e) =>
+        _dispatcher.TryEnqueue(() =>
+        {
+            var usage = _mediaCapture?.Usage;
+            AppUsingVideoDevice = usage is { IsStreamingInOtherApp: true } or { IsControlledByOtherApp: true } ? usage.App : null;
+            IsVideoFormatSetByOtherApp = usage?.IsControlledByOtherApp ?? false;
+            UpdateDeviceStatus();
+        });
 
     private void OnMediaCaptureStatusChanged(object? sender, MediaCaptureStatus status) =>
         _dispatcher.TryEnqueue(() =>
