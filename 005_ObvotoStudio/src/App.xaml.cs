@@ -144,9 +144,9 @@ public partial class App : ApplicationBase
         MainWindowType: typeof(MainWindow),
         AiModelManagerUrl: "https://updates.example/windows/voice-sync/{0}/model-update-check.php",
         TrayIconConfiguration: new TrayIconConfiguration(
-            WindowsIconPath: "ms-appx:///Assets/icon.ico",
-            MacIconPath: "ms-appx:///Assets/icon.ico",
-            ClassId: new Guid("60aaca3e-6fb3-4e00-972d-9583a9d0bba4")
+            TrayIcon: "ms-appx:///Assets/icon.ico",
+            TrayIconHover: "ms-appx:///Assets/icon.ico",
+            TrayIconId: new Guid("60aaca3e-6fb3-4e00-972d-9583a9d0bba4")
         )
     ))
     {

@@ -16,7 +16,7 @@ using Obvoto.Studio.Configuration;
 using Obvoto.Studio.DataTypes;
 using Obvoto.Studio.Models.VideoDevice;
 using Obvoto.Studio.Models.VideoDevice.DriverUpdate;
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;

@@ -12,7 +12,7 @@ using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Notifications;
 using Obvoto.BaseClasses.WinUI.Wrappers;
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 using Obvoto.Studio.Common.Models.AudioDevice;
 using Obvoto.Studio.Common.Services;
 using Obvoto.Studio.Common.Services.Enumeration;

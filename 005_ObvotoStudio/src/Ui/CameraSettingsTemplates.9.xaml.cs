@@ -947,13 +947,13 @@ namespace Obvoto.Studio.Ui
                 return false;
             }
             /// <summary>
-            /// Local TryGet_UiUnit(out global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT val)      Method
+            /// Local TryGet_UiUnit(out global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT val)      Method
             /// 
             /// Evaluate a local in the Update_ context. This function will return a non-zero value (1)
             /// if evaluation succeeded, and 0 if evluation failed (could be from bad object cast from
             /// a source, or any null object in the source property path in the source case).
             /// </summary>
-            private bool TryGet_UiUnit(out global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT val)
+            private bool TryGet_UiUnit(out global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT val)
             {
                 global::Obvoto.Studio.ViewModels.Settings.Camera.ZoomSettingViewModel element_zoomSlider_UiUnit;
                 if((this.TryGet_(out element_zoomSlider_UiUnit)) && (element_zoomSlider_UiUnit is not null))
@@ -1000,7 +1000,7 @@ namespace Obvoto.Studio.Ui
                 {
                     return;
                 }
-                global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT p2;
+                global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT p2;
                 if(!this.TryGet_UiUnit(out p2))
                 {
                     return;
@@ -1160,7 +1160,7 @@ namespace Obvoto.Studio.Ui
             /// Same as above: the unit changes only the header text, so this just schedules the
             /// formatter again.
             /// </summary>
-            private void Update_UiUnit(global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT obj, int phase)
+            private void Update_UiUnit(global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT obj, int phase)
             {
                 Update_Obvoto_Studio_Ui_Converters_SliderDisplayFormat_M_Format_1145992442(phase);
             }

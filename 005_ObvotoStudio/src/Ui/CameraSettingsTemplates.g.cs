@@ -376,7 +376,7 @@ namespace Obvoto.Studio.Ui
                                     val = (double)(0);
                                     return false;
                             }
-                                    private bool TryGet_UiUnit(out global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT val)
+                                    private bool TryGet_UiUnit(out global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT val)
                                     {
                                         global::Obvoto.Studio.ViewModels.Settings.Camera.ZoomSettingViewModel valObj;
                                                 if (TryGet_(out valObj) && valObj != null)
@@ -384,7 +384,7 @@ namespace Obvoto.Studio.Ui
                                             val = valObj.UiUnit;
                                     return true;
                                         }
-                                    val = (global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT)(0);
+                                    val = (global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT)(0);
                                     return false;
                             }
                                     private bool TryGet_Cast_Root_To_ZoomSettingViewModel(out global::Obvoto.Studio.ViewModels.Settings.Camera.ZoomSettingViewModel val)
@@ -505,7 +505,7 @@ namespace Obvoto.Studio.Ui
                 {
                     this.Update_Obvoto_Studio_Ui_Converters_SliderDisplayFormat_M_Format_1145992442(phase);
                 }
-                private void Update_UiUnit(global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT obj, int phase)
+                private void Update_UiUnit(global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT obj, int phase)
                 {
                     this.Update_Obvoto_Studio_Ui_Converters_SliderDisplayFormat_M_Format_1145992442(phase);
                 }

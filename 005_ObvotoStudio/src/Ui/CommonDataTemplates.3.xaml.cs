@@ -575,7 +575,7 @@ namespace Obvoto.Studio.Ui
                 val = 0;
                 return false;
             }
-            private bool TryGet_UiUnit(out global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT val)
+            private bool TryGet_UiUnit(out global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT val)
             {
                 if (TryGet_(out global::Obvoto.Studio.ViewModels.Settings.Camera.BrightnessSettingViewModel _dataRoot_))
                 {
@@ -585,7 +585,7 @@ namespace Obvoto.Studio.Ui
                         return true;
                     }
                 }
-                val = default(global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT);
+                val = default(global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT);
                 return false;
             }
             private bool TryGet_Cast_Root_To_BrightnessSettingViewModel(out global::Obvoto.Studio.ViewModels.Settings.Camera.BrightnessSettingViewModel val)
@@ -615,7 +615,7 @@ namespace Obvoto.Studio.Ui
                 {
                     return;
                 }
-                if (!TryGet_UiUnit(out global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT __uiUnit__))
+                if (!TryGet_UiUnit(out global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT __uiUnit__))
                 {
                     return;
                 }
@@ -738,7 +738,7 @@ namespace Obvoto.Studio.Ui
             {
                 Update_Obvoto_Studio_Ui_Converters_SliderDisplayFormat_M_Format_1145992442(phase);
             }
-            private void Update_UiUnit(global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT obj, int phase)
+            private void Update_UiUnit(global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT obj, int phase)
             {
                 Update_Obvoto_Studio_Ui_Converters_SliderDisplayFormat_M_Format_1145992442(phase);
             }

@@ -113,7 +113,7 @@ namespace Obvoto.Studio.Ui
             /// <summary>
             /// Update_UiUnit
             /// </summary>
-            private void Update_UiUnit(global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT obj, int phase)
+            private void Update_UiUnit(global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT obj, int phase)
             {
                 
                 Update_Obvoto_Studio_Ui_Converters_SliderDisplayFormat_M_Format_1145992442(phase);
@@ -665,7 +665,7 @@ namespace Obvoto.Studio.Ui
                 val = default;
                 return false;
             }
-            private bool TryGet_UiUnit(out global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT val)
+            private bool TryGet_UiUnit(out global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT val)
             {
                 global::Obvoto.Studio.ViewModels.Settings.Camera.ShutterSpeedSettingViewModel obj;
                 if(TryGet_(out obj) && obj != null)
@@ -700,7 +700,7 @@ namespace Obvoto.Studio.Ui
                 if(!TryGet_SliderValue(out arg0)) return;
                 System.Double arg1 = default;
                 if(!TryGet_MinValue(out arg1)) return;
-                Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT arg2 = default;
+                Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT arg2 = default;
                 if(!TryGet_UiUnit(out arg2)) return;
                 // The header text depends on the slider value, the minimum and the unit together.
                 global::System.String value = global::Obvoto.Studio.Ui.Converters.SliderDisplayFormat.Format(arg0, arg1, arg2);
@@ -828,7 +828,7 @@ namespace Obvoto.Studio.Ui
             /// <summary>
             /// Update_UiUnit
             /// </summary>
-            private void Update_UiUnit(global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT obj, int phase)
+            private void Update_UiUnit(global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT obj, int phase)
             {
                 
                 Update_Obvoto_Studio_Ui_Converters_SliderDisplayFormat_M_Format_1145992442(phase);

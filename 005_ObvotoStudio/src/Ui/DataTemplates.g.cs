@@ -542,7 +542,7 @@ UpdateChildListeners_Settings(null);
                 return false;
             }
 
-            private bool TryGet_UiUnit(out global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT val)
+            private bool TryGet_UiUnit(out global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT val)
             {
                 global::Obvoto.Studio.ViewModels.Settings.Camera.TintSettingViewModel evaluatedObj;
                 if(TryGet_(out evaluatedObj) && evaluatedObj != null)
@@ -550,7 +550,7 @@ UpdateChildListeners_Settings(null);
                     val = evaluatedObj.UiUnit;
                     return true;
                 }
-                val = default(global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT);
+                val = default(global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT);
                 return false;
             }
 
@@ -578,7 +578,7 @@ UpdateChildListeners_Settings(null);
                 {
                     return;
                 }
-                global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT z;
+                global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT z;
                 if(!TryGet_UiUnit(out z))
                 {
                     return;
@@ -680,7 +680,7 @@ UpdateChildListeners_Settings(null);
             }
 
             // Update method for 'UiUnit' property.
-            private void Update_UiUnit(global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT obj, int phase)
+            private void Update_UiUnit(global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT obj, int phase)
             {
                     Update_Obvoto_Studio_Ui_Converters_SliderDisplayFormat_M_Format_1145992442(phase);
             }

@@ -98,7 +98,7 @@ namespace Obvoto.Studio.Ui
             {
                 Update_Obvoto_Studio_Ui_Converters_SliderDisplayFormat_M_Format_1145992442(phase);
             }
-            private void Update_UiUnit(global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT obj, int phase)
+            private void Update_UiUnit(global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT obj, int phase)
             {
                 Update_Obvoto_Studio_Ui_Converters_SliderDisplayFormat_M_Format_1145992442(phase);
             }
@@ -677,7 +677,7 @@ namespace Obvoto.Studio.Ui
                 val = default(double);
                 return false;
             }
-            private bool TryGet_UiUnit(out global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT val)
+            private bool TryGet_UiUnit(out global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT val)
             {
                 global::Obvoto.Studio.ViewModels.Settings.Camera.BrightnessSettingViewModel obj;
                 if (TryGet_(out obj))
@@ -688,7 +688,7 @@ namespace Obvoto.Studio.Ui
                         return true;
                     }
                 }
-                val = default(global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT);
+                val = default(global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT);
                 return false;
             }
             private bool TryGet_Cast_Root_To_BrightnessSettingViewModel(out global::Obvoto.Studio.ViewModels.Settings.Camera.BrightnessSettingViewModel val)
@@ -721,7 +721,7 @@ namespace Obvoto.Studio.Ui
                 {
                     return;
                 }
-                global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT gen3;
+                global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT gen3;
                 if (!TryGet_UiUnit(out gen3))
                 {
                     return;
@@ -820,7 +820,7 @@ namespace Obvoto.Studio.Ui
             {
                 Update_Obvoto_Studio_Ui_Converters_SliderDisplayFormat_M_Format_1145992442(phase);
             }
-            private void Update_UiUnit(global::Obvoto.RENVIRELDeviceSupport.CAMERA_UI_UNIT obj, int phase)
+            private void Update_UiUnit(global::Obvoto.EGAVDeviceSupport.CAMERA_UI_UNIT obj, int phase)
             {
                 Update_Obvoto_Studio_Ui_Converters_SliderDisplayFormat_M_Format_1145992442(phase);
             }

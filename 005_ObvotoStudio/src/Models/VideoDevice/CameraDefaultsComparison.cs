@@ -1,5 +1,5 @@
 using System.Collections.Frozen;
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 
 namespace Obvoto.Studio.Models.VideoDevice;
 

@@ -1,4 +1,4 @@
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 using Microsoft.Extensions.Logging;
 
 namespace Obvoto.Studio.Models.VideoDevice;

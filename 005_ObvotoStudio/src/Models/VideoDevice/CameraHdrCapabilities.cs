@@ -1,6 +1,6 @@
 using Obvoto.BaseClasses.Core.Helper;
 using Obvoto.Studio.DataTypes;
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 
 namespace Obvoto.Studio.Models.VideoDevice;
 

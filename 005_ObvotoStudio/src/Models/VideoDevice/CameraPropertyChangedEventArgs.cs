@@ -1,4 +1,4 @@
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 
 namespace Obvoto.Studio.Models.VideoDevice;
 

@@ -1,6 +1,6 @@
 using Microsoft.Extensions.Logging;
 using Obvoto.Studio.Common.Services;
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 
 namespace Obvoto.Studio.Models.VideoDevice;
 

@@ -1,7 +1,7 @@
 using Obvoto.BaseClasses.Core.Helper;
 using Obvoto.BaseClasses.Core.Extensions;
 using Obvoto.Studio.DataTypes;
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 
 namespace Obvoto.Studio.Models.VideoDevice;
 

@@ -1,7 +1,7 @@
 using Obvoto.BaseClasses.Core;
 using Obvoto.BaseClasses.Core.Extensions;
 using Obvoto.BaseClasses.Core.Helper;
-using Obvoto.RENVIRELDeviceSupport;
+using Obvoto.EGAVDeviceSupport;
 using Obvoto.Studio.Common.Models;
 using Obvoto.Studio.Common.Settings;
 using Obvoto.Studio.DataTypes;

@@ -188,7 +188,7 @@ namespace Obvoto.Studio.Views.Navigation
                     PendingFunctionBindings["Obvoto_Studio_Ui_Converters_Converter_M_LocalizeResolution_4252739309"] = Invoke_Obvoto_Studio_Ui_Converters_Converter_M_LocalizeResolution_4252739309;
                 }
             }
-            private void Update_ViewModel_SelectedAudioInput(global::Obvoto.RENVIRELDeviceSupport.EGAVDS_AUDIO_INPUT obj, int phase)
+            private void Update_ViewModel_SelectedAudioInput(global::Obvoto.EGAVDeviceSupport.EGAVDS_AUDIO_INPUT obj, int phase)
             {
                 if((phase & ((1 << 0) | (1 << 31) | (1 << 30))) != 0)
                 {

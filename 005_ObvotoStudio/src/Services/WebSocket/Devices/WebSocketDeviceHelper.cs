@@ -8,7 +8,7 @@ internal static class WebSocketDeviceHelper
     /// Strips the enum name prefix when it is there, so for example a value named with that prefix
     /// followed by X yields X. Names without the prefix are returned unchanged.
     /// </summary>
-    public static string GetDeviceTypeString(RENVIRELDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE deviceType)
+    public static string GetDeviceTypeString(EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE deviceType)
     {
         var typeName = deviceType.ToString();
         const string prefix = "EGAVDS_OBVOTO_DEVICE_TYPE_";
