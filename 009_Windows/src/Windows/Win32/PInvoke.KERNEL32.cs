@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using Windows.Win32.Foundation;
+using Windows.Win32.System.Recovery;
 
 namespace Windows.Win32;
 
@@ -45,4 +46,21 @@ public static partial class PInvoke
     [DllImport("KERNEL32.dll", ExactSpelling = true)]
     [SupportedOSPlatform("windows8.0")]
     public static extern unsafe WIN32_ERROR GetCurrentPackageFullName(uint* packageFullNameLength, PWSTR packageFullName);
+
+    [DllImport("KERNEL32.dll", ExactSpelling = true)]
+    [SupportedOSPlatform("windows6.0.6000")]
+    public static extern HRESULT RegisterApplicationRestart(PCWSTR pwzCommandline, REGISTER_APPLICATION_RESTART_FLAGS dwFlags);
+
+    /// <summary>Has Windows restart the application with pwzCommandline after an update or a crash, as dwFlags allow.</summary>
+    public static unsafe HRESULT RegisterApplicationRestart(string? pwzCommandline, REGISTER_APPLICATION_RESTART_FLAGS dwFlags)
+    {
+        fixed (char* pwzCommandlineLocal = pwzCommandline)
+        {
+            return RegisterApplicationRestart(new PCWSTR(pwzCommandlineLocal), dwFlags);
+        }
+    }
+
+    [DllImport("KERNEL32.dll", ExactSpelling = true)]
+    [SupportedOSPlatform("windows6.0.6000")]
+    public static extern HRESULT UnregisterApplicationRestart();
 }

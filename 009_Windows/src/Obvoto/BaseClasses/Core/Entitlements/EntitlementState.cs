@@ -23,4 +23,16 @@ public enum EntitlementState
 
     /// <summary>State indicates the user has an active Stream Deck+ product, and has been granted Elite Tools.</summary>
     Licensed = 3,
+
+    /// <summary>The source has no say on the feature; as weak as <see cref="Unknown"/>, so it never decides.</summary>
+    NotRelevant = Unknown,
+
+    /// <summary>The source keeps the feature locked; as strong as <see cref="Free"/>.</summary>
+    Locked = Free,
+
+    /// <summary>The source unlocks the feature (for example connected hardware); as strong as <see cref="HardwareUnlocked"/>.</summary>
+    Unlocked = HardwareUnlocked,
+
+    /// <summary>The user owns the product that grants the feature; as strong as <see cref="Licensed"/>.</summary>
+    Owned = Licensed,
 }

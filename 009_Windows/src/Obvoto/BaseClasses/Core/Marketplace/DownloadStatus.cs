@@ -15,5 +15,7 @@ public enum DownloadStatus
 
 	Completed,
 
-	Failed
+	Failed,
+
+	Queued
 }

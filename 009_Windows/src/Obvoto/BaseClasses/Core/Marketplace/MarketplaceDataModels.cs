@@ -24,5 +24,6 @@ public enum MarketplaceSubscriptionStatus
     Incomplete,
     IncompleteExpired,
     Unpaid,
-    Paused
+    Paused,
+    Canceling
 }

@@ -20,5 +20,15 @@ public enum ReleaseChannel
     /// Alpha releases; used internally by Obvoto and to be used with special care for early testing
     /// as users will be exposed to extremely high level of risk for app instability.
     /// </summary>
-    Alpha
+    Alpha,
+
+    Production,
+
+    Public,
+
+    Preview,
+
+    InternalAlpha,
+
+    InternalBeta
 }

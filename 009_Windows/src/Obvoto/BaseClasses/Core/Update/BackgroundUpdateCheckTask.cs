@@ -27,7 +27,7 @@ public sealed class BackgroundUpdateCheckTask : IBackgroundTask
         {
             Trace.WriteLine("Starting background update task");
 
-            var aumid = AppInfo.Current.AppUserModelId;
+            var aumid = Windows.ApplicationModel.AppInfo.Current.AppUserModelId;
             var activationManager = (IApplicationActivationManager)new ApplicationActivationManager();
 
             unsafe

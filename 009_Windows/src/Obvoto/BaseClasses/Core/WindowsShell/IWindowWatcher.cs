@@ -2,9 +2,6 @@ using System;
 
 namespace Obvoto.BaseClasses.Core.WindowsShell
 {
-    /// <summary>
-    /// Start and Stop control whether ForegroundWindowChanged is raised.
-    /// </summary>
     public interface IWindowWatcher : IDisposable
     {
         event EventHandler<ForegroundWindowChangedEventArgs> ForegroundWindowChanged;
@@ -12,6 +9,10 @@ namespace Obvoto.BaseClasses.Core.WindowsShell
         void Start();
         void Stop();
 
-        Window ForegroundWindow { get; }
+        /// <summary>The window in the foreground, as of the last change handled; null before the first.</summary>
+        Window? CurrentForeground { get; }
+
+        /// <summary>Completes once the foreground changes already reported by the system are handled.</summary>
+        Task FlushPendingAsync();
     }
 }
