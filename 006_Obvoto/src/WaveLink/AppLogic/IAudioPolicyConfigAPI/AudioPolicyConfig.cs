@@ -331,7 +331,7 @@ public class AudioPolicyConfig : IAudioPolicyConfig
                 // The second factory interface is tried first. Only if its activation fails does
                 // the code fall back to the first interface, and a failure there throws out of the
                 // Lazy.
-                var activationResult = ALPInvoke.RoGetActivationFactory(hstring, &guid, out var result);
+                var activationResult = PInvoke.RoGetActivationFactory(hstring, &guid, out var result);
 
                 if (activationResult.Succeeded)
                 {
@@ -339,7 +339,7 @@ public class AudioPolicyConfig : IAudioPolicyConfig
                 }
 
                 guid = typeof(IAudioPolicyConfigFactory).GUID;
-                ALPInvoke.RoGetActivationFactory(hstring, &guid, out result).ThrowOnFailure();
+                PInvoke.RoGetActivationFactory(hstring, &guid, out result).ThrowOnFailure();
                 return (other: global::WinRT.CastExtensions.As<IAudioPolicyConfigFactory>(result), vista: null);
             }
             finally

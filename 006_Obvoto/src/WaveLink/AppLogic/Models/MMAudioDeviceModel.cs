@@ -92,10 +92,10 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
         DeviceState = mmDevice.GetState();
 
         var properties = mmDevice.OpenPropertyStore(0);
-        HardwareId = properties.GetValue<string>(PropertyKeys.PKEY_Device_HardwareID) ?? throw new MMDeviceExceptions.DataRetrievalFailedException(EndpointId);
-        Name = properties.GetValue<string>(ALPInvoke.PKEY_Device_DeviceDesc) ?? throw new MMDeviceExceptions.DataRetrievalFailedException(EndpointId);
-        FriendlyName = properties.GetValue<string>(ALPInvoke.PKEY_Device_FriendlyName) ?? throw new MMDeviceExceptions.DataRetrievalFailedException(EndpointId);
-        ContainerId = properties.GetValue<string>(ALPInvoke.PKEY_Device_ContainerId) ?? throw new MMDeviceExceptions.DataRetrievalFailedException(EndpointId);
+        HardwareId = properties.GetValue<string>(PropertyKeys.PKEY_Device_HardwareID) ?? throw new Datatypes.Exceptions.MMDeviceExceptions.DataRetrievalFailedException(EndpointId);
+        Name = properties.GetValue<string>(PInvoke.PKEY_Device_DeviceDesc) ?? throw new Datatypes.Exceptions.MMDeviceExceptions.DataRetrievalFailedException(EndpointId);
+        FriendlyName = properties.GetValue<string>(PInvoke.PKEY_Device_FriendlyName) ?? throw new Datatypes.Exceptions.MMDeviceExceptions.DataRetrievalFailedException(EndpointId);
+        ContainerId = properties.GetValue<string>(PInvoke.PKEY_Device_ContainerId) ?? throw new Datatypes.Exceptions.MMDeviceExceptions.DataRetrievalFailedException(EndpointId);
         InstancePath = properties.GetValue<string>(PropertyKeys.PKEY_Device_InstancePath) ?? string.Empty;
         // The stable ID property is only read on Windows 11 24H2 or newer. On older systems
         // StableId stays empty.
@@ -156,7 +156,7 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
         {
             if (string.IsNullOrEmpty(SerialKey))
             {
-                throw new MMDeviceExceptions.DataRetrievalFailedException(EndpointId);
+                throw new Datatypes.Exceptions.MMDeviceExceptions.DataRetrievalFailedException(EndpointId);
             }
         }
         
@@ -237,7 +237,7 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
         {
             try
             {
-                PROPERTYKEY deviceNamePropertyKey = ALPInvoke.PKEY_Device_DeviceDesc;
+                PROPERTYKEY deviceNamePropertyKey = PInvoke.PKEY_Device_DeviceDesc;
 
                 _device.OpenPropertyStore(STGM.STGM_READWRITE)
                        .SetValueFromString(deviceNamePropertyKey, newName);
@@ -346,7 +346,7 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
         {
             try
             {
-                var deviceName = device.OpenPropertyStore(STGM.STGM_READWRITE).GetValue<string>(ALPInvoke.PKEY_Device_FriendlyName);
+                var deviceName = device.OpenPropertyStore(STGM.STGM_READWRITE).GetValue<string>(PInvoke.PKEY_Device_FriendlyName);
                 name = deviceName ?? string.Empty;
             }
             catch (Exception ex)
@@ -398,11 +398,11 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
                 }
                 _failedRequestCount = 0;
             }
-            catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
+            catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
             {
                 HandleWindowsAudioServiceNotRunning(ex, "setting master volume");
             }
-            catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_DEVICE_INVALIDATED
+            catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_DEVICE_INVALIDATED
                                        || ex.HResult == (int)PInvoke.HRESULT_FROM_WIN32(WIN32_ERROR.ERROR_DEVICE_REMOVED))
             {
                 _log.LogWarning("Device {DeviceId} invalidated when setting master volume", EndpointId);
@@ -427,12 +427,12 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
 
             return volume;
         }
-        catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
+        catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
         {
             HandleWindowsAudioServiceNotRunning(ex, "getting master volume");
             return 0f;
         }
-        catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_DEVICE_INVALIDATED
+        catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_DEVICE_INVALIDATED
                                    || ex.HResult == (int)PInvoke.HRESULT_FROM_WIN32(WIN32_ERROR.ERROR_DEVICE_REMOVED))
         {
             _log.LogWarning("Device {DeviceId} invalidated when getting master volume", EndpointId);
@@ -460,12 +460,12 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
                 return muted;
             }
         }
-        catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
+        catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
         {
             HandleWindowsAudioServiceNotRunning(ex, "getting mute state");
             return false;
         }
-        catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_DEVICE_INVALIDATED
+        catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_DEVICE_INVALIDATED
                                    || ex.HResult == (int)PInvoke.HRESULT_FROM_WIN32(WIN32_ERROR.ERROR_DEVICE_REMOVED))
         {
             _log.LogWarning("Device {DeviceId} invalidated when getting mute state", EndpointId);
@@ -513,19 +513,19 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
 
             return result;
         }
-        catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
+        catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
         {
             HandleWindowsAudioServiceNotRunning(ex, "getting peak values");
             return AudioLevel.Zero;
         }
-        catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_DEVICE_INVALIDATED
+        catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_DEVICE_INVALIDATED
                                    || ex.HResult == (int)PInvoke.HRESULT_FROM_WIN32(WIN32_ERROR.ERROR_DEVICE_REMOVED))
         {
             _log.LogTrace("Device {DeviceId} invalidated when getting peak values", EndpointId);
             TryReconnect();
             return AudioLevel.Zero;
         }
-        catch (COMException ex) when (ex.HResult == (int)ALPInvoke.HRESULT_FROM_WIN32(WIN32_ERROR.RPC_S_INVALID_BOUND))
+        catch (COMException ex) when (ex.HResult == (int)PInvoke.HRESULT_FROM_WIN32(WIN32_ERROR.RPC_S_INVALID_BOUND))
         {
             _log.LogWarning(ex, "Invalid array bounds while reading peak values for device {DeviceId}", EndpointId);
             return AudioLevel.Zero;
@@ -557,11 +557,11 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
             }
             _failedRequestCount = 0;
         }
-        catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
+        catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
         {
             HandleWindowsAudioServiceNotRunning(ex, "setting mute state");
         }
-        catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_DEVICE_INVALIDATED
+        catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_DEVICE_INVALIDATED
                                    || ex.HResult == (int)PInvoke.HRESULT_FROM_WIN32(WIN32_ERROR.ERROR_DEVICE_REMOVED))
         {
             _log.LogWarning("Device {DeviceId} invalidated when setting mute", EndpointId);
@@ -758,8 +758,8 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
             try
             {
                 var store = _device.OpenPropertyStore(STGM.STGM_READWRITE);
-                newDeviceName = store.GetValue<string>(ALPInvoke.PKEY_Device_DeviceDesc);
-                newFriendlyDeviceName = store.GetValue<string>(ALPInvoke.PKEY_Device_FriendlyName);
+                newDeviceName = store.GetValue<string>(PInvoke.PKEY_Device_DeviceDesc);
+                newFriendlyDeviceName = store.GetValue<string>(PInvoke.PKEY_Device_FriendlyName);
             }
             catch (Exception ex)
             {
@@ -836,7 +836,7 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
 
             SessionsChanged?.Invoke(this, EventArgs.Empty);
         }
-        catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
+        catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
         {
             HandleWindowsAudioServiceNotRunning(ex, "refreshing session registration");
         }
@@ -921,7 +921,7 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
                 RefreshData();
             }
         }
-        catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
+        catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
         {
             HandleWindowsAudioServiceNotRunning(ex, "reconnecting audio device");
         }
@@ -959,7 +959,7 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
             HardwareId = refreshHardwareId;
         }
 
-        string? name = properties.GetValue<string>(ALPInvoke.PKEY_Device_DeviceDesc);
+        string? name = properties.GetValue<string>(PInvoke.PKEY_Device_DeviceDesc);
         if (name != null && Name != name)
         {
             _log.LogInformation("Device name of device '{DeviceId}' changed from '{OldName}' to '{NewName}'",
@@ -968,7 +968,7 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
             NameChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        var newFriendlyName = properties.GetValue<string>(ALPInvoke.PKEY_Device_FriendlyName);
+        var newFriendlyName = properties.GetValue<string>(PInvoke.PKEY_Device_FriendlyName);
         if (newFriendlyName != null && FriendlyName != newFriendlyName)
         {
             _log.LogInformation("Friendly name of device '{DeviceId}' changed from '{OldFriendlyName}' to '{NewFriendlyName}'",
@@ -977,7 +977,7 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
             FriendlyName = newFriendlyName;
         }
 
-        var container = properties.GetValue<string>(ALPInvoke.PKEY_Device_ContainerId);
+        var container = properties.GetValue<string>(PInvoke.PKEY_Device_ContainerId);
         // Unlike the constructor, the serial key is always looked up through
         // GetSerialKeyFromContainerId, whatever the device type. An empty result keeps the current
         // key.
@@ -1033,6 +1033,21 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
     }
 
     void IMMAudioDeviceModel.RefreshWindowsAudioEnhancements() => RefreshWindowsAudioEnhancements();
+
+    /// <summary>
+    /// System effects are on when the endpoint has at least one effect registered and does not
+    /// turn them off through its Disable_SysFx property (1 means off).
+    /// </summary>
+    private static bool HasEnabledSystemEffects(IMMDevice device)
+    {
+        var store = device.OpenPropertyStore(STGM.STGM_READ);
+        if (store.GetValue<uint>(PropertyKeys.PKEY_AudioEndpoint_Disable_SysFx) == 1)
+        {
+            return false;
+        }
+
+        return PropertyKeys.PKEY_FX_EffectClsids.Any(key => store.HasValue(key));
+    }
 
     private bool HasActiveSpatialAudio()
     {
@@ -1114,13 +1129,13 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
                     "Meter stream client for device '{DeviceName}' ({DeviceId}) initialized successfully",
                     Name, EndpointId);
             }
-            catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_DEVICE_INVALIDATED)
+            catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_DEVICE_INVALIDATED)
             {
                 _log.LogDebug(
                     "Meter stream client for device '{DeviceName}' ({DeviceId}) deferred: device not ready yet, will retry when device becomes active",
                     Name, EndpointId);
             }
-            catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
+            catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
             {
                 HandleWindowsAudioServiceNotRunning(ex, "initializing meter stream client");
             }

@@ -211,7 +211,7 @@ internal sealed class MMWaveXlrProOutputDeviceModel : IMMAudioDeviceModel, IDisp
             _lastKnownVolume = _audioEngine.GetSoftwareMixerFloatValueForKey(volumeCall, true);
             return _lastKnownVolume;
         }
-        catch (AudioEngineExceptions.DeviceHandleDoesNotExistException)
+        catch (Datatypes.Exceptions.AudioEngineExceptions.DeviceHandleDoesNotExistException)
         {
             _log.LogDebug("GetMasterVolume: software mixer handle unavailable for output '{EndpointId}', returning last known value {Volume}", EndpointId, _lastKnownVolume);
             return _lastKnownVolume;
@@ -240,7 +240,7 @@ internal sealed class MMWaveXlrProOutputDeviceModel : IMMAudioDeviceModel, IDisp
             _lastKnownMute = _audioEngine.GetSoftwareMixerBoolValueForKey(muteCall);
             return _lastKnownMute;
         }
-        catch (AudioEngineExceptions.DeviceHandleDoesNotExistException)
+        catch (Datatypes.Exceptions.AudioEngineExceptions.DeviceHandleDoesNotExistException)
         {
             _log.LogDebug("GetMute: software mixer handle unavailable for output '{EndpointId}', returning last known value {Mute}", EndpointId, _lastKnownMute);
             return _lastKnownMute;
@@ -270,7 +270,7 @@ internal sealed class MMWaveXlrProOutputDeviceModel : IMMAudioDeviceModel, IDisp
         }
 
         // This exception is thrown repeatedly while the handle is unavailable.
-        catch (AudioEngineExceptions.DeviceHandleDoesNotExistException)
+        catch (Datatypes.Exceptions.AudioEngineExceptions.DeviceHandleDoesNotExistException)
         {
             return AudioLevel.Zero;
         }

@@ -6,12 +6,12 @@ namespace Obvoto.WaveLink.AppLogic.Datatypes.WaveCast;
 public enum WaveCastMarketplaceKeyOutcome
 {
     /// <summary>
-    /// Found is the only outcome that yields a key.
+    /// Key is the only outcome that yields a key.
     /// </summary>
-    Found,
-    NotFound,
-    NotConfigured,
-    SignedOut,
+    Key,
+    NoLicenseForAccount,
+    NotAvailable,
+    NeedsSignIn,
     SessionExpired,
     Unavailable
 }

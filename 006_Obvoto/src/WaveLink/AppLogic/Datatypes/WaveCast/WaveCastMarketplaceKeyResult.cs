@@ -34,28 +34,28 @@ public sealed class WaveCastMarketplaceKeyResult
         // A null, empty or whitespace key is rejected here, so a Found result always carries a
         // usable key.
         ArgumentException.ThrowIfNullOrWhiteSpace(licenseKey);
-        return new WaveCastMarketplaceKeyResult(WaveCastMarketplaceKeyOutcome.Found, licenseKey);
+        return new WaveCastMarketplaceKeyResult(WaveCastMarketplaceKeyOutcome.Key, licenseKey);
     }
 
     /// <summary>
     /// The addon is known to the gateway but not unlocked for this install.
     /// </summary>
     public static WaveCastMarketplaceKeyResult NotFound { get; } =
-        new(WaveCastMarketplaceKeyOutcome.NotFound, null);
+        new(WaveCastMarketplaceKeyOutcome.NoLicenseForAccount, null);
 
     /// <summary>
     /// The addon id is one the gateway does not know, or the signed-in session has
     /// nothing to ask with. There is nothing to retry on the user's behalf.
     /// </summary>
     public static WaveCastMarketplaceKeyResult NotConfigured { get; } =
-        new(WaveCastMarketplaceKeyOutcome.NotConfigured, null);
+        new(WaveCastMarketplaceKeyOutcome.NotAvailable, null);
 
     /// <summary>
     /// There is no signed-in session to ask under, so the entitlement was not
     /// looked up.
     /// </summary>
     public static WaveCastMarketplaceKeyResult SignedOut { get; } =
-        new(WaveCastMarketplaceKeyOutcome.SignedOut, null);
+        new(WaveCastMarketplaceKeyOutcome.NeedsSignIn, null);
 
     /// <summary>
     /// The gateway rejected the session.
@@ -76,7 +76,7 @@ public sealed class WaveCastMarketplaceKeyResult
 
     /// <summary>
     /// The addon's License Key, present only when
-    /// <see cref="Outcome"/> is <see cref="WaveCastMarketplaceKeyOutcome.Found"/>.
+    /// <see cref="Outcome"/> is <see cref="WaveCastMarketplaceKeyOutcome.Key"/>.
     /// </summary>
     public string? LicenseKey { get; }
 

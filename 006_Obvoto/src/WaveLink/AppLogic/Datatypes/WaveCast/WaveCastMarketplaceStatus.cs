@@ -9,10 +9,10 @@ public enum WaveCastMarketplaceStatus
     /// Unknown is zero, the default and the fallback for unrecognised values.
     /// </summary>
     Unknown,
-    NotConfigured,
+    Unavailable,
     SignedOut,
     SessionExpired,
-    NotOwned,
-    Owned,
-    Unavailable
+    SignedInWithoutLicense,
+    Available,
+    Unreachable
 }

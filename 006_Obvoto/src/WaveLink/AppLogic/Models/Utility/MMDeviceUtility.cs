@@ -74,7 +74,7 @@ internal partial class MMDeviceUtility
 
         foreach (string enumerator in AudioEnumerators)
         {
-            using SetupDiDestroyDeviceInfoListSafeHandle deviceInfoSet = ALPInvoke.SetupDiGetClassDevs(Guid.Empty, enumerator, HWND.Null,
+            using SetupDiDestroyDeviceInfoListSafeHandle deviceInfoSet = PInvoke.SetupDiGetClassDevs(Guid.Empty, enumerator, HWND.Null,
                 SETUP_DI_GET_CLASS_DEVS_FLAGS.DIGCF_PRESENT | SETUP_DI_GET_CLASS_DEVS_FLAGS.DIGCF_ALLCLASSES);
 
             if (deviceInfoSet.IsInvalid)
@@ -87,19 +87,19 @@ internal partial class MMDeviceUtility
                 cbSize = (uint)Marshal.SizeOf(new SP_DEVINFO_DATA())
             };
 
-            for (uint i = 0; ALPInvoke.SetupDiEnumDeviceInfo(deviceInfoSet, i, ref deviceInfoData); i++)
+            for (uint i = 0; PInvoke.SetupDiEnumDeviceInfo(deviceInfoSet, i, ref deviceInfoData); i++)
             {
                 uint bufferSize;
                 // Queries the size first so the ID buffer fits. The size excludes the terminator,
                 // hence the +1 below.
-                if (ALPInvoke.CM_Get_Device_ID_Size(out bufferSize, deviceInfoData.DevInst, 0) !=
+                if (PInvoke.CM_Get_Device_ID_Size(out bufferSize, deviceInfoData.DevInst, 0) !=
                     CONFIGRET.CR_SUCCESS)
                 {
                     continue;
                 }
 
                 Span<char> idBuffer = new char[bufferSize + 1];
-                if (ALPInvoke.CM_Get_Device_IDW(deviceInfoData.DevInst, idBuffer, 0) !=
+                if (PInvoke.CM_Get_Device_IDW(deviceInfoData.DevInst, idBuffer, 0) !=
                     CONFIGRET.CR_SUCCESS)
                 {
                     continue;
@@ -117,7 +117,7 @@ internal partial class MMDeviceUtility
 
                 byte[] buffer = new byte[1024];
 
-                if (ALPInvoke.SetupDiGetDeviceRegistryProperty(
+                if (PInvoke.SetupDiGetDeviceRegistryProperty(
                         deviceInfoSet,
                         deviceInfoData,
                         SETUP_DI_REGISTRY_PROPERTY.SPDRP_MFG,

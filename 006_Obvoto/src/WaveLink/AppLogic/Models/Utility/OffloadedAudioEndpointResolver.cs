@@ -167,7 +167,7 @@ internal static partial class OffloadedAudioEndpointResolver
         // read are skipped, and nodes without a readable container are kept with a null container.
         var nodes = new List<(string InstanceId, Guid? Container)>();
 
-        using SetupDiDestroyDeviceInfoListSafeHandle deviceInfoSet = ALPInvoke.SetupDiGetClassDevs(
+        using SetupDiDestroyDeviceInfoListSafeHandle deviceInfoSet = PInvoke.SetupDiGetClassDevs(
             Guid.Empty,
             "USB",
             HWND.Null,
@@ -181,10 +181,10 @@ internal static partial class OffloadedAudioEndpointResolver
         };
 
         for (uint i = 0;
-             ALPInvoke.SetupDiEnumDeviceInfo(deviceInfoSet, i, ref deviceInfoData);
+             PInvoke.SetupDiEnumDeviceInfo(deviceInfoSet, i, ref deviceInfoData);
              i++)
         {
-            if (ALPInvoke.CM_Get_Device_ID_Size(
+            if (PInvoke.CM_Get_Device_ID_Size(
                     out uint bufferSize,
                     deviceInfoData.DevInst,
                     0) != CONFIGRET.CR_SUCCESS)
@@ -193,7 +193,7 @@ internal static partial class OffloadedAudioEndpointResolver
             }
 
             Span<char> idBuffer = new char[bufferSize + 1];
-            if (ALPInvoke.CM_Get_Device_IDW(
+            if (PInvoke.CM_Get_Device_IDW(
                     deviceInfoData.DevInst,
                     idBuffer,
                     0) != CONFIGRET.CR_SUCCESS)
@@ -205,7 +205,7 @@ internal static partial class OffloadedAudioEndpointResolver
 
             byte[] containerBuffer = new byte[128];
             Guid? container = null;
-            if (ALPInvoke.SetupDiGetDeviceRegistryProperty(
+            if (PInvoke.SetupDiGetDeviceRegistryProperty(
                     deviceInfoSet,
                     deviceInfoData,
                     SETUP_DI_REGISTRY_PROPERTY.SPDRP_BASE_CONTAINERID,

@@ -19,6 +19,13 @@ namespace Obvoto.WaveLink.AppLogic.Services.AppCatalog
         private IFileSystem _fileSystem;
         private ISettingsService _settingsService;
 
+        public BlacklistProvider(IFileSystem fileSystem, ISettingsService settingsService, HttpClient httpClient, TimeProvider timeProvider, ILogger<BlacklistProvider> logger)
+            : base(_blacklistUri, BlacklistContext.Default, httpClient, timeProvider, logger)
+        {
+            _fileSystem = fileSystem;
+            _settingsService = settingsService;
+        }
+
         public bool IsForbidden(AudioAppModel appModel)
         {
             // An app with an empty or whitespace display name is always treated as forbidden,

@@ -1,4 +1,5 @@
 using System.IO.Abstractions;
+using Microsoft.Extensions.Logging;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.WaveLink.AppLogic.Datatypes.Extensions;
 using Obvoto.WaveLink.AppLogic.Models;
@@ -6,7 +7,8 @@ using Obvoto.WaveLink.AppLogic.Settings;
 
 namespace Obvoto.WaveLink.AppLogic.Services.AppCatalog;
 
-internal class SuggestionProvider(IFileSystem fileSystem, ISettingsService settingsService) : PeriodicDataProvider<Suggestions>, ISuggestionProvider
+internal class SuggestionProvider(IFileSystem fileSystem, ISettingsService settingsService, HttpClient httpClient, TimeProvider timeProvider, ILogger<SuggestionProvider> logger)
+    : PeriodicDataProvider<Suggestions>(_suggestionUri, SuggestionsContext.Default, httpClient, timeProvider, logger), ISuggestionProvider
 {
     private readonly IFileSystem _fileSystem = fileSystem;
     private readonly ISettingsService _settingsService = settingsService;

@@ -31,7 +31,7 @@ namespace Obvoto.WaveLink.AppLogic.Services.AppCatalog
         public bool IsMatch(IMMAudioDeviceModel appModel)
         {
             // Any device that isn't an audio endpoint counts as a match regardless of the lists.
-            if (appModel.WaveDeviceType != MMAudioDeviceType.AudioEndpoint)
+            if (appModel.WaveDeviceType != WaveDeviceType.NoWaveDevice)
             {
                 return true;
             }

@@ -1,9 +1,7 @@
 using System.Collections.Concurrent;
 using System.Collections.Immutable;
 using CommunityToolkit.WinUI;
-using Obvoto.BaseClasses.Core.Concurrency;
 using Obvoto.BaseClasses.Core.Diagnostics;
-using Obvoto.BaseClasses.Core.Exceptions;
 using Obvoto.BaseClasses.WinUI;
 using Obvoto.WaveLink.AppLogic.Datatypes.Interfaces;
 using Obvoto.WaveLink.AppLogic.Datatypes.Records;

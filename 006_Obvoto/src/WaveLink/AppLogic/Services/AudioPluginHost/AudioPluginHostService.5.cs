@@ -5,7 +5,6 @@ using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
-using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost.Elmetec;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 using Obvoto.WaveLink.AppLogic.Datatypes.Interfaces;
 using Obvoto.WaveLink.AppLogic.Definitions;

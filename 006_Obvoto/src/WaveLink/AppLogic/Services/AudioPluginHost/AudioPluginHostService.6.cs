@@ -16,7 +16,6 @@ using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
-using Obvoto.WaveLink.AppLogic.Services.WaveLinkFileSystem;
 using Obvoto.WaveLink.AppLogic.Settings;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Dispatching;

@@ -26,6 +26,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.Windows.AppLifecycle;
 using Windows.Storage;
+using global::WaveLink;
 
 namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost
 {

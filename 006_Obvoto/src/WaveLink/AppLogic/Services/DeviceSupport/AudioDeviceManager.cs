@@ -278,7 +278,7 @@ internal class AudioDeviceManager : IAudioDeviceManager, IInitializable, IDispos
         }
 
         // When an audio device name changes we also need to forward this event to trigger an update to device mixer names etc.
-        if (e.key.Equals(ALPInvoke.PKEY_Device_DeviceDesc) && _allAudioDevices.TryGetValue(e.deviceId, out var renamedDevice))
+        if (e.key.Equals(PInvoke.PKEY_Device_DeviceDesc) && _allAudioDevices.TryGetValue(e.deviceId, out var renamedDevice))
         {
             _log.LogInformation("Device name changed for device '{DisplayName}' with ID: {DeviceId}", renamedDevice.Name, e.deviceId);
             renamedDevice.RefreshName();
@@ -1103,7 +1103,7 @@ internal class AudioDeviceManager : IAudioDeviceManager, IInitializable, IDispos
                 }
             }).GetAwaiter().GetResult();
         }
-        catch (COMException ex) when (ex.HResult == (int)ALPInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
+        catch (COMException ex) when (ex.HResult == (int)PInvoke.AUDCLNT_E_SERVICE_NOT_RUNNING)
         {
             _log.LogWarning(ex, "Windows audio service is not running while creating AudioDeviceModel from endpoint ID: {EndpointId}", endpointId);
             NotifyWindowsAudioServiceNotRunning();

@@ -150,7 +150,7 @@ internal class AudioDeviceObserverService : IAudioDeviceObserverService, IMMNoti
 
 			// Endpoints without a container ID are skipped, because the serial key lookup needs
 			// one.
-			var containerId = propertyStore.GetValue<string>(ALPInvoke.PKEY_Device_ContainerId);
+			var containerId = propertyStore.GetValue<string>(PInvoke.PKEY_Device_ContainerId);
 			if (containerId == null)
 			{
 				continue;
@@ -373,8 +373,8 @@ internal class AudioDeviceObserverService : IAudioDeviceObserverService, IMMNoti
 
 					// A missing description or friendly name becomes empty, while a missing
 					// hardware ID excludes the endpoint entirely.
-					var deviceDesc = propertyStore.GetValue<string>(ALPInvoke.PKEY_Device_DeviceDesc) ?? string.Empty;
-					var friendlyName = propertyStore.GetValue<string>(ALPInvoke.PKEY_Device_FriendlyName) ?? string.Empty;
+					var deviceDesc = propertyStore.GetValue<string>(PInvoke.PKEY_Device_DeviceDesc) ?? string.Empty;
+					var friendlyName = propertyStore.GetValue<string>(PInvoke.PKEY_Device_FriendlyName) ?? string.Empty;
 					var dataFlow = ((IMMEndpoint)device).GetDataFlow();
 					results.Add((id, hardwareId, deviceDesc, friendlyName, dataFlow));
 				}

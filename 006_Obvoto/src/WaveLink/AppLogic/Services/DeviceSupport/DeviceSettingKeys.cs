@@ -3,6 +3,7 @@ using Obvoto.WaveLink.AppLogic.Datatypes;
 using Obvoto.WaveLink.AppLogic.Definitions;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
+using Obvoto.BaseClasses.Core.Logger;
 using Microsoft.Extensions.Logging;
 
 namespace Obvoto.WaveLink.AppLogic.Services.DeviceSupport;

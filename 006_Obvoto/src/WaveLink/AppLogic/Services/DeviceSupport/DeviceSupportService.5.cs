@@ -1,6 +1,5 @@
 using System.Collections.Concurrent;
 using Obvoto.WaveLink.AppLogic.Datatypes;
-using Obvoto.WaveLink.AppLogic.Factories;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
@@ -9,6 +8,7 @@ using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.Configuration;
 using Obvoto.WaveLink.AppLogic.Services.Hid;
 using Microsoft.Extensions.Logging;
+using static Obvoto.WaveLink.AppLogic.Definitions.WaveDeviceDefinitions;
 
 namespace Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 
@@ -371,7 +371,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
     }
 
     /// <summary>
-    /// Schedules a <see cref="TriggerEvent.StandaloneSync"/> write after a debounce delay.
+    /// Schedules a <see cref="DeviceSettingParameterTriggerEvent.SyncStandaloneParameters"/> write after a debounce delay.
     /// Re-scheduling cancels any pending sync for the same device handle.
     /// </summary>
     private void ScheduleXLRProStandaloneSync(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
@@ -428,7 +428,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
         {
             // The sync is a single trigger write; the firmware is told to take the current
             // standalone parameters.
-            SetTriggerEvent(deviceHandle, deviceType, (int)TriggerEvent.StandaloneSync);
+            SetTriggerEvent(deviceHandle, deviceType, (int)DeviceSettingParameterTriggerEvent.SyncStandaloneParameters);
             _logger.LogInformation("Synced standalone parameters for XLR Pro device {handle}", deviceHandle);
         }
         catch (Exception ex)
@@ -490,7 +490,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                 {
                     // Pending syncs are written now instead of dropped, so settings changed
                     // shortly before shutdown still reach the firmware.
-                    SetTriggerEvent(deviceHandle, deviceType, (int)TriggerEvent.StandaloneSync);
+                    SetTriggerEvent(deviceHandle, deviceType, (int)DeviceSettingParameterTriggerEvent.SyncStandaloneParameters);
                     _logger.LogInformation("Flushed standalone sync for XLR Pro device {handle} during shutdown", deviceHandle);
                 }
                 catch (Exception ex)

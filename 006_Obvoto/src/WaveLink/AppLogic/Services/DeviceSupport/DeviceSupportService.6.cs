@@ -689,7 +689,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
         }
     }
 
-    private sealed partial class PresentationFakeDeviceParameterHandler(DeviceSupportService owner, IPresentationFakeDeviceInput input) : IDeviceParameterHandler
+    private sealed partial class PresentationFakeDeviceParameterHandler : IDeviceParameterHandler
     {
         /// <summary>
         /// The settings are looked up again on every call rather than captured once, so a replaced
@@ -700,7 +700,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
 
         public object? GetParameter(DeviceSettingParameter parameter)
         {
-            var model = GetDeviceSettings(input);
+            var model = GetDeviceSettings(target);
             // An unsupported parameter returns null instead of throwing, matching the cached
             // handler's behaviour.
             if (!model.SupportedParameters.Contains(parameter))

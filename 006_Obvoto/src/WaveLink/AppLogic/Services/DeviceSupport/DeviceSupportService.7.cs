@@ -2,22 +2,12 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using Obvoto.WaveLink.AppLogic.Datatypes;
 using Obvoto.WaveLink.AppLogic.Datatypes.Extensions;
-using Obvoto.WaveLink.AppLogic.Interfaces.DeviceSupport;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
-using Obvoto.WaveLink.AppLogic.Models.Configuration.Dials;
-using Obvoto.WaveLink.AppLogic.Models.Configuration.Outputs;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
-using Obvoto.WaveLink.AppLogic.Models.Telemetry;
 using Obvoto.WaveLink.AppLogic.Services.Configuration;
 using Obvoto.WaveLink.AppLogic.Services.Mocks;
-using Obvoto.WaveLink.Bridge.Facade;
-using Obvoto.WaveLink.Bridge.Interface.Enums;
-using Obvoto.WaveLink.Bridge.Interface.Exceptions;
-using Obvoto.WaveLink.Bridge.Interface.Models;
-using Obvoto.WaveLink.Core.Logging;
-using Obvoto.WaveLink.Core.Services;
 
 namespace Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 

@@ -11,6 +11,7 @@ using Obvoto.WaveLink.AppLogic.Datatypes.Records;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
+using Obvoto.WaveLink.AppLogic.Models.Hid;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.Configuration;
 using Obvoto.WaveLink.AppLogic.Services.Hid;

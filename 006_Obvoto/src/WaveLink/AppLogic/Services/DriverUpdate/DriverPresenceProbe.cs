@@ -4,7 +4,6 @@ using Obvoto.BaseClasses.Core.AppInfo;
 using Obvoto.BaseClasses.Core.DriverUpdate;
 using Microsoft.Extensions.Logging;
 using Microsoft.Win32;
-using Testably.Abstractions;
 using Windows.Win32;
 using Windows.Win32.Devices.DeviceAndDriverInstallation;
 using Windows.Win32.Foundation;
@@ -71,7 +70,7 @@ internal sealed class DriverPresenceProbe : IDriverPresenceProbe
     {
         // Restricted to the USB enumerator and to devices currently present, across all setup
         // classes.
-        using var deviceInfoSet = ALPInvoke.SetupDiGetClassDevs(Guid.Empty, "USB", HWND.Null,
+        using var deviceInfoSet = PInvoke.SetupDiGetClassDevs(Guid.Empty, "USB", HWND.Null,
             SETUP_DI_GET_CLASS_DEVS_FLAGS.DIGCF_PRESENT | SETUP_DI_GET_CLASS_DEVS_FLAGS.DIGCF_ALLCLASSES);
         if (deviceInfoSet.IsInvalid)
         {
@@ -84,18 +83,18 @@ internal sealed class DriverPresenceProbe : IDriverPresenceProbe
         // SetupDiEnumDeviceInfo returns false after the last device.
         var devInfoData = new SP_DEVINFO_DATA { cbSize = (uint)Marshal.SizeOf<SP_DEVINFO_DATA>() };
         for (uint index = 0;
-             ALPInvoke.SetupDiEnumDeviceInfo(deviceInfoSet, index, ref devInfoData);
+             PInvoke.SetupDiEnumDeviceInfo(deviceInfoSet, index, ref devInfoData);
              index++)
         {
             // The reported size leaves out the terminator, so the buffer gets one extra char;
             // devices whose id cannot be read are skipped.
-            if (ALPInvoke.CM_Get_Device_ID_Size(out uint idLength, devInfoData.DevInst, 0) != CONFIGRET.CR_SUCCESS)
+            if (PInvoke.CM_Get_Device_ID_Size(out uint idLength, devInfoData.DevInst, 0) != CONFIGRET.CR_SUCCESS)
             {
                 continue;
             }
 
             Span<char> buffer = new char[(int)idLength + 1];
-            if (ALPInvoke.CM_Get_Device_IDW(devInfoData.DevInst, buffer, 0) != CONFIGRET.CR_SUCCESS)
+            if (PInvoke.CM_Get_Device_IDW(devInfoData.DevInst, buffer, 0) != CONFIGRET.CR_SUCCESS)
             {
                 continue;
             }

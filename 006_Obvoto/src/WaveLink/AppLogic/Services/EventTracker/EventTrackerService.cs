@@ -6,6 +6,7 @@ using System.Linq;
 using System.Security.Principal;
 using System.Threading;
 using Obvoto.BaseClasses.Core;
+using Obvoto.BaseClasses.Core.Analytics;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.SystemInfo;
 using Obvoto.BaseClasses.WinUI;

@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using Obvoto.WaveLink.AppLogic.Definitions;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
 using Microsoft.Extensions.Logging;
 
@@ -75,7 +76,7 @@ internal sealed class PresentationFakeAutoGain
 	{
 		try
 		{
-			set(DeviceSettingParameters.Device.AutoGainWizardResult, (int)AutoGainWizardState.Running);
+			set(DeviceSettingParameters.Device.AutoGainWizardResult, (int)WaveDeviceDefinitions.AutoGainWizardResult.InProgress);
 			// Progress runs from 0 to 100 inclusive, so the wizard sees both the empty and the
 			// full bar before success is reported.
 			for (var progress = 0; progress <= FullProgress; progress++)
@@ -86,11 +87,11 @@ internal sealed class PresentationFakeAutoGain
 				await Task.Delay(StepInterval, _timeProvider, cancellation.Token).ConfigureAwait(false);
 			}
 			set(DeviceSettingParameters.Input.Gain, ResultGain);
-			set(DeviceSettingParameters.Device.AutoGainWizardResult, (int)AutoGainWizardState.Success);
+			set(DeviceSettingParameters.Device.AutoGainWizardResult, (int)WaveDeviceDefinitions.AutoGainWizardResult.Ok);
 		}
 		catch (OperationCanceledException)
 		{
-			set(DeviceSettingParameters.Device.AutoGainWizardResult, (int)AutoGainWizardState.Cancelled);
+			set(DeviceSettingParameters.Device.AutoGainWizardResult, (int)WaveDeviceDefinitions.AutoGainWizardResult.Cancelled);
 		}
 		catch (Exception exception)
 		{

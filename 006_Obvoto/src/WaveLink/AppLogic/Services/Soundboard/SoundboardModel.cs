@@ -37,9 +37,10 @@ internal partial class SoundboardAllowedHostsContext : JsonSerializerContext
 /// </summary>
 internal sealed class SoundboardAllowedHostsProvider(
     ISettingsService settings,
+    HttpClient httpClient,
     TimeProvider timeProvider,
     ILogger<SoundboardAllowedHostsProvider> log) :
-    PeriodicDataProvider<SoundboardAllowedHosts>(timeProvider, log, DownloadTaskCount: 1), ISoundboardAllowedHostsProvider
+    PeriodicDataProvider<SoundboardAllowedHosts>(AllowedHostsUri, SoundboardAllowedHostsContext.Default, httpClient, timeProvider, log), ISoundboardAllowedHostsProvider
 {
     private static readonly Uri AllowedHostsUri =
         new("https://updates.example/windows/soundboard_allowed_hosts.json");

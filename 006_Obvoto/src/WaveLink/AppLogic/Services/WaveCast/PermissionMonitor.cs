@@ -2,6 +2,7 @@ using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using System;
 using System.Threading.Tasks;
+using Obvoto.WaveLink.AppLogic.Services.Permissions.Impl;
 
 namespace Obvoto.WaveLink.AppLogic.Services.WaveCast;
 

@@ -1,7 +1,9 @@
 using System.Runtime.InteropServices;
 using Obvoto.BaseClasses.Core;
 using Obvoto.BaseClasses.Core.Marketplace;
+using Obvoto.BaseClasses.Core.Marketplace.MarketplaceDataStructures;
 using Obvoto.BaseClasses.Core.Settings;
+using Obvoto.BaseClasses.WinUI.Extensions;
 using Obvoto.BaseClasses.WinUI.Logger;
 using Obvoto.WaveCast.Engine;
 using Obvoto.WaveLink.AppLogic.Datatypes.Enums;
@@ -687,7 +689,7 @@ sealed class WaveCastEngine : IWaveCastEngine, IInitializable, IDisposable
             : WaveCastEnvironment.Development;
         return new EGWCAppConfig
         {
-            appVariant = (int)EWLWCastAppVariant.WaveLink,
+            appVariant = (int)WaveCastAppVariant.WaveLink,
             version = Common.GetExeVersionString(),
             environment = (int)env,
             licensingEnvironment = (int)ToLicensingEnvironment(_marketplaceService.Environment),

@@ -252,7 +252,7 @@ namespace Obvoto.WaveLink.AppLogic.Models.IODevices {
         bool IgnoreWDMChanges { get; set; }
         bool IsEnabled { get; set; }
         string WaveLinkDeviceId { get; }
-        Obvoto.WaveLink.AppLogic.Datatypes.Enums.AudioDeviceType DeviceType { get; }
+        Obvoto.WaveLink.AppLogic.Models.AudioDeviceType DeviceType { get; }
     }
 }
 
@@ -687,13 +687,13 @@ namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost {
         System.Threading.Tasks.Task<float> GetSampleRecorderParameterAsync(Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput.IAudioInputModel input, string parameterId);
         void SetSampleRecorderParameter(Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput.IAudioInputModel input, string parameterId, float value);
         void SetSampleRecorderOutputDevice(Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput.IAudioInputModel input);
-        Obvoto.WaveLink.AppLogic.Services.AudioPluginHost.EWLWAudioPluginList GetAllAudioPlugins();
+        global::EWLWAudioPluginList GetAllAudioPlugins();
         /// <summary>
         /// With abortIfScanInProgress left false, the call does not return early when a scan is
         /// already running.
         /// </summary>
         System.Threading.Tasks.Task ScanForPluginsAsync(Obvoto.WaveLink.AppLogic.Services.AudioPluginHost.PluginFormat formatToScan = Obvoto.WaveLink.AppLogic.Services.AudioPluginHost.PluginFormat.All, bool abortIfScanInProgress = false);
-        System.Threading.Tasks.Task<Obvoto.WaveLink.AppLogic.Services.AudioPluginHost.EWLWAudioPluginList> ScanForPluginsInDirectoryAsync(string inPluginDirectoryPath, Obvoto.WaveLink.AppLogic.Services.AudioPluginHost.PluginFormat pluginFormat);
+        System.Threading.Tasks.Task<global::EWLWAudioPluginList> ScanForPluginsInDirectoryAsync(string inPluginDirectoryPath, Obvoto.WaveLink.AppLogic.Services.AudioPluginHost.PluginFormat pluginFormat);
         System.Collections.Generic.List<string> GetBrokenPluginFilenames();
         System.Collections.Generic.List<string> GetInstrumentPluginFilenames();
         System.Collections.Generic.List<string> GetIncompatiblePluginFilenames();

@@ -1,0 +1,37 @@
+using System.Runtime.InteropServices;
+using Windows.Win32.Media.Audio;
+
+namespace Obvoto.WaveLink.AppLogic.IAudioPolicyConfigAPI;
+
+/// <summary>
+/// The activation factory of the Windows AudioPolicyConfig service on earlier Windows 10 versions, with the same endpoint methods as IAudioPolicyConfigFactory. The slots before the three endpoint
+/// methods are not called; they only keep the vtable order of the Windows service.
+/// </summary>
+[ComImport]
+[Guid("2a59116d-6c4f-45e0-a74f-707e3fef9258")]
+[InterfaceType(ComInterfaceType.InterfaceIsIInspectable)]
+internal interface IAudioPolicyConfigFactory2
+{
+    int __unused_add_CtxVolumeChange();
+    int __unused_remove_CtxVolumeChanged();
+    int __unused_add_RingerVibrateStateChanged();
+    int __unused_remove_RingerVibrateStateChange();
+    int __unused_SetVolumeGroupGainForId();
+    int __unused_GetVolumeGroupGainForId();
+    int __unused_GetActiveVolumeGroupForEndpointId();
+    int __unused_GetVolumeGroupsForEndpoint();
+    int __unused_GetCurrentVolumeContext();
+    int __unused_SetVolumeGroupMuteForId();
+    int __unused_GetVolumeGroupMuteForId();
+    int __unused_SetRingerVibrateState();
+    int __unused_GetRingerVibrateState();
+    int __unused_SetPreferredChatApplication();
+    int __unused_ResetPreferredChatApplication();
+    int __unused_GetPreferredChatApplication();
+    int __unused_GetCurrentChatApplications();
+    int __unused_add_ChatContextChanged();
+    int __unused_remove_ChatContextChanged();
+    void SetPersistedDefaultAudioEndpoint(uint processId, EDataFlow flow, ERole role, nint deviceId);
+    void GetPersistedDefaultAudioEndpoint(uint processId, EDataFlow flow, ERole role, out nint deviceId);
+    void ClearAllPersistedApplicationDefaultEndpoints();
+}

@@ -1,0 +1,12 @@
+namespace Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
+
+/// <summary>
+/// An input of a Wave XLR Pro (one of its XLR, line-in or USB/AUX ports).
+/// </summary>
+public interface IWaveXLRProAudioInputModel : IObvotoHardwareAudioInputModel
+{
+    /// <summary>
+    /// The hardware outputs of the XLR Pro that this input belongs to.
+    /// </summary>
+    IReadOnlyList<IMMAudioDeviceModel> HardwareOutputDeviceModels { get; }
+}
