@@ -63,4 +63,8 @@ public static partial class PInvoke
     [DllImport("KERNEL32.dll", ExactSpelling = true)]
     [SupportedOSPlatform("windows6.0.6000")]
     public static extern HRESULT UnregisterApplicationRestart();
+
+    [DllImport("KERNEL32.dll", ExactSpelling = true)]
+    [SupportedOSPlatform("windows8.0")]
+    public static extern unsafe WIN32_ERROR GetApplicationUserModelId(HANDLE hProcess, uint* applicationUserModelIdLength, PWSTR applicationUserModelId);
 }
