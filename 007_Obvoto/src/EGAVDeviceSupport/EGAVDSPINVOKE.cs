@@ -1093,6 +1093,10 @@ class EGAVDSPINVOKE {
   public static extern void EGAVDS_CloseLogicalDevice(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_EGAVDS_Deinitialize___")]
   public static extern void EGAVDS_Deinitialize();
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_EGAVDS_DEVICE_EVENT_DATA_identityKey_get___")]
+  public static extern string EGAVDS_DEVICE_EVENT_DATA_identityKey_get(HandleRef jarg1);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_EGAVDS_DEVICE_EVENT_DATA_identityKey_set___")]
+  public static extern void EGAVDS_DEVICE_EVENT_DATA_identityKey_set(HandleRef jarg1, string jarg2);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_EGAVDS_DEVICE_HANDLE_handle_get___")]
   public static extern IntPtr EGAVDS_DEVICE_HANDLE_handle_get(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_EGAVDS_DEVICE_HANDLE_handle_set___")]

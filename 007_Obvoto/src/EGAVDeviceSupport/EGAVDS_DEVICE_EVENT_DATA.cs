@@ -40,6 +40,15 @@ public class EGAVDS_DEVICE_EVENT_DATA : IDisposable {
     }
   }
 
+  public string identityKey {
+    get {
+      return EGAVDSPINVOKE.EGAVDS_DEVICE_EVENT_DATA_identityKey_get(swigCPtr);
+    }
+    set {
+      EGAVDSPINVOKE.EGAVDS_DEVICE_EVENT_DATA_identityKey_set(swigCPtr, value);
+    }
+  }
+
   public EGAVDS_DEVICE_EVENT_DATA() : this(EGAVDSPINVOKE.new_EGAVDS_DEVICE_EVENT_DATA(), true) {
   }
 

@@ -88,6 +88,7 @@ namespace Obvoto.EGAVDeviceSupport
         EGAVDS_EVENT_TYPE_DEVICE_LIST_CHANGED = 300,
         EGAVDS_EVENT_TYPE_DEVICE_ADDED = 301,
         EGAVDS_EVENT_TYPE_DEVICE_REMOVED = 302,
+        EGAVDS_EVENT_TYPE_DEVICE_REPLACED = 303,
 
         // camera events: VK_EVENT_TYPE_TV_CAMERA_*
         //

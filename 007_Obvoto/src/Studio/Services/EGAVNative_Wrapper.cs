@@ -42,6 +42,11 @@ public static class EGAVDSEventCallback
     /// Native code calls this directly through a function pointer, so it must be static, take only
     /// blittable arguments and never let an exception escape; refCon is not used.
     /// </summary>
+    /// <summary>
+    /// The address of <see cref="NativeCallback"/>, which native code calls with each event.
+    /// </summary>
+    public static unsafe nint GetFunctionPointer() => (nint)(delegate* unmanaged[Cdecl]<nint, nint, void>)&NativeCallback;
+
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
     private static void NativeCallback(nint refCon, nint eventPtr)
     {

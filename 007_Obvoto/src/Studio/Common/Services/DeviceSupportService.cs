@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using Obvoto.BaseClasses.Core.Extensions;
 using Obvoto.EGAVDeviceSupport;
 using Obvoto.Studio.Services;
-using Obvoto.Studio.Services.Result;
 using Obvoto.Studio.Common.Services.Enumeration;
 
 // ReSharper disable VariableHidesOuterVariable

@@ -4,8 +4,6 @@
     using System.Threading.Tasks;
     using Windows.Devices.Enumeration;
     using Windows.Win32;
-    using Windows.Win32.Media.Audio;
-    using Windows.Win32.Media.Audio.Endpoints;
     using Windows.Win32.System.Com;
     using Microsoft.Extensions.Logging;
 

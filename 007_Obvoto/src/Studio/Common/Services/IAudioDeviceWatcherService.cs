@@ -1,13 +1,10 @@
     using System;
     using Windows.Devices.Enumeration;
     using Windows.Win32;
-    using Windows.Win32.Media.Audio;
-    using Windows.Win32.Media.Audio.Endpoints;
     using Windows.Win32.System.Com;
     using Microsoft.Extensions.DependencyInjection;
     using Microsoft.Extensions.Logging;
     using Obvoto.BaseClasses.WinUI;
-    using Obvoto.Studio.Common.Extensions;
 
 
 

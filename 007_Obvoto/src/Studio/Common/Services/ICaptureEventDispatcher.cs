@@ -1,7 +1,5 @@
     using Windows.Win32;
-    using Windows.Win32.System.Diagnostics.Debug.Extensions;
     using Windows.Win32.System.Com;
-    using Windows.Win32.Media.Audio;
     using System.Web;
     using System.Collections.Concurrent;
     using Microsoft.Extensions.Logging;

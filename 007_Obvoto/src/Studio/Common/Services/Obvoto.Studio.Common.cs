@@ -172,7 +172,7 @@ namespace Obvoto.Studio.Common.Services.Devices.PreviewToPrompter
         string ActivePrompterId { get; }
 
         bool IsActiveOn(string prompterId);
-        PreviewToPrompterBlocker GetBlocker(string cameraId, string prompterId);
+        PreviewToPrompterBlocker GetBlocker(string cameraId, string prompterId = null);
         PreviewToPrompterBlocker GetBlockerOnPrompter(string prompterId);
         PreviewToPrompterBlocker GetBlockerForCamera(string cameraId);
         System.Threading.Tasks.Task<bool> StartAsync(string cameraId, string prompterId);

@@ -73,7 +73,7 @@ public static class DeviceCategories
             "preview",
         ],
         ["capture"] = ["recording", "preview", "signal"],
-        ["prompter"] = ["contentMode", "scripts", "scrolling", "overlays", "channels", "deviceInfo"],
+        ["prompter"] = ["contentMode", "scripts", "scrolling", "overlays", "channels", "preview", "deviceInfo"],
     }.ToFrozenDictionary();
 
     /// <summary>
@@ -100,6 +100,7 @@ public static class DeviceCategories
         ["previewVolumePercentage"] = "preview",
         ["previewIsMuted"] = "preview",
         ["previewIsFullscreen"] = "preview",
+        ["previewIsOnPrompter"] = "preview",
         ["previewAudioLevelLeftPercentage"] = "preview",
         ["previewAudioLevelRightPercentage"] = "preview",
     };
@@ -123,6 +124,7 @@ public static class DeviceCategories
             ["currentLine"] = "scrolling",
             ["voiceSyncStatus"] = "scrolling",
             ["overlayType"] = "overlays",
+            ["previewIsOnPrompter"] = "preview",
             ["contentMode"] = "contentMode",
             ["scriptName"] = "scripts",
             ["scriptLength"] = "scripts",

@@ -1,4 +1,3 @@
-using Obvoto.Studio.Common.Services.Interfaces;
 
 namespace Obvoto.Studio.Common.Services.Enumeration;
 
