@@ -6,11 +6,14 @@ using Microsoft.UI.Xaml;
 using Microsoft.Windows.AppLifecycle;
 using Microsoft.Windows.AppNotifications;
 using Obvoto.BaseClasses.Core;
+using Obvoto.BaseClasses.Core.Notifications;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Tasks;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Eula;
 using Obvoto.BaseClasses.WinUI.Localization;
+using Obvoto.BaseClasses.WinUI.Notifications;
+using Obvoto.BaseClasses.WinUI.Services;
 using Obvoto.BaseClasses.WinUI.Theme;
 using Obvoto.BaseClasses.WinUI.Ui;
 using Obvoto.BaseClasses.WinUI.Wrappers;
@@ -95,6 +98,14 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         services.AddSingleton<IRegistryWrapper, RegistryWrapper>();
         services.AddSingleton<IDialogService, DialogService>();
         services.AddSingleton<EulaViewModel>();
+        services.AddSingleton<IObvotoLinkService, ObvotoLinkService>();
+        services.AddSingleton<INotificationCenterModel, NotificationCenterModel>();
+        services.AddSingleton<NotificationCenterViewModel>();
+        services.AddSingleton<ICmsNotificationProvider, EmptyCmsNotificationProvider>();
+        services.AddSingleton<INotificationFeedService, NotificationFeedService>();
+        services.AddSingleton<NotificationFeedViewModel>();
+        services.AddSingleton<AppNotificationBridge>();
+        services.AddSingleton<ToastNotificationTimeoutHandler>();
     }
 
     /// <summary>The type of the main window; by default the configuration's.</summary>
@@ -128,6 +139,11 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         if (!IsSilentLaunch(args))
         {
             MainWindow!.Activate();
+        }
+        if (Services.GetService<IAppNotificationWrapper>() is not null)
+        {
+            // Turns toasts that Windows stopped showing into in-app notifications.
+            Services.GetRequiredService<ToastNotificationTimeoutHandler>();
         }
     }
 

@@ -109,9 +109,7 @@ public sealed class AppNotificationBridge : IDisposable
             ctaAction = () => action.ExecuteAsync(notification);
         }
 
-        // The returned task is discarded, so a failure inside AddAppNotification is not observed
-        // here.
-        _ = _feedService.AddAppNotification(new NotificationFeedItem
+        _feedService.AddAppNotification(new NotificationFeedItem
         {
             Id = notification.Id,
             Category = category,

@@ -12,4 +12,15 @@ public enum CloseSource
     User = 0,
     Programmatic = 1,
     ProgrammaticInvalidation = 2,
+
+    /// <summary>No reason: listeners leave what they keep for the notification as it is.</summary>
+    None = 3,
+
+    // Other names the applications use for the same reasons.
+    UserRequested = User,
+    Dismissed = User,
+    System = Programmatic,
+    SystemRequested = Programmatic,
+    Recommended = Programmatic,
+    Reconcile = ProgrammaticInvalidation,
 }

@@ -6,7 +6,7 @@ namespace Obvoto.BaseClasses.WinUI.Notifications;
 /// </summary>
 public sealed class NotificationsClosedEventArgs(
     string name,
-    NotificationScope scope,
+    NotificationScope? scope,
     CloseSource closeSource) : EventArgs
 {
 
@@ -16,9 +16,9 @@ public sealed class NotificationsClosedEventArgs(
     public string Name => name;
 
     /// <summary>
-    /// The scope of the notification that was closed.
+    /// The scope of the notification that was closed; null when notifications of the name were closed in every scope.
     /// </summary>
-    public NotificationScope Scope => scope;
+    public NotificationScope? Scope => scope;
 
     /// <summary>
     /// The source of the close action.

@@ -11,4 +11,7 @@ public static class CommonUiSettings
 
     /// <summary>The theme the user chose for the application.</summary>
     public static Setting<ThemePreference> Theme { get; } = new(CommonSettings.GeneralCategory, nameof(Theme), ThemePreference.SameAsSystem);
+
+    /// <summary>The names of the in-app notifications the user turned off.</summary>
+    public static Setting<ISet<string>> DisabledNotifications { get; } = new(CommonSettings.GeneralCategory, nameof(DisabledNotifications), new HashSet<string>());
 }

@@ -9,5 +9,13 @@ public enum IconType
     Error,
     Warning,
     Info,
-    Success
+    Success,
+    General,
+    Good,
+    Bad,
+    ErrorCircledIcon,
+    AlertAttention,
+    AlertPlugin,
+    AlertError,
+    AlertSuccess,
 }
