@@ -9,8 +9,8 @@ using WinRT.Interop;
 namespace Obvoto.BaseClasses.WinUI;
 
 /// <summary>
-/// The base of the applications' windows: follows the app theme, opens at its startup size centred on its
-/// display, keeps to its minimum and maximum size, and hands the window's messages to
+/// The base of the applications' windows: follows the app theme, opens where it was last closed (or at its startup
+/// size centred on its display), keeps to its minimum and maximum size, and hands the window's messages to
 /// <see cref="OnWindowMessageReceived"/>.
 /// </summary>
 public abstract partial class WindowBase : Window, IWindowBase
@@ -53,11 +53,13 @@ public abstract partial class WindowBase : Window, IWindowBase
         SetWindowSubclass(Hwnd, _subclassProc, 1, 0);
 
         // Derived windows set these with property initializers, which run before this constructor.
-        if (StartupSize is { } startupSize)
+        if (!RestorePlacement() && StartupSize is { } startupSize)
         {
             AppWindow.Resize(new SizeInt32((int)(startupSize.Width * DpiScale), (int)(startupSize.Height * DpiScale)));
             CenterOnDisplay();
         }
+        TrackNormalBounds();
+        Closed += (_, _) => SavePlacement();
     }
 
     /// <summary>Raised when the window's presenter changes (overlapped, full screen, compact overlay).</summary>
@@ -162,6 +164,10 @@ public abstract partial class WindowBase : Window, IWindowBase
 
     private void OnAppWindowChanged(AppWindow sender, AppWindowChangedEventArgs args)
     {
+        if (args.DidPositionChange || args.DidSizeChange)
+        {
+            TrackNormalBounds();
+        }
         if (args.DidPresenterChange && sender.Presenter.Kind != _presenterKind)
         {
             _presenterKind = sender.Presenter.Kind;
