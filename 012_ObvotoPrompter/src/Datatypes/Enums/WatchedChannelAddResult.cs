@@ -11,4 +11,5 @@ internal enum WatchedChannelAddResult
     AlreadyAdded,
     QuotaExceeded,
     Failed,
+    Success = Added,
 }

@@ -30,6 +30,9 @@ internal sealed partial class LiveBroadcastModel : IDisposable {
 	internal int ViewerCount { get; private set; }
 	internal DateTimeOffset? ScheduledStart { get; private set; }
 
+	/// <summary>A broadcast with a start time has not gone live yet.</summary>
+	internal bool IsScheduled => ScheduledStart is not null;
+
 	internal LiveBroadcast ToLiveBroadcast()
 		=> new(BroadcastId, LiveChatId, Title, ViewerCount, BroadcasterId, ScheduledStart);
 

@@ -65,7 +65,7 @@ namespace Obvoto.Prompter.Services.Chat
 		public ICollection<ConnectedChatModel> ConnectedChats { get; }
 		public event EventHandler<ConnectedChatModel>? ChatConnected;
 		public event EventHandler<ConnectedChatModel>? ChatDisconnected;
-		public event EventHandler<(ConnectedChatModel OldModel, ConnectedChatModel NewModel)>? ChatReconnected;
+		public event EventHandler<(ConnectedChatModel Old, ConnectedChatModel New)>? ChatReconnected;
 
 		public async Task InitializeAsync(CancellationToken cancellationToken = default)
 	{

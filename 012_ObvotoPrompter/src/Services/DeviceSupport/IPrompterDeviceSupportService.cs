@@ -8,7 +8,7 @@ namespace Obvoto.Prompter.Services.DeviceSupport;
 /// <summary>
 /// Service which wraps all communication with the renvirel device support service
 /// </summary>
-public interface IPrompterDeviceSupportService
+internal interface IPrompterDeviceSupportService
 {
     /// <summary>
     /// Connects asynchronously to the prompter.

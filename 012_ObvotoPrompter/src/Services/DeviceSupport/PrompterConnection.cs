@@ -308,6 +308,26 @@ public sealed class PrompterConnection(
         false, nameof(IsIdleTimeoutSupported));
 
     /// <inheritdoc/>
+    public bool IsConnectedViaUsbCAltMode() => this.RunGuarded(
+        () =>
+        {
+            var connected = false;
+            var result = this._prompter.IsConnectedViaUsbCAltMode(ref connected);
+            // A device that doesn't implement the query is reported as connected rather than failed.
+            if (result == EGAVDSResult.EGAVDS_RESULT_NOT_IMPLIMENTED)
+            {
+                return true;
+            }
+            if (!result.IsSuccess)
+            {
+                this._log.LogWarning("Failed to query USB-C Alt Mode connection: {Result}", result);
+                return false;
+            }
+            return connected;
+        },
+        false, nameof(IsConnectedViaUsbCAltMode));
+
+    /// <inheritdoc/>
     public void Dispose()
     {
         using (_ = this._syncLock.EnterScope())

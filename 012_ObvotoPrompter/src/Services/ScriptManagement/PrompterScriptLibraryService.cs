@@ -230,7 +230,7 @@ internal class PrompterScriptLibraryService : IPrompterScriptLibraryService, IDi
 
     /// <summary>Creates a duplicate of the specified script with a new GUID and duplicate file.</summary>
     /// <returns>The duplicated entry, or null if the source file could not be duplicated.</returns>
-    public async Task<(IScriptEntry? entry, ScriptFileStatus status)> DuplicateScriptAsync(IScriptEntry entry)
+    public async Task<(IScriptEntry? Entry, ScriptFileStatus Status)> DuplicateScriptAsync(IScriptEntry entry)
     {
         if (entry is not ScriptEntry sourceEntry)
         {

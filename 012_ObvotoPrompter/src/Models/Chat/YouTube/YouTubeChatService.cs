@@ -19,7 +19,7 @@ internal sealed class YouTubeChatService : IYouTubeChatService
     public YouTubeChatService(
         IChatAuthProvider authProvider,
         IApplicationConfiguration appConfig,
-        IHttpClientFactory? httpClientFactory = null)
+        Google.Apis.Http.IHttpClientFactory? httpClientFactory = null)
     {
         _yt = new YouTubeService(new BaseClientService.Initializer
         {

@@ -1,6 +1,6 @@
 namespace Obvoto.Prompter.Services.ScriptManagement.LegacyScripts;
 
-using Prompter.Datatypes;
+using Obvoto.Prompter.Datatypes;
 
 /// <summary>
 /// Represents the outcome of importing legacy scripts.

@@ -34,6 +34,9 @@ public partial class ChatBroadcastViewModel : ObservableObject, IDisposable
 	[NotifyPropertyChangedFor(nameof(IsScheduled))]
 	private DateTimeOffset? scheduledStart;
 
+	/// <summary>A broadcast with a start time is scheduled, not live.</summary>
+	public bool IsScheduled => ScheduledStart is not null;
+
 	[ObservableProperty]
 	public partial int? ScheduledDaysAway { get; private set; }
 

@@ -54,6 +54,8 @@ internal sealed partial class ChatDemoSettingsViewModel : ObservableObject, IDis
     [NotifyPropertyChangedFor(nameof(HasWatchChannelError))]
     private WatchedChannelAddResult? _watchChannelError;
 
+    public bool HasWatchChannelError => WatchChannelError is not null;
+
     [ObservableProperty]
     private bool _hasWatchedChannels;
 

@@ -7,6 +7,7 @@ using Windows.UI.Composition;
 using Compositor = Windows.UI.Composition.Compositor;
 using CompositionBrush = Windows.UI.Composition.CompositionBrush;
 using ColorHelper = Microsoft.UI.ColorHelper;
+using ICompositionSupportsSystemBackdrop = Microsoft.UI.Composition.ICompositionSupportsSystemBackdrop;
 using Colors = Microsoft.UI.Colors;
 
 namespace Obvoto.Prompter.Views.Content.Prompter;

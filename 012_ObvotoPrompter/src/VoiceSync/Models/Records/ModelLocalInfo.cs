@@ -4,7 +4,7 @@ using System.Text.Json.Serialization;
 
 namespace Obvoto.Prompter.VoiceSync.Models.Records;
 
-public record ModelLocalInfo(string Id,
+internal record ModelLocalInfo(string Id,
     IReadOnlyList<string> Languages,
     string DisplayName,
     string Version,
@@ -21,7 +21,7 @@ public record ModelLocalInfo(string Id,
 /// JSON keys are fixed as "ep" and "epVersion" and override the context's camelCase policy, so
 /// renaming these properties leaves saved files readable.
 /// </summary>
-public record ModelLocalCompiledInfo(
+internal record ModelLocalCompiledInfo(
     [property: JsonPropertyName("ep")] string ExecutionProviderId,
     [property: JsonPropertyName("epVersion")] string ExecutionProviderVersion
 );

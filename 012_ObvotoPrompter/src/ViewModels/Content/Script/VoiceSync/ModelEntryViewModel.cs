@@ -109,7 +109,6 @@ internal partial class ModelEntryViewModel : ObservableObject
     /// Gets or sets the size of the model in bytes.
     /// </summary>
     [ObservableProperty]
-    [ExcludeFromCodeCoverage]
     public partial long SizeInBytes { get; set; }
 
     /// <summary>
@@ -118,7 +117,6 @@ internal partial class ModelEntryViewModel : ObservableObject
     [ObservableProperty]
     [NotifyCanExecuteChangedFor(nameof(DownloadCommand))]
     [NotifyPropertyChangedFor(nameof(ShowUpdateAction), nameof(ShowDownloadAction))]
-    [ExcludeFromCodeCoverage]
     public partial bool IsInstalled { get; set; }
 
     /// <summary>
@@ -127,7 +125,6 @@ internal partial class ModelEntryViewModel : ObservableObject
     [ObservableProperty]
     [NotifyCanExecuteChangedFor(nameof(DownloadCommand))]
     [NotifyPropertyChangedFor(nameof(ShowUpdateAction), nameof(ShowDownloadAction))]
-    [ExcludeFromCodeCoverage]
     public partial bool IsDownloading { get; set; }
 
     /// <summary>
@@ -136,21 +133,18 @@ internal partial class ModelEntryViewModel : ObservableObject
     [ObservableProperty]
     [NotifyCanExecuteChangedFor(nameof(DownloadCommand))]
     [NotifyPropertyChangedFor(nameof(ShowUpdateAction))]
-    [ExcludeFromCodeCoverage]
     public partial bool IsUpdateAvailable { get; set; }
 
     /// <summary>
     /// Gets or sets the fractional completion progress of the current download, between 0 and 1.
     /// </summary>
     [ObservableProperty]
-    [ExcludeFromCodeCoverage]
     public partial double DownloadProgress { get; set; }
 
     /// <summary>
     /// Gets or sets a value indicating whether the most recent download attempt failed.
     /// </summary>
     [ObservableProperty]
-    [ExcludeFromCodeCoverage]
     public partial bool DownloadFailed { get; set; }
 
     /// <summary>

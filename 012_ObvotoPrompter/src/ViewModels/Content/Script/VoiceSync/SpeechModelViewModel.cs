@@ -72,6 +72,8 @@ public partial class SpeechModelViewModel : ObservableObject, IDisposable
     [NotifyCanExecuteChangedFor(nameof(RetryCommand))]
     public partial VoiceSyncSetupErrorKind? CurrentError { get; set; }
 
+    public bool HasError => CurrentError is not null;
+
     public string ErrorTitle =>
         CurrentError is { } error
             ? _localizationManager.Get(VoiceSyncSetupErrorText.Resolve(error).Title)
