@@ -24,7 +24,7 @@ public class PermissionService : IDisposable
 
     public bool SystemWidePermissionGranted => _capabilityWrapper.SystemWidePermissionGranted;
     public bool ApplicationWidePermissionGranted => _capabilityWrapper.ApplicationWidePermissionGranted;
-    public bool ApplicationSpecifcPermissionGranted => _capabilityWrapper.ApplicationSpecifcPermissionGranted;
+    public bool ApplicationSpecifcPermissionGranted => _capabilityWrapper.ApplicationSpecificPermissionGranted;
 
     /// <summary>
     /// Gets the normalized permission key (lowercase) this instance observes.
