@@ -23,8 +23,8 @@ namespace Obvoto.BaseClasses.WinUI;
 /// <summary>
 /// The application frame both programs derive from. It builds the services (<see cref="RegisterServices"/>),
 /// keeps the program to one instance (a second launch is handed to the first, see <see cref="OnActivatedAsync"/>),
-/// runs start-up (<see cref="OnPreInitializeAsync"/>, then <see cref="OnInitializeAsync"/>, which opens the main
-/// window), routes toast clicks (<see cref="OnAppNotificationInvoked"/>) and shuts down
+/// runs start-up (<see cref="OnPreInitializeAsync"/>, then <see cref="OnInitializeAsync"/>, which holds the EULA gate,
+/// opens the main window and puts up the tray icon), routes toast clicks (<see cref="OnAppNotificationInvoked"/>) and shuts down
 /// (<see cref="OnShutdownStartingAsync"/>).
 /// </summary>
 public abstract partial class ApplicationBase : Application, IApplicationBase
@@ -38,6 +38,7 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
 
     private readonly ServiceProvider _services;
     private bool _shutdownHandled;
+    private TrayIcon? _trayIcon;
 
     protected ApplicationBase(IApplicationConfiguration configuration)
     {
@@ -140,6 +141,7 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         {
             MainWindow!.Activate();
         }
+        SetUpTrayIcon();
         if (Services.GetService<IAppNotificationWrapper>() is not null)
         {
             // Turns toasts that Windows stopped showing into in-app notifications.
@@ -173,6 +175,7 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
     protected virtual async Task OnShutdownStartingAsync(DispatcherQueue sender, DispatcherQueueShutdownStartingEventArgs args)
     {
         _log?.LogInformation("Shutting down");
+        _trayIcon?.Dispose();
         await _services.DisposeAsync();
     }
 
@@ -202,6 +205,37 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
             _log?.LogCritical(ex, "Start-up failed");
             throw;
         }
+    }
+
+    /// <summary>
+    /// Puts the configured tray icon into the notification area: a click shows the main window, its menu also
+    /// exits. While <see cref="CommonSettings.KeepAppMinimized"/> is on (by default as the configuration says),
+    /// closing the last window leaves the application running in the tray.
+    /// </summary>
+    private void SetUpTrayIcon()
+    {
+        if (_configuration.TrayIconConfiguration is not { } trayConfiguration)
+        {
+            return;
+        }
+        _trayIcon = new TrayIcon(trayConfiguration, _configuration.AppDisplayName, Services.GetRequiredService<ILocalizationManager>());
+        _trayIcon.OpenRequested += (_, _) => ShowMainWindow();
+        _trayIcon.ExitRequested += (_, _) => Exit();
+        _trayIcon.Show();
+
+        var settings = Services.GetRequiredService<ISettingsService>();
+        var keepAppMinimized = CommonSettings.KeepAppMinimized with { DefaultValue = trayConfiguration.KeepAppMinimizedByDefault };
+        void ApplyKeepAppMinimized() => DispatcherShutdownMode = settings.Get(keepAppMinimized)
+            ? DispatcherShutdownMode.OnExplicitShutdown
+            : DispatcherShutdownMode.OnLastWindowClose;
+        ApplyKeepAppMinimized();
+        settings.Changed += (_, key) =>
+        {
+            if (keepAppMinimized.Equals(key))
+            {
+                _dispatcherQueue.TryEnqueue(ApplyKeepAppMinimized);
+            }
+        };
     }
 
     private static bool IsSilentLaunch(AppActivationArguments args) =>
