@@ -9,13 +9,16 @@ using Obvoto.BaseClasses.Core;
 using Obvoto.BaseClasses.Core.Notifications;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Tasks;
+using Obvoto.BaseClasses.Core.WindowsShell;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Eula;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Notifications;
+using Obvoto.BaseClasses.WinUI.Promo;
 using Obvoto.BaseClasses.WinUI.Services;
 using Obvoto.BaseClasses.WinUI.Theme;
 using Obvoto.BaseClasses.WinUI.Ui;
+using Obvoto.BaseClasses.WinUI.ViewModels;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 
 namespace Obvoto.BaseClasses.WinUI;
@@ -100,6 +103,10 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         services.AddSingleton<IDialogService, DialogService>();
         services.AddSingleton<EulaViewModel>();
         services.AddSingleton<IObvotoLinkService, ObvotoLinkService>();
+        services.AddSingleton<ILauncherWrapper, LauncherWrapper>();
+        services.AddTransient<SettingsViewModel>();
+        services.AddTransient<HelpSettingsViewModel>();
+        services.AddSingleton<PromoViewModel>();
         services.AddSingleton<INotificationCenterModel, NotificationCenterModel>();
         services.AddSingleton<NotificationCenterViewModel>();
         services.AddSingleton<ICmsNotificationProvider, EmptyCmsNotificationProvider>();

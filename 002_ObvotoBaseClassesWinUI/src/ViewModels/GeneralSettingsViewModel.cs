@@ -10,7 +10,6 @@ using Obvoto.BaseClasses.Core.Services;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.WindowsShell;
 using Obvoto.BaseClasses.WinUI.Localization;
-using Obvoto.BaseClasses.WinUI.Logging;
 using Obvoto.BaseClasses.WinUI.Notifications;
 using Obvoto.BaseClasses.WinUI.Settings;
 using Obvoto.BaseClasses.WinUI.Theme;

@@ -1,5 +1,4 @@
 using Obvoto.BaseClasses.Core.Settings;
-using Obvoto.BaseClasses.WinUI.ControlsV2.Platforms.Windows.New;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.ViewModels;
 using Microsoft.Extensions.DependencyInjection;
