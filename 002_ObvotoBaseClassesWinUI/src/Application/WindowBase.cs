@@ -1,9 +1,10 @@
-using System.Runtime.InteropServices;
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml;
 using Obvoto.BaseClasses.WinUI.Theme;
 using Windows.Graphics;
+using Windows.Win32;
 using Windows.Win32.Foundation;
+using Windows.Win32.UI.Shell;
 using WinRT.Interop;
 
 namespace Obvoto.BaseClasses.WinUI;
@@ -18,22 +19,8 @@ public abstract partial class WindowBase : Window, IWindowBase
     private const uint WM_NCLBUTTONDBLCLK = 0x00A3;
     private const uint WM_NCDESTROY = 0x0082;
 
-    private delegate nint SubclassProc(nint hWnd, uint uMsg, nuint wParam, nint lParam, nuint uIdSubclass, nuint dwRefData);
-
-    [DllImport("comctl32.dll")]
-    private static extern bool SetWindowSubclass(nint hWnd, SubclassProc pfnSubclass, nuint uIdSubclass, nuint dwRefData);
-
-    [DllImport("comctl32.dll")]
-    private static extern bool RemoveWindowSubclass(nint hWnd, SubclassProc pfnSubclass, nuint uIdSubclass);
-
-    [DllImport("comctl32.dll")]
-    private static extern nint DefSubclassProc(nint hWnd, uint uMsg, nuint wParam, nint lParam);
-
-    [DllImport("user32.dll")]
-    private static extern uint GetDpiForWindow(nint hwnd);
-
     // Kept in a field so the delegate lives as long as the window uses it.
-    private readonly SubclassProc _subclassProc;
+    private readonly SUBCLASSPROC _subclassProc;
     private AppWindowPresenterKind _presenterKind;
     private string? _icon;
     private SizeInt32? _minSize;
@@ -50,7 +37,7 @@ public abstract partial class WindowBase : Window, IWindowBase
         AppWindow.Changed += OnAppWindowChanged;
 
         _subclassProc = OnSubclassMessage;
-        SetWindowSubclass(Hwnd, _subclassProc, 1, 0);
+        PInvoke.SetWindowSubclass(new HWND(Hwnd), _subclassProc, 1, 0);
 
         // Derived windows set these with property initializers, which run before this constructor.
         if (!RestorePlacement() && StartupSize is { } startupSize)
@@ -73,7 +60,7 @@ public abstract partial class WindowBase : Window, IWindowBase
     public WindowThemeManager ThemeManager { get; }
 
     /// <summary>Physical pixels per device-independent pixel on the window's display.</summary>
-    public double DpiScale => GetDpiForWindow(Hwnd) is var dpi and > 0 ? dpi / 96d : 1d;
+    public double DpiScale => PInvoke.GetDpiForWindow(new HWND(Hwnd)) is var dpi and > 0 ? dpi / 96d : 1d;
 
     public XamlRoot? XamlRoot => Content?.XamlRoot;
 
@@ -143,14 +130,14 @@ public abstract partial class WindowBase : Window, IWindowBase
         return null;
     }
 
-    private nint OnSubclassMessage(nint hWnd, uint uMsg, nuint wParam, nint lParam, nuint uIdSubclass, nuint dwRefData)
+    private LRESULT OnSubclassMessage(HWND hWnd, uint uMsg, WPARAM wParam, LPARAM lParam, nuint uIdSubclass, nuint dwRefData)
     {
         if (uMsg == WM_NCDESTROY)
         {
-            RemoveWindowSubclass(hWnd, _subclassProc, uIdSubclass);
+            PInvoke.RemoveWindowSubclass(hWnd, _subclassProc, uIdSubclass);
         }
-        var result = OnWindowMessageReceived(new HWND(hWnd), uMsg, new WPARAM(wParam), new LPARAM(lParam), uIdSubclass, dwRefData);
-        return result?.Value ?? DefSubclassProc(hWnd, uMsg, wParam, lParam);
+        return OnWindowMessageReceived(hWnd, uMsg, wParam, lParam, uIdSubclass, dwRefData)
+               ?? PInvoke.DefSubclassProc(hWnd, uMsg, wParam, lParam);
     }
 
     private void CenterOnDisplay()

@@ -1,7 +1,7 @@
 using System.Diagnostics;
-using System.Runtime.InteropServices;
 using Microsoft.Windows.AppLifecycle;
 using Obvoto.BaseClasses.Core.Wrapper;
+using Windows.Win32;
 using Windows.Win32.Foundation;
 using Windows.Win32.System.Recovery;
 
@@ -12,12 +12,6 @@ namespace Obvoto.BaseClasses.WinUI.Wrappers;
 /// </summary>
 public sealed class EnvironmentWrapper : IEnvironmentWrapper
 {
-    [DllImport("kernel32.dll", CharSet = CharSet.Unicode)]
-    private static extern HRESULT RegisterApplicationRestart(string? pwzCommandline, REGISTER_APPLICATION_RESTART_FLAGS dwFlags);
-
-    [DllImport("kernel32.dll")]
-    private static extern HRESULT UnregisterApplicationRestart();
-
     public OperatingSystem OSVersion => Environment.OSVersion;
 
     public string ProcessPath => Environment.ProcessPath ?? string.Empty;
@@ -25,9 +19,9 @@ public sealed class EnvironmentWrapper : IEnvironmentWrapper
     public void Exit(int exitCode) => Environment.Exit(exitCode);
 
     HRESULT IEnvironmentWrapper.RegisterApplicationRestart(string pwzCommandline, REGISTER_APPLICATION_RESTART_FLAGS dwFlags) =>
-        RegisterApplicationRestart(pwzCommandline, dwFlags);
+        PInvoke.RegisterApplicationRestart(pwzCommandline, dwFlags);
 
-    HRESULT IEnvironmentWrapper.UnregisterApplicationRestart() => UnregisterApplicationRestart();
+    HRESULT IEnvironmentWrapper.UnregisterApplicationRestart() => PInvoke.UnregisterApplicationRestart();
 
     /// <summary>
     /// Restarts the application with the given arguments; where the app instance can't restart itself, a new
