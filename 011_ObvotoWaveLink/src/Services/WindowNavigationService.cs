@@ -12,7 +12,7 @@ public static class AppNavigationStateExtensions
     public static bool IsAppFullyLoaded(this AppNavigationState state)
     {
         // Only these three states count as fully loaded.
-        return state is AppNavigationState.FullScreen or AppNavigationState.EasySetup or AppNavigationState.License;
+        return state is AppNavigationState.Main or AppNavigationState.CompactView or AppNavigationState.HorizontalCompactView;
     }
 }
 
