@@ -1003,6 +1003,8 @@ class EGAVDSPINVOKE {
   public static extern void delete_ICameraDevice(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_delete_IntVector___")]
   public static extern void delete_IntVector(HandleRef jarg1);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_delete_Prompter___")]
+  public static extern void delete_Prompter(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_delete_PROMPTER_DEVICE_HANDLE___")]
   public static extern void delete_PROMPTER_DEVICE_HANDLE(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_delete_PROMPTER_DEVICE_ID___")]
@@ -1011,6 +1013,10 @@ class EGAVDSPINVOKE {
   public static extern void delete_PROMPTER_DEVICE_INFO(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_delete_PROMPTER_RECT___")]
   public static extern void delete_PROMPTER_RECT(HandleRef jarg1);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_delete_PrompterDeviceInfoVector___")]
+  public static extern void delete_PrompterDeviceInfoVector(HandleRef jarg1);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_delete_PrompterManager___")]
+  public static extern void delete_PrompterManager(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_delete_StringVector___")]
   public static extern void delete_StringVector(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_DisplayLink_GetVersion___")]
@@ -1980,6 +1986,10 @@ class EGAVDSPINVOKE {
   public static extern IntPtr PROMPTER_DEVICE_INFO_displayRect_get(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PROMPTER_DEVICE_INFO_displayRect_set___")]
   public static extern void PROMPTER_DEVICE_INFO_displayRect_set(HandleRef jarg1, HandleRef jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PROMPTER_DEVICE_INFO_displayState_get___")]
+  public static extern int PROMPTER_DEVICE_INFO_displayState_get(HandleRef jarg1);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PROMPTER_DEVICE_INFO_displayState_set___")]
+  public static extern void PROMPTER_DEVICE_INFO_displayState_set(HandleRef jarg1, int jarg2);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PROMPTER_DEVICE_INFO_isFlippedHorizontally_get___")]
   [return: MarshalAs(UnmanagedType.U1)]
   public static extern bool PROMPTER_DEVICE_INFO_isFlippedHorizontally_get(HandleRef jarg1);
@@ -2034,6 +2044,33 @@ class EGAVDSPINVOKE {
   public static extern string PROMPTER_DEVICE_INFO_uniqueId_get(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PROMPTER_DEVICE_INFO_uniqueId_set___")]
   public static extern void PROMPTER_DEVICE_INFO_uniqueId_set(HandleRef jarg1, string jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_GetBrightness___")]
+  public static extern int Prompter_GetBrightness(HandleRef jarg1, ref double jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_GetContrast___")]
+  public static extern int Prompter_GetContrast(HandleRef jarg1, ref double jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_GetHandle___")]
+  public static extern IntPtr Prompter_GetHandle(HandleRef jarg1);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_GetIdleTimeout___")]
+  public static extern int Prompter_GetIdleTimeout(HandleRef jarg1, ref int jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_GetRotation___")]
+  public static extern int Prompter_GetRotation(HandleRef jarg1, ref PROMPTER_ROTATION_STATE jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_IsConnectedViaUsbCAltMode___")]
+  public static extern int Prompter_IsConnectedViaUsbCAltMode(HandleRef jarg1, [MarshalAs(UnmanagedType.U1)] ref bool jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_IsContrastControlSupported___")]
+  public static extern int Prompter_IsContrastControlSupported(HandleRef jarg1, [MarshalAs(UnmanagedType.U1)] ref bool jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_IsDisplayOn___")]
+  public static extern int Prompter_IsDisplayOn(HandleRef jarg1, [MarshalAs(UnmanagedType.U1)] ref bool jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_IsFlippedHorizontal___")]
+  public static extern int Prompter_IsFlippedHorizontal(HandleRef jarg1, [MarshalAs(UnmanagedType.U1)] ref bool jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_IsHorizontalFlippingModeSupported___")]
+  public static extern int Prompter_IsHorizontalFlippingModeSupported(HandleRef jarg1, [MarshalAs(UnmanagedType.U1)] ref bool jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_IsIdleTimeoutSupported___")]
+  public static extern int Prompter_IsIdleTimeoutSupported(HandleRef jarg1, [MarshalAs(UnmanagedType.U1)] ref bool jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_IsOpen___")]
+  [return: MarshalAs(UnmanagedType.U1)]
+  public static extern bool Prompter_IsOpen(HandleRef jarg1);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_IsPowerControlSupported___")]
+  public static extern int Prompter_IsPowerControlSupported(HandleRef jarg1, [MarshalAs(UnmanagedType.U1)] ref bool jarg2);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PROMPTER_RECT_height_get___")]
   public static extern int PROMPTER_RECT_height_get(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PROMPTER_RECT_height_set___")]
@@ -2050,6 +2087,38 @@ class EGAVDSPINVOKE {
   public static extern int PROMPTER_RECT_y_get(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PROMPTER_RECT_y_set___")]
   public static extern void PROMPTER_RECT_y_set(HandleRef jarg1, int jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_SetBrightness___")]
+  public static extern int Prompter_SetBrightness(HandleRef jarg1, double jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_SetContrast___")]
+  public static extern int Prompter_SetContrast(HandleRef jarg1, double jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_SetFlipHorizontal___")]
+  public static extern int Prompter_SetFlipHorizontal(HandleRef jarg1, [MarshalAs(UnmanagedType.U1)] bool jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_SetIdleTimeout___")]
+  public static extern int Prompter_SetIdleTimeout(HandleRef jarg1, int jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_SetRotation___")]
+  public static extern int Prompter_SetRotation(HandleRef jarg1, int jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_Prompter_TurnDisplayOn___")]
+  public static extern int Prompter_TurnDisplayOn(HandleRef jarg1, [MarshalAs(UnmanagedType.U1)] bool jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PrompterDeviceInfoVector_getitem___")]
+  public static extern IntPtr PrompterDeviceInfoVector_getitem(HandleRef jarg1, int jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PrompterDeviceInfoVector_size___")]
+  public static extern int PrompterDeviceInfoVector_size(HandleRef jarg1);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PrompterManager_BeginDeviceOperation___")]
+  public static extern int PrompterManager_BeginDeviceOperation(HandleRef jarg1, HandleRef jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PrompterManager_CloseDevice___")]
+  public static extern void PrompterManager_CloseDevice(HandleRef jarg1, HandleRef jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PrompterManager_DescribeUsbDevice___")]
+  public static extern IntPtr PrompterManager_DescribeUsbDevice(ushort jarg1, ushort jarg2, string jarg3);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PrompterManager_EndDeviceOperation___")]
+  public static extern int PrompterManager_EndDeviceOperation(HandleRef jarg1, HandleRef jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PrompterManager_ExtendDisplay___")]
+  public static extern int PrompterManager_ExtendDisplay(HandleRef jarg1, HandleRef jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PrompterManager_GetConnectedDevices___")]
+  public static extern IntPtr PrompterManager_GetConnectedDevices(HandleRef jarg1);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PrompterManager_GetInstance___")]
+  public static extern IntPtr PrompterManager_GetInstance();
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_PrompterManager_OpenDevice___")]
+  public static extern IntPtr PrompterManager_OpenDevice(HandleRef jarg1, ushort jarg2, ushort jarg3, string jarg4);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_RebindDevice___")]
   public static extern int RebindDevice(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_ResetFirmwareUpdateState___")]

@@ -467,6 +467,8 @@
 	        AppClosed = 6,
 	        PermissionRevoked = 7,
 	        BuildExpired = 8,
+	        FailedProcessingVideo = 9,
+	        Unknown = 10,
         }
 
         public enum ReleaseChannel

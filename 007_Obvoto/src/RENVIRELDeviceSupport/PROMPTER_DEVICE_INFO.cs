@@ -192,6 +192,15 @@ public class PROMPTER_DEVICE_INFO : IDisposable {
     } 
   }
 
+  public PROMPTER_DISPLAY_STATE displayState {
+    set {
+      EGAVDSPINVOKE.PROMPTER_DEVICE_INFO_displayState_set(swigCPtr, (int)value);
+    } 
+    get {
+      return (PROMPTER_DISPLAY_STATE)EGAVDSPINVOKE.PROMPTER_DEVICE_INFO_displayState_get(swigCPtr);
+    } 
+  }
+
   public bool requiresDisplayLink {
     set {
       EGAVDSPINVOKE.PROMPTER_DEVICE_INFO_requiresDisplayLink_set(swigCPtr, value);
