@@ -1723,6 +1723,10 @@ class ObvotoEventtrackingPINVOKE {
   public static extern void ShortcutInfo_mKeys_set(HandleRef jarg1, string jarg2);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEventTracking_SinkConfigurationVector_Add___")]
   public static extern void SinkConfigurationVector_Add(HandleRef jarg1, HandleRef jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEventTracking_SinkConfigurationVector_getitem___")]
+  public static extern IntPtr SinkConfigurationVector_getitem(HandleRef jarg1, int jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEventTracking_SinkConfigurationVector_size___")]
+  public static extern int SinkConfigurationVector_size(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEventTracking_SpdInfo_mDescription_get___")]
   public static extern string SpdInfo_mDescription_get(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEventTracking_SpdInfo_mDescription_set___")]

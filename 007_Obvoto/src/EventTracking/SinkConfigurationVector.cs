@@ -7,7 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-public class SinkConfigurationVector : IDisposable {
+public class SinkConfigurationVector : IDisposable, System.Collections.IEnumerable, IEnumerable<SinkConfiguration> {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
@@ -39,6 +39,28 @@ public class SinkConfigurationVector : IDisposable {
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
+  }
+
+  public int Count {
+    get {
+      return (int)ObvotoEventtrackingPINVOKE.SinkConfigurationVector_size(swigCPtr);
+    }
+  }
+
+  private SinkConfiguration getitem(int index) {
+    SinkConfiguration ret = new SinkConfiguration(ObvotoEventtrackingPINVOKE.SinkConfigurationVector_getitem(swigCPtr, index), false);
+    if (ObvotoEventtrackingPINVOKE.SWIGPendingException.Pending) throw ObvotoEventtrackingPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public IEnumerator<SinkConfiguration> GetEnumerator() {
+    for (int i = 0; i < Count; i++) {
+      yield return getitem(i);
+    }
+  }
+
+  System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
+    return GetEnumerator();
   }
 
   public void Add(SinkConfiguration x) {
