@@ -11,6 +11,9 @@ namespace Obvoto.BaseClasses.WinUI.Helper;
 public interface IMenuItemBase : INotifyPropertyChanged
 {
     bool IsEnabled { get; }
+
+    /// <summary>Whether the item is shown; items are unless they say otherwise.</summary>
+    bool IsVisible => true;
     object? Tag { get; set; }
 }
 

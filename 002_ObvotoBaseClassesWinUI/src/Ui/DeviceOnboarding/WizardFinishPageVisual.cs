@@ -6,5 +6,8 @@ namespace Obvoto.BaseClasses.WinUI.Ui.DeviceOnboarding;
 public enum WizardFinishPageVisual
 {
     Image,
-    IconGlyph
+    IconGlyph,
+
+    /// <summary>The same as <see cref="IconGlyph"/>.</summary>
+    Icon = IconGlyph,
 }

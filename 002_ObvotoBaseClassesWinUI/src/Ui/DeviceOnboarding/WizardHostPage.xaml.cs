@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Obvoto.BaseClasses.WinUI.Localization;
-using Obvoto.BaseClasses.WinUI.Services.Navigation.ViewModel;
 using Obvoto.BaseClasses.WinUI.Ui.Navigation;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -4,7 +4,7 @@ using Microsoft.UI.Xaml.Media.Imaging;
 
 namespace Obvoto.BaseClasses.WinUI.Ui.DeviceOnboarding;
 
-public sealed partial class WizardSplitPageLayout
+public sealed partial class WizardSplitPageLayout : UserControl
 {
     public static readonly DependencyProperty ImageUriProperty = DependencyProperty.Register(nameof(ImageUri), typeof(Uri), typeof(WizardSplitPageLayout), new(null));
 
