@@ -4,7 +4,6 @@ namespace Obvoto.WaveLink;
 
 using System;
 using System.Diagnostics.CodeAnalysis;
-using BaseClasses.Core.Common;
 using BaseClasses.Core.Helper;
 using Configuration;
 

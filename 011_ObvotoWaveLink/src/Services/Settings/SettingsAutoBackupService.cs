@@ -151,7 +151,7 @@ internal sealed class SettingsAutoBackupService : IDisposable
             var path = _fileSystem.Path.Combine(_backupDirectory, fileName);
 
             var provenance = new BackupProvenance(
-                _timeProvider.GetUtcNow(), IsAutomatic: true, null,
+                _timeProvider.GetUtcNow(), IsAutoBackup: true, null,
                 BackupProvenance.TryGetCurrentAppVersion());
 
             var result = _settings.CreateNewBackupFile(path, provenance);
