@@ -31,7 +31,7 @@ public sealed partial class NoDeviceProductCardViewModel : ObservableObject
         _openLink = openLink;
         _createVirtualPrompter = createVirtualPrompter;
 
-        var imageName = product.ImageName;
+        var imageName = product.ProductSlug;
         // Products without an image name get a null Image, which turns HasImage off.
         Image = imageName is not null ? DeviceImages.ToUri(imageName) : null;
         // Built from the catalog name, not the display-name override, with spaces removed, so
@@ -101,7 +101,7 @@ public sealed partial class NoDeviceProductCardViewModel : ObservableObject
     /// </summary>
     private bool CanOpen => Product.Kind switch
     {
-        NoDeviceProductKind.Listed => Product.LearnMoreLinkKey is not null,
+        NoDeviceProductKind.Listed => Product.LinkWordingKey is not null,
         NoDeviceProductKind.VirtualPrompter => _createVirtualPrompter is not null,
         _ => false,
     };
@@ -113,5 +113,5 @@ public sealed partial class NoDeviceProductCardViewModel : ObservableObject
     [RelayCommand(CanExecute = nameof(CanOpen))]
     private Task OpenAsync() => Product.Kind == NoDeviceProductKind.VirtualPrompter
         ? _createVirtualPrompter()
-        : _openLink(Product.LearnMoreLinkKey!);
+        : _openLink(Product.LinkWordingKey!);
 }
