@@ -141,6 +141,63 @@ public sealed partial class SidebarEditorViewModel : ObservableObject, IDisposab
 		isHeader: group == "Sections" &&
 			definition.Groups.Contains(key));
 
+	/// <summary>
+	///     Ends a drag: the order the rows were dropped in becomes their group's order.
+	/// </summary>
+	public void CommitOrder(IReadOnlyList<SidebarEditorRow> rows)
+	{
+		_isDragging = false;
+		if (rows.Count > 0)
+		{
+			var group = rows[0].Group;
+			_layout.Update(_layout.Current.WithListedOrder(group, [.. rows.Select(static row => row.Key)], _catalog.GetDynamicItemKeys(group), _catalog.IsAvailable));
+		}
+
+		// A change dropped during the drag is caught up here.
+		Apply();
+	}
+
+
+	/// <summary>
+	///     Called by a <see cref="SidebarEditorRow"/> to move it past its next listed neighbour; negative is up.
+	/// </summary>
+	internal void Move(SidebarEditorRow row, int delta) =>
+		_layout.Update(_layout.Current.WithMoved(row.ItemKey, delta, _catalog.GetDynamicItemKeys(row.Group), _catalog.IsAvailable));
+
+
+	/// <summary>
+	///     Makes <paramref name="rows"/> show the available items of <paramref name="group"/> in the layout's order,
+	///     keeping the rows of the items that stay.
+	/// </summary>
+	private void ApplyRows(ObservableCollection<SidebarEditorRow> rows, string group, SidebarLayout layout)
+	{
+		var presentKeys = _catalog.GetDynamicItemKeys(group);
+		var keys = layout.ResolveOrder(group, presentKeys).Where(_catalog.IsAvailable).ToList();
+
+		for (var index = rows.Count - 1; index >= 0; index--)
+			if (!keys.Contains(rows[index].Key))
+				rows.RemoveAt(index);
+
+		for (var index = 0; index < keys.Count; index++)
+		{
+			var existing = IndexOf(rows, keys[index]);
+			if (existing < 0)
+				rows.Insert(index, CreateRow(keys[index], group, layout.Definition));
+			else if (existing != index)
+				rows.Move(existing, index);
+
+			var row = rows[index];
+			row.Label = _catalog.GetLabel(row.Key);
+			row.IconGlyph = _catalog.GetIconGlyph(row.Key);
+			row.LockedReason = _catalog.GetLockedReason(row.Key);
+			row.HiddenNote = _catalog.GetHiddenNote(row.Key);
+			row.IsShown = !layout.IsHidden(row.ItemKey);
+			row.CanMoveUp = layout.CanMove(row.ItemKey, -1, presentKeys, _catalog.IsAvailable);
+			row.CanMoveDown = layout.CanMove(row.ItemKey, 1, presentKeys, _catalog.IsAvailable);
+		}
+	}
+
+
 	private static int IndexOf(
 		IList<SidebarEditorRow> rows,
 		string key)
