@@ -89,5 +89,11 @@ namespace Obvoto.BaseClasses.Core.Marketplace
         /// </summary>
         /// <returns><see langword="true"/> if the session was restored, otherwise <see langword="false"/>.</returns>
         Task<bool> TryRestoreSessionAsync();
+
+        /// <summary>The page the member signs in on; null when it cannot be built.</summary>
+        Uri? GetExternalLoginUrl();
+
+        /// <summary>The page a new member registers on; null when it cannot be built.</summary>
+        Uri? GetExternalRegisterUrl();
     }
 }
