@@ -7,6 +7,7 @@ using Microsoft.Windows.AppLifecycle;
 using Microsoft.Windows.AppNotifications;
 using Obvoto.BaseClasses.Core;
 using Obvoto.BaseClasses.Core.Helper;
+using Obvoto.BaseClasses.Core.Logger;
 using Obvoto.BaseClasses.Core.Notifications;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Tasks;
@@ -14,6 +15,7 @@ using Obvoto.BaseClasses.Core.WindowsShell;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Eula;
 using Obvoto.BaseClasses.WinUI.Localization;
+using Obvoto.BaseClasses.WinUI.Logger;
 using Obvoto.BaseClasses.WinUI.Notifications;
 using Obvoto.BaseClasses.WinUI.ProcessIcons;
 using Obvoto.BaseClasses.WinUI.Promo;
@@ -54,7 +56,9 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         var services = new ServiceCollection();
         RegisterServices(services);
         _services = services.BuildServiceProvider();
-        _log = _services.GetRequiredService<ILoggerFactory>().CreateLogger(GetType());
+        Log.LoggerFactory = _services.GetRequiredService<ILoggerFactory>();
+        _log = Log.LoggerFactory.CreateLogger(GetType());
+        FollowLogLevelSetting();
 
         UnhandledException += OnUnhandledException;
     }
@@ -85,7 +89,7 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
     /// </summary>
     protected virtual void RegisterServices(ServiceCollection services)
     {
-        services.AddLogging(builder => builder.SetMinimumLevel(LogLevel.Information));
+        services.AddLogging(builder => builder.AddApplicationLog(_configuration));
         services.AddSingleton(_configuration);
         services.AddSingleton<IApplicationEnvironment>(_configuration);
         services.AddSingleton<IApplicationBase>(this);
@@ -249,6 +253,20 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
             if (keepAppMinimized.Equals(key))
             {
                 _dispatcherQueue.TryEnqueue(ApplyKeepAppMinimized);
+            }
+        };
+    }
+
+    /// <summary>Writes the log at the level of <see cref="CommonSettings.LogLevel"/>, also when it changes.</summary>
+    private void FollowLogLevelSetting()
+    {
+        var settings = _services.GetRequiredService<ISettingsService>();
+        ApplicationLog.LevelSwitch.MinimumLevel = ApplicationLog.ToLogEventLevel(settings.Get(CommonSettings.LogLevel));
+        settings.Changed += (_, key) =>
+        {
+            if (CommonSettings.LogLevel.Equals(key))
+            {
+                ApplicationLog.LevelSwitch.MinimumLevel = ApplicationLog.ToLogEventLevel(settings.Get(CommonSettings.LogLevel));
             }
         };
     }
