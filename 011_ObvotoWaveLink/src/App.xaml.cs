@@ -27,7 +27,6 @@ using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 using Obvoto.WaveLink.AppLogic.Services.DriverUpdate;
 using Obvoto.WaveLink.AppLogic.Services.EventTracker;
 using Obvoto.WaveLink.AppLogic.Services.Mocks;
-using Obvoto.WaveLink.AppLogic.Services.Settings;
 using Obvoto.WaveLink.AppLogic.Services.Soundboard;
 using Obvoto.WaveLink.AppLogic.Services.WaveCast;
 using Obvoto.WaveLink.AppLogic.Settings;
@@ -88,7 +87,6 @@ using Microsoft.UI.Xaml.Navigation;
 using Microsoft.Windows.AppLifecycle;
 using Microsoft.Windows.AppNotifications;
 
-using Obvoto.BaseClasses.Core.Process;
 using Windows.UI.Popups;
 using Microsoft.Windows.AppNotifications.Builder;
 

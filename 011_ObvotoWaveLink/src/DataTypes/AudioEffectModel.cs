@@ -1,5 +1,4 @@
 using Obvoto.BaseClasses.WinUI.Localization;
-using Obvoto.WaveLink.AppLogic.Models.Effects;
 
 namespace Obvoto.WaveLink.DataTypes;
 

@@ -1,10 +1,8 @@
 using System.Collections.ObjectModel;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
-using Obvoto.WaveLink.Contracts;
 using Obvoto.WaveLink.ViewModels.Devices;
 using CommunityToolkit.Mvvm.ComponentModel;
-using Obvoto.WaveLink.AppLogic.Contracts;
 using Obvoto.WaveLink.ViewModels.ObvotoDevice;
 
 namespace Obvoto.WaveLink.ViewModels;

@@ -1,6 +1,5 @@
 using System;
 using Obvoto.BaseClasses.Core.Marketplace;
-using Obvoto.BaseClasses.Core.Marketplace.MarketplaceDataStructures;
 
 namespace Obvoto.WaveLink.Services.Marketplace;
 

@@ -1,5 +1,4 @@
 using Obvoto.BaseClasses.Core.Extensions;
-using Obvoto.BaseClasses.WinUI.Collections;
 using Obvoto.BaseClasses.WinUI.DataTypes;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Wrappers;

@@ -18,7 +18,6 @@ using Obvoto.WaveLink.AppLogic.Events;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
-using Obvoto.WaveLink.AppLogic.Models.DTO;
 using Obvoto.WaveLink.AppLogic.Models.Firmware;
 using Obvoto.WaveLink.AppLogic.Models.IODevices;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;

@@ -6,7 +6,6 @@ using Obvoto.WaveLink.AppLogic.Datatypes;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
-using Obvoto.WaveLink.AppLogic.Models.EndpointInformation;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 using Obvoto.WaveLink.ViewModels.AudioDevices;
 using Microsoft.UI.Dispatching;

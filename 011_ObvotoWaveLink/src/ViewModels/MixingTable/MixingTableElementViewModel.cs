@@ -11,7 +11,6 @@ using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Utility;
 using Obvoto.WaveLink.Helpers;
-using Obvoto.WaveLink.Proto;
 using Obvoto.WaveLink.ViewModels.Devices;
 using Obvoto.WaveLink.ViewModels.Ducking;
 using Obvoto.WaveLink.ViewModels.Misc;

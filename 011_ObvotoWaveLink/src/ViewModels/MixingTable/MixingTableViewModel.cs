@@ -29,7 +29,6 @@ using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
 using Obvoto.WaveLink.AppLogic.Models.IODevices;
 using Obvoto.WaveLink.AppLogic.Services.AppCatalog;
 using Obvoto.WaveLink.AppLogic.Services.AppRouting;
-using Obvoto.WaveLink.AppLogic.Services.AudioDevices;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 using Obvoto.WaveLink.AppLogic.Services.Soundboard;

@@ -1,4 +1,4 @@
-using Obvoto.WaveLink.AppLogic.Definitions.WaveDeviceDefinitions;
+using static Obvoto.WaveLink.AppLogic.Definitions.WaveDeviceDefinitions;
 
 namespace Obvoto.WaveLink.ViewModels.ObvotoDevice;
 

@@ -8,14 +8,13 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Ui;
 using Obvoto.WaveLink.AppLogic.Datatypes;
-using Obvoto.WaveLink.AppLogic.Definitions.WaveDeviceDefinitions;
+using static Obvoto.WaveLink.AppLogic.Definitions.WaveDeviceDefinitions;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
 using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 using Obvoto.WaveLink.AppLogic.Services.Mocks;
-using Obvoto.WaveLink.ViewModels.StreamOutput.AudioEffects;
 using Microsoft.Extensions.Logging;
 
 namespace Obvoto.WaveLink.ViewModels.ObvotoDevice

@@ -15,7 +15,6 @@ using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 using Obvoto.WaveLink.AppLogic.Services.Mocks;
-using Obvoto.WaveLink.AppLogic.Services.WaveApplication;
 using Obvoto.WaveLink.Helpers;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Dispatching;

@@ -1,9 +1,7 @@
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI.Wrappers;
-using Obvoto.WaveLink.AppLogic.Definitions.WaveDeviceDefinitions;
-using Obvoto.WaveLink.AppLogic.Helpers.Logging;
+using static Obvoto.WaveLink.AppLogic.Definitions.WaveDeviceDefinitions;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
-using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioOutput;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;

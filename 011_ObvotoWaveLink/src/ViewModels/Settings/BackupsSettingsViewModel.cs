@@ -1,11 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Obvoto.WaveLink.AppLogic.Services;
-using Obvoto.WaveLink.AppLogic.Services.Analytics;
-using Obvoto.WaveLink.AppLogic.Services.Backups;
 using Obvoto.WaveLink.AppLogic.Services.Mocks;
-using Obvoto.WaveLink.AppLogic.Services.Mocks.Backgrounds;
-using Obvoto.WaveLink.AppLogic.Services.RecentFiles;
 
 namespace Obvoto.WaveLink.ViewModels.Settings;
 

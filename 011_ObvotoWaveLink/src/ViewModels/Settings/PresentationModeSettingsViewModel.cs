@@ -1,9 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
-using Obvoto.WaveLink.AppLogic.Services.Analytics;
 using Obvoto.WaveLink.AppLogic.Services.Mocks;
 using Obvoto.WaveLink.AppLogic.Services.Mocks.MeterPatterns;
 using Obvoto.WaveLink.Helpers;
-using Obvoto.WaveLink.Stores;
 using Obvoto.WaveLink.ViewModels.MixingTable;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;

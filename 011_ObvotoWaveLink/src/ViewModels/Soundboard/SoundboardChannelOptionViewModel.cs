@@ -3,7 +3,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Obvoto.WaveLink.ViewModels.MixingTable;
 using Obvoto.WaveLink.AppLogic.Settings;
 using Obvoto.WaveLink.Views.Resources.Icons;
-using Obvoto.WaveLink.ViewModels.Main;
 
 namespace Obvoto.WaveLink.ViewModels.Soundboard;
 

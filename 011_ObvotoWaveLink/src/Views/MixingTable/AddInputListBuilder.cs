@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Obvoto.WaveLink.AppLogic.Models;
-using Obvoto.WaveLink.AppLogic.Models.MixingTable;
 using Obvoto.WaveLink.ViewModels.MixingTable;
 
 namespace Obvoto.WaveLink.Views.MixingTable;

@@ -4,7 +4,6 @@ using CommunityToolkit.Mvvm.Messaging;
 using Obvoto.BaseClasses.WinUI.Extensions;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Ui.Controls.Levelmeters;
-using Obvoto.BaseClasses.WinUI.Ui.Controls.Messaging;
 using Obvoto.BaseClasses.WinUI.Ui.Resources.Converters;
 using Obvoto.WaveLink.AppLogic.Datatypes;
 using Obvoto.WaveLink.DataTypes;

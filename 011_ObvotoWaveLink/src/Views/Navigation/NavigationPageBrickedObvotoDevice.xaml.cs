@@ -9,7 +9,6 @@ using Obvoto.BaseClasses.WinUI.Ui.Resources;
 using Obvoto.BaseClasses.WinUI.ViewModels;
 using Obvoto.BaseClasses.WinUI.Views;
 using Obvoto.WaveLink.AppLogic.Models;
-using Obvoto.WaveLink.Localization;
 using Obvoto.WaveLink.ViewModels.ObvotoDevice;
 using Obvoto.WaveLink.Views.Resources.Converters;
 

@@ -1,10 +1,7 @@
 using Obvoto.BaseClasses.WinUI.Localization;
-using Obvoto.WaveLink.AppLogic.Helpers;
-using Obvoto.WaveLink.AppLogic.Helpers.WinUI;
 using Obvoto.WaveLink.AppLogic.Models.Soundboard;
 using Obvoto.WaveLink.ViewModels.Soundboard;
 using Obvoto.WaveLink.Views.Resources;
-using Obvoto.WaveLink.Views.Resources.WinUI;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -1,17 +1,8 @@
 using CommunityToolkit.WinUI.Controls;
-using Obvoto.WaveLink.BaseClasses;
-using Obvoto.WaveLink.Navigation;
-using Obvoto.WaveLink.ViewModels.Experimental;
 using Obvoto.WaveLink.ViewModels.MixingTable;
-using Obvoto.WaveLink.ViewModels.NavigationItem;
-using Obvoto.WaveLink.ViewModels.SettingsViewModel;
 using Obvoto.WaveLink.ViewModels.Soundboard;
-using Obvoto.WaveLink.ViewModels.Licensing;
-using Obvoto.WaveLink.ViewModels.Dashboard;
-using Obvoto.WaveLink.Views.Experimental;
 using Obvoto.WaveLink.Views.Resources;
 using Obvoto.WaveLink.Views.Soundboard;
-using Obvoto.WaveLink.ViewModels.CustomHotkey;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Controls;

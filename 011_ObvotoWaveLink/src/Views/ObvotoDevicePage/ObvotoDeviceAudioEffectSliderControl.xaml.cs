@@ -6,8 +6,6 @@
 namespace Obvoto.WaveLink.Views.ObvotoDevicePage
 {
     using CommunityToolkit.WinUI.Controls;
-    using Obvoto.WaveLink.Core.Utilities;
-    using Obvoto.WaveLink.Views.MixerChannel.Components;
     using Microsoft.UI.Xaml;
     using Microsoft.UI.Xaml.Automation.Peers;
     using Microsoft.UI.Xaml.Controls;

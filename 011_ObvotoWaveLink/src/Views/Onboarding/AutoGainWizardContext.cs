@@ -1,11 +1,6 @@
 using CommunityToolkit.Mvvm.Messaging;
-using Obvoto.BaseClasses.WinUI.Dialog.DialogCancelling;
 using Obvoto.WaveLink.AppLogic;
-using Obvoto.WaveLink.AppLogic.Models.AudioChannels;
-using Obvoto.WaveLink.AppLogic.Models.IODevices.Input;
-using Obvoto.WaveLink.AppLogic.WaveLink.AppSettings;
 using Obvoto.WaveLink.ViewModels;
-using Obvoto.WaveLink.ViewModels.Dialogs;
 
 namespace Obvoto.WaveLink.Views.Onboarding;
 

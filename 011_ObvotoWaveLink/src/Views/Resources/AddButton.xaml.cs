@@ -1,5 +1,4 @@
 using System.CodeDom.Compiler;
-using Obvoto.WaveLink.UI.Controls;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
 

@@ -1,9 +1,6 @@
 using System.CodeDom.Compiler;
-using Obvoto.BaseClasses.Core.Localization;
 using Obvoto.BaseClasses.WinUI.Ui.Controls;
 using Obvoto.BaseClasses.WinUI.Localization;
-using Obvoto.WaveLink.Core.ViewModels.ServiceCheck;
-using Obvoto.WaveLink.Definitions.UserSettings;
 using Obvoto.WaveLink.Services;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.UI.Xaml;

@@ -1,11 +1,9 @@
 using CommunityToolkit.Mvvm.Input;
 using Obvoto.BaseClasses.Core.WindowsShell;
-using Obvoto.BaseClasses.Ui;
 using Obvoto.BaseClasses.WinUI;
 using Obvoto.BaseClasses.WinUI.Ui;
 using Obvoto.BaseClasses.WinUI.ViewModels;
 using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;
-using Obvoto.WaveLink.Global.AppLogic.Constants;
 using Obvoto.WaveLink.ViewModels.Settings;
 using Obvoto.WaveLink.Views.Notifications;
 using Microsoft.Extensions.DependencyInjection;

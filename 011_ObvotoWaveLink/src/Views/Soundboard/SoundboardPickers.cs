@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Obvoto.BaseClasses.Core.Extensions.Microsoft.UI.Xaml;
 using Obvoto.WaveLink.AppLogic.Models.Soundboard;
 using Microsoft.Extensions.Logging;
 using Microsoft.Windows.Storage.Pickers;

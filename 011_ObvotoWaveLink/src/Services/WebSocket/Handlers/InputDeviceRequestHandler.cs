@@ -17,7 +17,6 @@ using Obvoto.WaveLink.ViewModels.AudioDevices;
 using Obvoto.WaveLink.ViewModels.AudioEffects;
 using Obvoto.WaveLink.ViewModels.Devices;
 using Obvoto.WaveLink.ViewModels.ObvotoDevice;
-using Obvoto.WaveLink.ViewModels.Utils;
 using Microsoft.Extensions.Logging;
 
 namespace Obvoto.WaveLink.Services.WebSocket.Handlers;

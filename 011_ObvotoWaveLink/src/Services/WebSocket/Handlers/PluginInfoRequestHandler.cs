@@ -1,4 +1,3 @@
-using Obvoto.BaseClasses.Core.Logging;
 using Obvoto.BaseClasses.Core.Networking.WebSocket.JsonRpc;
 using Obvoto.WaveLink.DataTypes.Analytics;
 using Obvoto.WaveLink.Services.WebSocket.Dto;

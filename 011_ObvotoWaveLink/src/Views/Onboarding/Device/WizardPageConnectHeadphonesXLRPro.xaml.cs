@@ -1,6 +1,5 @@
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Ui.Helpers;
-using Obvoto.WaveLink.Extensions;
 using Obvoto.WaveLink.ViewModels.ObvotoDevice;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -1,4 +1,3 @@
-using Obvoto.BaseClasses.WinUI.ExtensionMethods;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.WaveLink.Services.Onboarding;
 using Obvoto.WaveLink.ViewModels;

@@ -1,5 +1,3 @@
-using Obvoto.WaveLink.Core.Logging;
-using Obvoto.WaveLink.Entities.Microphone;
 using Obvoto.WaveLink.Helpers;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

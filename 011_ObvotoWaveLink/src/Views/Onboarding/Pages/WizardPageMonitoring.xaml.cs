@@ -1,5 +1,4 @@
 using Obvoto.WaveLink.ViewModels.ObvotoDevice;
-using Obvoto.WaveLink.Views.Base;
 using Obvoto.WaveLink.Views.Resources;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
