@@ -3,6 +3,7 @@ using System.IO.Abstractions;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Microsoft.Extensions.Logging;
 using static Obvoto.BaseClasses.Core.Marketplace.MarketplaceDataStructures;
+using Environment = System.Environment;
 
 namespace Obvoto.BaseClasses.Core.Marketplace;
 
