@@ -6,7 +6,7 @@ namespace Obvoto.Studio.ViewModels;
 /// Tracks all device sessions and the active one. PropertyChanged lets the UI follow changes to the
 /// active controller and recording state.
 /// </summary>
-internal interface IDeviceSessionRegistry : INotifyPropertyChanged
+internal interface IDeviceSessionRegistry : INotifyPropertyChanged, IAudioVideoState
 {
     AudioVideoControllerViewModel? ActiveController { get; }
     IReadOnlyCollection<AudioVideoControllerViewModel> Sessions { get; }

@@ -1,0 +1,43 @@
+using Microsoft.UI.Windowing;
+using Obvoto.BaseClasses.WinUI;
+using Obvoto.BaseClasses.WinUI.Theme;
+using Obvoto.BaseClasses.WinUI.Ui.TitleBar;
+using Windows.Graphics;
+
+namespace Obvoto.Studio;
+
+/// <summary>
+/// Studio's main window: the main view under a custom title bar, on a Mica backdrop. Its
+/// placement is remembered between starts.
+/// </summary>
+public sealed partial class MainWindow : WindowBase
+{
+    private readonly CustomTitleBarHandler _customTitleBarHandler;
+
+    protected override string PlacementPersistenceKey { get; } = "MainWindow";
+
+    protected override SizeInt32? StartupSize { get; } = new(width: 1280, height: 800);
+
+    public MainWindow(IAppThemeWatcher appThemeWatcher) : base(appThemeWatcher)
+    {
+        InitializeComponent();
+
+        // The content exists only after InitializeComponent, so the theme is applied after it.
+        ThemeManager.Update();
+
+        Title = "Obvoto Studio";
+        Icon = "Assets/Icon.ico";
+        MinSize = new SizeInt32(width: 960, height: 600);
+
+        _customTitleBarHandler = new CustomTitleBarHandler(this);
+        _customTitleBarHandler.Setup(MainViewContent);
+
+        AppWindow.Destroying += OnDestroying;
+    }
+
+    private void OnDestroying(AppWindow sender, object args)
+    {
+        AppWindow.Destroying -= OnDestroying;
+        _customTitleBarHandler.Dispose();
+    }
+}
