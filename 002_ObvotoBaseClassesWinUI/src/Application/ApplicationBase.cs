@@ -8,6 +8,8 @@ using Microsoft.Windows.AppNotifications;
 using Obvoto.BaseClasses.Core;
 using Obvoto.BaseClasses.Core.Helper;
 using Obvoto.BaseClasses.Core.Logger;
+using Obvoto.BaseClasses.Core.Networking.WebSocket;
+using Obvoto.BaseClasses.Core.Networking.WebSocket.JsonRpc;
 using Obvoto.BaseClasses.Core.Notifications;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Tasks;
@@ -119,6 +121,8 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         services.AddSingleton<ISessionStatusEventsProvider>(sp => sp.GetRequiredService<PowerManager>());
         services.AddSingleton<IFactory<IDispatcherQueueWrapper>, DispatcherQueueWrapperFactory>();
         services.AddSingleton<IAppCapabilityWrapperFactory, AppCapabilityWrapperFactory>();
+        services.AddSingleton<IWebSocketServer, WebSocketServer>();
+        services.AddSingleton<IJsonRpcServer, JsonRpcServer>();
         services.AddSingleton<INotificationCenterModel, NotificationCenterModel>();
         services.AddSingleton<NotificationCenterViewModel>();
         services.AddSingleton<ICmsNotificationProvider, EmptyCmsNotificationProvider>();
