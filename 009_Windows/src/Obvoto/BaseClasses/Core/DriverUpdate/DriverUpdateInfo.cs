@@ -27,7 +27,10 @@ public enum DriverUpdateUrgency
 {
   Low,
   Normal,
-  High
+  High,
+
+  /// <summary>As urgent as <see cref="Low"/>.</summary>
+  OPTIONAL = Low
 }
 
 /// <summary>
@@ -37,5 +40,11 @@ public enum DriverUpdateUrgency
 public enum UpdateFinishResult
 {
   Succeeded,
-  SucceededWithRestartRequired
+  SucceededWithRestartRequired,
+
+  SuccessWithRestart,
+
+  SuccessWithoutRestart,
+
+  RestartFollows
 }

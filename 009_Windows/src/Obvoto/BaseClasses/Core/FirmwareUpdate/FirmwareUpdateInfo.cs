@@ -19,7 +19,15 @@ public enum FirmwareType
 
 	IQ,
 
-	PD
+	PD,
+
+	Device,
+
+	EGAVDS,
+
+	Fpga,
+
+	Microcontroller
 }
 
 public enum FirmwareUpdateResult
@@ -69,7 +77,22 @@ public enum FirmwareUpdateUrgency
 
 	Normal,
 
-	High
+	High,
+
+	/// <summary>As urgent as <see cref="Low"/>.</summary>
+	Optional = Low,
+
+	/// <summary>As urgent as <see cref="Low"/>.</summary>
+	Suggested = Low,
+
+	/// <summary>As urgent as <see cref="Normal"/>.</summary>
+	Recommended = Normal,
+
+	/// <summary>As urgent as <see cref="High"/>.</summary>
+	Required = High,
+
+	/// <summary>As urgent as <see cref="High"/>.</summary>
+	Mandatory = High
 }
 
 /// <summary>
@@ -86,5 +109,19 @@ public enum UpdateFinishResult
 
 	SucceededWithRebootRequired,
 
-	SucceededWithColdBootRequired
+	SucceededWithColdBootRequired,
+
+	Success,
+
+	NoRestart,
+
+	RestartHost,
+
+	ColdBoot,
+
+	Unplug,
+
+	ShutdownDevice,
+
+	AbortedSafe
 }
