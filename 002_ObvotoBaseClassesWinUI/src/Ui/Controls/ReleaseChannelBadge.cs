@@ -10,7 +10,7 @@ namespace Obvoto.BaseClasses.WinUI.Ui.Controls;
 
 /// <summary>
 /// Names the release channel of a build that isn't a stable one ("Beta", "Alpha"...); a click opens the
-/// feedback link of the product ("{product}feedback" among the help links). Stable builds show no badge.
+/// feedback link of the product ("{product}help_feedback" among the help links). Stable builds show no badge.
 /// </summary>
 public sealed partial class ReleaseChannelBadge : Button
 {
@@ -49,6 +49,6 @@ public sealed partial class ReleaseChannelBadge : Button
     {
         var services = ApplicationBase.Current.Services;
         var product = services.GetRequiredService<IApplicationConfiguration>().ProductAppName.ToLowerInvariant();
-        await services.GetRequiredService<IObvotoLinkService>().LaunchAsync(product + "feedback");
+        await services.GetRequiredService<IObvotoLinkService>().LaunchAsync(product + "help_feedback");
     }
 }
