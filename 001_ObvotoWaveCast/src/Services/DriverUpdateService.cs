@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Obvoto.BaseClasses.Core;
-using Obvoto.BaseClasses.Core.Logging;
 using Obvoto.BaseClasses.WinUI.DriverUpdate;
 
 namespace Obvoto.WaveCast.Services
