@@ -1,10 +1,8 @@
 using CommunityToolkit.WinUI.Extensions;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.Core.Settings;
-using Obvoto.BaseClasses.Module;
 using Obvoto.BaseClasses.WinUI.Helper;
 using Obvoto.BaseClasses.WinUI.Localization;
-using Obvoto.BaseClasses.WinUI.Navigation;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.Prompter.Configuration;
 using Obvoto.Prompter.Datatypes.Devices;

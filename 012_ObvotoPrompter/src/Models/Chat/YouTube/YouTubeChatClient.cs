@@ -10,7 +10,6 @@ using Obvoto.Prompter.Models.Chat.YouTube.Protos;
 using Obvoto.Prompter.Rendering;
 using Grpc.Core;
 using Microsoft.Extensions.Logging;
-using static Obvoto.BaseClasses.Core.Extensions.LogScopeExtensions;
 
 namespace Obvoto.Prompter.Models.Chat.YouTube;
 
