@@ -121,6 +121,7 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         services.AddSingleton<ISessionStatusEventsProvider>(sp => sp.GetRequiredService<PowerManager>());
         services.AddSingleton<IFactory<IDispatcherQueueWrapper>, DispatcherQueueWrapperFactory>();
         services.AddSingleton<IAppCapabilityWrapperFactory, AppCapabilityWrapperFactory>();
+        services.AddSingleton<MessageOnlyWindow>();
         services.AddSingleton<IWebSocketServer, WebSocketServer>();
         services.AddSingleton<IJsonRpcServer, JsonRpcServer>();
         services.AddSingleton<INotificationCenterModel, NotificationCenterModel>();

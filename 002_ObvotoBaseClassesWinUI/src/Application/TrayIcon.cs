@@ -7,7 +7,7 @@ namespace Obvoto.BaseClasses.WinUI;
 /// The application's icon in the notification area (Shell_NotifyIcon), identified by
 /// <see cref="TrayIconConfiguration.TrayIconId"/>. A click raises <see cref="OpenRequested"/>; its context menu
 /// offers open and exit. The icon shows <see cref="TrayIconConfiguration.TrayIconHover"/> while the pointer is
-/// over it, and comes back when Explorer restarts. It lives on a message-only window of the UI thread.
+/// over it, and comes back when Explorer restarts. It lives on a <see cref="MessageOnlyWindow"/> of the UI thread.
 /// </summary>
 public sealed partial class TrayIcon : IDisposable
 {
@@ -23,36 +23,30 @@ public sealed partial class TrayIcon : IDisposable
     private const uint NOTIFYICON_VERSION_4 = 4;
     private const uint IMAGE_ICON = 1, LR_LOADFROMFILE = 0x10, LR_DEFAULTSIZE = 0x40;
     private const uint MF_STRING = 0, TPM_RIGHTBUTTON = 0x0002, TPM_RETURNCMD = 0x0100;
-    private const int HWND_MESSAGE = -3;
     private const int OpenCommand = 1, ExitCommand = 2;
 
     private readonly TrayIconConfiguration _configuration;
     private readonly string _toolTip;
     private readonly ILocalizationManager _localization;
-    private readonly WndProc _wndProc;
+    private readonly MessageOnlyWindow _window = new();
     private readonly uint _taskbarCreatedMessage;
     private readonly nint _icon;
     private readonly nint _hoverIcon;
-    private nint _hwnd;
     private bool _isShown;
+
+    private unsafe nint WindowHandle => (nint)_window.Hwnd.Value;
 
     public TrayIcon(TrayIconConfiguration configuration, string toolTip, ILocalizationManager localization)
     {
         _configuration = configuration;
         _toolTip = toolTip;
         _localization = localization;
-        _wndProc = OnMessage;
         _taskbarCreatedMessage = RegisterWindowMessageW("TaskbarCreated");
         _icon = LoadIcon(configuration.TrayIcon);
         _hoverIcon = LoadIcon(configuration.TrayIconHover);
 
-        var className = $"TrayIcon_{configuration.TrayIconId:N}";
-        var windowClass = new WNDCLASSW { lpfnWndProc = Marshal.GetFunctionPointerForDelegate(_wndProc), lpszClassName = className };
-        RegisterClassW(ref windowClass);
-        _hwnd = CreateWindowExW(0, className, string.Empty, 0, 0, 0, 0, 0, HWND_MESSAGE, 0, 0, 0);
+        _window.MessageReceived += OnMessage;
     }
-
-    private delegate nint WndProc(nint hWnd, uint msg, nint wParam, nint lParam);
 
     /// <summary>The user clicked the icon or chose to open the application.</summary>
     public event EventHandler? OpenRequested;
@@ -83,11 +77,7 @@ public sealed partial class TrayIcon : IDisposable
             Shell_NotifyIconW(NIM_DELETE, ref data);
             _isShown = false;
         }
-        if (_hwnd != 0)
-        {
-            DestroyWindow(_hwnd);
-            _hwnd = 0;
-        }
+        _window.Dispose();
         DestroyIcon(_icon);
         DestroyIcon(_hoverIcon);
     }
@@ -105,7 +95,7 @@ public sealed partial class TrayIcon : IDisposable
     private NOTIFYICONDATAW CreateData(nint icon) => new()
     {
         cbSize = (uint)Marshal.SizeOf<NOTIFYICONDATAW>(),
-        hWnd = _hwnd,
+        hWnd = WindowHandle,
         uFlags = NIF_MESSAGE | NIF_ICON | NIF_TIP | NIF_GUID | NIF_SHOWTIP,
         uCallbackMessage = WM_APP_TRAYICON,
         hIcon = icon,
@@ -119,7 +109,7 @@ public sealed partial class TrayIcon : IDisposable
         Shell_NotifyIconW(NIM_MODIFY, ref data);
     }
 
-    private nint OnMessage(nint hWnd, uint msg, nint wParam, nint lParam)
+    private void OnMessage(uint msg, nint wParam, nint lParam)
     {
         if (msg == _taskbarCreatedMessage && _isShown)
         {
@@ -142,9 +132,7 @@ public sealed partial class TrayIcon : IDisposable
                     SetIcon(_icon);
                     break;
             }
-            return 0;
         }
-        return DefWindowProcW(hWnd, msg, wParam, lParam);
     }
 
     private void ShowContextMenu(int x, int y)
@@ -153,8 +141,8 @@ public sealed partial class TrayIcon : IDisposable
         AppendMenuW(menu, MF_STRING, OpenCommand, _localization.Get("TrayIcon_Open"));
         AppendMenuW(menu, MF_STRING, ExitCommand, _localization.Get("TrayIcon_Exit"));
         // The menu closes when the user clicks elsewhere only if its window is in the foreground.
-        SetForegroundWindow(_hwnd);
-        var command = TrackPopupMenuEx(menu, TPM_RETURNCMD | TPM_RIGHTBUTTON, x, y, _hwnd, 0);
+        SetForegroundWindow(WindowHandle);
+        var command = TrackPopupMenuEx(menu, TPM_RETURNCMD | TPM_RIGHTBUTTON, x, y, WindowHandle, 0);
         DestroyMenu(menu);
         if (command == OpenCommand)
         {
@@ -186,35 +174,8 @@ public sealed partial class TrayIcon : IDisposable
         public nint hBalloonIcon;
     }
 
-    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-    private struct WNDCLASSW
-    {
-        public uint style;
-        public nint lpfnWndProc;
-        public int cbClsExtra;
-        public int cbWndExtra;
-        public nint hInstance;
-        public nint hIcon;
-        public nint hCursor;
-        public nint hbrBackground;
-        public string? lpszMenuName;
-        public string lpszClassName;
-    }
-
     [DllImport("shell32.dll", CharSet = CharSet.Unicode)]
     private static extern bool Shell_NotifyIconW(uint dwMessage, ref NOTIFYICONDATAW lpData);
-
-    [DllImport("user32.dll", CharSet = CharSet.Unicode)]
-    private static extern ushort RegisterClassW(ref WNDCLASSW lpWndClass);
-
-    [DllImport("user32.dll", CharSet = CharSet.Unicode)]
-    private static extern nint CreateWindowExW(uint dwExStyle, string lpClassName, string lpWindowName, uint dwStyle, int x, int y, int nWidth, int nHeight, nint hWndParent, nint hMenu, nint hInstance, nint lpParam);
-
-    [DllImport("user32.dll")]
-    private static extern bool DestroyWindow(nint hWnd);
-
-    [DllImport("user32.dll")]
-    private static extern nint DefWindowProcW(nint hWnd, uint msg, nint wParam, nint lParam);
 
     [DllImport("user32.dll", CharSet = CharSet.Unicode)]
     private static extern uint RegisterWindowMessageW(string lpString);
