@@ -388,6 +388,43 @@ class EWLWApiPINVOKE {
   [DllImport(LibraryName, EntryPoint="CSharp_PelnenixDeviceInfo_serial_set")]
   public static extern void PelnenixDeviceInfo_serial_set(HandleRef jarg1, [MarshalAs(UnmanagedType.LPUTF8Str)] string jarg2);
 
+  [DllImport(LibraryName, EntryPoint="CSharp_PelnenixDeviceInfo_fwVersion_get")]
+  public static extern IntPtr PelnenixDeviceInfo_fwVersion_get(HandleRef jarg1);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_PelnenixDeviceInfo_fwVersion_set")]
+  public static extern void PelnenixDeviceInfo_fwVersion_set(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_PelnenixDeviceInfo_device_container_id_get")]
+  [return: MarshalAs(UnmanagedType.LPUTF8Str)]
+  public static extern string PelnenixDeviceInfo_device_container_id_get(HandleRef jarg1);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_PelnenixDeviceInfo_device_container_id_set")]
+  public static extern void PelnenixDeviceInfo_device_container_id_set(HandleRef jarg1, [MarshalAs(UnmanagedType.LPUTF8Str)] string jarg2);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_new_PelnenixFirmwareVersion")]
+  public static extern IntPtr new_PelnenixFirmwareVersion();
+
+  [DllImport(LibraryName, EntryPoint="CSharp_delete_PelnenixFirmwareVersion")]
+  public static extern void delete_PelnenixFirmwareVersion(HandleRef jarg1);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_PelnenixFirmwareVersion_major_get")]
+  public static extern ushort PelnenixFirmwareVersion_major_get(HandleRef jarg1);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_PelnenixFirmwareVersion_major_set")]
+  public static extern void PelnenixFirmwareVersion_major_set(HandleRef jarg1, ushort jarg2);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_PelnenixFirmwareVersion_minor_get")]
+  public static extern ushort PelnenixFirmwareVersion_minor_get(HandleRef jarg1);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_PelnenixFirmwareVersion_minor_set")]
+  public static extern void PelnenixFirmwareVersion_minor_set(HandleRef jarg1, ushort jarg2);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_PelnenixFirmwareVersion_patch_get")]
+  public static extern ushort PelnenixFirmwareVersion_patch_get(HandleRef jarg1);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_PelnenixFirmwareVersion_patch_set")]
+  public static extern void PelnenixFirmwareVersion_patch_set(HandleRef jarg1, ushort jarg2);
+
   [DllImport(LibraryName, EntryPoint="CSharp_delete_DoublePair")]
   public static extern void delete_DoublePair(HandleRef jarg1);
 

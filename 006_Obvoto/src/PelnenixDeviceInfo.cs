@@ -90,4 +90,24 @@ public class PelnenixDeviceInfo : IDisposable {
       return ret;
     }
   }
+
+  public PelnenixFirmwareVersion fwVersion {
+    set {
+      EWLWApiPINVOKE.PelnenixDeviceInfo_fwVersion_set(swigCPtr, PelnenixFirmwareVersion.getCPtr(value));
+    }
+    get {
+      PelnenixFirmwareVersion ret = new PelnenixFirmwareVersion(EWLWApiPINVOKE.PelnenixDeviceInfo_fwVersion_get(swigCPtr), false);
+      return ret;
+    }
+  }
+
+  public string device_container_id {
+    set {
+      EWLWApiPINVOKE.PelnenixDeviceInfo_device_container_id_set(swigCPtr, value);
+    }
+    get {
+      string ret = EWLWApiPINVOKE.PelnenixDeviceInfo_device_container_id_get(swigCPtr);
+      return ret;
+    }
+  }
 }

@@ -14,5 +14,6 @@ public enum AudioDeviceType
 
     WaveSoftwareOutputDevice,
     WaveHardwareOutputDevice,
-    HardwareOutputDevice
+    HardwareOutputDevice,
+    WaveDVDevice
 }

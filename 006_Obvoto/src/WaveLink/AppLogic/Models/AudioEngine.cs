@@ -949,7 +949,7 @@ namespace Obvoto.WaveLink.AppLogic.Models
             this.GetBoolValueForKey(this.GetDeviceHandleForSoftwareMixer()
                 ?? throw new AudioExceptions.DeviceHandleDoesNotExistException(), parameter);
 
-        public float GetSoftwareMixerFloatValueForKey(string parameter, bool doNormalization) =>
+        public float GetSoftwareMixerFloatValueForKey(string parameter, bool doNormalization = false) =>
             this.GetFloatValueForKey(this.GetDeviceHandleForSoftwareMixer()
                 ?? throw new AudioExceptions.DeviceHandleDoesNotExistException(), parameter, doNormalization);
 
@@ -961,7 +961,7 @@ namespace Obvoto.WaveLink.AppLogic.Models
             => this.SetBoolValueForKey(this.GetDeviceHandleForSoftwareMixer()
                 ?? throw new AudioExceptions.DeviceHandleDoesNotExistException(), parameter, value);
 
-        public void SetSoftwareMixerFloatValueForKey(string parameter, float value, bool doNormalization)
+        public void SetSoftwareMixerFloatValueForKey(string parameter, float value, bool doNormalization = false)
             => this.SetFloatValueForKey(this.GetDeviceHandleForSoftwareMixer() 
                 ?? throw new AudioExceptions.DeviceHandleDoesNotExistException(), parameter, value, doNormalization);
 
@@ -1336,7 +1336,7 @@ namespace Obvoto.WaveLink.AppLogic.Models
             _firmwareUpdateState = IAudioEngine.FirmwareUpdateState.None;
         }
 
-        public (bool prepared, EWLWFirmwareInfo info) GetFirmwareFileInfo(string obvotoDeviceID, string manualFilePath)
+        public (bool Success, EWLWFirmwareInfo FirmwareInfo) GetFirmwareFileInfo(string obvotoDeviceID, string manualFilePath)
         {
             // Resolve the native handle for the input ID
             EWLW_DEVICE_HANDLE handle = GetDeviceHandleByInputId(obvotoDeviceID);

@@ -91,13 +91,13 @@ public interface IAudioEngine : IInitializable
     /// </summary>
     bool GetSoftwareMixerBoolValueForKey(string parameter);
 
-    float GetSoftwareMixerFloatValueForKey(string parameter, bool doNormalization);
+    float GetSoftwareMixerFloatValueForKey(string parameter, bool doNormalization = false);
 
     int GetSoftwareMixerIntValueForKey(string parameter);
 
     void SetSoftwareMixerBoolValueForKey(string parameter, bool value);
 
-    void SetSoftwareMixerFloatValueForKey(string parameter, float value, bool doNormalization);
+    void SetSoftwareMixerFloatValueForKey(string parameter, float value, bool doNormalization = false);
 
     void SetSoftwareMixerIntValueForKey(string parameter, int value);
 

@@ -1181,7 +1181,7 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
             {
                 if (WaveDeviceDefinitions.GetShortHardwareIdFromHardwareId(deviceID).Equals(key, StringComparison.OrdinalIgnoreCase))
                 {
-                    return value.DeviceType;
+                    return value.WaveLinkDeviceType;
                 }
             }
         }

@@ -31,7 +31,9 @@ public enum WaveDeviceType
     Wave3MK2,
     Wave3MK2Dfu,
     WaveGo,
-    ElmetecVoxara
+    ElmetecVoxara,
+    Display,
+    Virtual
 }
 
 /// <summary>
@@ -43,5 +45,7 @@ public enum XLRProSubType
     Mic1,
     Mic2,
     LineIn,
-    USBAux
+    USBAux,
+    XLRPro2,
+    XLRPro2FW2
 }

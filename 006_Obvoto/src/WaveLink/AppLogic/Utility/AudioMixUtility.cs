@@ -95,7 +95,7 @@ public static class AudioMixUtility
     /// Maps a linear peak level to a normalized 0-1 fader value: clamps linear to [minDb, 0] dB and divides by <c>-minDb</c>.
     /// A peak at or below the silence threshold (linear 10⁻⁶) is 0; any other value follows <c>(db - minDb) / -minDb</c>.
     /// </summary>
-    public static float MapLinearToNormalized(float peak, float minDb)
+    public static float MapLinearToNormalized(float peak, float minDb = -60f)
     {
         // Zero, negative and near-silent peaks return 0 directly, which keeps Log10 away from zero
         // and negative input.

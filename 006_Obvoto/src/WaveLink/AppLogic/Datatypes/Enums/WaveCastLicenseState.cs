@@ -58,5 +58,7 @@ public enum WaveCastLicenseState
     /// <summary>
     /// Device is offline.
     /// </summary>
-    Offline
+    Offline,
+
+    Pending
 }

@@ -70,7 +70,7 @@ internal static class WaveDeviceExtensions
         };
     }
 
-    internal static WaveDeviceType GetWaveDeviceTypeFromDevicePID(uint devicePid)
+    internal static WaveDeviceType GetWaveDeviceTypeFromDevicePID(this uint devicePid)
     {
         // X4 gives at least four uppercase hex digits to match the table. 0x7D becomes "007D" and
         // 0x2A16 stays "2A16". Values above 0xFFFF give longer strings and map to NoWaveDevice.

@@ -12,5 +12,5 @@ public record WaveCastAppError(
     /// <summary>
     /// Relies on the enum order: ApplicationError and every later severity block.
     /// </summary>
-    public bool IsBlocking => Severity >= WaveCastErrorSeverity.ApplicationError;
+    public bool IsBlocking => Severity >= WaveCastErrorSeverity.Error;
 }

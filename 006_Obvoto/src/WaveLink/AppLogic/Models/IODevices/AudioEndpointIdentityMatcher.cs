@@ -106,7 +106,7 @@ internal static class AudioEndpointIdentityMatcher
     /// still match.
     /// </summary>
     private static bool IsDeviceTypeMatch(AudioEndpointIdentity identity, AudioEndpointIdentity candidate) =>
-        identity.DeviceType == AudioDeviceType.None ||
-        candidate.DeviceType == AudioDeviceType.None ||
+        identity.DeviceType == AudioDeviceType.Unknown ||
+        candidate.DeviceType == AudioDeviceType.Unknown ||
         identity.DeviceType == candidate.DeviceType;
 }

@@ -157,7 +157,7 @@ public record IOAudioDeviceInformation
     /// </summary>
     /// <param name="deviceSettings">The persisted device settings.</param>
     /// <param name="waveLinkDeviceId">The Wave Link identifier for the persisted device, if known.</param>
-    internal static IOAudioDeviceInformation Create(DeviceSettings deviceSettings, string waveLinkDeviceId)
+    internal static IOAudioDeviceInformation Create(Settings.DeviceSettings deviceSettings, string waveLinkDeviceId)
     {
         // Saved settings keep no live level, so the entry starts unmuted at full volume (1.0).
         // State keeps its default of active.
@@ -178,7 +178,7 @@ public record IOAudioDeviceInformation
 
     // Prefer the persisted WaveLink id, otherwise the given one. When it equals the endpoint id,
     // leave it empty so the id falls back to the endpoint id.
-    private static string ResolveWaveLinkDeviceId(DeviceSettings deviceSettings, string waveLinkDeviceId)
+    private static string ResolveWaveLinkDeviceId(Settings.DeviceSettings deviceSettings, string waveLinkDeviceId)
     {
         // Whitespace counts as missing, so a saved value of "  " gives way to the passed id.
         var candidate = !string.IsNullOrWhiteSpace(deviceSettings.WaveLinkDeviceId)

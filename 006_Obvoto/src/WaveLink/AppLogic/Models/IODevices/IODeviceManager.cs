@@ -107,12 +107,12 @@ internal sealed class IODeviceManager(IAudioDeviceManager audioDeviceManager, IL
     /// <summary>
     ///   Fires when an input device is added or removed.
     /// </summary>
-    public event EventHandler<(IInputDevice InputDevice, DeviceAction Action)>? InputDeviceChanged;
+    public event EventHandler<(IInputDevice Device, DeviceAction Action)>? InputDeviceChanged;
 
     /// <summary>
     ///   Fires when an output device is added or removed.
     /// </summary>
-    public event EventHandler<(IOutputDevice OutputDevice, DeviceAction Action)>? OutputDeviceChanged;
+    public event EventHandler<(IOutputDevice Device, DeviceAction Action)>? OutputDeviceChanged;
 
     /// <summary>
     ///   Initializes the device manager from the current and disabled audio devices

@@ -16,7 +16,9 @@ namespace Obvoto.WaveLink.AppLogic.Models.IODevices
 
         public IOutputDevice Create(Datatypes.Interfaces.IAudioDeviceInfo audioDeviceInfo)
         {
-            var deviceInformation = IOAudioDeviceInformation.Create(audioDeviceInfo, false);
+            // Engine device details carry only a Wave Link id and a name: the output is one of Wave
+            // Link's own software outputs, unmuted at full volume until the engine reports otherwise.
+            var deviceInformation = IOAudioDeviceInformation.Create(audioDeviceInfo, isMuted: false, volume: 1.0f, AudioDeviceType.WaveSoftwareOutputDevice);
             // Every call returns a new device with its own logger; nothing is cached, so two calls
             // for one device give separate objects sharing one device manager.
             var device = new OutputDevice(deviceInformation, this._audioDeviceManager, this._loggerFactory.CreateLogger<OutputDevice>());

@@ -110,7 +110,7 @@ public static class SystemHotkeyAdvisor
         // reported as a common shortcut above.
         if (!hotkey.Ctrl && !hotkey.Shift && !hotkey.Alt)
         {
-            return new HotkeyWarning(HotkeyWarningKind.NoModifier, combination);
+            return new HotkeyWarning(HotkeyWarningKind.MissingModifier, combination);
         }
 
         return null;

@@ -7,7 +7,7 @@ using Windows.Win32.Foundation;
 
 namespace Obvoto.WaveLink.AppLogic.Models.Utility;
 
-internal partial class MMDeviceUtility
+internal static partial class MMDeviceUtility
 {
     [GeneratedRegex(@"VID_[0-9A-Fa-f]{4}&PID_[0-9A-Fa-f]{4}", RegexOptions.IgnoreCase)]
     private static partial Regex VidPidRegex();
@@ -43,7 +43,7 @@ internal partial class MMDeviceUtility
     /// This VID check runs before any Setup API lookup, so it answers even when no matching device
     /// is present.
     /// </summary>
-    public static string GetManufacturer(string hardwareId)
+    public static string GetManufacturer(this string hardwareId)
     {
         // Hardcoded VID fallback for Elmetec devices.
         if (hardwareId.Contains("VID_0FD9", StringComparison.OrdinalIgnoreCase))

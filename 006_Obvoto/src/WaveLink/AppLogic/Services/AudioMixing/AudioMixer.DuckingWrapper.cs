@@ -668,7 +668,7 @@ internal class DuckingWrapper : IDuckingWrapper, IDisposable
     private void AudioMixer_AudioOutputMixChanged(AudioMixCollectionChangedEventArgs audioMixCollection, CollectionAction action)
     {
         // Only a full reset is handled; added or removed single mixes leave the maps unchanged.
-        if (action != CollectionAction.Reset)
+        if (action != CollectionAction.Reload)
         {
             return;
         }
@@ -734,7 +734,7 @@ internal class DuckingWrapper : IDuckingWrapper, IDisposable
                                                CollectionAction action)
     {
         // Only handle full collection reset.
-        if (action != CollectionAction.Reset)
+        if (action != CollectionAction.Reload)
         {
             return;
         }

@@ -65,7 +65,7 @@ internal sealed class InputChannelCapacity : IInputChannelCapacity, IDisposable
     /// </summary>
     public bool CanAddWaveHardwareInput =>
         _audioMixer.CanAddWaveHardwarePoolInput &&
-        GetAddableHardwareInputs().Any(device => device.WaveDeviceType != WaveDeviceType.None);
+        GetAddableHardwareInputs().Any(device => device.WaveDeviceType != WaveDeviceType.NoWaveDevice);
 
     /// <summary>
     /// Five is the fixed mix limit, so adding is allowed while four or fewer mixes exist; a
@@ -108,7 +108,7 @@ internal sealed class InputChannelCapacity : IInputChannelCapacity, IDisposable
 
         // Non-Wave devices count against the external hardware limit; Wave devices skip this
         // check.
-        if (device.WaveDeviceType == WaveDeviceType.None && !canAddExternalHardwareInput)
+        if (device.WaveDeviceType == WaveDeviceType.NoWaveDevice && !canAddExternalHardwareInput)
         {
             return false;
         }

@@ -256,7 +256,7 @@ internal partial class AudioPluginHostService
         }
 
         // Added inputs: reload only the plugins of the added inputs.
-        if (e is AudioInputCollectionChangedEventArgs { Action: CollectionAction.Added } collectionChanged)
+        if (e is AudioInputCollectionChangedEventArgs { Action: CollectionAction.Add } collectionChanged)
         {
             List<IAudioInputModel> addedInputs =
                 collectionChanged.Items.Where(input => input is not Mocks.IPresentationFakeDeviceInput).ToList();

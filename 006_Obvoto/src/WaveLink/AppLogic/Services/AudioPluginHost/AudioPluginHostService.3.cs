@@ -283,9 +283,10 @@ internal partial class AudioPluginHostService : IAudioPluginHostService, IInitia
                 await _pluginHostLifecycleLock.RunAsync(
                     () =>
                     {
-                        // Activation states are kept (clearActivationStates: false) so the same
-                        // plugins can be reactivated when the hosts restart after the update.
-                        StopPluginHosts(clearActivationStates: false);
+                        // Every host stops, the software one included; StopPluginHosts clears no
+                        // plugin state, so the same plugins can be reactivated when the hosts
+                        // restart after the update.
+                        StopPluginHosts(skipSoftwarePluginManager: false);
                         return Task.CompletedTask;
                     },
                     () => _isDisposed);

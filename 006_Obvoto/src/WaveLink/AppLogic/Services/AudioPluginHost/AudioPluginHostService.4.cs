@@ -8,6 +8,7 @@ using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Settings;
 using Obvoto.WaveLink.AppLogic.Utility;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
 using Windows.Graphics;
 using Windows.Media.Devices;
 using WinRT;
@@ -169,8 +170,8 @@ namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost
                 }
 
                 pluginManager.Value.ManagerApi.UpdateHostTheme(darkMode
-                    ? EWLWThemeMode.DarkMode
-                    : EWLWThemeMode.LightMode);
+                    ? EWLWThemeMode.Dark
+                    : EWLWThemeMode.Light);
             }
         }
 

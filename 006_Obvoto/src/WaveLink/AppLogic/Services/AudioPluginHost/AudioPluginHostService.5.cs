@@ -350,8 +350,9 @@ internal partial class AudioPluginHostService : IAudioPluginHostService, IInitia
 		// list that this scan produced.
 		await _hostDispatcherQueue.EnqueueAsync(() =>
 			{
-				// Scan the available plugins.
-				_pluginManagerSoftware.ScanForPlugins(PluginFormatExtensions.ToNativeString(formatToScan), /* shouldScanForNewPluginsOnly */ false);
+				// Scan the available plugins: a full rescan of the format, not only new plugins, with
+				// the scanner callback on so that its progress reaches OnPluginScanProgressChanged.
+				_pluginManagerSoftware.ReScanPlugins(PluginFormatExtensions.ToNativeString(formatToScan), inDoCallback: true);
 
 				// Check if our scan completed without crashing:
 				CheckIfLastScanSucceeded();

@@ -160,8 +160,8 @@ namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost
             _hidDeviceRegistry = hidDeviceRegistry;
             _pluginHostResumeRetry = new ResumeRetryHelper(
                 maxAttempts: 12,
-                interval: TimeSpan.FromSeconds(2),
-                label: "plugin hosts",
+                delay: TimeSpan.FromSeconds(2),
+                context: "plugin hosts",
                 _logger);
             _scannerCallback = new PluginScannerCallback(_logger);
             _pluginHostCallback = new PluginHostCallback();

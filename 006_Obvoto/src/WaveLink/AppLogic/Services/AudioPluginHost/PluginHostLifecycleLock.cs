@@ -102,6 +102,31 @@ namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost
             }
         }
 
+        /// <summary>
+        /// Awaiting counterpart of <see cref="Run(Action, TimeSpan, ILogger)"/> for asynchronous
+        /// disposal: waits at most timeout for the lock, then runs the step even after disposal;
+        /// false means the lock was not acquired and nothing ran.
+        /// </summary>
+        public async Task<bool> RunAsync(Action action, TimeSpan timeout, ILogger logger)
+        {
+            if (!await _semaphore.WaitAsync(timeout).ConfigureAwait(false))
+            {
+                logger.LogWarning(
+                    "Plugin-host lifecycle lock could not be acquired during disposal; native teardown skipped.");
+                return false;
+            }
+
+            try
+            {
+                action();
+                return true;
+            }
+            finally
+            {
+                _semaphore.Release();
+            }
+        }
+
         public bool Run(Action action, TimeSpan timeout, ILogger logger)
         {
             if (!_semaphore.Wait(timeout))

@@ -8,6 +8,7 @@ using Windows.Win32.Media.Audio;
 using Windows.Win32.System.Com;
 using Windows.Win32.System.Com.StructuredStorage;
 using Windows.Win32.System.Variant;
+using Windows.Win32.UI.Shell.PropertiesSystem;
 
 using Microsoft.Extensions.Logging;
 #pragma warning restore SYSLIB1054

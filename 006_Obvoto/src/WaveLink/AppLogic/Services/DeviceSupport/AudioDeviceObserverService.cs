@@ -4,6 +4,7 @@ using Microsoft.Extensions.Logging;
 using Windows.Win32;
 using Windows.Win32.Foundation;
 using Windows.Win32.Media.Audio;
+using Windows.Win32.UI.Shell.PropertiesSystem;
 using Obvoto.WaveLink.AppLogic.Datatypes;
 using Obvoto.WaveLink.AppLogic.Definitions;
 using Obvoto.WaveLink.AppLogic.Models;

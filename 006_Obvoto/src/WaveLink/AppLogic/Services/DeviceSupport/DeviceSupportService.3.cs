@@ -19,7 +19,6 @@ using Obvoto.WaveLink.AppLogic.Settings;
 using Obvoto.WaveLink.AppLogic.Utility;
 using Microsoft.Extensions.Logging;
 using static Obvoto.WaveLink.AppLogic.Models.DeviceSettings.DeviceSettingParameters;
-using static Obvoto.WaveLink.AppLogic.OS.Windows.WindowsStoragePaths;
 
 namespace Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 

@@ -388,7 +388,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
             {
                 // The stored device type is kept; the one passed on this call is not used when a
                 // timer already exists.
-                existing.timer.Change(StandaloneSyncDebounceMs, Timeout.Infinite);
+                existing.Timer.Change(StandaloneSyncDebounceMs, Timeout.Infinite);
                 return;
             }
 
@@ -418,7 +418,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
             {
                 // Disposing the timer from inside its own callback is allowed; the callback is
                 // already running and will finish.
-                entry.timer.Dispose();
+                entry.Timer.Dispose();
             }
         }
 
@@ -451,7 +451,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
             // lock check can still perform its write.
             if (_standaloneSyncTimers.Remove(deviceHandle, out var entry))
             {
-                entry.timer.Dispose();
+                entry.Timer.Dispose();
             }
         }
     }

@@ -410,8 +410,8 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
     }
 
     /// <summary>
-    /// Gain is read as a float in dB with forceRescan set to false, unlike the int and bool
-    /// accessors, which take no rescan flag.
+    /// Gain is read as a float in dB, so without normalization (doNormalization: false), unlike the int and bool
+    /// accessors, which take no normalization flag.
     /// </summary>
     private float GetEqBandGainForHandle(int bandIndex, EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, AudioInputId audioInputId) => bandIndex switch
     {
@@ -421,33 +421,33 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                 deviceType,
                 DeviceSettingParameters.Equalizer.Band1_GainDb,
                 audioInputId),
-            forceRescan: false),
+            doNormalization: false),
         2 => this._audioEngine.GetFloatValueForKey(
             deviceHandle,
             DeviceSettingKeys.GetKeyForParameter(
                 deviceType,
                 DeviceSettingParameters.Equalizer.Band2_GainDb,
                 audioInputId),
-            forceRescan: false),
+            doNormalization: false),
         3 => this._audioEngine.GetFloatValueForKey(
             deviceHandle,
             DeviceSettingKeys.GetKeyForParameter(
                 deviceType,
                 DeviceSettingParameters.Equalizer.Band3_GainDb,
                 audioInputId),
-            forceRescan: false),
+            doNormalization: false),
         4 => this._audioEngine.GetFloatValueForKey(
             deviceHandle,
             DeviceSettingKeys.GetKeyForParameter(
                 deviceType,
                 DeviceSettingParameters.Equalizer.Band4_GainDb,
                 audioInputId),
-            forceRescan: false),
+            doNormalization: false),
         _ => throw new ArgumentOutOfRangeException(nameof(bandIndex), "Band index must be between 1 and 4.")
     };
 
     /// <summary>
-    /// Gain is written as a float in dB with forceRescan set to false; bands are 1-based and other
+    /// Gain is written as a float in dB without normalization (doNormalization: false); bands are 1-based and other
     /// indices throw.
     /// </summary>
     private void SetEqBandGainForHandle(int bandIndex, EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float bandGainDb, AudioInputId audioInputId)
@@ -462,7 +462,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                         DeviceSettingParameters.Equalizer.Band1_GainDb,
                         audioInputId),
                     bandGainDb,
-                    forceRescan: false);
+                    doNormalization: false);
                 break;
             case 2:
                 this._audioEngine.SetFloatValueForKey(
@@ -472,7 +472,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                         DeviceSettingParameters.Equalizer.Band2_GainDb,
                         audioInputId),
                     bandGainDb,
-                    forceRescan: false);
+                    doNormalization: false);
                 break;
             case 3:
                 this._audioEngine.SetFloatValueForKey(
@@ -482,7 +482,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                         DeviceSettingParameters.Equalizer.Band3_GainDb,
                         audioInputId),
                     bandGainDb,
-                    forceRescan: false);
+                    doNormalization: false);
                 break;
             case 4:
                 this._audioEngine.SetFloatValueForKey(
@@ -492,7 +492,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                         DeviceSettingParameters.Equalizer.Band4_GainDb,
                         audioInputId),
                     bandGainDb,
-                    forceRescan: false);
+                    doNormalization: false);
                 break;
             default:
                 throw new ArgumentOutOfRangeException(nameof(bandIndex), "Band index must be between 1 and 4.");
@@ -500,7 +500,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
     }
 
     /// <summary>
-    /// The Q factor is a float, read with forceRescan set to false; bands are 1-based.
+    /// The Q factor is a float, read without normalization (doNormalization: false); bands are 1-based.
     /// </summary>
     private float GetEqBandQForHandle(int bandIndex, EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, AudioInputId audioInputId) => bandIndex switch
     {
@@ -510,33 +510,33 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                 deviceType,
                 DeviceSettingParameters.Equalizer.Band1_QFactor,
                 audioInputId),
-            forceRescan: false),
+            doNormalization: false),
         2 => this._audioEngine.GetFloatValueForKey(
             deviceHandle,
             DeviceSettingKeys.GetKeyForParameter(
                 deviceType,
                 DeviceSettingParameters.Equalizer.Band2_QFactor,
                 audioInputId),
-            forceRescan: false),
+            doNormalization: false),
         3 => this._audioEngine.GetFloatValueForKey(
             deviceHandle,
             DeviceSettingKeys.GetKeyForParameter(
                 deviceType,
                 DeviceSettingParameters.Equalizer.Band3_QFactor,
                 audioInputId),
-            forceRescan: false),
+            doNormalization: false),
         4 => this._audioEngine.GetFloatValueForKey(
             deviceHandle,
             DeviceSettingKeys.GetKeyForParameter(
                 deviceType,
                 DeviceSettingParameters.Equalizer.Band4_QFactor,
                 audioInputId),
-            forceRescan: false),
+            doNormalization: false),
         _ => throw new ArgumentOutOfRangeException(nameof(bandIndex), "Band index must be between 1 and 4.")
     };
 
     /// <summary>
-    /// Bands are 1-based; the Q factor is written with forceRescan set to false, and indices
+    /// Bands are 1-based; the Q factor is written without normalization (doNormalization: false), and indices
     /// outside 1 to 4 throw.
     /// </summary>
     private void SetEqBandQForHandle(int bandIndex, EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float bandQ, AudioInputId audioInputId)
@@ -551,7 +551,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                         DeviceSettingParameters.Equalizer.Band1_QFactor,
                         audioInputId),
                     bandQ,
-                    forceRescan: false);
+                    doNormalization: false);
                 break;
             case 2:
                 this._audioEngine.SetFloatValueForKey(
@@ -561,7 +561,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                         DeviceSettingParameters.Equalizer.Band2_QFactor,
                         audioInputId),
                     bandQ,
-                    forceRescan: false);
+                    doNormalization: false);
                 break;
             case 3:
                 this._audioEngine.SetFloatValueForKey(
@@ -571,7 +571,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                         DeviceSettingParameters.Equalizer.Band3_QFactor,
                         audioInputId),
                     bandQ,
-                    forceRescan: false);
+                    doNormalization: false);
                 break;
             case 4:
                 this._audioEngine.SetFloatValueForKey(
@@ -581,7 +581,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                         DeviceSettingParameters.Equalizer.Band4_QFactor,
                         audioInputId),
                     bandQ,
-                    forceRescan: false);
+                    doNormalization: false);
                 break;
             default:
                 throw new ArgumentOutOfRangeException(nameof(bandIndex), "Band index must be between 1 and 4.");

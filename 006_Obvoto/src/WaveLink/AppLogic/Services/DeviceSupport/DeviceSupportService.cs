@@ -49,15 +49,6 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
     private readonly IHidDeviceRegistry _hidDeviceRegistry;
     private readonly PresentationFakeAutoGain _presentationFakeAutoGain;
     private const int GainReassertDelayMs = 2000;
-    private static readonly DeviceSettingParameter[] DspMeterParameters =
-    [
-        DeviceSettingParameters.MicMeterLeftDb,
-        DeviceSettingParameters.MicMeterRightDb,
-        DeviceSettingParameters.SoftwareMeterLeftDb,
-        DeviceSettingParameters.SoftwareMeterRightDb,
-        DeviceSettingParameters.BroadcastMeterLeftDb,
-        DeviceSettingParameters.BroadcastMeterRightDb
-    ];
 
     public DeviceSupportService(
         IAudioEngine audioEngine,
@@ -497,8 +488,8 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
             return false;
         }
 
-        // The order of the six values follows DspMeterParameters: mic, software and broadcast
-        // meters, each left then right.
+        // The order of the six values follows DspMeterParameters (DeviceSupportService.6.cs):
+        // expander attenuation, key level and output level, then the same three of the compressor.
         readings = new DspMeterReadings(values[0], values[1], values[2], values[3], values[4], values[5]);
         return true;
     }

@@ -1,3 +1,5 @@
+using Windows.Win32.Media.Audio;
+using Windows.Win32.UI.Shell.PropertiesSystem;
 using Obvoto.WaveLink.AppLogic.Models;
 
 namespace Obvoto.WaveLink.AppLogic.Services.DeviceSupport;

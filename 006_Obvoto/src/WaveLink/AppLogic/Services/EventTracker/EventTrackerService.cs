@@ -249,7 +249,7 @@ internal sealed class EventTrackerService : IEventTrackerService, IDisposable
     {
         return theme switch
         {
-            ThemePreference.System => ColorTheme.System,
+            ThemePreference.SameAsSystem => ColorTheme.System,
             ThemePreference.Dark => ColorTheme.Dark,
             ThemePreference.Light => ColorTheme.Light,
             _ => ColorTheme.Invalid

@@ -3,15 +3,15 @@ namespace Obvoto.WaveLink.AppLogic.Services.HealthReport;
 // A single Wave Link input, including every audio session currently assigned to it.
 
 public record AudioInputReport(
-    string InputId,
+    string Id,
     string Name,
     string FriendlyName,
     string DeviceId,
-    string AudioDeviceType,
+    string DeviceType,
     float Volume,
     bool IsMuted,
     bool IsPresent,
-    List<AudioSessionAppReport> AudioSessions);
+    List<AudioSessionAppReport>? AudioSessions);
 
 /// <summary>
 /// One app audio session on an input, identified by display name, process name, Aumid and
@@ -19,7 +19,7 @@ public record AudioInputReport(
 /// </summary>
 public record AudioSessionAppReport(
     string DisplayName,
-    string ProcessName,
-    string Aumid,
-    string ExecutablePath,
+    string? ProcessName,
+    string? Aumid,
+    string? ExecutablePath,
     string SessionState);

@@ -14,19 +14,19 @@ namespace Obvoto.WaveLink.AppLogic.Services.HealthReport;
 
 public record RoutedAppReport(
     string DisplayName,
-    string ProcessName,
-    string Aumid,
+    string? ProcessName,
+    string? Aumid,
     string SessionState);
 
 public record UnroutedAppReport(
     string DisplayName,
-    string ProcessName,
-    string Aumid,
+    string? ProcessName,
+    string? Aumid,
     string SessionState);
 
 public record ObservedSessionReport(
     string DisplayName,
-    string ProcessName,
+    string? ProcessName,
     uint ProcessId,
     string DeviceId,
     string DeviceFriendlyName);

@@ -270,6 +270,18 @@ internal sealed class PresentationFakeInputMixModel : IAudioInputMixModel, IDisp
 {
     private IAudioMixModel _audioMixModel;
 
+    /// <summary>
+    /// Takes mute, volume and activity from the initial state; nothing reaches the engine.
+    /// </summary>
+    public PresentationFakeInputMixModel(AudioInputMixModelInitState initState, IAudioInputModel inputModel, IAudioMixModel mixModel)
+    {
+        AudioInputModel = inputModel;
+        _audioMixModel = mixModel;
+        IsMuted = initState.IsMuted;
+        Volume = initState.Volume;
+        IsActive = initState.IsActive;
+    }
+
     public IAudioInputModel AudioInputModel { get; }
     public AudioMixId AudioMixId => _audioMixModel.AudioMixId;
     public AudioInputId AudioInputId => AudioInputModel.InputId;

@@ -21,6 +21,7 @@ public interface ISoundboardService : IDisposable
     event EventHandler? CategoriesChanged;
     void TriggerPad(Guid soundId);
     Guid? PlayRandomSound(Guid? categoryId);
+    Guid? PlayRandomSound(SoundboardShuffleScope scope);
     void StopAll();
     bool IsPadPlaying(Guid soundId);
     bool IsPreviewPlaying { get; }

@@ -399,6 +399,38 @@ internal partial class SoundboardService : ISoundboardService, IDisposable
     }
 
     /// <summary>
+    /// Plays a random sound of a shuffle scope: every playable sound of the scope plays once before
+    /// any repeats (SoundboardShuffle). The pick plays a single run, so a loop sound does not keep
+    /// looping. Returns the id of the sound that started, or null when nothing could be played:
+    /// no output input is selected, or the scope holds no sound whose file exists.
+    /// </summary>
+    public Guid? PlayRandomSound(SoundboardShuffleScope scope)
+    {
+        if (!HasOutputTarget)
+        {
+            _logger.LogInformation("Soundboard: Ignoring random play because no output input is selected");
+            return null;
+        }
+
+        // One read of each snapshot, so the candidates and the lookup below agree.
+        var pads = _padSnapshot;
+        var candidates = ShuffleCandidates(pads, _categorySnapshot, scope, _fileSystem.File.Exists);
+        if (_shuffle.Next(scope, candidates) is not { } soundId
+            || Array.Find(pads, p => p.Id == soundId) is not { } pad)
+        {
+            return null;
+        }
+
+        if (!_configuration.AllowMultiplePlayback)
+        {
+            StopAllExcept(soundId);
+        }
+
+        StartPadPlayback(pad, singleRun: true);
+        return soundId;
+    }
+
+    /// <summary>
     /// The ids of the playable sounds in a shuffle scope. A category that is not known counts as
     /// uncategorised.
     /// </summary>
@@ -1646,7 +1678,7 @@ internal partial class SoundboardService : ISoundboardService, IDisposable
         Reindex();
         SaveConfiguration();
         RaiseSoundsChanged();
-        HotkeyBindingsChanged?.Invoke(this, new HotkeyBindingsChangedEventArgs(refreshHotkeyText: false));
+        HotkeyBindingsChanged?.Invoke(this, new HotkeyBindingsChangedEventArgs(GlobalToggleChanged: false));
         return new SoundboardDeletedSounds(deleted);
     }
 
@@ -1679,7 +1711,7 @@ internal partial class SoundboardService : ISoundboardService, IDisposable
         NormalizeBoardOrder();
         SaveConfiguration();
         RaiseSoundsChanged();
-        HotkeyBindingsChanged?.Invoke(this, new HotkeyBindingsChangedEventArgs(refreshHotkeyText: false));
+        HotkeyBindingsChanged?.Invoke(this, new HotkeyBindingsChangedEventArgs(GlobalToggleChanged: false));
     }
 
     /// <summary>
@@ -1894,7 +1926,7 @@ internal partial class SoundboardService : ISoundboardService, IDisposable
 
         pad.Hotkey = hotkey;
         SaveConfiguration();
-        HotkeyBindingsChanged?.Invoke(this, new HotkeyBindingsChangedEventArgs(refreshHotkeyText: false));
+        HotkeyBindingsChanged?.Invoke(this, new HotkeyBindingsChangedEventArgs(GlobalToggleChanged: false));
     }
 
     public void ClearPadHotkey(Guid soundId)
@@ -1907,14 +1939,14 @@ internal partial class SoundboardService : ISoundboardService, IDisposable
 
         pad.Hotkey = null;
         SaveConfiguration();
-        HotkeyBindingsChanged?.Invoke(this, new HotkeyBindingsChangedEventArgs(refreshHotkeyText: false));
+        HotkeyBindingsChanged?.Invoke(this, new HotkeyBindingsChangedEventArgs(GlobalToggleChanged: false));
     }
 
     public void SetGlobalHotkeysEnabled(bool enabled)
     {
         _configuration.GlobalHotkeysEnabled = enabled;
         SaveConfiguration();
-        HotkeyBindingsChanged?.Invoke(this, new HotkeyBindingsChangedEventArgs(refreshHotkeyText: true));
+        HotkeyBindingsChanged?.Invoke(this, new HotkeyBindingsChangedEventArgs(GlobalToggleChanged: true));
     }
 
     public IReadOnlyList<(Guid SoundId, HotkeyBinding Hotkey)> GetHotkeyBindings()
@@ -2185,7 +2217,7 @@ internal partial class SoundboardService : ISoundboardService, IDisposable
 
         // The output target may have changed with the import.
         PlaybackTargetChanged?.Invoke(this, EventArgs.Empty);
-        HotkeyBindingsChanged?.Invoke(this, new HotkeyBindingsChangedEventArgs(refreshHotkeyText: true));
+        HotkeyBindingsChanged?.Invoke(this, new HotkeyBindingsChangedEventArgs(GlobalToggleChanged: true));
         ConfigurationImported?.Invoke(this, EventArgs.Empty);
         RaiseSoundsChanged();
         CategoriesChanged?.Invoke(this, EventArgs.Empty);

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using Obvoto.BaseClasses.Core;
 using Obvoto.BaseClasses.Core.Marketplace;
-using Obvoto.BaseClasses.Core.Marketplace.MarketplaceDataStructures;
+using static Obvoto.BaseClasses.Core.Marketplace.MarketplaceDataStructures;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI.Extensions;
 using Obvoto.BaseClasses.WinUI.Logger;

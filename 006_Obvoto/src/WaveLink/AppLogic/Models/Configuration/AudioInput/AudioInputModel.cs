@@ -47,7 +47,7 @@ namespace Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput
         public AudioInputModel(
             WaveLinkDeviceId sinkInputId,
             AudioDeviceTypeDescriptor audioDeviceDescriptor,
-            DeviceSettings sinkDeviceSettings,
+            Settings.DeviceSettings sinkDeviceSettings,
             IAudioDeviceManager audioDeviceManager,
             IAudioEngine audioEngine,
             IWaveDeviceIdDistribution waveDeviceIdDistribution,
@@ -59,7 +59,7 @@ namespace Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput
             AudioInputId sourceInputId,
             WaveLinkDeviceId sinkInputId,
             AudioDeviceTypeDescriptor audioDeviceDescriptor,
-            DeviceSettings outputDeviceSettings,
+            Settings.DeviceSettings outputDeviceSettings,
             IAudioDeviceManager audioDeviceManager,
             IAudioEngine audioEngine,
             IWaveDeviceIdDistribution waveDeviceIdDistribution,
@@ -94,8 +94,8 @@ namespace Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput
                 // For Pro inputs the unducked reading uses a different FX switch on WaveXLRPro
                 // than on other Pro models.
                 var nonDuckedFxSwitch = WaveDeviceType == WaveDeviceType.WaveXLRPro
-                    ? WaveDeviceDefinitions.FxSwitch.PowerSaveToggle
-                    : WaveDeviceDefinitions.FxSwitch.Disable;
+                    ? WaveDeviceDefinitions.FxSwitch.PostVST
+                    : WaveDeviceDefinitions.FxSwitch.PreFx;
                 _audioLevelUnduckedEngineCommandLeft = AudioEngineCall.GetLevelMeter(SinkDeviceInputId, WaveDeviceType, nonDuckedFxSwitch, AudioMixUtility.Channel.Left);
                 _audioLevelUnduckedEngineCommandRight = AudioEngineCall.GetLevelMeter(SinkDeviceInputId, WaveDeviceType, nonDuckedFxSwitch, AudioMixUtility.Channel.Right);
             }
@@ -224,7 +224,7 @@ namespace Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput
         {
             base.UpdateFromAudioDeviceProperties(audioDeviceModel, notify);
 
-            if (audioDeviceModel.WaveDeviceType != WaveDeviceType.Unknown)
+            if (audioDeviceModel.WaveDeviceType != WaveDeviceType.NoWaveDevice)
             {
                 WaveDeviceType = audioDeviceModel.WaveDeviceType;
             }
@@ -766,9 +766,9 @@ namespace Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput
             return new List<AudioAppSettings>();
         }
 
-        protected virtual DeviceSettings GetDeviceSettings()
+        protected virtual Settings.DeviceSettings GetDeviceSettings()
         {
-            return new DeviceSettings
+            return new Settings.DeviceSettings
             {
                 DeviceId = DeviceId,
                 DeviceName = Name,
@@ -786,7 +786,7 @@ namespace Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput
         /// user, so the saved order matches AllAudioPluginConfigurations. Per-mix volumes, mutes
         /// and mixer ids are always saved empty here.
         /// </summary>
-        public (string Name, InputSettings Value) ToInputSetting()
+        public (string, InputSettings) ToInputSetting()
         {
             IEnumerable<AudioPluginsSettings> audioPluginSetting;
             using (PluginConfigsLock.EnterScope())

@@ -68,7 +68,7 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
         _lock = new Lock();
         _registry = waveHardwareInputRegistry;
     }
-    private (DeviceSettings, WaveDeviceType) GetMMDeviceSettingsInfo(WaveLinkDeviceId waveDeviceId)
+    private (Settings.DeviceSettings, WaveDeviceType) GetMMDeviceSettingsInfo(WaveLinkDeviceId waveDeviceId)
     {
         return GetMMDeviceSettingsInfo(waveDeviceId.Id);
     }
@@ -78,7 +78,7 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
     /// NoAudioDeviceFoundException on a null or empty id or an unknown device, so callers get
     /// either full settings or an exception, never null.
     /// </summary>
-    private (DeviceSettings, WaveDeviceType) GetMMDeviceSettingsInfo(string waveDeviceId)
+    private (Settings.DeviceSettings, WaveDeviceType) GetMMDeviceSettingsInfo(string waveDeviceId)
     {
         IMMAudioDeviceModel mmAudioDeviceFromWaveDeviceId = (string.IsNullOrEmpty(waveDeviceId) ? null : _audioDeviceManager.GetAudioDeviceFromInputId(waveDeviceId));
         if (mmAudioDeviceFromWaveDeviceId == null)
@@ -93,7 +93,7 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
             }
             throw new NoAudioDeviceFoundException();
         }
-        return (new DeviceSettings
+        return (new Settings.DeviceSettings
         {
             DeviceId = mmAudioDeviceFromWaveDeviceId.EndpointId,
             DeviceName = mmAudioDeviceFromWaveDeviceId.Name,
@@ -162,7 +162,7 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
         }
     }
 
-    private VirtualAudioInputModel BuildVirtualInputModel(WaveLinkDeviceId waveLinkDeviceId, DeviceSettings deviceSettings)
+    private VirtualAudioInputModel BuildVirtualInputModel(WaveLinkDeviceId waveLinkDeviceId, Settings.DeviceSettings deviceSettings)
     {
         return new VirtualAudioInputModel(waveLinkDeviceId, deviceSettings, _audioDeviceManager, _audioEngine, _waveDeviceIdDistribution, _presentationMode, _loggerFactory.CreateLogger<VirtualAudioInputModel>());
     }
@@ -219,7 +219,7 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
     /// <summary>
     /// Persisted-state restore for hardware inputs.
     /// </summary>
-    public IAudioInputModel Load(WaveLinkDeviceId sinkDeviceId, string name, string sourceDeviceId, DeviceSettings sourceDeviceSettings, WaveDeviceType waveDeviceType)
+    public IAudioInputModel Load(WaveLinkDeviceId sinkDeviceId, string name, string sourceDeviceId, Settings.DeviceSettings sourceDeviceSettings, WaveDeviceType waveDeviceType)
     {
         using (_lock.EnterScope())
         {
@@ -231,7 +231,7 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
     /// Unlike CreateHardwareInput, the Wave XLR Pro and Voxara branches come before any slot
     /// reservation, so the persisted sinkDeviceId is not reserved for them.
     /// </summary>
-    private IAudioInputModel LoadHardwareInput(WaveLinkDeviceId sinkDeviceId, string name, string sourceDeviceId, DeviceSettings sourceDeviceSettings, WaveDeviceType waveDeviceType)
+    private IAudioInputModel LoadHardwareInput(WaveLinkDeviceId sinkDeviceId, string name, string sourceDeviceId, Settings.DeviceSettings sourceDeviceSettings, WaveDeviceType waveDeviceType)
     {
         if (waveDeviceType == WaveDeviceType.WaveXLRPro)
         {
@@ -270,7 +270,7 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
     /// the input id: the internal id plus "_" as the stable part and the serial as the second part.
     /// An input id without a serial throws.
     /// </summary>
-    public IAudioInputModel Load(string sourceDeviceId, DeviceSettings sourceDeviceSettings, WaveDeviceType waveDeviceType)
+    public IAudioInputModel Load(string sourceDeviceId, Settings.DeviceSettings sourceDeviceSettings, WaveDeviceType waveDeviceType)
     {
         IOAudioDeviceInformation ioDeviceInformation = IOAudioDeviceInformation.Create(sourceDeviceSettings, sourceDeviceId);
         IInputDevice inputDevice = _ioDeviceManager.GetOrCreateInputDevice(ioDeviceInformation);
@@ -284,7 +284,7 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
         return BuildWaveXLRProInputModel(waveDeviceId, sourceDeviceSettings, inputDevice);
     }
 
-    private IAudioInputModel BuildHardwareInputModel(WaveLinkDeviceId sinkDeviceId, DeviceSettings sinkDeviceSettings, string sourceDeviceId, DeviceSettings sourceDeviceSettings, WaveDeviceType waveDeviceType, SinkDeviceIdReservation reservation)
+    private IAudioInputModel BuildHardwareInputModel(WaveLinkDeviceId sinkDeviceId, Settings.DeviceSettings sinkDeviceSettings, string sourceDeviceId, Settings.DeviceSettings sourceDeviceSettings, WaveDeviceType waveDeviceType, SinkDeviceIdReservation reservation)
     {
         // Dispatch uses the source's AudioDeviceType. Any other type throws NotSupportedException,
         // and the caller's reservation then returns the sink slot.
@@ -300,13 +300,13 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
     /// Keeps one shared model per source. A registered model on the same sink slot is re-attached
     /// and reused. A model on a different slot is removed and disposed before a new one is built.
     /// </summary>
-    private IWaveHardwareAudioInputModel BuildWaveHardwareInputModel(WaveLinkDeviceId sinkDeviceId, DeviceSettings sinkDeviceSettings, string sourceDeviceId, DeviceSettings sourceDeviceSettings, WaveDeviceType waveDeviceType, SinkDeviceIdReservation reservation)
+    private IWaveHardwareAudioInputModel BuildWaveHardwareInputModel(WaveLinkDeviceId sinkDeviceId, Settings.DeviceSettings sinkDeviceSettings, string sourceDeviceId, Settings.DeviceSettings sourceDeviceSettings, WaveDeviceType waveDeviceType, SinkDeviceIdReservation reservation)
     {
         if (_registry.TryGet(sourceDeviceId, out var existing) && existing != null)
         {
             if (existing.SinkDeviceInputId.Id == sinkDeviceId.Id)
             {
-                if (!existing.AttachMixResources(attachAssignment: true))
+                if (!existing.AttachMixResources(sinkAlreadyReserved: true))
                 {
                     throw new NoWaveDeviceAvailableException();
                 }
@@ -328,8 +328,8 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
         IInputDevice hardwareDevice = _ioDeviceManager.GetOrCreateInputDevice(ioDeviceInformation);
         // The wave type resolved from live hardware takes precedence. The passed-in type is kept
         // only when the hardware reports None.
-        WaveDeviceType resolvedWaveType = hardwareDevice.AudioDeviceModel?.WaveDeviceType ?? WaveDeviceType.None;
-        if (resolvedWaveType != WaveDeviceType.None)
+        WaveDeviceType resolvedWaveType = hardwareDevice.AudioDeviceModel?.WaveDeviceType ?? WaveDeviceType.NoWaveDevice;
+        if (resolvedWaveType != WaveDeviceType.NoWaveDevice)
         {
             waveDeviceType = resolvedWaveType;
         }
@@ -355,7 +355,7 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
         return registered;
     }
 
-    private WaveXLRProInputModel BuildWaveXLRProInputModel(WaveLinkDeviceId waveLinkDeviceId, DeviceSettings deviceSettings, IInputDevice hardwareDevice)
+    private WaveXLRProInputModel BuildWaveXLRProInputModel(WaveLinkDeviceId waveLinkDeviceId, Settings.DeviceSettings deviceSettings, IInputDevice hardwareDevice)
     {
         var result = new WaveXLRProInputModel(waveLinkDeviceId, deviceSettings, hardwareDevice, _audioDeviceManager, _audioEngine, _waveDeviceIdDistribution, _presentationMode, _loggerFactory.CreateLogger<WaveXLRProInputModel>());
         // Of the XLR Pro sub-inputs, only Mic1 reports device initialisation, so each device is
@@ -366,7 +366,7 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
             case XLRProSubType.Mic1:
                 _eventTrackerService.DeviceInitializedEvent(result);
                 break;
-            case XLRProSubType.Unspecified:
+            case XLRProSubType.None:
                 _log.LogWarning("Unrecognized XLR Pro sub-device InputId {InputId}; device-initialized telemetry skipped.", result.InputId);
                 break;
         }
@@ -388,7 +388,7 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
         {
             // Reuse only when the endpoint is the same and the mix resources attach again.
             bool endpointMatches = string.Equals(existing.HardwareDevice.DeviceId, hardwareDevice.DeviceId, StringComparison.OrdinalIgnoreCase);
-            if (endpointMatches && existing.AttachMixResources(attachAssignment: false))
+            if (endpointMatches && existing.AttachMixResources(sinkAlreadyReserved: false))
             {
                 return existing;
             }
@@ -429,7 +429,7 @@ internal class AudioInputModelFactory : IAudioInputModelFactory
             return _registry.TryRemove(waveHardwareAudioInputModel.HardwareInputId.Id, waveHardwareAudioInputModel);
         }
     }
-    private IExternalHardwareAudioInputModel BuildExternalHardwareInputModel(WaveLinkDeviceId sinkDeviceId, DeviceSettings sinkDeviceSettings, string sourceDeviceId, DeviceSettings sourceDeviceSettings, SinkDeviceIdReservation reservation)
+    private IExternalHardwareAudioInputModel BuildExternalHardwareInputModel(WaveLinkDeviceId sinkDeviceId, Settings.DeviceSettings sinkDeviceSettings, string sourceDeviceId, Settings.DeviceSettings sourceDeviceSettings, SinkDeviceIdReservation reservation)
     {
         // An empty endpoint id is passed here, so the device manager gets only the settings to
         // identify the external device. External inputs are never registered, so each call builds

@@ -26,7 +26,7 @@ internal sealed class ElmetecVoxaraInputModel : WaveHardwareInputModelBase
 
     private string _containerId;
 
-    public ElmetecVoxaraInputModel(IInputDevice hardwareDevice, string containerId, string serialNumber, WaveLinkDeviceId sinkSlot, DeviceSettings sinkDeviceSettings, IAudioPipelines audioPipelines, IAudioDeviceManager audioDeviceManager, IAudioEngine audioEngine, IWaveDeviceIdDistribution waveDeviceIdDistribution, IPresentationMode presentationMode, IDispatcherQueueWrapper dispatcher, ILogger<ElmetecVoxaraInputModel> logger)
+    public ElmetecVoxaraInputModel(IInputDevice hardwareDevice, string containerId, string serialNumber, WaveLinkDeviceId sinkSlot, Settings.DeviceSettings sinkDeviceSettings, IAudioPipelines audioPipelines, IAudioDeviceManager audioDeviceManager, IAudioEngine audioEngine, IWaveDeviceIdDistribution waveDeviceIdDistribution, IPresentationMode presentationMode, IDispatcherQueueWrapper dispatcher, ILogger<ElmetecVoxaraInputModel> logger)
         : base(AudioInputId.New(InputIdFor(serialNumber, containerId)), sinkSlot, new AudioDeviceTypeDescriptor(AudioDeviceType.WaveHardwareInputDevice, WaveDeviceType.ElmetecVoxara), sinkDeviceSettings, hardwareDevice, "pipeline " + InputIdFor(serialNumber, containerId), audioDeviceManager, audioEngine, audioPipelines, waveDeviceIdDistribution, presentationMode, dispatcher, logger, false)
     {
         _containerId = containerId;
@@ -52,7 +52,7 @@ internal sealed class ElmetecVoxaraInputModel : WaveHardwareInputModelBase
 
     protected override void OnBeforeCreatePipeline()
     {
-        _deviceManager.UpdateWaveDeviceVisibility(DeviceId, isVisible: true);
+        _deviceManager.UpdateWaveDeviceVisibility(DeviceId, inVisibility: true);
     }
 
     protected override void OnHardwareModelResolved()
@@ -65,11 +65,11 @@ internal sealed class ElmetecVoxaraInputModel : WaveHardwareInputModelBase
         }
     }
 
-    protected override DeviceSettings GetDeviceSettings()
+    protected override Settings.DeviceSettings GetDeviceSettings()
     {
         // Settings persisted for restore. LoadHardwareInput reads DeviceId, DeviceSerialKey and
         // ContainerId from them to rebuild the same registry key.
-        return new DeviceSettings
+        return new Settings.DeviceSettings
         {
             DeviceId = HardwareDevice.DeviceId,
             DeviceName = Name,

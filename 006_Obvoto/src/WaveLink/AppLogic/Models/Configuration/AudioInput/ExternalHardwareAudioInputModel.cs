@@ -74,7 +74,7 @@ sealed internal class ExternalHardwareAudioInputModel : AudioInputModel, IExtern
         _audioPipelines = audioPipelines;
         // Each recovery attempt runs up to 5 times, 2 seconds apart, so a start that keeps failing
         // gives up after roughly 10 seconds.
-        _resumeRetry = new ResumeRetryHelper(maxAttempts: 5, interval: TimeSpan.FromSeconds(2), model: $"external input {hardwareDevice.DeviceId}", logger: logger);
+        _resumeRetry = new ResumeRetryHelper(maxAttempts: 5, delay: TimeSpan.FromSeconds(2), context: $"external input {hardwareDevice.DeviceId}", logger: logger);
         HardwareDevice = hardwareDevice;
 
         if (HardwareDevice.AudioDeviceModel != null)
@@ -123,7 +123,7 @@ sealed internal class ExternalHardwareAudioInputModel : AudioInputModel, IExtern
             _logger.LogDebug("Pipeline recovery for {DestinationDeviceId} started by {Trigger} (generation {Generation}).", DeviceId, trigger, generation);
         }
         _resumeRetry.Start(
-            tryAction: () => {
+            attempt: () => {
                 var createPipelineSucceeded = false;
                 // The block checks and the create happen in one lock scope, so dispose, detach or
                 // a newer generation cannot slip in between the check and the create.
@@ -153,7 +153,7 @@ sealed internal class ExternalHardwareAudioInputModel : AudioInputModel, IExtern
 
                 return Task.FromResult(createPipelineSucceeded);
             },
-            teardownOnExhausted: () => {
+            teardown: () => {
                 // Only the newest generation may tear down; a superseded retry that runs out must
                 // not destroy the pipeline a newer attempt built.
                 using (_pipelineRecoveryLock.EnterScope())
@@ -164,7 +164,7 @@ sealed internal class ExternalHardwareAudioInputModel : AudioInputModel, IExtern
                     }
                 }
             },
-            onExhaustedAction: () => {
+            onExhausted: () => {
                 // The source's state decides the level: no resolved endpoint is informational, an absent source a warning,
                 // and a present source whose pipeline still could not start an error.
                 var exhaustedLogLevel = HardwareDevice.AudioDeviceModel == null
@@ -176,7 +176,7 @@ sealed internal class ExternalHardwareAudioInputModel : AudioInputModel, IExtern
                     HardwareDevice.DeviceId, HardwareDevice.AudioDeviceModel?.DeviceState, HardwareDevice.IsPresent, DeviceId, AudioDeviceModel?.DeviceState);
             },
             lateRetryDelay: lateRetryDelay,
-            endpointConvergedAction: IsHardwareSourceAbsent);
+            isExpectedExhaustion: IsHardwareSourceAbsent);
     }
 
     /// <summary>
@@ -270,7 +270,7 @@ sealed internal class ExternalHardwareAudioInputModel : AudioInputModel, IExtern
         // Done outside the lock; these can raise change notifications whose handlers may re-enter
         // this model.
         IsEnabled = false;
-        DetachSinkResources(endpointsSwapped: true);
+        DetachSinkResources(preferSlotForReuse: true);
     }
 
     /// <summary>
@@ -293,7 +293,7 @@ sealed internal class ExternalHardwareAudioInputModel : AudioInputModel, IExtern
             {
                 return false;
             }
-            return ReattachSinkResources(wasPromoted: false);
+            return ReattachSinkResources(sinkAlreadyReserved: false);
         }
     }
 
@@ -373,8 +373,8 @@ sealed internal class ExternalHardwareAudioInputModel : AudioInputModel, IExtern
 
     private void DestroyPipeline(PipelineTeardown mode = PipelineTeardown.Full)
     {
-        // KeepBinding deliberately leaves the existing pipeline in place.
-        if (mode is PipelineTeardown.KeepBinding)
+        // None (no teardown) deliberately leaves the existing pipeline in place.
+        if (mode is PipelineTeardown.None)
         {
             return;
         }

@@ -16,7 +16,7 @@ public interface IAudioInputModelFactory
         WaveLinkDeviceId sinkDeviceId,
         string name,
         string sourceDeviceId,
-        DeviceSettings? sourceDeviceSettings,
+        Settings.DeviceSettings? sourceDeviceSettings,
         WaveDeviceType waveDeviceType);
 
     IAudioInputModel Load(
@@ -28,7 +28,7 @@ public interface IAudioInputModelFactory
     /// </summary>
     IAudioInputModel Load(
         string sourceDeviceId,
-        DeviceSettings? sourceDeviceSettings,
+        Settings.DeviceSettings? sourceDeviceSettings,
         WaveDeviceType waveDeviceType);
 
     #region Hardware Device Caching

@@ -5,7 +5,7 @@ namespace Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 /// <summary>
 /// Describes obvoto hardware Audio Input Device model.
 /// </summary>
-public interface IWaveHardwareAudioInputModel : IObvotoHardwareAudioInputModel, IHardwareAudioInputModel
+public interface IWaveHardwareAudioInputModel : IObvotoHardwareAudioInputModel, IHardwareAudioInputModel, IDisposable
 {
     bool IsDetachedFromMix { get; }
 

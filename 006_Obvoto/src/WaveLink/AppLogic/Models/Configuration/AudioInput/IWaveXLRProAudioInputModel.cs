@@ -5,8 +5,4 @@ namespace Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 /// </summary>
 public interface IWaveXLRProAudioInputModel : IObvotoHardwareAudioInputModel
 {
-    /// <summary>
-    /// The hardware outputs of the XLR Pro that this input belongs to.
-    /// </summary>
-    IReadOnlyList<IMMAudioDeviceModel> HardwareOutputDeviceModels { get; }
 }

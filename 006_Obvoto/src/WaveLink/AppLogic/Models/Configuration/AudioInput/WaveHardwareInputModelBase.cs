@@ -77,7 +77,7 @@ internal abstract class WaveHardwareInputModelBase : AudioInputModel, IWaveHardw
         this._suppressPipelineBridging = suppressPipelineBridging;
         // Up to 5 attempts 2 seconds apart, so one recovery gives up after about 10 seconds unless
         // a late retry delay is passed.
-        this._resumeRetry = new ResumeRetryHelper(maxRetries: 5, retryDelay: TimeSpan.FromSeconds(2), retryContext: retryContext, logger);
+        this._resumeRetry = new ResumeRetryHelper(maxAttempts: 5, delay: TimeSpan.FromSeconds(2), context: retryContext, logger);
         this.HardwareDevice = hardwareDevice;
 
         // Ignore WDM changes for hardware device and source model since we need to recreate
@@ -135,7 +135,7 @@ internal abstract class WaveHardwareInputModelBase : AudioInputModel, IWaveHardw
     protected virtual void OnHardwareModelResolved() { }
 
     /// <summary>
-    /// Keeps the sink id reserved (releaseSinkId: false) so AttachMixResources can reattach the
+    /// Gives the sink id back but keeps it preferred for reuse, so AttachMixResources can reattach the
     /// same sink later.
     /// </summary>
     public void DetachMixResources(Action? resetSinkEndpointName = null)
@@ -153,7 +153,7 @@ internal abstract class WaveHardwareInputModelBase : AudioInputModel, IWaveHardw
             {
                 this.DestroyPipelineCore(PipelineTeardown.Full);
             }
-            this.DetachSinkResources(releaseSinkId: false);
+            this.DetachSinkResources(preferSlotForReuse: true);
         }
 
         // UI-visible state is updated outside the lock to avoid provoking recovery on notification.

@@ -66,7 +66,7 @@ internal sealed class WaveXLRProInputModel : AudioInputModel, IWaveXLRProAudioIn
     {
         if (e.PropertyName == nameof(AudioDeviceModel.IsPresent))
         {
-            this.OnPropertyChanged(nameof(IAudioInputModel.IsHardwareDevicePresent));
+            this.OnPropertyChanged(nameof(IHardwareAudioInputModel.IsHardwareDevicePresent));
 
             if (this.AudioDeviceModel is not null && this.AudioDeviceModel.DeviceState == Windows.Win32.Media.Audio.DEVICE_STATE.DEVICE_STATE_ACTIVE)
             {
@@ -92,7 +92,7 @@ internal sealed class WaveXLRProInputModel : AudioInputModel, IWaveXLRProAudioIn
     }
 
 
-    public event EventHandler<(IAudioMixModel audioMixModel, bool isLowLatencyMonitoring)>? LowLatencyMonitoringChanged;
+    public event EventHandler<(IAudioMixModel, bool)>? LowLatencyMonitoringChanged;
 
     /// <summary>
     /// Returns false when no engine handle exists for this input.

@@ -71,8 +71,8 @@ internal class AudioMixModel : IAudioMixModel, IDisposable, INotifyUpdated
         // OnIODevicePropertyChanged ignore device changes.
         _resumeRetry = new ResumeRetryHelper(
             maxAttempts: 5,
-            retryDelay: TimeSpan.FromSeconds(2),
-            operationName: $"output devices mix {id}",
+            delay: TimeSpan.FromSeconds(2),
+            context: $"output devices mix {id}",
             logger: logger);
         _outputDevices.CollectionChanged += OnOutputDevicesCollectionChanged;
         // _outputDevices is still empty here, so this subscribes nothing; the CollectionChanged
@@ -304,7 +304,7 @@ internal class AudioMixModel : IAudioMixModel, IDisposable, INotifyUpdated
 
     private void OnIODevicePropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (sender is not IOAudioDevice reloadedDevice)
+        if (sender is not IOutputDevice reloadedDevice)
         {
             return;
         }
@@ -398,11 +398,11 @@ internal class AudioMixModel : IAudioMixModel, IDisposable, INotifyUpdated
                 return allCreated;
             }, Microsoft.UI.Dispatching.DispatcherQueuePriority.Normal),
             teardownAction,
-            giveUpAction: () => _logger.LogWarning(
+            onExhausted: () => _logger.LogWarning(
                 "Mix {MixId} could not build all of its output pipelines; those outputs stay silent until a device change re-triggers recovery.",
                 AudioMixId),
-            maxAttemptsOverride: null,
-            postGiveUpRetryDelay: lateRetryDelay);
+            isExpectedExhaustion: null,
+            lateRetryDelay: lateRetryDelay);
     }
 
     public void ReloadOutputDevice(IOutputDevice outputDevice)
@@ -607,7 +607,7 @@ internal class AudioMixModel : IAudioMixModel, IDisposable, INotifyUpdated
         }
 
         if (e.PropertyName == nameof(Device.AudioDeviceModel) ||
-            e.PropertyName == nameof(Device.DeviceState))
+            e.PropertyName == nameof(IOAudioDevice.DeviceState))
         {
             OnMixSourceEndpointChanged();
         }
@@ -781,7 +781,7 @@ internal class AudioMixModel : IAudioMixModel, IDisposable, INotifyUpdated
         _name = value;
     }
 
-    public (string Key, MixSettings Value) ToConfiguration()
+    public (string Id, MixSettings Mix) ToConfiguration()
     {
         // Presentation-mode fake endpoints are not persisted.
         var outputDevices = _outputDevices

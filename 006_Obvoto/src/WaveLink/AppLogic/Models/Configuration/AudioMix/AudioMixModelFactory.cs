@@ -8,11 +8,6 @@ using Microsoft.Extensions.Logging;
 
 namespace Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
 
-interface IAudioMixModelFactory
-{
-  IAudioMixModel Create(string id, string name, IAudioPipelines audioPipelines);
-}
-
 class AudioMixModelFactory : IAudioMixModelFactory
 {
   private IAudioDeviceManager _audioDeviceManager;

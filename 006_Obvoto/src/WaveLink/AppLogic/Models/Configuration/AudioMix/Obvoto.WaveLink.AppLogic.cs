@@ -91,18 +91,6 @@ namespace Obvoto.WaveLink.AppLogic.Models.DeviceSettings {
     }
 }
 
-namespace Obvoto.WaveLink.AppLogic.Models.Firmware {
-    public interface IObvotoDeviceFirmwareUpdateDefinitionFactory {
-        Obvoto.WaveLink.AppLogic.Models.Firmware.ObvotoDeviceFirmwareUpdateDefinition New(string obvotoDeviceID, Obvoto.BaseClasses.Core.FirmwareUpdate.FirmwareUpdateInfo firmwareUpdateInfo);
-    }
-}
-
-namespace Obvoto.WaveLink.AppLogic.Models.Firmware {
-    public interface IObvotoDeviceFirmwareUpdateOperationFactory {
-        Obvoto.WaveLink.AppLogic.Models.Firmware.ObvotoDeviceFirmwareUpdateOperation New(string obvotoDeviceID, string obvotoDeviceName, System.Version currentAppVersion);
-    }
-}
-
 namespace Obvoto.WaveLink.AppLogic.Models.Hid {
     public interface IVoxaraDeviceModel : System.IDisposable {
         string DeviceId { get; }
@@ -332,8 +320,9 @@ namespace Obvoto.WaveLink.AppLogic.Models.Soundboard {
     public enum HotkeyWarningKind {
         Reserved,
         SystemShortcut,
-        NoModifier,
+        MissingModifier,
         Duplicate,
+        AppShortcut,
     }
 }
 

@@ -16,7 +16,7 @@ namespace Obvoto.WaveLink.AppLogic.Services.EventTracker.Utility;
 /// Builds "audio device initialized" tracking events, either from a hardware input model with
 /// device settings or from a plain audio device model.
 /// </summary>
-internal class DeviceInitializedEventUtils
+internal static class DeviceInitializedEventUtils
 {
   /// <summary>
   /// Only hardware input devices get real ids; every other device type reports (-1, -1) so the
@@ -136,7 +136,7 @@ internal class DeviceInitializedEventUtils
   /// Returns null when there is no hardware device or no audio model behind it. A null result means
   /// no event is sent.
   /// </summary>
-  internal static TrackingData? CreateWaveLinkDeviceInitializedEvent(IObvotoHardwareAudioInputModel device, IAnalytics analytics, IDeviceSupportService deviceSupportService)
+  internal static TrackingData? CreateWaveLinkDeviceInitializedEvent(this IObvotoHardwareAudioInputModel device, IAnalytics analytics, IDeviceSupportService deviceSupportService)
   {
     
     if (device.HardwareDevice == null)
@@ -434,7 +434,7 @@ internal class DeviceInitializedEventUtils
   /// This overload is for devices without a settings service: the firmware is empty, the DSP array
   /// stays empty, gain lock is always false and the connection type is Invalid.
   /// </summary>
-  internal static TrackingData? CreateWaveLinkDeviceInitializedEvent(IMMAudioDeviceModel device, IAnalytics analytics)
+  internal static TrackingData? CreateWaveLinkDeviceInitializedEvent(this IMMAudioDeviceModel device, IAnalytics analytics)
   {
     var (vendorId, productId) = DeviceInitializedEventUtils.GetVIDAndPID(device);
 
@@ -443,7 +443,7 @@ internal class DeviceInitializedEventUtils
     var deviceInfo = new DeviceInfo
     {
       mFriendlyName = WaveDeviceDefinitions.GetModelName(device.WaveDeviceType) is {Length: > 0} name ? name : device.FriendlyName,
-      mDeviceType = audioDeviceType == AudioDeviceType.Output ? DeviceType.Headphones : DeviceType.Microphone,
+      mDeviceType = audioDeviceType == AudioDeviceType.Output ? DeviceType.AudioOutputDevice : DeviceType.Microphone,
       mObjectID = device.HardwareId,
       mVendorID = vendorId,
       mProductID = productId,

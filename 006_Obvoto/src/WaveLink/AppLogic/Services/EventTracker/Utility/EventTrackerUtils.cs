@@ -88,7 +88,7 @@ internal static class EventTrackerUtils
     /// strings for all three.
     /// </summary>
     public static WaveLinkSnapshotChannelData CreateWaveLinkSnapShotChannelData(
-        IndexedObject<IAudioInputModel> audioInputModel,
+        this IndexedObject<IAudioInputModel> audioInputModel,
         IEnumerable<IAudioInputMixModel> routingElements)
     {
         int index = audioInputModel.Index;
@@ -143,7 +143,7 @@ internal static class EventTrackerUtils
     }
 
     internal static WaveLinkSnapshotMixesData CreateWaveLinkSnapshotMixesData(
-        IndexedObject<IAudioMixModel> audioMixModel,
+        this IndexedObject<IAudioMixModel> audioMixModel,
         IEnumerable<IAudioInputMixModel> routingElements)
     {
 

@@ -8,7 +8,7 @@ namespace Obvoto.WaveLink.AppLogic.Services.WaveCast.Reconciliation;
 public interface IWaveCastRoutingLedger : IDisposable
 {
     long Version { get; }
-    void MarkRouted(string sourceComputerName, string sourceMixId, string sourceMixName, string destinationComputerName, string? destinationChannelId, string? destinationChannelName);
+    void MarkRouted(string sourceComputerName, string sourceMixId, string sourceMixName, string destinationComputerName, string? destinationChannelId, string? destinationChannelName = null);
     void MarkRemoved(string sourceComputerName, string sourceMixId, string destinationComputerName);
     void CommitResolution(WaveCastRoutingLedgerEntry entry);
     WaveCastRoutingLedgerEntry? TryGet(string sourceComputerName, string sourceMixId);

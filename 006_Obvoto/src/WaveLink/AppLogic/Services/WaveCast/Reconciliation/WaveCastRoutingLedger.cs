@@ -65,7 +65,7 @@ internal sealed class WaveCastRoutingLedger : IWaveCastRoutingLedger, IDisposabl
     private static string BuildKey(string sourceComputerName, string sourceMixId) => new WaveCastStreamKey(sourceComputerName, sourceMixId).ToString();
 
     public void MarkRouted(string sourceComputerName, string sourceMixId, string sourceMixName, string destinationComputerName,
-        string? destinationChannelId, string? destinationChannelName)
+        string? destinationChannelId, string? destinationChannelName = null)
     {
         using var _ = _lock.EnterScope();
 
