@@ -1,49 +1,41 @@
 using System;
 using System.Collections.Generic;
-using System.Threading;
 using System.Threading.Tasks;
 
 namespace Obvoto.BaseClasses.Core.FirmwareUpdate;
 
 /// <summary>
-/// PotentialUpdates is keyed by FirmwareType, so there is at most one potential update per type.
-/// GetAllDependencies returns an unkeyed collection.
+/// The firmware side of one device: what is installed, what could be installed, and what must hold
+/// before an installation may start. (Shape of the implementers in 005 VideoDeviceFirmwareUpdateOperation
+/// and 006 ObvotoDeviceFirmwareUpdateOperation.)
 /// </summary>
 public interface IFirmwareUpdateOperation
 {
+	/// <summary>Raised when <see cref="CurrentFirmwareInfos"/> or <see cref="PotentialUpdates"/> changed.</summary>
 	event EventHandler Updated;
+
+	string DeviceName { get; }
+
+	string DeviceId { get; }
+
+	/// <summary>The firmware components installed on the device.</summary>
+	IReadOnlyList<FirmwareInfo> CurrentFirmwareInfos { get; }
+
+	/// <summary>Conditions that must be met before an update is installed.</summary>
+	IReadOnlyList<IFirmwareUpdatePrecondition> Preconditions { get; }
 
 	/// <summary>
 	/// Only include updates are not yet installed, or for which the current version is outdated, and that are compatible with the device, device generation, running applications, and the system.
 	/// </summary>
-	IReadOnlyDictionary<FirmwareType, IFirmwareUpdateDefinition> PotentialUpdates { get; }
-
-	/// <summary>
-	/// Returns all firmware updates that need to be installed.
-	/// This typically includes critical platform dependencies such as MCU, FPGA, or Kernel updates.
-	/// </summary>
-	IReadOnlyCollection<IFirmwareUpdateDefinition> GetAllDependencies();
+	IReadOnlyList<IFirmwareUpdateDefinition> PotentialUpdates { get; }
 
 	/// <summary>
 	/// Refreshes firmware information.
 	/// </summary>
 	Task RefreshAsync();
 
-
 	/// <summary>
-	/// This step is part of the eligibility checks. If it marks the update as not eligible, the
-	/// outcome is FirmwareUpdateResult.PreconditionsAreNotMet.
+	/// Adds an update from a file the user picked; false when the file does not fit the device.
 	/// </summary>
-	Task PrepareExecuteAsync(CancellationToken cancellationToken);
-
-
-	/// <summary>
-	/// The update for which this method is called must be one of the updates in <see cref="PotentialUpdates"/>.
-	/// </summary>
-	Task<UpdateFinishResult?> FinishExecuteAsync(IFirmwareUpdateDefinition installedUpdate, CancellationToken cancellationToken);
-
-	/// <summary>
-	/// This method takes no cancellation token.
-	/// </summary>
-	Task CleanupExecuteAsync();
+	Task<bool> TryAddManualUpdateAsync(string firmwareFilePath, FirmwareType type);
 }

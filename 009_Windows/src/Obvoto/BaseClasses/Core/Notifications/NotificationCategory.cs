@@ -20,5 +20,11 @@ public enum NotificationCategory
     PluginHighlight,
     ProductLaunch,
     Campaign,
-    Survey
+    Survey,
+    /// <summary>Same as <see cref="SoftwareUpdate"/>.</summary>
+    Update = SoftwareUpdate,
+    /// <summary>Productivity content (e.g. a finished marketplace download).</summary>
+    Productivity,
+    /// <summary>Same as <see cref="General"/>.</summary>
+    Info = General
 }

@@ -28,5 +28,9 @@ public enum AvailableUpdateTraits
     /// The update can contain a breaking change. It implies the MS App will not install the update automatically.
     /// This information can be used by the client to warn about the scope or nature of the update.
     /// </summary>
-    IsBreakingUpdate = 1 << 2
+    IsBreakingUpdate = 1 << 2,
+    /// <summary>The update breaks the OBS plug-in of the running version.</summary>
+    BreakingObsUpdate = 1 << 3,
+    /// <summary>The last check found no update (the traits describe no offer).</summary>
+    NoUpdate = 1 << 4
 }

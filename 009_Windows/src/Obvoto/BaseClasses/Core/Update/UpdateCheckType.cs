@@ -29,5 +29,19 @@ public enum UpdateCheckType
     /// <summary>
     /// Optional check when the app starts.
     /// </summary>
-    CheckAtLaunch
+    CheckAtLaunch,
+
+    /// <summary>The check made when the app starts (same as <see cref="CheckAtLaunch"/>).</summary>
+    Startup = CheckAtLaunch,
+
+    /// <summary>A check the user asked for (same as <see cref="ManualCheck"/>).</summary>
+    OnDemand = ManualCheck,
+
+    /// <summary>A periodic check (same as <see cref="BackgroundCheck"/>).</summary>
+    Scheduled = BackgroundCheck,
+
+    /// <summary>
+    /// A silent re-check after the user has already seen the current offer; it never notifies.
+    /// </summary>
+    UserHasSeen
 }
