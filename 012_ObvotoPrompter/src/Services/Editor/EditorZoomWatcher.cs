@@ -1,5 +1,4 @@
 using Obvoto.BaseClasses.Core.Settings;
-using Obvoto.BaseClasses.Core.Settings.Adaptors;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using static Obvoto.Prompter.Configuration.Settings;
 

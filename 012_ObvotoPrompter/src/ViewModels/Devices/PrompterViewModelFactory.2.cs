@@ -20,7 +20,6 @@ using Obvoto.Prompter.ViewModels.Content.Camera;
 using Obvoto.Prompter.ViewModels.Content.Chat;
 using Obvoto.Prompter.ViewModels.Content.Display;
 using Obvoto.Prompter.ViewModels.Content.Script;
-using Obvoto.Studio.Common.Monetization.Licensing;
 using Obvoto.Studio.Common.Services;
 using Obvoto.Studio.Common.Services.Devices.PreviewToPrompter;
 using Microsoft.Extensions.DependencyInjection;

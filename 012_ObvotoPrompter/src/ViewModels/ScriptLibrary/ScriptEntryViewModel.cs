@@ -1,6 +1,3 @@
-using Obvoto.BaseClasses.Core.Helpers;
-using Obvoto.BaseClasses.Core.Localization;
-using Obvoto.BaseClasses.Core.Logging;
 using Obvoto.Prompter.Datatypes;
 using Obvoto.Prompter.Services.ScriptManagement;
 using System;

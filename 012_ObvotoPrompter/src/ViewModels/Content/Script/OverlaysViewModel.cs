@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Obvoto.BaseClasses.Core;
 using Obvoto.BaseClasses.Core.Settings;
-using Obvoto.BaseClasses.Core.Settings.Events;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.Prompter.Configuration;
 using Obvoto.Prompter.Controller;

@@ -31,7 +31,6 @@ using Windows.Win32;
 using Windows.Win32.Foundation;
 using Windows.Win32.Graphics.Dwm;
 using Windows.Win32.Graphics.Gdi;
-using Windows.Win32.UI.Controls;
 using Windows.Win32.UI.WindowsAndMessaging;
 using WinRT.Interop;
 using WindowMarginsMarshaller = Windows.Win32.UI.Controls.MARGINS;

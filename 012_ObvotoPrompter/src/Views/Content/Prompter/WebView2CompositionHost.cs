@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Obvoto.BaseClasses.WinUI;
 using Obvoto.Prompter.Configuration;
 using Obvoto.Prompter.Rendering;
-using Obvoto.Studio.Common.Extensions;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI;
 using Microsoft.UI.Content;

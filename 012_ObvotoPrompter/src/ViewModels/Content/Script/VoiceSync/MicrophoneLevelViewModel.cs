@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Threading;
 using CommunityToolkit.Mvvm.ComponentModel;
-using Obvoto.BaseClasses.Core.Audio;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.Prompter.Services.AudioCapture;
 using Obvoto.Studio.Common.ViewModels.AudioDevice;
