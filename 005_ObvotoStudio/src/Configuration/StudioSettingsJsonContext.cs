@@ -8,7 +8,7 @@ namespace Obvoto.Studio.Configuration
     using global::Obvoto.Studio.Services.Tracking;
     using global::Obvoto.Studio.ViewModels;
     using global::Obvoto.Studio.ViewModels.Navigation;
-    using global::Settings.MockDevices;
+    using static global::Obvoto.Studio.Configuration.Settings.MockDevices;
     using System.Collections.Generic;
     using System.Text.Json.Serialization;
 
