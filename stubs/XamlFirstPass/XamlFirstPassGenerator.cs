@@ -1,7 +1,8 @@
 // Stand-in for the first pass of the WinUI XAML compiler (Microsoft.UI.Xaml.Markup.Compiler), which
 // can't run on Linux. For each .xaml file with an x:Class, it adds to that partial class what the first
 // pass would: the _contentLoaded field, InitializeComponent() and one field per x:Name. Members the
-// class already declares are skipped. The second pass (x:Bind, Connect) is not generated.
+// class already declares are skipped. Pages that use x:Bind also get the Bindings field and its
+// interfaces, as the first pass declares them; the second pass (x:Bind code, Connect) is not generated.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -104,6 +105,32 @@ namespace XamlFirstPass
 					.AppendLine("\t\t\tglobal::System.Uri resourceLocator = new global::System.Uri(\"" + uri + "\");")
 					.AppendLine("\t\t\tglobal::Microsoft.UI.Xaml.Application.LoadComponent(this, resourceLocator, global::Microsoft.UI.Xaml.Controls.Primitives.ComponentResourceLocation." + location + ");")
 					.AppendLine("\t\t}");
+			}
+			// Pages with x:Bind get the Bindings field and its interfaces, which the second pass fills in.
+			if (text.Contains("{x:Bind") && type.GetMembers("Bindings").IsEmpty)
+			{
+				string bindings = "I" + type.Name + "_Bindings";
+				if (type.GetTypeMembers(bindings).IsEmpty)
+				{
+					members.AppendLine("\t\t" + GeneratedCode)
+						.AppendLine("\t\tprivate interface " + bindings)
+						.AppendLine("\t\t{")
+						.AppendLine("\t\t\tvoid Initialize();")
+						.AppendLine("\t\t\tvoid Update();")
+						.AppendLine("\t\t\tvoid StopTracking();")
+						.AppendLine("\t\t\tvoid DisconnectUnloadedObject(int connectionId);")
+						.AppendLine("\t\t}");
+				}
+				if (type.GetTypeMembers(bindings + "ScopeConnector").IsEmpty)
+				{
+					members.AppendLine("\t\tprivate interface " + bindings + "ScopeConnector")
+						.AppendLine("\t\t{")
+						.AppendLine("\t\t\tglobal::System.WeakReference Parent { get; set; }")
+						.AppendLine("\t\t\tbool ContainsElement(int connectionId);")
+						.AppendLine("\t\t\tvoid RegisterForElementConnection(int connectionId, global::Microsoft.UI.Xaml.Markup.IComponentConnector connector);")
+						.AppendLine("\t\t}");
+				}
+				members.AppendLine("\t\tprivate " + bindings + " Bindings;");
 			}
 			var names = new HashSet<string>();
 			foreach (var element in rootElement.Elements())
