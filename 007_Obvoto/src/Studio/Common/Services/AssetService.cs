@@ -55,7 +55,7 @@ public sealed class AssetService : IAssetService
             }
 
             var result = _deviceSupportService.EGAVDS_SetAssetManifest(cachedManifest);
-            if (result == EGAVDSResult.Success)
+            if (result == EGAVDSResult.EGAVDS_OK)
             {
                 _log.LogInformation("Loaded cached device asset manifest");
                 ManifestApplied?.Invoke(this, EventArgs.Empty);
@@ -92,7 +92,7 @@ public sealed class AssetService : IAssetService
 
             var manifestJson = manifestResult.RawJson;
             var result = _deviceSupportService.EGAVDS_SetAssetManifest(manifestJson);
-            if (result != EGAVDSResult.Success)
+            if (result != EGAVDSResult.EGAVDS_OK)
             {
                 _log.LogWarning("Failed to apply refreshed device asset manifest ({Result})", result);
                 return;
