@@ -32,7 +32,7 @@ using Obvoto.Studio.Services;
 using Obvoto.Studio.Helper;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI.Notifications;
-using PredefinedNotifications = Obvoto.Studio.Services.PredefinedNotifications;
+using PredefinedNotifications = Obvoto.Studio.Models.PredefinedNotifications;
 
 namespace Obvoto.Studio.Models.VideoDevice
 {
@@ -2653,10 +2653,10 @@ namespace Obvoto.Studio.Models.VideoDevice
             names.AddRange(BusConnectionIssue.AllNotifications.Select(n => n.Name));
             names.Add(CommonNotifications.ImportantFirmwareUpdate.Name);
             names.Add(CommonNotifications.ImportantDriverUpdate.Name);
-            names.Add(Obvoto.Studio.Services.PredefinedNotifications.HdrResolutionLimited.Name);
-            names.Add(Obvoto.Studio.Services.PredefinedNotifications.LowDiskSpace.Name);
-            names.Add(Obvoto.Studio.Services.PredefinedNotifications.ColdBootRequired.Name);
-            names.Add(Obvoto.Studio.Services.PredefinedNotifications.RecordingFileNotCreated.Name);
+            names.Add(Obvoto.Studio.Models.PredefinedNotifications.HdrResolutionLimited.Name);
+            names.Add(Obvoto.Studio.Models.PredefinedNotifications.LowDiskSpace.Name);
+            names.Add(Obvoto.Studio.Models.PredefinedNotifications.ColdBootRequired.Name);
+            names.Add(Obvoto.Studio.Models.PredefinedNotifications.RecordingFileNotCreated.Name);
 
             foreach (var name in names.ToArray())
             {
