@@ -105,16 +105,16 @@ internal static class Globals
     {
         return waveDeviceType switch
         {
-            WaveDeviceType.Wave1 or WaveDeviceType.Wave1MK2 => ObvotoDeviceNameWave1,
-            WaveDeviceType.Wave3 or WaveDeviceType.Wave3MK1 => ObvotoDeviceNameWave3,
-            WaveDeviceType.Wave3MK2 or WaveDeviceType.Wave3MK2Oasys => ObvotoDeviceNameWave3MK2,
-            WaveDeviceType.NeoGo or WaveDeviceType.NeoGoBundle => ObvotoDeviceNameWaveNeo,
-            WaveDeviceType.WaveXLR or WaveDeviceType.WaveXLRMK2 => ObvotoDeviceNameWaveXLR,
-            WaveDeviceType.WaveXLRMK1Wave or WaveDeviceType.WaveXLRMK2Dock => ObvotoDeviceNameWaveXLRMK2,
-            WaveDeviceType.XLRDockMK1Pro or WaveDeviceType.XLRDockMK1Wave => ObvotoDeviceNameXLRDock,
-            WaveDeviceType.XLRDock or WaveDeviceType.XLRDockMK2 => ObvotoDeviceNameXLRDockMK2,
+            WaveDeviceType.Wave1 or WaveDeviceType.Wave1Dfu => ObvotoDeviceNameWave1,
+            WaveDeviceType.Wave3 or WaveDeviceType.Wave3Dfu => ObvotoDeviceNameWave3,
+            WaveDeviceType.Wave3MK2 or WaveDeviceType.Wave3MK2Dfu => ObvotoDeviceNameWave3MK2,
+            WaveDeviceType.WaveNeo or WaveDeviceType.WaveNeoDfu => ObvotoDeviceNameWaveNeo,
+            WaveDeviceType.WaveXLR or WaveDeviceType.WaveXlrDfu => ObvotoDeviceNameWaveXLR,
+            WaveDeviceType.WaveXLRMk2 or WaveDeviceType.WaveXLRMk2Dfu => ObvotoDeviceNameWaveXLRMK2,
+            WaveDeviceType.WaveXLRDock or WaveDeviceType.WaveXLRDockDfu => ObvotoDeviceNameXLRDock,
+            WaveDeviceType.WaveXLRMk2Dock or WaveDeviceType.WaveXLRMk2DockDfu => ObvotoDeviceNameXLRDockMK2,
             WaveDeviceType.WaveXLRPro or
-            WaveDeviceType.WaveXLRProUSBAUX => ObvotoDeviceNameWaveXLRPro,
+            WaveDeviceType.WaveXLRProDfu => ObvotoDeviceNameWaveXLRPro,
             WaveDeviceType.WaveGo => ObvotoDeviceNameWaveGo,
             WaveDeviceType.ElmetecVoxara => ObvotoDeviceNameElmetecVoxara,
             WaveDeviceType.NoWaveDevice => throw new ArgumentOutOfRangeException(nameof(waveDeviceType), waveDeviceType, "NoWaveDevice is not a valid device type"),
@@ -130,15 +130,15 @@ internal static class Globals
     (WaveDeviceType waveDeviceType, XLRProSubType xlrProSubType)
     {
         // Return sub-type name, if applicable
-        if (waveDeviceType is WaveDeviceType.WaveXLRPro or WaveDeviceType.WaveXLRProUSBAUX)
+        if (waveDeviceType is WaveDeviceType.WaveXLRPro or WaveDeviceType.WaveXLRProDfu)
         {
             return xlrProSubType switch
             {
-                XLRProSubType.XLR => ObvotoDeviceNameWaveXLRPro,
+                XLRProSubType.None => ObvotoDeviceNameWaveXLRPro,
                 XLRProSubType.Mic1 => ObvotoDeviceNameWaveXLRProMic1,
                 XLRProSubType.Mic2 => ObvotoDeviceNameWaveXLRProMic2,
                 XLRProSubType.LineIn => ObvotoDeviceNameWaveXLRProLineIn,
-                XLRProSubType.USBAUX => ObvotoDeviceNameWaveXLRProUSBAUX,
+                XLRProSubType.USBAux => ObvotoDeviceNameWaveXLRProUSBAUX,
                 _ => throw new ArgumentOutOfRangeException(nameof(xlrProSubType), xlrProSubType, null),
             };
         }

@@ -1,6 +1,7 @@
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Windows.Media.Playback;
+using Obvoto.BaseClasses.WinUI.Ui.Helpers;
 
 namespace Obvoto.WaveLink.Helpers;
 

@@ -47,31 +47,31 @@ namespace Obvoto.WaveLink.Helpers
             switch (waveDeviceType)
             {
                 case WaveDeviceType.Wave1:
-                case WaveDeviceType.Wave1Bootloader:
+                case WaveDeviceType.Wave1Dfu:
                     return DeviceImagePathWave1;
                 case WaveDeviceType.Wave3:
-                case WaveDeviceType.Wave3Bootloader:
+                case WaveDeviceType.Wave3Dfu:
                     return DeviceImagePathWave3;
                 case WaveDeviceType.WaveNeo:
-                case WaveDeviceType.WaveNeoBootloader:
+                case WaveDeviceType.WaveNeoDfu:
                     return DeviceImagePathWaveNeo;
                 case WaveDeviceType.WaveXLR:
-                case WaveDeviceType.WaveXLRBootloader:
+                case WaveDeviceType.WaveXlrDfu:
                     return DeviceImagePathWaveXLR;
                 case WaveDeviceType.WaveXLRMk2:
-                case WaveDeviceType.WaveXLRMk2Bootloader:
+                case WaveDeviceType.WaveXLRMk2Dfu:
                     return DeviceImagePathWaveXLRMk2;
                 case WaveDeviceType.WaveXLRPro:
-                case WaveDeviceType.WaveXLRProBootloader:
+                case WaveDeviceType.WaveXLRProDfu:
                     return DeviceImagePathWaveXLRPro;
-                case WaveDeviceType.WaveXLRDockMk2:
-                case WaveDeviceType.WaveXLRDockMk2Bootloader:
+                case WaveDeviceType.WaveXLRMk2Dock:
+                case WaveDeviceType.WaveXLRMk2DockDfu:
                     return DeviceImagePathWaveXLRDockMk2;
                 case WaveDeviceType.WaveXLRDock:
-                case WaveDeviceType.WaveXLRDockBootloader:
+                case WaveDeviceType.WaveXLRDockDfu:
                     return DeviceImagePathWaveXLRDock;
-                case WaveDeviceType.Wave3Mk2:
-                case WaveDeviceType.Wave3Mk2Bootloader:
+                case WaveDeviceType.Wave3MK2:
+                case WaveDeviceType.Wave3MK2Dfu:
                     // Only White picks the white image; every other color variant gets the
                     // standard one.
                     return selector.ColorVariant == HardwareColorVariant.White

@@ -76,10 +76,10 @@ public class WaveCastNotificationBridge : IWaveCastNotificationBridge
 		{
 			switch (error.Code)
 			{
-				case WaveCastErrorCode.NoRecommendedAdapter:
+				case WaveCastErrorCode.NoRecommendedAdapterAvailable:
 					this.notificationCenter.QueueNotification(WaveLinkNotifications.WaveCastNoRecommendedAdapter);
 					break;
-				case WaveCastErrorCode.NonRecommendedAdapter:
+				case WaveCastErrorCode.NonRecommendedAdapterSelected:
 					this.HandleNonRecommendedAdapterError();
 					break;
 			}
@@ -92,10 +92,10 @@ public class WaveCastNotificationBridge : IWaveCastNotificationBridge
 		{
 			switch (code)
 			{
-				case WaveCastErrorCode.NoRecommendedAdapter:
+				case WaveCastErrorCode.NoRecommendedAdapterAvailable:
 					this.notificationCenter.CloseNotifications(WaveLinkNotifications.WaveCastNoRecommendedAdapter.Name, CloseSource.SystemRequested);
 					break;
-				case WaveCastErrorCode.NonRecommendedAdapter:
+				case WaveCastErrorCode.NonRecommendedAdapterSelected:
 					this.notificationCenter.CloseNotifications(WaveLinkNotifications.WaveCastNonRecommendedAdapter.Name, CloseSource.SystemRequested);
 					break;
 			}

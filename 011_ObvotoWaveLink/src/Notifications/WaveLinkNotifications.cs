@@ -42,16 +42,16 @@ public static class WaveLinkNotifications
 	/// Carries a CustomContextAction, so how the notification responds is decided by whoever
 	/// handles that action.
 	/// </summary>
-	public static readonly NotificationData ObsAutoConnectFailed = new("ObsAutoConnectFailed", IconType.AlertAttention, action: new CustomContextAction());
+	public static readonly NotificationData ObsAutoConnectFailed = new("ObsAutoConnectFailed", IconType.AlertAttention, Action: new CustomContextAction());
 
 	public static readonly NotificationData ObsAutoBackupActive = new("ObsAutoBackupActive", IconType.AlertPlugin);
 
 	/// <summary>
 	/// Shares its help key with DoubleMonitoringSelfMonitoring; both open the same help page.
 	/// </summary>
-	public static readonly NotificationData DoubleMonitoringMicPcMix = new("DoubleMonitoringMicPcMix", IconType.AlertAttention, action: new HelpLinkAction("ewlhelp_double_monitoring"));
+	public static readonly NotificationData DoubleMonitoringMicPcMix = new("DoubleMonitoringMicPcMix", IconType.AlertAttention, Action: new HelpLinkAction("ewlhelp_double_monitoring"));
 
-	public static readonly NotificationData DoubleMonitoringSelfMonitoring = new("DoubleMonitoringSelfMonitoring", IconType.AlertAttention, action: new HelpLinkAction("ewlhelp_double_monitoring"));
+	public static readonly NotificationData DoubleMonitoringSelfMonitoring = new("DoubleMonitoringSelfMonitoring", IconType.AlertAttention, Action: new HelpLinkAction("ewlhelp_double_monitoring"));
 
 	public static readonly NotificationData DeviceConnectionFailed = new("DeviceConnectionFailed", IconType.AlertError, true, true);
 
@@ -59,7 +59,7 @@ public static class WaveLinkNotifications
 	/// Named argument shouldAutoClose set to true, unlike WaveCastNonRecommendedAdapter, which
 	/// keeps the default.
 	/// </summary>
-	public static readonly NotificationData WaveCastNoRecommendedAdapter = new("WaveCastNoRecommendedAdapter", IconType.AlertAttention, shouldAutoClose: true);
+	public static readonly NotificationData WaveCastNoRecommendedAdapter = new("WaveCastNoRecommendedAdapter", IconType.AlertAttention, ShouldAutoClose: true);
 
 	public static readonly NotificationData WaveCastNonRecommendedAdapter = new("WaveCastNonRecommendedAdapter", IconType.AlertAttention);
 

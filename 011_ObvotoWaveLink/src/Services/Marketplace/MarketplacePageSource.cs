@@ -1,5 +1,6 @@
 using System;
 using Obvoto.BaseClasses.Core.Marketplace;
+using static Obvoto.BaseClasses.Core.Marketplace.MarketplaceDataStructures;
 
 namespace Obvoto.WaveLink.Services.Marketplace;
 

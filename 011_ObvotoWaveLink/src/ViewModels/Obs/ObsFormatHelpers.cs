@@ -17,7 +17,7 @@ namespace Obvoto.WaveLink.ViewModels.Obs
         /// <param name="timestamp">The timestamp to format.</param>
         /// <param name="localization">The localization manager for relative-date strings.</param>
         /// <param name="timeProvider">Optional time provider; defaults to system clock.</param>
-        internal static string FormatRelativeDate(DateTimeOffset timestamp, ILocalizationManager localization, TimeProvider? timeProvider = null)
+        internal static string FormatRelativeDate(this DateTimeOffset timestamp, ILocalizationManager localization, TimeProvider? timeProvider = null)
         {
             // The clock can be injected so tests can fix "now"; the default is the system local
             // time.

@@ -20,11 +20,11 @@ internal static class WaveCastErrorText
         // generic title rather than an empty string.
         return localize(code switch
         {
-            WaveCastErrorCode.ReceiverConnectionLost => "WaveCast_Error_ConnectionLost_Title",
-            WaveCastErrorCode.ReceiverConnectionFailed => "WaveCast_Error_ConnectionFailed_Title",
-            WaveCastErrorCode.ReceiverConnectionDeclined => "WaveCast_Error_ConnectionDeclined_Title",
-            WaveCastErrorCode.PrimaryAudioAdapterRemoved => "WaveCast_Error_AdapterRemoved_Title",
-            WaveCastErrorCode.FirewallIssueDetected => "WaveCast_Error_Firewall_Title",
+            WaveCastErrorCode.ConnectionLostPingTimeout => "WaveCast_Error_ConnectionLost_Title",
+            WaveCastErrorCode.ConnectionFailed => "WaveCast_Error_ConnectionFailed_Title",
+            WaveCastErrorCode.ConnectionDeclined => "WaveCast_Error_ConnectionDeclined_Title",
+            WaveCastErrorCode.CurrentNetworkAdapterRemoved => "WaveCast_Error_AdapterRemoved_Title",
+            WaveCastErrorCode.FirewallBlockingApp => "WaveCast_Error_Firewall_Title",
             _ => "WaveCast_Error_Generic_Title"
         });
     }
@@ -44,15 +44,15 @@ internal static class WaveCastErrorText
         // a {0} placeholder. An empty or null peer name formats as an empty string.
         return code switch
         {
-            WaveCastErrorCode.ReceiverConnectionLost =>
+            WaveCastErrorCode.ConnectionLostPingTimeout =>
                 string.Format(localize("WaveCast_Error_ConnectionLost_Message"), peerName),
-            WaveCastErrorCode.ReceiverConnectionFailed =>
+            WaveCastErrorCode.ConnectionFailed =>
                 string.Format(localize("WaveCast_Error_ConnectionFailed_Message"), peerName),
-            WaveCastErrorCode.ReceiverConnectionDeclined =>
+            WaveCastErrorCode.ConnectionDeclined =>
                 string.Format(localize("WaveCast_Error_ConnectionDeclined_Message"), peerName),
-            WaveCastErrorCode.PrimaryAudioAdapterRemoved =>
+            WaveCastErrorCode.CurrentNetworkAdapterRemoved =>
                 localize("WaveCast_Error_AdapterRemoved_Message"),
-            WaveCastErrorCode.FirewallIssueDetected =>
+            WaveCastErrorCode.FirewallBlockingApp =>
                 localize("WaveCast_Error_Firewall_Message"),
             _ => localize("WaveCast_Error_Generic_Message")
         };

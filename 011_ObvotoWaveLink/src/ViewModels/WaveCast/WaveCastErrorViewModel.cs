@@ -102,17 +102,17 @@ internal sealed partial class WaveCastErrorViewModel : ObservableObject, IDispos
             {
                 // Warnings — working but degraded
                 case WaveCastErrorCode.DiscoveryPortBlocked:
-                case WaveCastErrorCode.DiscoveryGenericError:
+                case WaveCastErrorCode.DiscoveryGenericBoundError:
                 case WaveCastErrorCode.MulticastDisabled:
                     HandleWarning(error);
                     break;
 
                 // Blocking errors — prevent WaveCast from working
-                case WaveCastErrorCode.ReceiverConnectionLost:
-                case WaveCastErrorCode.ReceiverConnectionFailed:
-                case WaveCastErrorCode.ReceiverConnectionDeclined:
-                case WaveCastErrorCode.PrimaryAudioAdapterRemoved:
-                case WaveCastErrorCode.FirewallIssueDetected:
+                case WaveCastErrorCode.ConnectionLostPingTimeout:
+                case WaveCastErrorCode.ConnectionFailed:
+                case WaveCastErrorCode.ConnectionDeclined:
+                case WaveCastErrorCode.CurrentNetworkAdapterRemoved:
+                case WaveCastErrorCode.FirewallBlockingApp:
                     HandleBlockingError(error);
                     break;
             }
@@ -133,17 +133,17 @@ internal sealed partial class WaveCastErrorViewModel : ObservableObject, IDispos
             {
                 // Warning clears
                 case WaveCastErrorCode.DiscoveryPortBlocked:
-                case WaveCastErrorCode.DiscoveryGenericError:
+                case WaveCastErrorCode.DiscoveryGenericBoundError:
                 case WaveCastErrorCode.MulticastDisabled:
                     ClearWarning(code);
                     break;
 
                 // Blocking error clears
-                case WaveCastErrorCode.ReceiverConnectionLost:
-                case WaveCastErrorCode.ReceiverConnectionFailed:
-                case WaveCastErrorCode.ReceiverConnectionDeclined:
-                case WaveCastErrorCode.PrimaryAudioAdapterRemoved:
-                case WaveCastErrorCode.FirewallIssueDetected:
+                case WaveCastErrorCode.ConnectionLostPingTimeout:
+                case WaveCastErrorCode.ConnectionFailed:
+                case WaveCastErrorCode.ConnectionDeclined:
+                case WaveCastErrorCode.CurrentNetworkAdapterRemoved:
+                case WaveCastErrorCode.FirewallBlockingApp:
                     ClearBlockingError(code);
                     break;
             }
@@ -305,7 +305,7 @@ internal sealed partial class WaveCastErrorViewModel : ObservableObject, IDispos
     {
         { WaveCastErrorCode.DiscoveryPortBlocked, 1 },
         { WaveCastErrorCode.MulticastDisabled, 2 },
-        { WaveCastErrorCode.DiscoveryGenericError, 3 }
+        { WaveCastErrorCode.DiscoveryGenericBoundError, 3 }
     };
 
     private static int GetWarningPriority(WaveCastErrorCode code)
@@ -395,7 +395,7 @@ internal sealed partial class WaveCastErrorViewModel : ObservableObject, IDispos
             WaveCastErrorCode.MulticastDisabled =>
                 _localizationManager.Get("WaveCast_Error_MulticastDisabled_Message"),
 
-            WaveCastErrorCode.DiscoveryGenericError =>
+            WaveCastErrorCode.DiscoveryGenericBoundError =>
                 _localizationManager.Get("WaveCast_Error_DiscoveryGenericError_Message"),
 
             _ => string.Empty
