@@ -8,14 +8,14 @@ namespace ABI.Obvoto.MFComponents.Logging
     /// Public entry point for the vtable pointer so code outside this assembly can expose a managed
     /// logger to native callers without reaching the internal interface.
     /// </summary>
-    public static class ILoggerMethods
+    public static partial class ILoggerMethods
     {
         public static IntPtr AbiToProjectionVftablePtr => ILogger.AbiToProjectionVftablePtr;
     }
 
     [global::System.Runtime.InteropServices.DynamicInterfaceCastableImplementation]
     [global::System.Runtime.InteropServices.Guid("60D34E8C-247A-5C56-9E4D-E1264FE3A876")]
-    internal interface ILogger : global::Obvoto.MFComponents.Logging.ILogger
+    internal partial interface ILogger : global::Obvoto.MFComponents.Logging.ILogger
     {
         static readonly IntPtr AbiToProjectionVftablePtr;
 

@@ -20,15 +20,15 @@ namespace ABI.Obvoto.MFComponents.MediaCapture
     public struct MediaCaptureEngineRecordingStoppedEventArgs
     {
         /// <summary>
-        /// Null yields a null reference rather than throwing. isAggregated lets a managed subclass
+        /// Null yields a null reference rather than throwing. unwrapObject lets a managed subclass
         /// of the projected class hand out its inner native object.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingStoppedEventArgs obj) => ((obj is not null) ? global::WinRT.MarshalInspectable<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingStoppedEventArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IMediaCaptureEngineRecordingStoppedEventArgsMethods.IID, isAggregated: true) : null);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingStoppedEventArgs obj) => ((obj is not null) ? global::WinRT.MarshalInspectable<global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingStoppedEventArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IMediaCaptureEngineRecordingStoppedEventArgsMethods.IID, unwrapObject: true) : null);
         /// <summary>
         /// Unlike CreateMarshaler, null is passed straight to the runtime helper, so null handling
         /// rests there.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingStoppedEventArgs obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IMediaCaptureEngineRecordingStoppedEventArgsMethods.IID, isAggregated: true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingStoppedEventArgs obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IMediaCaptureEngineRecordingStoppedEventArgsMethods.IID, unwrapObject: true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => ((value is null) ? global::System.IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value));
         public static global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingStoppedEventArgs FromAbi(global::System.IntPtr thisPtr) => global::Obvoto.MFComponents.MediaCapture.MediaCaptureEngineRecordingStoppedEventArgs.FromAbi(thisPtr);
         /// <summary>

@@ -23,8 +23,8 @@ namespace ABI.Obvoto.MFComponents.MediaCapture
         /// Null input gives a null marshaler; aggregation allows managed subclasses to pass their
         /// inner native object.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Obvoto.MFComponents.MediaCapture.MediaFoundationCodecInfo obj) => ((obj is not null) ? global::WinRT.MarshalInspectable<global::Obvoto.MFComponents.MediaCapture.MediaFoundationCodecInfo>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IMediaFoundationCodecInfoMethods.IID, isAggregated: true) : null);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Obvoto.MFComponents.MediaCapture.MediaFoundationCodecInfo obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IMediaFoundationCodecInfoMethods.IID, isAggregated: true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Obvoto.MFComponents.MediaCapture.MediaFoundationCodecInfo obj) => ((obj is not null) ? global::WinRT.MarshalInspectable<global::Obvoto.MFComponents.MediaCapture.MediaFoundationCodecInfo>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IMediaFoundationCodecInfoMethods.IID, unwrapObject: true) : null);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Obvoto.MFComponents.MediaCapture.MediaFoundationCodecInfo obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IMediaFoundationCodecInfoMethods.IID, unwrapObject: true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => ((value is null) ? global::System.IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value));
         public static global::Obvoto.MFComponents.MediaCapture.MediaFoundationCodecInfo FromAbi(global::System.IntPtr thisPtr) => global::Obvoto.MFComponents.MediaCapture.MediaFoundationCodecInfo.FromAbi(thisPtr);
         /// <summary>

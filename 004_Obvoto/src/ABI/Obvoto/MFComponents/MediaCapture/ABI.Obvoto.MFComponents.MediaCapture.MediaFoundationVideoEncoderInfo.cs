@@ -23,8 +23,8 @@ namespace ABI.Obvoto.MFComponents.MediaCapture
         /// Returns null for null input rather than throwing; aggregation enabled for managed
         /// subclasses.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Obvoto.MFComponents.MediaCapture.MediaFoundationVideoEncoderInfo obj) => ((obj is not null) ? global::WinRT.MarshalInspectable<global::Obvoto.MFComponents.MediaCapture.MediaFoundationVideoEncoderInfo>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IMediaFoundationVideoEncoderInfoMethods.IID, isAggregated: true) : null);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Obvoto.MFComponents.MediaCapture.MediaFoundationVideoEncoderInfo obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IMediaFoundationVideoEncoderInfoMethods.IID, isAggregated: true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Obvoto.MFComponents.MediaCapture.MediaFoundationVideoEncoderInfo obj) => ((obj is not null) ? global::WinRT.MarshalInspectable<global::Obvoto.MFComponents.MediaCapture.MediaFoundationVideoEncoderInfo>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IMediaFoundationVideoEncoderInfoMethods.IID, unwrapObject: true) : null);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Obvoto.MFComponents.MediaCapture.MediaFoundationVideoEncoderInfo obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IMediaFoundationVideoEncoderInfoMethods.IID, unwrapObject: true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => ((value is null) ? global::System.IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value));
         public static global::Obvoto.MFComponents.MediaCapture.MediaFoundationVideoEncoderInfo FromAbi(global::System.IntPtr thisPtr) => global::Obvoto.MFComponents.MediaCapture.MediaFoundationVideoEncoderInfo.FromAbi(thisPtr);
         /// <summary>

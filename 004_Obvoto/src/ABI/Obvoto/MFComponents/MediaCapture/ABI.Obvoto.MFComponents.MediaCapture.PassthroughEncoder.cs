@@ -10,8 +10,8 @@ namespace ABI.Obvoto.MFComponents.MediaCapture
         /// <summary>
         /// Null yields null; aggregation lets a managed subclass marshal its inner native object.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Obvoto.MFComponents.MediaCapture.PassthroughEncoder obj) => ((obj is not null) ? global::WinRT.MarshalInspectable<global::Obvoto.MFComponents.MediaCapture.PassthroughEncoder>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IPassthroughEncoderMethods.IID, isAggregated: true) : null);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Obvoto.MFComponents.MediaCapture.PassthroughEncoder obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IPassthroughEncoderMethods.IID, isAggregated: true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Obvoto.MFComponents.MediaCapture.PassthroughEncoder obj) => ((obj is not null) ? global::WinRT.MarshalInspectable<global::Obvoto.MFComponents.MediaCapture.PassthroughEncoder>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IPassthroughEncoderMethods.IID, unwrapObject: true) : null);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Obvoto.MFComponents.MediaCapture.PassthroughEncoder obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IPassthroughEncoderMethods.IID, unwrapObject: true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => ((value is null) ? global::System.IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value));
         public static global::Obvoto.MFComponents.MediaCapture.PassthroughEncoder FromAbi(global::System.IntPtr thisPtr) => global::Obvoto.MFComponents.MediaCapture.PassthroughEncoder.FromAbi(thisPtr);
         /// <summary>

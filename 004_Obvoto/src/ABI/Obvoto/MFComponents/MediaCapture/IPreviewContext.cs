@@ -17,7 +17,7 @@ namespace ABI.Obvoto.MFComponents.MediaCapture
     /// </summary>
     [global::System.Runtime.InteropServices.DynamicInterfaceCastableImplementation]
     [global::System.Runtime.InteropServices.Guid("7D6DFE61-3DF4-4C13-9F25-9C0B2E0D6ED2")]
-    internal interface IPreviewContext : global::Obvoto.MFComponents.MediaCapture.IPreviewContext
+    internal partial interface IPreviewContext : global::Obvoto.MFComponents.MediaCapture.IPreviewContext
     {
         /// <summary>
         /// Native callers unsubscribe with a token, so the token table maps it back to the managed

@@ -13,7 +13,7 @@ namespace ABI.Obvoto.MFComponents.MediaCapture
     /// Event plumbing for the native preview context. Each event follows the same pattern: a lazily
     /// created weak table, a tuple accessor and an accessor that returns the event source.
     /// </summary>
-    public static unsafe class IPreviewContextMethods
+    public static unsafe partial class IPreviewContextMethods
     {
         /// <summary>
         /// One weak table per event, keyed by the managed wrapper object. The fields are volatile
