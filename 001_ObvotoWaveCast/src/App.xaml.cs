@@ -101,7 +101,8 @@ public partial class App : ApplicationBase
 
         InitAndStartBackend();
 
-        await Services.GetRequiredService<DriverUpdateService>().CheckForUpdatesAsync();
+        // The driver check runs on its own; its outcome doesn't hold up the start.
+        _ = Services.GetRequiredService<DriverUpdateService>().CheckForUpdatesAsync();
     }
 
     /// <summary>
