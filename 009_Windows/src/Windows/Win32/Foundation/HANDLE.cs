@@ -113,15 +113,6 @@ public readonly unsafe struct HANDLE : IEquatable<HANDLE>
         return new HANDLE(value.ToPointer());
     }
 
-    /// <summary>Returns the object that has the specified value by converting from an <see cref="nuint" /> value.</summary>
-    /// <param name="value">The value to store.</param>
-    /// <returns>The object that has the specified value.</returns>
-    public static explicit operator HANDLE(nuint value)
-    {
-        // Keeps the bit pattern, so an nuint above nint.MaxValue reads back as a negative nint.
-        return new HANDLE(value.ToPointer());
-    }
-
     /// <summary>The WTS_CURRENT_SERVER value indicates the RD Session Host server on which your application is running. This value is valid only in a Remote Desktop Services environment.</summary>
     public static readonly HANDLE WTS_CURRENT_SERVER = (HANDLE)(nint)0;
 

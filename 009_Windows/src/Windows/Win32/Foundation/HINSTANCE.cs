@@ -41,5 +41,4 @@ public readonly unsafe partial struct HINSTANCE : IEquatable<HINSTANCE>
 
     public static explicit operator HINSTANCE(nint value) => new HINSTANCE((void*)value);
 
-    public static explicit operator HINSTANCE(nuint value) => new HINSTANCE((void*)value);
 }
