@@ -9,7 +9,7 @@ namespace Microsoft.Graphics.Canvas.Geometry
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.Microsoft.Graphics.Canvas.Geometry.CanvasGradientMesh))]
     [global::ABI.Microsoft.Graphics.Canvas.Geometry.CanvasGradientMeshRcwFactory]
     [global::WinRT.ProjectedRuntimeClass(typeof(global::Microsoft.Graphics.Canvas.Geometry.ICanvasGradientMesh))]
-    public sealed class CanvasGradientMesh :
+    public sealed partial class CanvasGradientMesh :
         global::System.IDisposable,
         global::System.Runtime.InteropServices.ICustomQueryInterface,
         global::WinRT.IWinRTObject,

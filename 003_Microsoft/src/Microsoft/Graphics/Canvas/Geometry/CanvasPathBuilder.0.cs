@@ -9,7 +9,7 @@ namespace Microsoft.Graphics.Canvas.Geometry
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.Microsoft.Graphics.Canvas.Geometry.CanvasPathBuilder))]
     [global::ABI.Microsoft.Graphics.Canvas.Geometry.CanvasPathBuilderRcwFactory]
     [global::WinRT.ProjectedRuntimeClass(typeof(global::Microsoft.Graphics.Canvas.Geometry.ICanvasPathBuilder))]
-    public sealed class CanvasPathBuilder :
+    public sealed partial class CanvasPathBuilder :
         global::System.IDisposable,
         global::System.Runtime.InteropServices.ICustomQueryInterface,
         global::WinRT.IWinRTObject,

@@ -1,0 +1,7 @@
+// Stand-in for Win2D (Microsoft.Graphics.Win2D), which no registry reached here serves (README.md):
+// how a figure that a path builder begins takes part in fills. 003's projection only passes it on to the renderer, which is not rebuilt, so no member is named.
+namespace Microsoft.Graphics.Canvas.Geometry;
+
+public enum CanvasFigureFill
+{
+}
