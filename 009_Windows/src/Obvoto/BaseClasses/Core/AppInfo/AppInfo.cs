@@ -9,30 +9,37 @@ namespace Obvoto.BaseClasses.Core.AppInfo;
 /// model id, a desktop app by its executable (path or process name), and anything else by the
 /// name it is shown with.
 /// </summary>
-public sealed class AppInfo
+public sealed record AppInfo
 {
+    private string _displayName;
+    private string? _aumid;
+    private string? _executablePath;
+    private string? _processName;
+    private string? _installLocation;
+    private string? _fallbackDisplayIcon;
+
     private AppInfo(string displayName)
     {
-        DisplayName = displayName;
+        _displayName = displayName;
     }
 
     /// <summary>The name the application is shown with.</summary>
-    public string DisplayName { get; private set; }
+    public string DisplayName { get => _displayName; init => _displayName = value; }
 
     /// <summary>The application user model id of a packaged app.</summary>
-    public string? Aumid { get; private set; }
+    public string? Aumid { get => _aumid; init => _aumid = value; }
 
     /// <summary>The full path of the executable.</summary>
-    public string? ExecutablePath { get; private set; }
+    public string? ExecutablePath { get => _executablePath; init => _executablePath = value; }
 
     /// <summary>The process name, the executable's file name without extension.</summary>
-    public string? ProcessName { get; private set; }
+    public string? ProcessName { get => _processName; init => _processName = value; }
 
     /// <summary>The folder the application is installed in.</summary>
-    public string? InstallLocation { get; private set; }
+    public string? InstallLocation { get => _installLocation; init => _installLocation = value; }
 
     /// <summary>An icon to show when the application's own cannot be read.</summary>
-    public string? FallbackDisplayIcon { get; private set; }
+    public string? FallbackDisplayIcon { get => _fallbackDisplayIcon; init => _fallbackDisplayIcon = value; }
 
     public static AppInfo FromDisplayName(string displayName) => new(displayName);
 
@@ -77,8 +84,7 @@ public sealed class AppInfo
             }
 
             var appInfo = executablePath is null ? FromData(process.ProcessName) : FromExecutablePath(executablePath);
-            appInfo.Aumid = ApplicationUserModelIdOf(process);
-            return appInfo;
+            return appInfo with { Aumid = ApplicationUserModelIdOf(process) };
         }
         catch (ArgumentException)
         {
@@ -122,9 +128,9 @@ public sealed class AppInfo
     /// <summary>Takes over the desktop-app details (executable, process name, install folder) that <paramref name="other"/> knows.</summary>
     public void UpdateWin32AppInfo(AppInfo other)
     {
-        ExecutablePath = other.ExecutablePath ?? ExecutablePath;
-        ProcessName = other.ProcessName ?? ProcessName;
-        InstallLocation = other.InstallLocation ?? InstallLocation;
+        _executablePath = other._executablePath ?? _executablePath;
+        _processName = other._processName ?? _processName;
+        _installLocation = other._installLocation ?? _installLocation;
     }
 
     /// <summary>A key that is the same for every <see cref="AppInfo"/> that <see cref="Matches"/> this one.</summary>

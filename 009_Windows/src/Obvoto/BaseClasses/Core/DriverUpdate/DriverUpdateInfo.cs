@@ -12,7 +12,13 @@ public enum DriverUpdateResult
   Error,
   Succeeded,
   SucceededWithRestartRequired,
-  AdminRightsRequired
+  AdminRightsRequired,
+
+  /// <summary>Same as <see cref="Succeeded"/>.</summary>
+  Success = Succeeded,
+
+  /// <summary>Same as <see cref="SucceededWithRestartRequired"/>.</summary>
+  SuccessRebootNeeded = SucceededWithRestartRequired
 }
 
 public enum DriverUpdateState
