@@ -22,7 +22,7 @@ namespace Obvoto.Studio.ViewModels;
 /// </summary>
 internal sealed partial class CameraHdrCoordinator : ICameraHdrCoordinator, IDisposable
 {
-    private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_VENDOR_EXTENSION_DYNAMIC_RANGE;
+    private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_VIRT_DYNAMIC_RANGE;
 
     /// <summary>
     /// Five retries at HighWriteRetryInterval give the camera about 5 seconds.

@@ -36,49 +36,49 @@ internal sealed class CameraHudPropertyReader : ICameraHudSource
     // Each auto mode is read once and its task is shared by every live-capable item that depends
     // on it, for example shutter and ISO both share autoExposure. Starting them first lets the
     // item reads await them without repeating the device round-trip.
-    var autoExposure = ReadAutoModeAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_AUTO_EXPOSURE,
-        CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_AUTO_EXPOSURE_LOCK,
+    var autoExposure = ReadAutoModeAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_AUTO_EXPOSURE_MODE,
+        CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_AUTO_EXPOSURE_MODE,
         AutoExposureLockSettingViewModel.IsSupportedAsync);
-    var autoWhiteBalance = ReadAutoModeAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_AUTO_WHITE_BALANCE,
-        CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_WHITE_BALANCE,
+    var autoWhiteBalance = ReadAutoModeAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_AUTO_WHITE_BALANCE_TEMP,
+        CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_WHITE_BALANCE_TEMP,
         AutoWhiteBalanceLockSettingViewModel.IsSupportedAsync);
-    var autoFocus = ReadAutoModeAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_AUTO_FOCUS,
-        CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_FOCUS,
+    var autoFocus = ReadAutoModeAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_AUTO_FOCUS,
+        CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_FOCUS,
         AutoFocusLockSettingViewModel.IsSupportedAsync);
 
     // Started up front so the 17 device round-trips overlap instead of
     // running one after another (the reads are independent). Awaited together below.
     var itemTasks = new[]
     {
-      ReadSliderAsync(CameraHudItemId.Zoom, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ZOOM),
-      ReadOptionAsync(CameraHudItemId.ExposureMetering, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_AUTO_EXPOSURE_MODE,
+      ReadSliderAsync(CameraHudItemId.Zoom, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_ZOOM),
+      ReadOptionAsync(CameraHudItemId.ExposureMetering, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_AE_METERING,
           CameraOptionLocalizationKeys.ExposureMetering),
       ReadExposureCompensationAsync(),
       ReadLiveCapableAsync(CameraHudItemId.ShutterSpeed, autoExposure,
-          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_EXPOSURE_TIME_ABSOLUTE,
-          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_CURRENT_EXPOSURE_TIME_ABSOLUTE),
+          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_EXPOSURE_TIME_ABSOLUTE,
+          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_EXPOSURE_TIME_VALUE),
       ReadLiveCapableAsync(CameraHudItemId.Iso, autoExposure,
-          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_EXPOSURE_ISO,
-          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_CURRENT_EXPOSURE_ISO),
-      ReadOptionAsync(CameraHudItemId.DynamicRange, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_DYNAMIC_RANGE,
+          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_VIRT_ISO,
+          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_GAIN_VALUE),
+      ReadOptionAsync(CameraHudItemId.DynamicRange, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_VIRT_DYNAMIC_RANGE,
           CameraOptionLocalizationKeys.DynamicRange),
-      ReadOptionAsync(CameraHudItemId.FocusMetering, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_FOCUS_MODE,
+      ReadOptionAsync(CameraHudItemId.FocusMetering, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_AF_METERING,
           CameraOptionLocalizationKeys.FocusMetering),
       ReadLiveCapableAsync(CameraHudItemId.Focus, autoFocus,
-          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_FOCUS,
-          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_CURRENT_FOCUS),
+          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_FOCUS,
+          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_FOCUS_VALUE),
       ReadLiveCapableAsync(CameraHudItemId.Temperature, autoWhiteBalance,
-          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_WHITE_BALANCE,
-          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_CURRENT_WHITE_BALANCE),
+          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_WHITE_BALANCE_TEMP,
+          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_WB_TEMPERATURE_VALUE),
       ReadLiveCapableAsync(CameraHudItemId.Tint, autoWhiteBalance,
-          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_TINT,
-          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_CURRENT_TINT),
-      ReadSliderAsync(CameraHudItemId.Brightness, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_BRIGHTNESS),
-      ReadSliderAsync(CameraHudItemId.Contrast, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_CONTRAST),
-      ReadSliderAsync(CameraHudItemId.Saturation, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_SATURATION),
-      ReadSliderAsync(CameraHudItemId.Vibrance, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_VIBRANCE),
-      ReadSliderAsync(CameraHudItemId.Sharpness, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_SHARPNESS),
-      ReadOptionAsync(CameraHudItemId.NoiseReduction, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_NOISE_REDUCTION,
+          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_WHITE_BALANCE_TINT,
+          CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_TINT_VALUE),
+      ReadSliderAsync(CameraHudItemId.Brightness, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_BRIGHTNESS),
+      ReadSliderAsync(CameraHudItemId.Contrast, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_CONTRAST),
+      ReadSliderAsync(CameraHudItemId.Saturation, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_SATURATION),
+      ReadSliderAsync(CameraHudItemId.Vibrance, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_VIBRANCY),
+      ReadSliderAsync(CameraHudItemId.Sharpness, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_SHARPNESS),
+      ReadOptionAsync(CameraHudItemId.NoiseReduction, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_NOISE_REDUCTION,
           CameraOptionLocalizationKeys.NoiseReduction),
       ReadAntiFlickerAsync(),
     };
@@ -180,7 +180,7 @@ internal sealed class CameraHudPropertyReader : ICameraHudSource
 
   private async Task<ItemRead> ReadExposureCompensationAsync()
   {
-    var ui = await ReadSupportedAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_AUTO_EXPOSURE_COMPENSATION);
+    var ui = await ReadSupportedAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_VIRT_EV_COMPENSATION);
     if (ui is null)
       return new ItemRead(CameraHudItemId.ExposureCompensation, null);
     var display = CameraUiDisplayValue.From(ui);

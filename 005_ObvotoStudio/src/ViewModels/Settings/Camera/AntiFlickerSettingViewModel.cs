@@ -87,7 +87,7 @@ internal class AntiFlickerSettingViewModel : CameraOptionSettingViewModel
     {
         // The extension-unit property is queried first, so it wins when a device reports both. The
         // power-line frequency property is only read when this one is rejected.
-        var xu = await model.Camera_GetUVCPropertyUIAsync(CAMERA_UVC_PROPERTY_ID.PROPERTY_ANTIFLICKER);
+        var xu = await model.Camera_GetUVCPropertyUIAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_POWER_LINE_FREQUENCY);
         // The property pattern is false for a null read, so a null result falls through to the
         // power-line frequency query.
         if (xu is { IsSupported: true, IsOptionIndex: true })
@@ -95,7 +95,7 @@ internal class AntiFlickerSettingViewModel : CameraOptionSettingViewModel
             return xu;
         }
 
-        var pu = await model.Camera_GetUVCPropertyUIAsync(CAMERA_UVC_PROPERTY_ID.PROPERTY_POWERLINEFREQUENCY);
+        var pu = await model.Camera_GetUVCPropertyUIAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_POWER_LINE_FREQUENCY);
         // Both checks must pass. A power-line frequency control that is not an option index yields
         // null, and then no dropdown is created.
         return pu is { IsSupported: true, IsOptionIndex: true } ? pu : null;

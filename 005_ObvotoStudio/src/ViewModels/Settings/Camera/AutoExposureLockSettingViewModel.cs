@@ -9,7 +9,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
 {
     /// <summary>
     ///     Lockable camera-side AutoExposure setting. Maps to the UVC
-    ///     <see cref="CAMERA_UVC_PROPERTY_ID.autoExposureLock" /> property.
+    ///     <see cref="CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_AUTO_EXPOSURE_MODE" /> property.
     /// </summary>
     internal class AutoExposureLockSettingViewModel : AutoLockToggleSettingViewModel
     {
@@ -36,7 +36,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
             IYearlyStatisticsRecorder yearlyStatistics, IAudioVideoState? audioVideoState = null)
             : base(model, dispatcher, yearlyStatistics, audioVideoState) { }
 
-        protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.autoExposureLock;
+        protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_AUTO_EXPOSURE_MODE;
 
         /// <summary>
         ///     Checks the autoExposureLock property itself first, then falls back to the exposure lock property to catch
@@ -44,12 +44,12 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
         /// </summary>
         internal static async Task<bool> IsSupportedAsync(IVideoDeviceModel model)
         {
-            bool supported = await model.Camera_IsPropertyAutoLockSupportedAsync(CAMERA_UVC_PROPERTY_ID.autoExposureLock);
+            bool supported = await model.Camera_IsPropertyAutoLockSupportedAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_AUTO_EXPOSURE_MODE);
             if (!supported)
             {
                 // The fallback is only queried when autoExposureLock itself reports no lock
                 // support.
-                supported = await model.Camera_IsPropertyAutoLockSupportedAsync(CAMERA_UVC_PROPERTY_ID.exposureLock);
+                supported = await model.Camera_IsPropertyAutoLockSupportedAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_EXPOSURE_TIME_ABSOLUTE);
             }
 
             return supported;
@@ -70,7 +70,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
             // The initial state is always read from autoExposureLock, even when support was
             // detected only through exposureLock.
             bool isAutoLockOn =
-                await model.Camera_GetPropertyAutoLockAsync(CAMERA_UVC_PROPERTY_ID.autoExposureLock);
+                await model.Camera_GetPropertyAutoLockAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_AUTO_EXPOSURE_MODE);
             vm.InitializeIsOn(isAutoLockOn);
 
             return vm;

@@ -9,7 +9,7 @@ using Microsoft.Extensions.Logging;
 namespace Obvoto.Studio.ViewModels.Settings.Camera
 {
     /// <summary>
-    ///     Auto exposure toggle backed by the UVC <see cref="CAMERA_UVC_PROPERTY_ID.autoExposure" /> property. It is
+    ///     Auto exposure toggle backed by the UVC <see cref="CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_AUTO_EXPOSURE_MODE" /> property. It is
     ///     only created when the device reports the property as supported.
     /// </summary>
     internal class AutoExposureSettingViewModel : AutoToggleSettingViewModel
@@ -24,13 +24,13 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
             IYearlyStatisticsRecorder yearlyStatistics, IAudioVideoState? audioVideoState = null)
             : base(model, dispatcher, yearlyStatistics, audioVideoState) { }
 
-        protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.autoExposure;
+        protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_AUTO_EXPOSURE_MODE;
 
         public static async Task<AutoExposureSettingViewModel?> TryCreateAsync(IVideoDeviceModel model,
             IDispatcherQueueWrapper dispatcher, IYearlyStatisticsRecorder yearlyStatistics,
             IAudioVideoState audioVideoState)
         {
-            var propertyId = CAMERA_UVC_PROPERTY_ID.autoExposure;
+            var propertyId = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_AUTO_EXPOSURE_MODE;
             CameraUiProperty? uiProperty = await model.Camera_GetUVCPropertyUIAsync(propertyId);
             var log = Log.LoggerFactory.CreateLogger<AutoExposureSettingViewModel>();
 

@@ -36,7 +36,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
         /// The same focus id is used for the support check and the initial read in this class, so
         /// all three must agree.
         /// </summary>
-        protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_FOCUS;
+        protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_FOCUS;
 
         /// <summary>
         /// The device-type check comes first, so that device type is excluded regardless of what it
@@ -45,7 +45,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
         /// </summary>
         internal static async Task<bool> IsSupportedAsync(IVideoDeviceModel model) =>
             !(model.Info?.DeviceType is EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_FACECAM_LL) &&
-            await model.Camera_IsPropertyAutoLockSupportedAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_FOCUS);
+            await model.Camera_IsPropertyAutoLockSupportedAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_FOCUS);
 
         /// <returns>
         /// A task that resolves to the auto-lock view model, or <see langword="null"/> when
@@ -67,7 +67,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
             var viewModel = new AutoFocusLockSettingViewModel(model, dispatcher, yearlyStatistics, audioVideoState);
             // The initial state is read from the device only after support has been confirmed, and
             // is applied through InitializeIsOn rather than the IsAutoLockOn setter.
-            var value = await model.Camera_GetPropertyAutoLockAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_FOCUS);
+            var value = await model.Camera_GetPropertyAutoLockAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_FOCUS);
             viewModel.InitializeIsOn(value);
 
             return viewModel;

@@ -36,7 +36,7 @@ internal partial class AutoFocusSettingViewModel : AutoToggleSettingViewModel
     {
     }
 
-    protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_FOCUS;
+    protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_AUTO_FOCUS;
 
     /// <summary>
     /// Creates the view model when the device reports auto focus as supported.
@@ -48,7 +48,7 @@ internal partial class AutoFocusSettingViewModel : AutoToggleSettingViewModel
         IYearlyStatisticsRecorder yearlyStatistics,
         IAudioVideoState? audioVideoState)
     {
-        const CAMERA_UVC_PROPERTY_ID propertyId = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_FOCUS;
+        const CAMERA_UVC_PROPERTY_ID propertyId = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_AUTO_FOCUS;
         var property = await model.Camera_GetUVCPropertyUIAsync(propertyId);
         var logger = Log.LoggerFactory.CreateLogger<AutoFocusSettingViewModel>();
         // A null query result and an unsupported property both mean no view model is created; only

@@ -58,7 +58,7 @@ internal class AutoWhiteBalanceLockSettingViewModel :
     /// The lock is tied to PROPERTY_WHITEBALANCE, the temperature property, and not to
     /// PROPERTY_AUTOWHITEBALANCE. The support check and the initial lock read use the same id.
     /// </summary>
-    protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.PROPERTY_WHITEBALANCE;
+    protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_WHITE_BALANCE_TEMP;
 
     #endregion
 
@@ -66,7 +66,7 @@ internal class AutoWhiteBalanceLockSettingViewModel :
     /// Returns true if the current device supports auto white balance lock.
     /// </summary>
     internal static Task<bool> IsSupportedAsync(IVideoDeviceModel model)
-        => model.Camera_IsPropertyAutoLockSupportedAsync(CAMERA_UVC_PROPERTY_ID.PROPERTY_WHITEBALANCE);
+        => model.Camera_IsPropertyAutoLockSupportedAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_WHITE_BALANCE_TEMP);
 
     #region Static Methods
 
@@ -91,7 +91,7 @@ internal class AutoWhiteBalanceLockSettingViewModel :
 
         // The initial toggle state mirrors the device's current lock, read once after
         // construction.
-        bool locked = await model.Camera_GetPropertyAutoLockAsync(CAMERA_UVC_PROPERTY_ID.PROPERTY_WHITEBALANCE);
+        bool locked = await model.Camera_GetPropertyAutoLockAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_WHITE_BALANCE_TEMP);
         vm.InitializeIsOn(locked);
         return vm;
     }

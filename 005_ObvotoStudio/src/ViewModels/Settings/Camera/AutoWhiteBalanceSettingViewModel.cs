@@ -51,7 +51,7 @@ internal class AutoWhiteBalanceSettingViewModel :
     /// This is the auto toggle property, distinct from PROPERTY_WHITEBALANCE, which the temperature
     /// slider and the lock use.
     /// </summary>
-    protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.PROPERTY_AUTOWHITEBALANCE;
+    protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_AUTO_WHITE_BALANCE_TEMP;
 
     #endregion
 
@@ -66,7 +66,7 @@ internal class AutoWhiteBalanceSettingViewModel :
         IYearlyStatisticsRecorder yearlyStatistics,
         IAudioVideoState audioVideoState)
     {
-        const CAMERA_UVC_PROPERTY_ID propertyId = CAMERA_UVC_PROPERTY_ID.PROPERTY_AUTOWHITEBALANCE;
+        const CAMERA_UVC_PROPERTY_ID propertyId = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_AUTO_WHITE_BALANCE_TEMP;
 
         var prop = await model.Camera_GetUVCPropertyUIAsync(propertyId);
         // Comparing with true treats a null query result the same as "not supported".

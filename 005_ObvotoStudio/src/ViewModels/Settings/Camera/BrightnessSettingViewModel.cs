@@ -37,6 +37,6 @@ internal partial class BrightnessSettingViewModel : SliderSettingViewModel
             dispatcher,
             yearlyStatistics,
             audioVideoState,
-            CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_BRIGHTNESS,
+            CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_BRIGHTNESS,
             (m, d, ui, ys, avs) => new BrightnessSettingViewModel(m, d, ui, ys, avs));
 }

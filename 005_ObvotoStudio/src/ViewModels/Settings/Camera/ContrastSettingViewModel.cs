@@ -37,6 +37,6 @@ internal partial class ContrastSettingViewModel : SliderSettingViewModel
             dispatcher,
             yearlyStatistics,
             audioVideoState,
-            CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_CONTRAST,
+            CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_CONTRAST,
             (m, d, ui, ys, avs) => new ContrastSettingViewModel(m, d, ui, ys, avs));
 }

@@ -21,7 +21,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
     /// </summary>
     internal class DynamicRangeSettingViewModel : CameraOptionSettingViewModel
     {
-        private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_DYNAMIC_RANGE;
+        private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_VIRT_DYNAMIC_RANGE;
 
         private readonly ICameraHdrCoordinator? _hdr;
 

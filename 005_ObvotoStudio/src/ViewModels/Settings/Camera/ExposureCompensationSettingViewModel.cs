@@ -49,7 +49,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
                 dispatcher,
                 yearlyStatistics,
                 audioVideoState,
-                CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_EV_COMP,
+                CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_VIRT_EV_COMPENSATION,
                 (m, d, ui, ys, avs) => new ExposureCompensationSettingViewModel(m, d, ui, ys, avs),
                 null);
         }

@@ -18,7 +18,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
         /// The same ID goes to the base constructor and to TryCreateOptionAsync, so both address
         /// one device control.
         /// </summary>
-        private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_EXPOSURE_METERING;
+        private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_AE_METERING;
 
         /// <summary>
         /// Maps device option labels to localization keys for the dropdown entries.

@@ -17,7 +17,7 @@ internal class FocusMeteringSettingViewModel : CameraOptionSettingViewModel
     /// One constant feeds both the support check in TryCreateAsync and the base constructor, so the
     /// probed property and the edited one cannot diverge.
     /// </summary>
-    private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_FOCUS_METERING;
+    private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_AF_METERING;
 
     /// <summary>
     /// Maps the labels the device reports to localization keys for the picker.

@@ -90,7 +90,7 @@ internal partial class FocusPresetsViewModel : CameraEnumSettingViewModel<CAMERA
     /// </summary>
     internal Func<Task> WhenFocusWrittenAsync { get; set; } = () => Task.CompletedTask;
 
-    protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_FOCUS_PRESET;
+    protected override CAMERA_UVC_PROPERTY_ID UvcPropertyId => CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_SIMPLE_FOCUS;
 
     protected override IReadOnlyList<EnumViewModel<CAMERA_FOCUS_PRESET>> Options => FocusPresetOptions;
 
@@ -152,7 +152,7 @@ internal partial class FocusPresetsViewModel : CameraEnumSettingViewModel<CAMERA
         IYearlyStatisticsRecorder yearlyStatistics,
         IAudioVideoState? audioVideoState)
     {
-        var focusProperty = await model.Camera_GetUVCPropertyAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_FOCUS_PRESET);
+        var focusProperty = await model.Camera_GetUVCPropertyAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_SIMPLE_FOCUS);
         // A null query result and an unsupported property both mean no control is created.
         if (focusProperty is not { isSupported: true })
         {

@@ -57,7 +57,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
             IYearlyStatisticsRecorder yearlyStatistics,
             IAudioVideoState audioVideoState) =>
             TryCreateSliderAsync(model, dispatcher, yearlyStatistics, audioVideoState,
-                CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_ISO,
+                CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_VIRT_ISO,
                 (m, d, ui, ys, avs) => new ISOSettingViewModel(m, d, ui, ys, avs));
     }
 }

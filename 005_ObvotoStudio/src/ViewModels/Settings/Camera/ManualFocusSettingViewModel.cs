@@ -91,7 +91,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
                 dispatcher,
                 yearlyStatistics,
                 audioVideoState,
-                CAMERA_UVC_PROPERTY_ID.UVC_FOCUS_ABS,
+                CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_FOCUS,
                 (m, d, ui, ys, avs) => new ManualFocusSettingViewModel(
                     m, d, ui, regionalSettings.UsesImperialUnits(), ys, avs));
         }

@@ -23,7 +23,7 @@ internal class NoiseReductionSettingViewModel : CameraOptionSettingViewModel
     /// passes the option list from TryCreateOptionAsync into the constructor, with its arguments
     /// reordered to match the constructor's parameter order.
     /// </summary>
-    private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.PROPERTY_NOISEREDUCTION;
+    private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_NOISE_REDUCTION;
 
  #endregion
 
@@ -55,7 +55,7 @@ internal class NoiseReductionSettingViewModel : CameraOptionSettingViewModel
         IYearlyStatisticsRecorder yearlyStatistics,
         IAudioVideoState? audioVideoState = null,
         UvcOptionList? optionList = null)
-        : base(model, dispatcher, localizationManager, yearlyStatistics, audioVideoState, CAMERA_UVC_PROPERTY_ID.PROPERTY_NOISEREDUCTION, optionList)
+        : base(model, dispatcher, localizationManager, yearlyStatistics, audioVideoState, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_NOISE_REDUCTION, optionList)
     {
     }
 
@@ -79,7 +79,7 @@ internal class NoiseReductionSettingViewModel : CameraOptionSettingViewModel
             yearlyStatistics,
             audioVideoState,
             localizationManager,
-            CAMERA_UVC_PROPERTY_ID.PROPERTY_NOISEREDUCTION,
+            CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_NOISE_REDUCTION,
             (m, d, ys, avs, lm, optionList) => new NoiseReductionSettingViewModel(m, d, lm, ys, avs, optionList));
 
  #endregion

@@ -38,6 +38,6 @@ internal partial class PanSettingViewModel : NumberBoxSettingViewModel
             dispatcher,
             yearlyStatistics,
             audioVideoState,
-            CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_PANTILT_ABSOLUTE,
+            CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_PAN,
             (m, d, ui, ys, avs) => new PanSettingViewModel(m, d, ui, ys, avs));
 }

@@ -61,7 +61,7 @@ internal class SaturationSettingViewModel : SliderSettingViewModel
             dispatcher,
             yearlyStatistics,
             audioVideoState,
-            EGAVDeviceSupport.CAMERA_UVC_PROPERTY_ID.PROPERTY_SATURATION,
+            EGAVDeviceSupport.CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_SATURATION,
             (m, d, ui, ys, avs) => new SaturationSettingViewModel(m, d, ui, ys, avs));
 
     #endregion

@@ -61,7 +61,7 @@ internal class SharpnessSettingViewModel : SliderSettingViewModel
             dispatcher,
             yearlyStatistics,
             audioVideoState,
-            EGAVDeviceSupport.CAMERA_UVC_PROPERTY_ID.PROPERTY_SHARPNESS,
+            EGAVDeviceSupport.CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_SHARPNESS,
             (m, d, ui, ys, avs) => new SharpnessSettingViewModel(m, d, ui, ys, avs));
 
     #endregion

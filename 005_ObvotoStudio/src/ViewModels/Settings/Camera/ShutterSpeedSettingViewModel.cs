@@ -35,7 +35,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
             IYearlyStatisticsRecorder yearlyStatistics,
             IAudioVideoState audioVideoState) =>
             TryCreateSliderAsync(model, dispatcher, yearlyStatistics, audioVideoState,
-                CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_SHUTTER_SPEED,
+                CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_VIRT_SHUTTER_SPEED,
                 (m, d, ui, ys, avs) => new ShutterSpeedSettingViewModel(m, d, ui, ys, avs));
     }
 }

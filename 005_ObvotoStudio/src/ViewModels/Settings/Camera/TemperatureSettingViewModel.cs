@@ -69,7 +69,7 @@ internal class TemperatureSettingViewModel : SliderSettingViewModel
             dispatcher,
             yearlyStatistics,
             audioVideoState,
-            CAMERA_UVC_PROPERTY_ID.PROPERTY_WHITEBALANCE,
+            CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_PU_WHITE_BALANCE_TEMP,
             (m, d, ui, ys, avs) => new TemperatureSettingViewModel(m, d, ui, ys, avs));
 
     #endregion

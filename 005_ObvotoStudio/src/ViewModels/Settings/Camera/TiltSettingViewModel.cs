@@ -37,6 +37,6 @@ internal partial class TiltSettingViewModel : NumberBoxSettingViewModel
             dispatcher,
             yearlyStatistics,
             audioVideoState,
-            CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_TILT_ABSOLUTE,
+            CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_TILT,
             (m, d, ui, ys, avs) => new TiltSettingViewModel(m, d, ui, ys, avs));
 }

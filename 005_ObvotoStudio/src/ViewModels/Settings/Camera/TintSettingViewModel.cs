@@ -25,6 +25,6 @@ internal class TintSettingViewModel : SliderSettingViewModel
   /// concrete type. The group treats a null result as the control being absent.
   /// </summary>
   public static Task<TintSettingViewModel> TryCreateAsync(IVideoDeviceModel model, IDispatcherQueueWrapper dispatcher, IYearlyStatisticsRecorder yearlyStatistics, IAudioVideoState audioVideoState) =>
-    TryCreateSliderAsync(model, dispatcher, yearlyStatistics, audioVideoState, CAMERA_UVC_PROPERTY_ID.Tint,
+    TryCreateSliderAsync(model, dispatcher, yearlyStatistics, audioVideoState, CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_WHITE_BALANCE_TINT,
       (m, d, ui, ys, avs) => new TintSettingViewModel(m, d, ui, ys, avs));
 }

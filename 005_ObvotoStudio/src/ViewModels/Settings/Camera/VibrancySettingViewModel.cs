@@ -61,7 +61,7 @@ internal class VibrancySettingViewModel : SliderSettingViewModel
             dispatcher,
             yearlyStatistics,
             audioVideoState,
-            EGAVDeviceSupport.CAMERA_UVC_PROPERTY_ID.PROPERTY_VIBRANCY,
+            EGAVDeviceSupport.CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_VIBRANCY,
             (m, d, ui, ys, avs) => new VibrancySettingViewModel(m, d, ui, ys, avs));
 
     #endregion

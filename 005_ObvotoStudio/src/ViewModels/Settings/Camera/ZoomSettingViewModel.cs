@@ -37,6 +37,6 @@ internal partial class ZoomSettingViewModel : SliderSettingViewModel
             dispatcher,
             yearlyStatistics,
             audioVideoState,
-            CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROPERTY_ID_ZOOM_ABSOLUTE,
+            CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_ZOOM,
             (m, d, ui, ys, avs) => new ZoomSettingViewModel(m, d, ui, ys, avs));
 }

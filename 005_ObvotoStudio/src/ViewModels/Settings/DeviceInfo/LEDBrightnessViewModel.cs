@@ -19,7 +19,7 @@ internal class LEDBrightnessViewModel : SliderSettingViewModel
 {
     // Private
 
-    private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.LED_BRIGHTNESS;
+    private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_LED_BRIGHTNESS;
 
     // Public
 

@@ -89,7 +89,7 @@ internal partial class LowLightSettingViewModel : SettingItemViewModel
 
     // SettingItemViewModel overrides
 
-    protected override CAMERA_UVC_PROPERTY_ID? RefreshPropertyId => CAMERA_UVC_PROPERTY_ID.BINNING_MODE;
+    protected override CAMERA_UVC_PROPERTY_ID? RefreshPropertyId => CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_BINNING_MODE;
 
     protected override async Task RefreshFromDeviceAsync()
     {

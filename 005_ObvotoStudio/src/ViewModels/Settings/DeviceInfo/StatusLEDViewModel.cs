@@ -24,7 +24,7 @@ internal class StatusLEDViewModel : CameraOptionSettingViewModel
 {
     // Private
 
-    private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.LED_MODE;
+    private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_VIRT_LED_MODE;
 
     // Public
 
