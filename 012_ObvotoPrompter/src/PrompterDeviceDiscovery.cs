@@ -48,17 +48,17 @@ internal static class PrompterDeviceDiscovery
 	}
 
 	/// <summary>
-	/// Two product ids, 0xFF00 and 0xFF20, map to the same combo type; any unlisted id yields the
-	/// unsupported type.
+	/// Two product ids, 0xFF00 and 0xFF20, map to the same XL type; any unlisted id yields the
+	/// invalid type.
 	/// </summary>
 	internal static PROMPTER_DEVICE_TYPE ResolveDeviceType(UInt16 productId)
 	{
 		return productId switch
 		{
-			0xFF00 => PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_ARGB_WIFI_COMBO,
-			0xFF1A => PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_STANDARD,
-			0xFF20 => PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_ARGB_WIFI_COMBO,
-			_ => PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_UNSUPPORTED
+			0xFF00 => PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER_XL,
+			0xFF1A => PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER,
+			0xFF20 => PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER_XL,
+			_ => PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_INVALID
 		};
 	}
 }

@@ -26,7 +26,7 @@ internal record ScriptAppearanceRecord(
     // Font size constants for different prompter types
     internal const int DeskFontSize = 40;
     /// <summary>
-    /// Used by DefaultFor only for the DeskPrompterScreen model, which gets twice the desk size (80
+    /// Used by DefaultFor only for the Prompter XL model, which gets twice the desk size (80
     /// vs 40) with every other desk default kept. The model is checked only when the prompter type
     /// is not VirtualPrompter; a virtual prompter always gets the 40 size with zero vertical
     /// margin, and a null or other model gets the plain desk defaults.
@@ -57,7 +57,7 @@ internal record ScriptAppearanceRecord(
             PrompterType.VirtualPrompter => DeskDefault with { VerticalMarginPercent = 0 },
             _ => prompterModel switch
             {
-                PROMPTER_DEVICE_TYPE.DeskPrompterScreen => DeskDefault with { FontSize = RoomFontSize },
+                PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER_XL => DeskDefault with { FontSize = RoomFontSize },
                 _ => DeskDefault
             }
         };

@@ -464,7 +464,7 @@ public sealed partial class PrompterContentController : IDisposable
     /// <summary>
     /// Renderer treats the overlay as opaque while up — script content sends no marks.
     /// </summary>
-    public bool IsPaywallUp => PaywallState != PrompterPaywallState.None;
+    public bool IsPaywallUp => PaywallState != PrompterPaywallState.Hidden;
 
     /// <summary>
     /// Localized copy the renderer reads to draw paywall overlays. Last value is remembered for replay on renderer reload.

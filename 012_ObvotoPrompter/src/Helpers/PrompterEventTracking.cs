@@ -26,10 +26,10 @@ internal static class PrompterEventTracking
     public static PrompterDisplayConnection ToTrackingDisplayConnection(this PrompterDeviceInformation deviceInformation)
     {
         // Only two connection kinds are reported: DisplayLink when required, otherwise
-        // Independent.
+        // USB-C alt mode.
         return deviceInformation.RequiresDisplayLink
             ? PrompterDisplayConnection.DisplayLink
-            : PrompterDisplayConnection.Independent;
+            : PrompterDisplayConnection.UsbCAltMode;
     }
 
     /// <summary>

@@ -81,6 +81,10 @@ public enum MirrorCommand
 {
     InputScale,
     Receive,
+    ApplyScrollState,
+    ApplyChatScrollState,
+    ApplyChatFakeViewerCounts,
+    ApplyChatEmoteSet,
 }
 
 [JsonConverter(typeof(JsonStringEnumConverter<PrompterMode>))]

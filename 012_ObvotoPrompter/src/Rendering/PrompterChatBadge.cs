@@ -18,4 +18,4 @@ public record PrompterChatBadge(
     [property: JsonPropertyName("label")]
     string Label,
     [property: JsonPropertyName("imageUrl")]
-    string ImageUrl);
+    string? ImageUrl = null);

@@ -3,9 +3,8 @@ using System.Text.Json.Serialization;
 namespace Obvoto.Prompter.Rendering;
 
 /// <summary>
-/// Always passes IncomingMessageType.KickReceived to the base, whatever the messageType field
-/// holds. Only SourceId, BroadcasterId, Id and Username go to the base; every other field lives
-/// only on this record.
+/// A Kick chat message as the renderer receives it; like the Twitch and YouTube messages it
+/// derives the parameterless base, whose "provider" discriminator names it "kick".
 /// </summary>
 public record PrompterKickChatMessage(
     [property: JsonPropertyName("id")] string Id,
@@ -18,9 +17,4 @@ public record PrompterKickChatMessage(
     [property: JsonPropertyName("text")] string Text,
     [property: JsonPropertyName("fragments")] PrompterChatFragment[] Fragments,
     [property: JsonPropertyName("reply")] PrompterChatReplyData Reply,
-    [property: JsonPropertyName("badges")] PrompterChatBadge[] Badges) : PrompterIncomingChatMessage (
-        IncomingMessageType.KickReceived,
-        SourceId,
-        BroadcasterId,
-        Id, Username
-    );
+    [property: JsonPropertyName("badges")] PrompterChatBadge[] Badges) : PrompterIncomingChatMessage;

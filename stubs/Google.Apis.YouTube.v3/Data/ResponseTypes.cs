@@ -27,7 +27,8 @@ public class ChannelSnippet
 
 public class ThumbnailDetails
 {
-    [JsonProperty("default")] public virtual Thumbnail? Default { get; set; }
+    /// <summary>The "default" thumbnail (named with a suffix, as "default" is a C# keyword).</summary>
+    [JsonProperty("default")] public virtual Thumbnail? Default__ { get; set; }
 }
 
 public class Thumbnail

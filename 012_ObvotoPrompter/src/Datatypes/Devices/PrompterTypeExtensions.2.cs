@@ -11,8 +11,8 @@ internal static class PrompterTypeExtensions
     {
         return deviceType switch
         {
-            PROMPTER_DEVICE_TYPE.STANDARD_PROMPTER => true,
-            PROMPTER_DEVICE_TYPE.LARGE_PROMPTER => true,
+            PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER => true,
+            PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER_XL => true,
             _ => false
         };
     }
@@ -23,7 +23,7 @@ internal static class PrompterTypeExtensions
     public static string ToDeviceName(this PROMPTER_DEVICE_TYPE deviceType) =>
         deviceType switch
         {
-            PROMPTER_DEVICE_TYPE.LARGE_PROMPTER => "Prompter XL",
+            PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER_XL => "Prompter XL",
             _ => "Prompter"
         };
 
@@ -36,8 +36,8 @@ internal static class PrompterTypeExtensions
         // can diverge.
         return deviceType switch
         {
-            PROMPTER_DEVICE_TYPE.STANDARD_PROMPTER => true,
-            PROMPTER_DEVICE_TYPE.LARGE_PROMPTER => true,
+            PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER => true,
+            PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER_XL => true,
             _ => false
         };
     }
@@ -48,7 +48,7 @@ internal static class PrompterTypeExtensions
     public static Uri ToImageUri(this PROMPTER_DEVICE_TYPE deviceType)
     {
         // Every non-large type, unsupported ones included, falls back to the standard image.
-        var imageKey = deviceType == PROMPTER_DEVICE_TYPE.LARGE_PROMPTER ? "prompter-xl" : "prompter";
+        var imageKey = deviceType == PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER_XL ? "prompter-xl" : "prompter";
 
         return Obvoto.Studio.Common.Ui.DeviceImages.ToUri(imageKey);
     }

@@ -6,7 +6,7 @@ internal static class EGAVDSResultExtensions
 {
     extension(EGAVDSResult result)
     {
-        // Only EGAVDSResult.OK counts as success; every other result is a failure.
-        internal bool IsSuccess => result == EGAVDSResult.OK;
+        // Only EGAVDSResult.EGAVDS_OK counts as success; every other result is a failure.
+        internal bool IsSuccess => result == EGAVDSResult.EGAVDS_OK;
     }
 }

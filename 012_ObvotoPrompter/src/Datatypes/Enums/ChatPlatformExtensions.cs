@@ -31,13 +31,13 @@ internal static class ChatPlatformExtensions
     };
 
     /// <summary>
-    /// Falls back to Unknown instead of throwing, so tracking never fails on a new platform.
+    /// Falls back to Invalid instead of throwing, so tracking never fails on a new platform.
     /// </summary>
     public static ChatProvider ToTrackingChatProvider(this ChatPlatform platform) => platform switch
     {
         ChatPlatform.Twitch => ChatProvider.Twitch,
-        ChatPlatform.YouTube => ChatProvider.YoutTube,
+        ChatPlatform.YouTube => ChatProvider.YouTube,
         ChatPlatform.Kick => ChatProvider.Kick,
-        _ => ChatProvider.Unknown
+        _ => ChatProvider.Invalid
     };
 }

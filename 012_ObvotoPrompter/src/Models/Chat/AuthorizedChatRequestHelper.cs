@@ -18,7 +18,7 @@ internal static class AuthorizedChatRequestHelper
   /// owns the returned response.
   /// </summary>
   public static async Task<HttpResponseMessage> SendAuthorizedAsync(
-      IChatAuthProvider authProvider,
+      this IChatAuthProvider authProvider,
       HttpClient httpClient,
       string url,
       CancellationToken ct)

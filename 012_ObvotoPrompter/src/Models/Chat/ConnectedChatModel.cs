@@ -36,6 +36,12 @@ internal sealed class ConnectedChatModel : IDisposable
     internal ChatPlatform Platform { get; }
     internal bool IsMock { get; init; }
 
+    /// <summary>A channel watched without its owner's sign-in, restored from settings.</summary>
+    internal bool IsWatchedChannel { get; init; }
+
+    /// <summary>The user's own signed-in account: neither a mock nor a watched channel.</summary>
+    internal bool IsSignedInAccount => !IsMock && !IsWatchedChannel;
+
     internal LiveStatus LiveStatus
     {
         get
@@ -103,8 +109,7 @@ internal sealed class ConnectedChatModel : IDisposable
                     BroadcastId: _demoBroadcast.BroadcastId,
                     LiveChatId: _demoBroadcast.LiveChatId,
                     Title: _demoBroadcastTitle,
-                    ViewerCount: _demoBroadcast.ViewerCount,
-                    ThumbnailUrl: null));
+                    ViewerCount: _demoBroadcast.ViewerCount));
             }
         }
     }
@@ -670,8 +675,7 @@ internal sealed class ConnectedChatModel : IDisposable
             BroadcastId: $"demo-{Guid.NewGuid()}",
             LiveChatId: string.Empty,
             Title: _demoBroadcastTitle,
-            ViewerCount: 128,
-            ThumbnailUrl: null);
+            ViewerCount: 128);
 
         // The demo model is never started, so it reads no chat of its own.
         _demoBroadcast = new LiveBroadcastModel(stub, _chatClient, _logger);
@@ -769,9 +773,13 @@ internal sealed class ConnectedChatModel : IDisposable
         // platforms.
         ChatSourceKey readKey = new(Id.ToString(), liveChatId, _userInfo.Identifier);
 
-        await foreach (PrompterIncomingChatMessage message in _chatClient.ReadMessagesAsync(readKey, cancellationToken))
+        // Only chat messages are read here; removals reach the broadcast models' readers.
+        await foreach (ChatEvent chatEvent in _chatClient.ReadEventsAsync(readKey, new ChatResumeState(), cancellationToken))
         {
-            yield return message;
+            if (chatEvent is ChatMessageEvent messageEvent)
+            {
+                yield return messageEvent.Message;
+            }
         }
     }
 

@@ -17,4 +17,5 @@ internal enum YouTubeChannelQueryKind
     Handle,
     ChannelId,
     VideoId,
+    UserHandle = Handle,
 }

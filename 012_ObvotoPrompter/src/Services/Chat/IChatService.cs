@@ -38,7 +38,7 @@ internal interface IChatService
 
     IEnumerable<ConnectedChatModel> MockAccounts { get; }
 
-    Task<ConnectedChatModel> AddMockAccountAsync(ChatPlatform platform, string displayName, string avatarSourcePath);
+    Task<ConnectedChatModel> AddMockAccountAsync(ChatPlatform platform, string displayName, string? avatarSourcePath = null);
 
     /// <summary>
     /// demoBroadcastTitle may be null, and avatarSourcePath defaults to null.

@@ -30,4 +30,9 @@ internal interface IPrompterConnection : IDisposable
     bool IsContrastSupported();
 
     bool IsConnectedViaUsbCAltMode();
+
+    /// <summary>How long the prompter waits without input before it turns its display off.</summary>
+    TimeSpan GetIdleTimeout();
+    bool SetIdleTimeout(TimeSpan timeout);
+    bool IsIdleTimeoutSupported();
 }

@@ -234,16 +234,16 @@ public sealed class PrompterConnection(
         () =>
         {
             // A failed rotation query reports the normal orientation.
-            var rotation = PROMPTER_ROTATION_STATE.PROMPTER_ROTATION_STATE_NORMAL;
+            var rotation = PROMPTER_ROTATION_STATE.PROMPTER_ROTATION_STATE_0;
             var result = this._prompter.GetRotation(ref rotation);
             if (!result.IsSuccess)
             {
                 this._log.LogWarning("Failed to get rotation: {Result}", result);
-                return PROMPTER_ROTATION_STATE.PROMPTER_ROTATION_STATE_NORMAL;
+                return PROMPTER_ROTATION_STATE.PROMPTER_ROTATION_STATE_0;
             }
             return rotation;
         },
-        PROMPTER_ROTATION_STATE.PROMPTER_ROTATION_STATE_NORMAL, nameof(GetRotation));
+        PROMPTER_ROTATION_STATE.PROMPTER_ROTATION_STATE_0, nameof(GetRotation));
 
     /// <inheritdoc/>
     public bool IsPowerControlSupported() => this.RunGuarded(
@@ -314,7 +314,7 @@ public sealed class PrompterConnection(
             var connected = false;
             var result = this._prompter.IsConnectedViaUsbCAltMode(ref connected);
             // A device that doesn't implement the query is reported as connected rather than failed.
-            if (result == EGAVDSResult.EGAVDS_RESULT_NOT_IMPLIMENTED)
+            if (result == EGAVDSResult.EGAVDS_ErrNotSupported)
             {
                 return true;
             }

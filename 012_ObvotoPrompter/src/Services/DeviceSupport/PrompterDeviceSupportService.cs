@@ -71,7 +71,7 @@ internal class PrompterDeviceSupportService : IPrompterDeviceSupportService
             var result = this._manager.ExtendDisplay(nativeId);
             switch (result)
             {
-                case EGAVDSResult.EGAVDS_RESULT_OK:
+                case EGAVDSResult.EGAVDS_OK:
                     this._log.LogInformation("Extended the display of prompter {SerialNumber}", prompterDeviceId.SerialNumber);
                     return true;
                 // This result still counts as success: the display was extended, and only saving

@@ -266,7 +266,7 @@ internal abstract partial class BasePrompterViewModel : ObservableObject, INavig
         // Setting the property runs OnIsPaneOpenChanged, which writes the value back to the same
         // setting.
         IsPaneOpen = services.SettingsService.Get<bool>(StudioCommonSettings.IsDeviceSettingsPaneOpen);
-        Image = PROMPTER_DEVICE_TYPE.Unknown.ToImageUri();
+        Image = PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_INVALID.ToImageUri();
         PrompterWindowController = services.WindowFactory.Create();
         PrompterContentController =
             new PrompterContentController(

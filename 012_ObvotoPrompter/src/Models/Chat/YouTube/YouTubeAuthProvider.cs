@@ -68,13 +68,11 @@ internal sealed class YouTubeAuthProvider (ITokenStorageService tokenStorage, Ti
         return response is null
             ? throw new ChatAuthenticationException (DescribeTokenFailure ("YouTube token refresh", refreshResult))
             : new PersistedToken (
-                accessToken: response.AccessToken,
-                refreshToken: currentToken.RefreshToken,  // Keep the original refresh token
-                expiresIn: response.ExpiresIn,
-                obtainedUtc: requestStartTime,
-                scopes: [response.Scope],
-                voterId: null,
-                mixitupHasValues: false);
+                AccessToken: response.AccessToken,
+                RefreshToken: currentToken.RefreshToken,  // Keep the original refresh token
+                ExpiresIn: response.ExpiresIn,
+                RequestedAt: requestStartTime,
+                Scope: [response.Scope]);
     }
 
     private async Task AuthenticateInternal (WindowId parentWindowId, CancellationToken cancellationToken)
@@ -130,9 +128,9 @@ internal sealed class YouTubeAuthProvider (ITokenStorageService tokenStorage, Ti
         authRequestParams.AdditionalParams.Add ("access_type", "offline");
 
         IAsyncOperation<AuthRequestResult> authRequestTask = OAuth2Manager.RequestAuthWithParamsAsync (
-            parentWindowId: parentWindowId,
-            authorizationUri: new Uri (_authorizationUri),
-            authRequestParams: authRequestParams);
+            parentWindowId,
+            new Uri (_authorizationUri),
+            authRequestParams);
 
         // Wait for callback and complete the auth request if we got one
         Uri? callbackUri = await callbackTask;
@@ -177,13 +175,11 @@ internal sealed class YouTubeAuthProvider (ITokenStorageService tokenStorage, Ti
         return tokenResponse is null
             ? throw new ChatAuthenticationException (DescribeTokenFailure ("YouTube token request", tokenRequestResult))
             : new PersistedToken (
-                accessToken: tokenResponse.AccessToken,
-                refreshToken: tokenResponse.RefreshToken,
-                expiresIn: tokenResponse.ExpiresIn,
-                obtainedUtc: requestStartTime,
-                scopes: [tokenResponse.Scope],
-                voterId: null,
-                mixitupHasValues: false);
+                AccessToken: tokenResponse.AccessToken,
+                RefreshToken: tokenResponse.RefreshToken,
+                ExpiresIn: tokenResponse.ExpiresIn,
+                RequestedAt: requestStartTime,
+                Scope: [tokenResponse.Scope]);
     }
 
     private static (HttpListener Listener, string RedirectUri) StartListener()

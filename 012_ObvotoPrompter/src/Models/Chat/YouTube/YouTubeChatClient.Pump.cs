@@ -446,14 +446,14 @@ internal sealed partial class YouTubeChatClient
         var username = author.DisplayName ?? string.Empty;
 
         return new PrompterYouTubeChatMessage(
-            MessageId: msg.Id,
+            Id: msg.Id,
             SourceId: source.SourceId,
-            ChannelId: source.BroadcasterId,
-            Type: type.ToString(),
+            BroadcasterId: source.BroadcasterId,
+            MessageType: type.ToString(),
             UserId: userId,
             Username: username,
-            UsernameColor: string.Empty,
-            MessageContent: messageContent,
+            UserColor: string.Empty,
+            Text: messageContent,
             SuperChat: superChatData,
             SuperSticker: superStickerData,
             Badges: author.ToPrompterChatBadges(_localization));

@@ -924,11 +924,11 @@ public partial class ScriptModeViewModel : ObservableObject, IDisposable
         double chosenPerSecond = _settingsService.Get(Settings.Scrolling.ScrollSpeed.WithScope(_deviceScopeKey));
         var runTimeAppearance = _settingsService.Get(
             Settings.ScriptAppearanceFor(_deviceScopeKey, _prompterType, _prompterModel));
-        // Virtual prompters and StudioPrompterXl use the width reported by the renderer once
+        // Virtual prompters and the Prompter XL use the width reported by the renderer once
         // known, falling back to 1024 or 1920. Other models always use 1024.
         double viewportWidth = _prompterType == PrompterType.VirtualPrompter
             ? (_cssViewportWidth ?? _prompterViewportWidth)
-            : _prompterModel.HasValue && _prompterModel.Value == PROMPTER_DEVICE_TYPE.StudioPrompterXl
+            : _prompterModel.HasValue && _prompterModel.Value == PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER_XL
                 ? (_cssViewportWidth ?? _prompterXlViewportWidth)
                 : _prompterViewportWidth;
         int convertedPercent = ScrollSpeedConversion.ConvertPixelsPerSecond(

@@ -1,8 +1,8 @@
 namespace Windows.Win32.Foundation;
 
-[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0079:Unnecessary suppression")]
-[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0046:'if' statement can be simplified")]
-[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Preserving Windows native type name")]
+[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0079:Unnecessary suppression")]
+[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0046:'if' statement can be simplified")]
+[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Preserving Windows native type name")]
 [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
 internal struct POINTL
 {
@@ -16,9 +16,9 @@ internal struct POINTL
 #pragma warning restore CS0649
 }
 
-[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0079:Unnecessary suppression")]
-[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0046:'if' statement can be simplified")]
-[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Preserving Windows native type name")]
+[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0079:Unnecessary suppression")]
+[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0046:'if' statement can be simplified")]
+[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Preserving Windows native type name")]
 [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.333+1404ffd3a1.RR")]
 internal struct RECTL
 {

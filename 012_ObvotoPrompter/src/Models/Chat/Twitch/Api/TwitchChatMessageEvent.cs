@@ -126,5 +126,6 @@ internal sealed record TwitchChatFragment(
 	[property: JsonPropertyName("text")] string Text,
 	[property: JsonPropertyName("cheermote")] TwitchChatCheermote? Cheermote,
 	[property: JsonPropertyName("emote")] TwitchChatEmote? Emote,
-	[property: JsonPropertyName("mention")] TwitchChatMention? Mention
+	[property: JsonPropertyName("mention")] TwitchChatMention? Mention,
+	[property: JsonPropertyName("gif")] TwitchChatGif? Gif = null
 );

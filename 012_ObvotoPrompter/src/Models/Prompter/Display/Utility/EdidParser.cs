@@ -233,16 +233,18 @@ public static class EdidParser
                 pos += 1 + length;
             }
 
+            // The four flag bits go in bit order (7 to 4), which is the order CeaExtension takes
+            // them in: underscan, basic audio, YCbCr 4:4:4, YCbCr 4:2:2.
             return new CeaExtension(
-                Tag: tag,
-                Revision: revision,
-                DtdOffset: dtdOffset,
-                SupportsBasicAudio: supportsBasicAudio,
-                SupportsYCbCr444: supportsYCbCr444,
-                SupportsYCbCr422: supportsYCbCr422,
-                HasNativeDtds: hasNativeDtds,
-                AudioFormats: audioFormats,
-                SupportedVideo: videoFeatures);
+                tag,
+                revision,
+                dtdOffset,
+                supportsBasicAudio,
+                supportsYCbCr444,
+                supportsYCbCr422,
+                hasNativeDtds,
+                audioFormats,
+                videoFeatures);
         }
 
         return null;
