@@ -9,6 +9,9 @@ namespace Obvoto.BaseClasses.Core.Collections;
 /// A live, read-only view of the items of an <see cref="ObservableCollection{T}"/> that pass a
 /// filter, in the source's order: it follows the source's changes, and re-checks an item when the
 /// item raises PropertyChanged (for the observed properties only, once <see cref="SetObservedProperties"/> named some).
+/// With <see cref="CustomSort"/> set the view is in that order instead (a stable sort of the
+/// source order), re-sorted when an item changes one of the properties named by
+/// <see cref="SetObservedSortProperties"/>.
 /// </summary>
 public class FilteredObservableCollection<T> : IReadOnlyList<T>, IList, INotifyCollectionChanged, INotifyPropertyChanged, IDisposable
 {
@@ -17,6 +20,8 @@ public class FilteredObservableCollection<T> : IReadOnlyList<T>, IList, INotifyC
     private readonly List<T> _items = new();
     private readonly HashSet<INotifyPropertyChanged> _watched = new(ReferenceEqualityComparer.Instance);
     private HashSet<string>? _observedProperties;
+    private HashSet<string>? _observedSortProperties;
+    private IComparer<T>? _customSort;
 
     public FilteredObservableCollection(ObservableCollection<T> source, Func<T, bool>? filter = null)
     {
@@ -36,6 +41,20 @@ public class FilteredObservableCollection<T> : IReadOnlyList<T>, IList, INotifyC
 
     /// <summary>Only changes of these item properties re-check an item.</summary>
     public void SetObservedProperties(params string[] propertyNames) => _observedProperties = new HashSet<string>(propertyNames);
+
+    /// <summary>The order of the view; null keeps the source's order.</summary>
+    public IComparer<T>? CustomSort
+    {
+        get => _customSort;
+        set
+        {
+            _customSort = value;
+            Rebuild();
+        }
+    }
+
+    /// <summary>Changes of these item properties re-sort the view (with <see cref="CustomSort"/> set).</summary>
+    public void SetObservedSortProperties(params string[] propertyNames) => _observedSortProperties = new HashSet<string>(propertyNames);
 
     /// <summary>Applies the filter to every item again.</summary>
     public void Refresh() => Rebuild();
@@ -65,7 +84,8 @@ public class FilteredObservableCollection<T> : IReadOnlyList<T>, IList, INotifyC
 
     private void OnItemPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (_observedProperties is null || e.PropertyName is null || _observedProperties.Contains(e.PropertyName))
+        if (_observedProperties is null || e.PropertyName is null || _observedProperties.Contains(e.PropertyName)
+            || (_customSort is not null && _observedSortProperties is not null && _observedSortProperties.Contains(e.PropertyName)))
         {
             Rebuild();
         }
@@ -90,6 +110,11 @@ public class FilteredObservableCollection<T> : IReadOnlyList<T>, IList, INotifyC
         }
 
         var wanted = sourceItems.Where(Passes).ToList();
+        if (_customSort is not null)
+        {
+            // OrderBy is stable: equal items keep the source order.
+            wanted = wanted.OrderBy(static item => item, _customSort).ToList();
+        }
         bool changed = false;
         for (int index = _items.Count - 1; index >= 0; index--)
         {
