@@ -1,7 +1,7 @@
 // Stand-in for the first pass of the WinUI XAML compiler (Microsoft.UI.Xaml.Markup.Compiler), which
 // can't run on Linux. For each .xaml file with an x:Class, it adds to that partial class what the first
 // pass would: the _contentLoaded field, InitializeComponent() and one field per x:Name. Members the
-// class already declares are skipped. Pages that use x:Bind also get the Bindings field and its
+// class already declares are skipped; a class whose code names no base derives from the root element's type. Pages that use x:Bind also get the Bindings field and its
 // interfaces, as the first pass declares them; the second pass (x:Bind code, Connect) is not generated.
 using System;
 using System.Collections.Generic;
@@ -137,7 +137,7 @@ namespace XamlFirstPass
 			{
 				AddNamedFields(element, type, compilation, members, names);
 			}
-			if (members.Length == 0)
+			if (members.Length == 0 && type.BaseType?.SpecialType != SpecialType.System_Object)
 			{
 				return null;
 			}
@@ -150,7 +150,17 @@ namespace XamlFirstPass
 			{
 				source.AppendLine("namespace " + className.Substring(0, dot)).AppendLine("{");
 			}
-			source.AppendLine("\tpartial class " + type.Name + TypeParameters(type))
+			// As the first pass does, the class derives from the root element's type unless its code already names a base.
+			string baseList = "";
+			if (type.BaseType?.SpecialType == SpecialType.System_Object)
+			{
+				string? rootType = ResolveType(rootElement.Name, compilation);
+				if (rootType != null && compilation.GetTypeByMetadataName(rootType) != null)
+				{
+					baseList = " : global::" + rootType;
+				}
+			}
+			source.AppendLine("\tpartial class " + type.Name + TypeParameters(type) + baseList)
 				.AppendLine("\t{")
 				.Append(members)
 				.AppendLine("\t}");
