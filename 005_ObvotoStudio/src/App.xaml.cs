@@ -14,8 +14,6 @@ using Obvoto.EGAVDeviceSupport;
 using Obvoto.MFComponents.Logging;
 using Obvoto.MFComponents.MediaCapture;
 using Obvoto.Prompter;
-using Obvoto.Prompter.Contracts.Entities;
-using Obvoto.Prompter.Manager;
 using Obvoto.Prompter.Navigation;
 using Obvoto.Studio.Common.Services;
 using Obvoto.Studio.Common.Services.Devices;
@@ -25,9 +23,6 @@ using Obvoto.Studio.Common.Services.Entitlements;
 using Obvoto.Studio.Common.Services.Tracking;
 using Obvoto.Studio.Configuration;
 using Obvoto.Studio.Ui.Dialogs;
-using Obvoto.Studio.Common.Ui.Shell;
-using Obvoto.Studio.Common.Ui.Panels;
-using Obvoto.Studio.Common.Ui.Theming;
 using Obvoto.Studio.Marketplace;
 using Obvoto.Studio.Models;
 using Obvoto.Studio.Models.AudioVideoInfo;
@@ -43,7 +38,6 @@ using Obvoto.Studio.Services.WebSocket;
 using Obvoto.Studio.Services.WebSocket.Devices;
 using Windows.Storage;
 using Obvoto.Studio.ViewModels;
-using Obvoto.Studio.ViewModels.Settings.PageModels;
 using Obvoto.Studio.ViewModels.AudioVideoInfo;
 using Obvoto.Studio.ViewModels.InfoScreens;
 using Obvoto.Studio.ViewModels.Marketplace;
@@ -65,18 +59,8 @@ using Windows.Win32;
 using Windows.Win32.Foundation;
 using Windows.Win32.System.Power;
 using Windows.Win32.UI.WindowsAndMessaging;
-using Obvoto.Studio.ViewModels.Settings.PageModels.Sections.Diagnostics;
-using Obvoto.Studio.ViewModels.Settings.PageViewModels;
-using Obvoto.Studio.Ui.Pages;
-using Obvoto.Prompter.Pages;
 using Obvoto.Prompter.ViewModels;
-using Obvoto.BaseClasses.WinUI.Configuration;
 using Obvoto.Prompter.Services;
-using Obvoto.Studio.Services.Logging;
-using Obvoto.Studio.Services.Logging.Config;
-using Obvoto.Studio.Common.Services.Configuration;
-using Obvoto.Prompter.Manager.Pages;
-using Sentry;
 
 namespace Obvoto.Studio;
 
@@ -90,6 +74,10 @@ public partial class App : ApplicationBase
     /// </summary>
     public static new App Current { get; private set; } = null!;
     
+    // Studio works with capture cards, cameras and prompters: the native library's three device categories.
+    private const int StudioDeviceCategories = (int)(EGAVDS_DEVICE_CATEGORY_MASK.EGAVDS_DEVICE_CATEGORY_MASK_CAPTURE
+        | EGAVDS_DEVICE_CATEGORY_MASK.EGAVDS_DEVICE_CATEGORY_MASK_CAMERA | EGAVDS_DEVICE_CATEGORY_MASK.EGAVDS_DEVICE_CATEGORY_MASK_PROMPTER);
+
     private MainViewModel? _mainViewModel;
     private IDeviceRegistry? _deviceRegistry;
     private WebSocketService? _webSocketService;
@@ -423,15 +411,9 @@ public partial class App : ApplicationBase
             firmwareDirectoryPath = firmwarePath,
             edidDirectoryPath = edidPath,
             expectManagedAssetManifest = true,
-            deviceMonitoringCategories = DeviceCategories.EGAVDS_DEVICE_CATEGORY_DISPLAY 
-                                      | DeviceCategories.EGAVDS_DEVICE_CATEGORY_CAPTURE 
-                                      | DeviceCategories.EGAVDS_DEVICE_CATEGORY_AUDIO,
-            autoInitializeDeviceCategories = DeviceCategories.EGAVDS_DEVICE_CATEGORY_DISPLAY 
-                                          | DeviceCategories.EGAVDS_DEVICE_CATEGORY_CAPTURE 
-                                          | DeviceCategories.EGAVDS_DEVICE_CATEGORY_AUDIO,
-            deviceLifetimeManagementCategories = DeviceCategories.EGAVDS_DEVICE_CATEGORY_DISPLAY 
-                                              | DeviceCategories.EGAVDS_DEVICE_CATEGORY_CAPTURE 
-                                              | DeviceCategories.EGAVDS_DEVICE_CATEGORY_AUDIO
+            deviceMonitoringCategories = StudioDeviceCategories,
+            autoInitializeDeviceCategories = StudioDeviceCategories,
+            deviceLifetimeManagementCategories = StudioDeviceCategories
         }; 
 
         // This is resolved only for its construction side effect; the instance itself is not kept

@@ -6,7 +6,6 @@ using Obvoto.EventTracking;
 using Obvoto.Studio.Models;
 using Obvoto.Studio.Models.AudioVideoInfo;
 using Obvoto.Studio.Services;
-using Obvoto.Studio.Services.Logging;
 using Obvoto.Studio.ViewModels.VideoDevice;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;

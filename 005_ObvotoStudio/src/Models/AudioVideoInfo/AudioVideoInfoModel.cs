@@ -4,7 +4,7 @@ using System.Linq;
 using Obvoto.BaseClasses.Core.Helper;
 using Obvoto.Studio.DataTypes;
 using Obvoto.Studio.Models.VideoDevice;
-using Obvoto.Studio.ViewModels.AudioVideoInfo;
+using Obvoto.Studio.ViewModels;
 
 namespace Obvoto.Studio.Models.AudioVideoInfo;
 

@@ -1,6 +1,6 @@
 using Obvoto.Studio.ViewModels.VideoDevice;
 
-namespace Obvoto.Studio.ViewModels.AudioVideoInfo;
+namespace Obvoto.Studio.ViewModels;
 
 /// <summary>
 /// What one device session's scope is about. The session coordinator sets the video device

@@ -1,6 +1,7 @@
 using Obvoto.BaseClasses.WinUI.Helper;
 using Obvoto.BaseClasses.WinUI.Ui.Navigation.Sidebar;
 using Obvoto.Studio.Common.Navigation;
+using Obvoto.Prompter.Navigation;
 
 namespace Obvoto.Studio.ViewModels.Navigation;
 
