@@ -22,6 +22,7 @@ namespace Obvoto.EGAVDeviceSupport
         EGAVDS_ErrAutoModeActive = -8,  // RENVIREL_ERROR_AUTO_MODE_ACTIVE
         EGAVDS_ErrAutoModeRequired = -9,    // RENVIREL_ERROR_AUTO_MODE_REQUIRED
         EGAVDS_ErrReconnecting = -10,   // RENVIREL_ERROR_RECONNECTING
+        EGAVDS_RESULT_FAILED_TO_STORE_DISPLAY_TOPOLOGY = -11,   // the display was extended, only storing the layout failed
 
         /// <summary>
         /// -100 stays apart from the sequential errors, so new specific errors can take -11 and
