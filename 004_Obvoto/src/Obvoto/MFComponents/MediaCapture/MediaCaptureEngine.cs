@@ -20,6 +20,14 @@ namespace Obvoto.MFComponents.MediaCapture
         PassthroughEncoderGuidMapping = 16,
         HdrToSdrPreviewToneMapping = 32,
         DisableEncoderInputCopy = 64,
+        // Named as Studio's capture service sets them: AudioTimestampFix is AudioTimeAdjustment, the others take the
+        // next free bits.
+        AudioTimestampFix = AudioTimeAdjustment,
+        AllowSceneModeManager = 128,
+        SourceGroupColorMetadataMode = 256,
+        VariablePhotoSequence = 512,
+        MrcTonemapping = 1024,
+        SupportDualCaptureWithEffects = 2048,
     }
 
     [global::WinRT.WindowsRuntimeType("Obvoto.MFComponents")]
@@ -32,5 +40,7 @@ namespace Obvoto.MFComponents.MediaCapture
         /// </summary>
         SourceFormatChanged = 0,
         CaptureFailed = 1,
+        // Named as Studio's capture service reads it.
+        FailedProcessingVideo = 2,
     }
 }

@@ -15,5 +15,15 @@ namespace Obvoto.MFComponents.MediaCapture
         OperationInProgress = 4,
         FormatUnavailable = 5,
         Failed = 6,
+        // Named as Studio's capture services return and compare them: the same outcomes under their names there,
+        // and InvalidRequest for a request the service refuses before it reaches the engine.
+        Succeeded = Applied,
+        Success = Applied,
+        Unchanged = AlreadyApplied,
+        InUseByExclusiveApp = ControlledByOtherApp,
+        WriterActive = RecordingInProgress,
+        Unavailable = FormatUnavailable,
+        UnknownError = Failed,
+        InvalidRequest = 7,
     }
 }

@@ -9,6 +9,8 @@ namespace Obvoto.MFComponents.MediaCapture
     {
         Stopped = 0,
         Playing = 1,
+        // Named as Studio's preview context reads it.
+        Running = Playing,
         Error = 2,
     }
 }
