@@ -314,9 +314,9 @@ internal static class MixerSnapshotBuilder
     internal static async Task<string> ResolveIconPathAsync(IProcessIconCache processIconCache, AppInfo appInfo)
     {
         var path = await processIconCache.GetIconPathWithFallbackAsync(appInfo);
-        // The cache's blank placeholder is turned into an empty string, matching the empty
-        // IconPath used for sessions without an icon.
-        return path.Equals(Obvoto.BaseClasses.Core.Helper.URI.BlankUriPath, StringComparison.OrdinalIgnoreCase) ? string.Empty : path;
+        // The cache's blank placeholder (or no path at all) is turned into an empty string,
+        // matching the empty IconPath used for sessions without an icon.
+        return path is null || path.Equals(Obvoto.BaseClasses.Core.Helper.URI.BlankUriPath, StringComparison.OrdinalIgnoreCase) ? string.Empty : path;
     }
 
     private static List<T> GetSorted<T>(IReadOnlyList<string> sortedIds, IEnumerable<T> items, Func<T, string> getId)
