@@ -94,10 +94,11 @@ namespace Obvoto.MFComponents.MediaCapture
         global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> global::WinRT.IWinRTObject.AdditionalTypeData => _additionalTypeData ?? MakeAdditionalTypeData();
 
         /// <summary>
-        /// The answer comes from the native component for the given subtype and selection mode;
+        /// The answer comes from the native component for the given subtype and selection mode (the preferred GPU
+        /// when Studio asks with the subtype alone);
         /// this wrapper adds no logic of its own.
         /// </summary>
-        public bool IsVideoEncodingSupported(global::System.Guid subtype, VideoEncoderSelectionMode selectionMode)
+        public bool IsVideoEncodingSupported(global::System.Guid subtype, VideoEncoderSelectionMode selectionMode = VideoEncoderSelectionMode.PreferredGPU)
         {
             return global::ABI.Obvoto.MFComponents.MediaCapture.IMediaFoundationCodecInfoMethods.IsVideoEncodingSupported(_objRef_global__Obvoto_MFComponents_MediaCapture_IMediaFoundationCodecInfo, subtype, selectionMode);
         }
