@@ -9,7 +9,7 @@ using Obvoto.Prompter.Datatypes.Devices;
 using Obvoto.Prompter.Datatypes.Keys;
 using Obvoto.Prompter.Models.Prompter.Display;
 using Obvoto.Prompter.Models.Prompter.EGAVDS;
-using Obvoto.Prompter.Navigation;
+using Obvoto.Studio.Common.Navigation;
 using Obvoto.Prompter.Navigation.Contexts;
 using Obvoto.Prompter.Services;
 using Obvoto.Prompter.Services.DeviceSupport;

@@ -1,6 +1,6 @@
 using Obvoto.BaseClasses.WinUI.Helper;
 
-namespace Obvoto.Prompter.Navigation;
+namespace Obvoto.Studio.Common.Navigation;
 
 public interface INavigationInterface
 {

@@ -1,4 +1,4 @@
-using Obvoto.Prompter.Navigation;
+using Obvoto.Studio.Common.Navigation;
 
 namespace Obvoto.Prompter.Services.Editor;
 
