@@ -43,7 +43,7 @@ internal sealed class HwMixerInputSelectionService : IHwMixerInputSelectionServi
 
         // XLR Pro inputs are not counted against the cap and are always kept; e.g. 9 other inputs
         // plus 2 XLR Pro triggers the prompt, 8 plus any number does not.
-        int nonXlrProCount = inputSettings.Count(kvp => kvp.Value.WaveDeviceType != WaveDeviceType.ObvotoXLRPro);
+        int nonXlrProCount = inputSettings.Count(kvp => kvp.Value.WaveDeviceType != WaveDeviceType.WaveXLRPro);
         if (nonXlrProCount <= 8)
         {
             return null;
@@ -108,7 +108,7 @@ internal sealed class HwMixerInputSelectionService : IHwMixerInputSelectionServi
         HashSet<string> keep = new(viewModel.GetSelectedInputKeys());
         foreach (KeyValuePair<string, InputSettings> kvp in inputSettings)
         {
-            if (kvp.Value.WaveDeviceType == WaveDeviceType.ObvotoXLRPro)
+            if (kvp.Value.WaveDeviceType == WaveDeviceType.WaveXLRPro)
             {
                 keep.Add(kvp.Key);
             }

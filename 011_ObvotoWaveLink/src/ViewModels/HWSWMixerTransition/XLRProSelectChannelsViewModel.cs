@@ -17,12 +17,12 @@ public sealed partial class XLRProSelectChannelsViewModel : ObservableObject
     public XLRProSelectChannelsViewModel(IReadOnlyDictionary<string, InputSettings> inputSettings, IReadOnlyDictionary<string, Guid>? deviceIcons)
     {
         IEnumerable<XLRProSelectChannelItemViewModel> items = inputSettings
-            .OrderBy(kvp => kvp.Value.WaveDeviceType == WaveDeviceType.ObvotoXLRPro ? 0 : 1)
+            .OrderBy(kvp => kvp.Value.WaveDeviceType == WaveDeviceType.WaveXLRPro ? 0 : 1)
             .Select(kvp => new XLRProSelectChannelItemViewModel(
                 kvp.Key,
                 kvp.Value.InputName,
                 deviceIcons is not null && deviceIcons.TryGetValue(kvp.Key, out Guid icon) ? icon : Guid.Empty,
-                isXlrPro: kvp.Value.WaveDeviceType == WaveDeviceType.ObvotoXLRPro));
+                isXlrPro: kvp.Value.WaveDeviceType == WaveDeviceType.WaveXLRPro));
 
         Channels = new ObservableCollection<XLRProSelectChannelItemViewModel>(items);
         foreach (XLRProSelectChannelItemViewModel channel in Channels)
