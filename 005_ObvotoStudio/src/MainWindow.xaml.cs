@@ -16,7 +16,7 @@ public sealed partial class MainWindow : WindowBase
 
     protected override string PlacementPersistenceKey { get; } = "MainWindow";
 
-    protected override SizeInt32? StartupSize { get; } = new(width: 1280, height: 800);
+    protected override SizeInt32? StartupSize { get; } = new SizeInt32 { Width = 1280, Height = 800 };
 
     public MainWindow(IAppThemeWatcher appThemeWatcher) : base(appThemeWatcher)
     {
@@ -27,7 +27,7 @@ public sealed partial class MainWindow : WindowBase
 
         Title = "Obvoto Studio";
         Icon = "Assets/Icon.ico";
-        MinSize = new SizeInt32(width: 960, height: 600);
+        MinSize = new SizeInt32 { Width = 960, Height = 600 };
 
         _customTitleBarHandler = new CustomTitleBarHandler(this);
         _customTitleBarHandler.Setup(MainViewContent);

@@ -329,7 +329,7 @@ sealed class RecordingsModel : IRecordingsModel
    {
       var str = suffix switch
       {
-         FileNameSuffix.Timestamp
+         FileNameSuffix.DateAndTime
             => $" ({this._timeProvider.GetLocalNow():yyyy-MM-dd HH-mm-ss})",
          _ => string.Empty,
       };

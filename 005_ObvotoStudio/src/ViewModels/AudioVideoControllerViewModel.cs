@@ -358,7 +358,7 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
     /// other device records into the same file name; it is written to a new file of the
     /// recordings folder in the current recording format.
     /// </summary>
-    public async Task SetIsRecordingAsync(bool isRecording, RecordingStopReason recordingStopReason)
+    public async Task SetIsRecordingAsync(bool isRecording, RecordingStopReason recordingStopReason = RecordingStopReason.User)
     {
         if (isRecording == IsRecording || _mediaCapture is not { } mediaCapture)
         {

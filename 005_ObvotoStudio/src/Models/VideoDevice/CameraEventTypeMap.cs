@@ -11,5 +11,5 @@ internal static class CameraEventTypeMap
     /// Whether the event reports that a camera is ready to take control commands.
     /// </summary>
     public static bool IsCameraDeviceReadyEvent(EGAVDS_EVENT_TYPE eventType)
-        => eventType == EGAVDS_EVENT_TYPE.EGAVDS_EVENT_CAMERA_DEVICE_READY;
+        => eventType == EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAMERA_DEVICE_READY;
 }

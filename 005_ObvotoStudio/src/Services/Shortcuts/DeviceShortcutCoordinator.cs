@@ -373,11 +373,11 @@ internal sealed class DeviceShortcutCoordinator : IDeviceShortcutCoordinator, ID
         {
             if (registration.IsGenerated)
             {
-                await registration.Action.InvokeAsync();
+                await registration.Action.InvokeAsync(null);
                 return;
             }
 
-            await registration.Device.InvokeActionAsync(registration.Action.ActionId);
+            await registration.Device.InvokeActionAsync(registration.Action.ActionId, new System.Text.Json.Nodes.JsonObject());
         }
         catch (DeviceInvalidStateException ex)
         {

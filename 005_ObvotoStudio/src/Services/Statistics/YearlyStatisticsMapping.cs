@@ -15,7 +15,7 @@ internal static class YearlyStatisticsMapping
     /// <returns>The Yearly Statistics device.</returns>
     public static StatisticsDevice ToStatisticsDevice(this VideoDeviceInfo info) => new(
         new DeviceModelKey(info.VendorId, info.ProductId),
-        info.IsCameraDevice ? StatisticsDeviceKind.CameraDevice : StatisticsDeviceKind.CaptureDevice,
+        info.IsCameraDevice ? StatisticsDeviceKind.Camera : StatisticsDeviceKind.CaptureCard,
         info.Name);
 
     /// <summary>

@@ -59,6 +59,6 @@ internal sealed class CameraHudToggleTracker : IDisposable
     {
         CameraHudMode.Off => EventTracking.CameraHudMode.Off,
         CameraHudMode.Default => EventTracking.CameraHudMode.Default,
-        _ => EventTracking.CameraHudMode.Unknown
+        _ => EventTracking.CameraHudMode.Invalid
     };
 }

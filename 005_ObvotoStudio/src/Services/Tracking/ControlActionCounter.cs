@@ -46,7 +46,7 @@ internal sealed class ControlActionCounter : IControlActionCounter, IUsageSummar
 
         // Only the first adjustment in a burst is counted. For example, steps at 0, 300 and 700 ms
         // count once, because each gap is under 500 ms. A step at 1300 ms would count again.
-        if (kind == ControlActionKind.PropertyAdjustment && !StartsAdjustment(source, trackingDeviceClass, actionId))
+        if (kind == ControlActionKind.Property && !StartsAdjustment(source, trackingDeviceClass, actionId))
         {
             return;
         }

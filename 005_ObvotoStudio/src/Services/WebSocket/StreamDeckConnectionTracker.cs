@@ -88,7 +88,7 @@ internal sealed class StreamDeckConnectionTracker(IJsonRpcServer server, IEventT
       return;
     }
 
-    using TrackingData trackingEvent = EventDataFactory.StreamDeckCommunicationStartedOrLost(connected: true);
+    using TrackingData trackingEvent = EventDataFactory.StreamDeckCommunicationStartedOrLost(inHasStarted: true);
     eventTracker.TrackEvent(trackingEvent);
   }
     

@@ -850,15 +850,15 @@ sealed class CameraDevice : IWebSocketDevice
     {
         return new WebSocketProperty<int>(
             propertyId: "framePreset",
-            displayName: _localization.Get("Device_Property_FramePreset"),
-            getter: () =>
+            name: _localization.Get("Device_Property_FramePreset"),
+            getValue: () =>
             {
                 FramePresetsViewModel? framePresets = GetFrameSettingGroup()?.FramePresetsVm;
                 // Any manual deviation from the selected preset reports -1 (custom), not the stale
                 // index.
                 return framePresets is null || framePresets.IsDirty ? FramePresetCustom : framePresets.SelectedIndex;
             },
-            setter: value => _dispatcher.EnqueueAsync(async () =>
+            setValue: value => _dispatcher.EnqueueAsync(async () =>
             {
                 FramePresetsViewModel? framePresets = GetFrameSettingGroup()?.FramePresetsVm;
                 if (framePresets is null)
@@ -1096,9 +1096,9 @@ sealed class CameraDevice : IWebSocketDevice
 
         return new WebSocketProperty<int>(
             propertyId: "hudMode",
-            displayName: _localization.Get("Device_Property_HudMode"),
-            getter: () => (int)_settingsService.Get(_cameraHudSetting),
-            setter: value =>
+            name: _localization.Get("Device_Property_HudMode"),
+            getValue: () => (int)_settingsService.Get(_cameraHudSetting),
+            setValue: value =>
             {
                 if (!hudModes.Any(mode => mode.Value == value))
                 {

@@ -46,7 +46,7 @@ internal sealed class PreviewToPrompterStateProperty : IDisposable
                     _service ?? throw new NotSupportedException($"Property '{propertyId}' is not offered."),
                     value),
                 DispatcherQueuePriority.Normal),
-            valueInfo: null,
+            getValueInfo: null,
             shortcuts: new PropertyShortcutNames
             {
                 Toggle = toggleName

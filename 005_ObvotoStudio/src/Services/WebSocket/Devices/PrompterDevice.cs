@@ -174,7 +174,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
                 _localization.Get("PrompterSettings_Brightness"),
                 () => obvotoViewModel.Brightness.Value,
                 value => _dispatcher.EnqueueAsync(() => obvotoViewModel.Brightness.Value = value),
-                valueInfo: () => WebSocketValueInfo.Range(
+                getValueInfo: () => WebSocketValueInfo.Range(
                     obvotoViewModel.Brightness.Minimum,
                     obvotoViewModel.Brightness.Maximum,
                     obvotoViewModel.Brightness.Step,
@@ -184,7 +184,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
                 _localization.Get("PrompterSettings_Contrast"),
                 () => obvotoViewModel.Contrast.Value,
                 value => _dispatcher.EnqueueAsync(() => obvotoViewModel.Contrast.Value = value),
-                valueInfo: () => WebSocketValueInfo.Range(
+                getValueInfo: () => WebSocketValueInfo.Range(
                     obvotoViewModel.Contrast.Minimum,
                     obvotoViewModel.Contrast.Maximum,
                     obvotoViewModel.Contrast.Step,
@@ -203,7 +203,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
             _localization.Get("Device_Property_ScrollSpeed"),
             () => ScriptMode.ScrollSpeed.Value,
             value => _dispatcher.EnqueueAsync(() => ScriptMode.ScrollSpeed.Value = value),
-            valueInfo: () => WebSocketValueInfo.Range(
+            getValueInfo: () => WebSocketValueInfo.Range(
                 ScriptMode.ScrollSpeed.Minimum,
                 ScriptMode.ScrollSpeed.Maximum,
                 ScriptMode.ScrollSpeed.Step));
@@ -212,7 +212,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
             _localization.Get("ScrollMode_Setting_Title"),
             () => (int)GetScrollingModeValue(),
             value => _dispatcher.EnqueueAsync(() => SetScrollingMode(value)),
-            valueInfo: () => WebSocketValueInfo.EnumValues(
+            getValueInfo: () => WebSocketValueInfo.EnumValues(
                 new WebSocketEnumValue(0, _localization.Get("ScrollingMode_Constant")),
                 new WebSocketEnumValue(1, _localization.Get("ScrollingMode_VoiceSync"))));
         properties["overlayType"] = new WebSocketProperty<int>(
@@ -220,7 +220,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
             _localization.Get("Device_Property_OverlayType"),
             () => GetOverlayState(),
             value => _dispatcher.EnqueueAsync(() => SetOverlayType(value)),
-            valueInfo: () => WebSocketValueInfo.EnumValues(
+            getValueInfo: () => WebSocketValueInfo.EnumValues(
                 new WebSocketEnumValue(0, _localization.Get("Device_PropertyValue_OverlayType_None")),
                 new WebSocketEnumValue(1, _localization.Get("Device_PropertyValue_OverlayType_ScriptAndChat"))),
             shortcutNames: new() { Next = _localization.Get("Prompter_Action_ToggleOverlay") });
@@ -236,7 +236,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
             _localization.Get("Device_Property_ContentMode"),
             () => ContentModeToApiValue(_viewModel.ContentMode),
             value => _dispatcher.EnqueueAsync(() => SetContentMode(value)),
-            valueInfo: () => WebSocketValueInfo.EnumValues([.. _viewModel.ContentModes.Select(mode => new WebSocketEnumValue(ContentModeToApiValue(mode.Value), GetContentModeName(mode.Value)))]),
+            getValueInfo: () => WebSocketValueInfo.EnumValues([.. _viewModel.ContentModes.Select(mode => new WebSocketEnumValue(ContentModeToApiValue(mode.Value), GetContentModeName(mode.Value)))]),
             shortcutNames: new()
             {
                 Next = _localization.Get("Prompter_Action_ChangeContentMode"),
@@ -262,7 +262,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
             _localization.Get("Device_Property_CurrentLine"),
             () => ScriptMode.CurrentLine,
             SetCurrentLineAsync,
-            valueInfo: () => WebSocketValueInfo.Range(0, ScriptMode.ScriptLineCount > 0 ? ScriptMode.ScriptLineCount : null, null));
+            getValueInfo: () => WebSocketValueInfo.Range(0, ScriptMode.ScriptLineCount > 0 ? ScriptMode.ScriptLineCount : null, null));
         properties["scriptLength"] = new WebSocketProperty<int>(
             "scriptLength",
             _localization.Get("Device_Property_ScriptLength"),
@@ -271,7 +271,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
             "scriptProgress",
             _localization.Get("Device_Property_ScriptProgress"),
             () => ScriptMode.ScriptProgressPercent,
-            valueInfo: () => WebSocketValueInfo.Range(0, 100, 1, "%"));
+            getValueInfo: () => WebSocketValueInfo.Range(0, 100, 1, "%"));
         properties["scriptElapsedSec"] = new WebSocketProperty<int>(
             "scriptElapsedSec",
             _localization.Get("Device_Property_ScriptElapsed"),
@@ -284,7 +284,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
             "voiceSyncStatus",
             _localization.Get("Device_Property_VoiceSyncStatus"),
             GetVoiceSyncStatusValue,
-            valueInfo: () => WebSocketValueInfo.EnumValues(
+            getValueInfo: () => WebSocketValueInfo.EnumValues(
                 new WebSocketEnumValue(0, _localization.Get("Device_PropertyValue_VoiceSyncStatus_PermissionRequired")),
                 new WebSocketEnumValue(1, _localization.Get("Device_PropertyValue_VoiceSyncStatus_SetupRequired")),
                 new WebSocketEnumValue(2, _localization.Get("Device_PropertyValue_VoiceSyncStatus_Ready")),

@@ -222,7 +222,7 @@ internal static class VideoDeviceWebSocketPreviewProperties
 				localization.Get("Device_Property_PreviewVolume"),
 				() => ToIntPercentage(controller.Controller?.AudioVolume ?? 0),
 				value => dispatcher.EnqueueAsync(() => getControllerOrThrow().AudioVolume = ToPercentage(value)),
-				valueInfo: () => WebSocketValueInfo.Range(0, 100, 1, "%")),
+				getValueInfo: () => WebSocketValueInfo.Range(0, 100, 1, "%")),
 			["previewIsMuted"] = new WebSocketProperty<bool>(
 				"previewIsMuted",
 				localization.Get("Device_Property_PreviewIsMuted"),
@@ -237,12 +237,12 @@ internal static class VideoDeviceWebSocketPreviewProperties
 				"previewAudioLevelLeftPercentage",
 				localization.Get("Device_Property_PreviewAudioLevelLeft"),
 				() => GetPreviewAudioLevel(controller.Controller?.AudioPeakVolume.LevelLeft ?? 0, controller.Controller),
-				valueInfo: () => WebSocketValueInfo.Range(0, 100, 1, "%")),
+				getValueInfo: () => WebSocketValueInfo.Range(0, 100, 1, "%")),
 			["previewAudioLevelRightPercentage"] = new WebSocketProperty<int>(
 				"previewAudioLevelRightPercentage",
 				localization.Get("Device_Property_PreviewAudioLevelRight"),
 				() => GetPreviewAudioLevel(controller.Controller?.AudioPeakVolume.LevelRight ?? 0, controller.Controller),
-				valueInfo: () => WebSocketValueInfo.Range(0, 100, 1, "%")),
+				getValueInfo: () => WebSocketValueInfo.Range(0, 100, 1, "%")),
 		};
 		return properties.ToFrozenDictionary();
 	}

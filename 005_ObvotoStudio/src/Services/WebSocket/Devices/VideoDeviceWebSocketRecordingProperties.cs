@@ -27,10 +27,10 @@ internal static class VideoDeviceWebSocketRecordingProperties
         Dictionary<string, IWebSocketProperty> properties = new()
         {
             ["isRecording"] = new WebSocketProperty<bool>(
-                name: "isRecording",
-                displayName: localization.Get("Device_Property_IsRecording"),
-                getter: () => controller.Controller?.IsRecording ?? false,
-                setter: async value =>
+                propertyId: "isRecording",
+                name: localization.Get("Device_Property_IsRecording"),
+                getValue: () => controller.Controller?.IsRecording ?? false,
+                setValue: async value =>
                 {
                     // The whole setter runs on the dispatcher queue, so the controller lookup and
                     // recording state change happen on the UI thread.
@@ -76,26 +76,26 @@ internal static class VideoDeviceWebSocketRecordingProperties
                     Toggle = localization.Get("Capture_Action_ToggleRecording")
                 }),
             ["isRecordingAllowed"] = new WebSocketProperty<bool>(
-                name: "isRecordingAllowed",
-                displayName: localization.Get("Device_Property_IsRecordingAllowed"),
-                getter: () => controller.Controller?.IsRecordingAllowedForCurrentMediaCaptureMode ?? false),
+                propertyId: "isRecordingAllowed",
+                name: localization.Get("Device_Property_IsRecordingAllowed"),
+                getValue: () => controller.Controller?.IsRecordingAllowedForCurrentMediaCaptureMode ?? false),
             ["isStreaming"] = new WebSocketProperty<bool>(
-                name: "isStreaming",
-                displayName: localization.Get("Device_Property_IsStreaming"),
-                getter: () => controller.Controller?.IsStreaming ?? false),
+                propertyId: "isStreaming",
+                name: localization.Get("Device_Property_IsStreaming"),
+                getValue: () => controller.Controller?.IsStreaming ?? false),
             ["recordDurationSec"] = new WebSocketProperty<int>(
-                name: "recordDurationSec",
-                displayName: localization.Get("Device_Property_RecordDuration"),
-                getter: () => (int)(controller.Controller?.RecordDuration.TotalSeconds ?? 0)),
+                propertyId: "recordDurationSec",
+                name: localization.Get("Device_Property_RecordDuration"),
+                getValue: () => (int)(controller.Controller?.RecordDuration.TotalSeconds ?? 0)),
             ["recordingSizeBytes"] = new WebSocketProperty<long>(
-                name: "recordingSizeBytes",
-                displayName: localization.Get("Device_Property_RecordingSize"),
-                getter: () => controller.Controller?.RecordSizeBytes ?? 0),
+                propertyId: "recordingSizeBytes",
+                name: localization.Get("Device_Property_RecordingSize"),
+                getValue: () => controller.Controller?.RecordSizeBytes ?? 0),
             ["usedDiskPercentage"] = new WebSocketProperty<int>(
-                name: "usedDiskPercentage",
-                displayName: localization.Get("Device_Property_UsedDisk"),
-                getter: () => (int)Math.Round((controller.Controller?.DiskSpace.UsedSpacePercentage ?? 0) * 100),
-                valueInfo: () => WebSocketValueInfo.Range(minValue: 0, maxValue: 100, stepSize: 1, unit: "%"))
+                propertyId: "usedDiskPercentage",
+                name: localization.Get("Device_Property_UsedDisk"),
+                getValue: () => (int)Math.Round((controller.Controller?.DiskSpace.UsedSpacePercentage ?? 0) * 100),
+                getValueInfo: () => WebSocketValueInfo.Range(minValue: 0, maxValue: 100, stepSize: 1, unit: "%"))
         };
 
         // The set of properties is fixed once it is created, so it is frozen for faster lookups.

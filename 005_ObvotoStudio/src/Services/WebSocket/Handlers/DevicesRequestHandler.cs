@@ -250,7 +250,7 @@ internal sealed class DevicesRequestHandler(
 
             // Resets are counted as actions, identified as "<propertyId>.reset", e.g.
             // "gain.reset".
-            _countControl?.Invoke(device.DeviceClass, ControlActionKind.InvokeAction, propertyId + "." + ResetPropertySuffix);
+            _countControl?.Invoke(device.DeviceClass, ControlActionKind.Action, propertyId + "." + ResetPropertySuffix);
 
             await device.ResetPropertyAsync(propertyId);
             return request.CreateReply(new ResetPropertyResponse());
@@ -303,7 +303,7 @@ internal sealed class DevicesRequestHandler(
             }
 
             // Counted as an action named "<categoryId>.resetCategory".
-            _countControl?.Invoke(device.DeviceClass, ControlActionKind.InvokeAction, categoryId + "." + ResetCategorySuffix);
+            _countControl?.Invoke(device.DeviceClass, ControlActionKind.Action, categoryId + "." + ResetCategorySuffix);
 
             await device.ResetCategoryAsync(categoryId);
             return request.CreateReply(new ResetCategoryResponse());
@@ -346,7 +346,7 @@ internal sealed class DevicesRequestHandler(
                 return CreateErrorReply(request, JsonRpcErrorCodeDto.InvalidParams, ActionNotSupportedMessage(device, actionId));
             }
 
-            _countControl?.Invoke(device.DeviceClass, ControlActionKind.InvokeAction, actionId);
+            _countControl?.Invoke(device.DeviceClass, ControlActionKind.Action, actionId);
 
             // Params takes precedence; Parameters is used only when Params is null.
             JsonNode? value = await device.InvokeActionAsync(actionId, request.RequestParams.Params ?? request.RequestParams.Parameters);

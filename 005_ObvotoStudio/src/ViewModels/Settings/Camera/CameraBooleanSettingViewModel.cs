@@ -39,9 +39,9 @@ internal abstract class CameraBooleanSettingViewModel : CameraSettingViewModel
         // read-only state. Remote writes go through SetBooleanValueAsync so overrides apply to
         // them as well.
         return new WebSocketProperty<bool>(PropertyId, localizedName,
-            getter: () => BooleanValue,
-            setter: value => SetBooleanValueAsync(value),
-            isReadOnly: () => IsReadOnly);
+            getValue: () => BooleanValue,
+            setValue: value => SetBooleanValueAsync(value),
+            getReadOnly: () => IsReadOnly);
     }
 
     /// <summary>

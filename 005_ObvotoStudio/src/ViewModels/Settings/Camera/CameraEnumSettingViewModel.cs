@@ -112,10 +112,10 @@ internal abstract class CameraEnumSettingViewModel<TEnum> : CameraSettingViewMod
         // -1 stands for no valid selection; a null request from a client throws
         // ArgumentNullException.
         return new WebSocketProperty<int?>(PropertyId, localizedName,
-            getter: () => GetSelectedIndex() ?? -1,
-            setter: async value => await SetSelectedIndexAsync(value ?? throw new ArgumentNullException(nameof(value), "The requested camera enum value cannot be null.")),
-            isReadOnly: () => IsReadOnly,
-            enumValuesProvider: () => WebSocketValueInfo.EnumValues(
+            getValue: () => GetSelectedIndex() ?? -1,
+            setValue: async value => await SetSelectedIndexAsync(value ?? throw new ArgumentNullException(nameof(value), "The requested camera enum value cannot be null.")),
+            getReadOnly: () => IsReadOnly,
+            getValueInfo: () => WebSocketValueInfo.EnumValues(
                 Options.Select((option, index) => new WebSocketEnumValue(index, option.ToString())).ToArray()));
     }
 
