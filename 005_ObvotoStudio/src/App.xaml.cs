@@ -598,6 +598,7 @@ public partial class App : ApplicationBase
         services.AddSingleton<WebSocketService>();
         services.AddSingleton<Obvoto.Studio.Services.DataMasterEventStore>();
         services.AddSingleton<IEventTrackerService, EventTrackerService>();
+        services.AddSingleton<Obvoto.Studio.Common.Services.Statistics.IYearlyStatisticsRecorder, Obvoto.Studio.Common.Services.Statistics.YearlyStatisticsRecorder>();
         services.AddSingleton<Obvoto.Studio.Services.Tracking.RecordingUsageCounter>();
         services.AddSingleton<Obvoto.Studio.Services.Tracking.IRecordingUsageCounter>(
             sp => sp.GetRequiredService<Obvoto.Studio.Services.Tracking.RecordingUsageCounter>());

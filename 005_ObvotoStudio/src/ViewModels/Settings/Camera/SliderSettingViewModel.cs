@@ -1,3 +1,4 @@
+using Obvoto.Studio.Common.Services.Statistics;
 using System.Runtime.CompilerServices;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -21,8 +22,8 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera;
 /// </summary>
 internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
 {
-    protected SliderSettingViewModel(IVideoDeviceModel model, IDispatcherQueueWrapper dispatcher, CameraUiProperty uiProperty, IAudioVideoState? audioVideoState = null)
-        : base(model, dispatcher, audioVideoState)
+    protected SliderSettingViewModel(IVideoDeviceModel model, IDispatcherQueueWrapper dispatcher, CameraUiProperty uiProperty, IYearlyStatisticsRecorder yearlyStatistics, IAudioVideoState? audioVideoState = null)
+        : base(model, dispatcher, yearlyStatistics, audioVideoState)
     {
         UvcPropertyId = uiProperty.PropertyId;
         _requiresValueEnumeration = uiProperty.RequiresValueEnumeration;
@@ -147,7 +148,7 @@ internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
             localizedName,
             getValue: () => ToWebSocketValue(SliderValue),
             setValue: SetWebSocketValueAsync,
-            isReadOnly: () => IsReadOnly,
+            getReadOnly: () => IsReadOnly,
             getValueInfo: GetContinuousWebSocketValueInfo);
     }
 
@@ -178,7 +179,7 @@ internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
             localizedName,
             getValue: () => GetReachableValueIndex() ?? -1,
             setValue: SetWebSocketReachableValueIndexAsync,
-            isReadOnly: () => IsReadOnly,
+            getReadOnly: () => IsReadOnly,
             getValueInfo: GetReachableValueInfo);
 
     /// <summary>
@@ -236,7 +237,7 @@ internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
             localizedName,
             getValue: () => GetOptionIndex() ?? -1,
             setValue: SetWebSocketOptionIndexAsync,
-            isReadOnly: () => IsReadOnly,
+            getReadOnly: () => IsReadOnly,
             getValueInfo: () => Obvoto.Studio.Common.Services.WebSocket.Devices.WebSocketValueInfo.EnumValues(
                 [.. _optionValues!.Select((rawValue, index) =>
                     new Obvoto.Studio.Common.Services.WebSocket.Devices.WebSocketEnumValue(
@@ -775,15 +776,17 @@ internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
     /// </summary>
     /// <param name="model">The video device model.</param>
     /// <param name="dispatcher">The dispatcher queue wrapper.</param>
+    /// <param name="yearlyStatistics">Records accepted setting changes.</param>
     /// <param name="propertyId">The UVC property to query.</param>
     /// <param name="factory">Constructs the view model from the queried UI description.</param>
     /// <param name="testProperty">When non-null, used directly instead of querying the device (test entry point).</param>
     protected static async Task<T?> TryCreateSliderAsync<T>(
         IVideoDeviceModel model,
         IDispatcherQueueWrapper dispatcher,
+        IYearlyStatisticsRecorder yearlyStatistics,
         IAudioVideoState? audioVideoState,
         CAMERA_UVC_PROPERTY_ID propertyId,
-        Func<IVideoDeviceModel, IDispatcherQueueWrapper, CameraUiProperty, IAudioVideoState?, T> factory,
+        Func<IVideoDeviceModel, IDispatcherQueueWrapper, CameraUiProperty, IYearlyStatisticsRecorder, IAudioVideoState?, T> factory,
         CameraUiProperty? testProperty = null)
         where T : SliderSettingViewModel
     {
@@ -799,6 +802,6 @@ internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
 
         logger.LogDebug("{PropertyId} available on {Device}: value {Value}",
             propertyId, model.Info?.Name, uiProperty.Value);
-        return factory(model, dispatcher, uiProperty, audioVideoState);
+        return factory(model, dispatcher, uiProperty, yearlyStatistics, audioVideoState);
     }
 }
