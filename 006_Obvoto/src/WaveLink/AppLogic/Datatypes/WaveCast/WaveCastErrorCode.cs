@@ -34,6 +34,10 @@ public enum WaveCastErrorCode
     AppCapturingFailed = 502,
     ForegroundHookFailed = 503,
     UnsupportedFormat = 504,
+    /// <summary>
+    /// The engine refused to create an audio route; next free number of the audio domain.
+    /// </summary>
+    RouteCreationRejected = 505,
 
     // Driver and system.
     DriverNotAvailable = 600,
