@@ -12,6 +12,12 @@ namespace Obvoto.Prompter.Configuration;
 /// </summary>
 internal static class GlobalDefinitions
 {
+    /// <summary>Virtual host the prompter renderer's assets are served from in its WebView2.</summary>
+    public const string PrompterContentVirtualHostname = "prompter.obvoto.local";
+
+    /// <summary>Virtual host the script editor's assets are served from in its WebView2.</summary>
+    public const string EditorHostName = "editor.obvoto.local";
+
     /// <summary>WebView2's User Data Folder.</summary>
     public const string WebView2UserDataFolder = "Prompter_WebView2";
 

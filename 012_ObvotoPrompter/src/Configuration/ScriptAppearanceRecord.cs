@@ -49,6 +49,11 @@ internal record ScriptAppearanceRecord(
         BackgroundAlphaPercentForPreview: 50);
 
     /// <summary>
+    /// The default of a physical prompter of no known model, which the appearance panel resets to.
+    /// </summary>
+    internal static ScriptAppearanceRecord Default => DefaultFor(PrompterType.PhysicalPrompter, null);
+
+    /// <summary>
     /// Returns the default record based on the type of prompter.
     /// </summary>
     internal static ScriptAppearanceRecord DefaultFor(PrompterType prompterType, PROMPTER_DEVICE_TYPE? prompterModel) =>

@@ -44,6 +44,9 @@ internal static class Settings
         ScriptAppearanceRecord.DefaultFor(PrompterType.PhysicalPrompter, null),
         PrompterSettingsJsonContext.Default.ScriptAppearanceRecord);
 
+    /// <summary>The per-device script appearance with the physical prompter default.</summary>
+    public static ScopedSetting<ScriptAppearanceRecord> ScriptAppearance => _scriptAppearance;
+
     // Per-(deviceType, model) script appearance; the default depends on the device identity.
     public static Setting<ScriptAppearanceRecord> ScriptAppearanceFor(string deviceScopeKey, PrompterType prompterType, PROMPTER_DEVICE_TYPE? prompterModel)
         => _scriptAppearance.WithScope(deviceScopeKey) with

@@ -16,6 +16,9 @@ internal sealed class ConnectedChatModel : IDisposable
 {
     internal event EventHandler<PrompterIncomingChatMessage>? ReceivedChatMessage;
 
+    /// <summary>Moderation removals from this account's broadcasts (a message, or all of one user's).</summary>
+    internal event EventHandler<ChatRemoval>? ReceivedChatRemoval;
+
     internal event EventHandler<LiveStatus>? ReceivedLiveStatus;
 
     internal event EventHandler? AuthError;
@@ -548,6 +551,7 @@ internal sealed class ConnectedChatModel : IDisposable
                 {
                     _broadcasts.Remove(existing.BroadcastId);
                     existing.ReceivedChatMessage -= OnBroadcastMessage;
+                    existing.ReceivedChatRemoval -= OnBroadcastRemoval;
                     _logger.LogInformation("Broadcast {BroadcastId} for {User} ended — removing.", existing.BroadcastId, _userInfo.DisplayName);
                     // Handlers get the model before it is disposed, so they can still read its
                     // state and detach.
@@ -572,6 +576,7 @@ internal sealed class ConnectedChatModel : IDisposable
                 {
                     LiveBroadcastModel model = new(broadcast, _chatClient, _logger);
                     model.ReceivedChatMessage += OnBroadcastMessage;
+                    model.ReceivedChatRemoval += OnBroadcastRemoval;
                     _broadcasts[broadcast.BroadcastId] = model;
 
                     _logger.LogInformation("New broadcast {BroadcastId} for {User} on {Platform} — starting chat loop.",
@@ -702,6 +707,12 @@ internal sealed class ConnectedChatModel : IDisposable
     private void OnBroadcastMessage(object? sender, PrompterIncomingChatMessage e)
         => ReceivedChatMessage?.Invoke(this, e);
 
+    private void OnBroadcastRemoval(object? sender, ChatRemoval e)
+        => ReceivedChatRemoval?.Invoke(this, e);
+
+    /// <summary>The web address of this account's channel, or null when the platform gives none.</summary>
+    internal Task<Uri?> GetChannelUrlAsync(CancellationToken ct) => _chatPlatformProvider.GetChannelUrlAsync(_userInfo.Identifier ?? string.Empty, ct);
+
     private async Task ReadMessagesLoopAsync(CancellationToken ct)
     {
         try
@@ -831,6 +842,7 @@ internal sealed class ConnectedChatModel : IDisposable
         foreach (LiveBroadcastModel broadcast in _broadcasts.Values)
         {
             broadcast.ReceivedChatMessage -= OnBroadcastMessage;
+            broadcast.ReceivedChatRemoval -= OnBroadcastRemoval;
             broadcast.Dispose();
         }
 

@@ -62,9 +62,9 @@ internal sealed class MockChatAccountStore : IMockChatAccountStore
         // A failed or skipped copy leaves the account with an empty avatar name, which
         // ResolveAvatarUri turns into a blank image.
         var avatarFileName = CopyAvatar(id, avatarSourcePath) ?? string.Empty;
-        // The display name also seeds the demo broadcast title, and every account created here is
-        // marked as a test account.
-        var record = new MockChatAccountRecord(id, platform, displayName, avatarFileName, displayName, TestAccount: true);
+        // The display name also seeds the demo broadcast title, and every account created here starts
+        // forced live, so its demo broadcast shows at once.
+        var record = new MockChatAccountRecord(id, platform, displayName, avatarFileName, displayName, ForceLive: true);
 
         // Copy the stored list before changing it, so the settings value is replaced only through
         // Save.

@@ -211,7 +211,7 @@ internal sealed partial class VirtualPrompterAccessGate : IVirtualPrompterAccess
 
         // Settled once the hardware presence has reported in and the license check has moved past its initial outcome, or once the
         // launch wait has elapsed.
-        if (!(_hardware.HasEnumerated && _licenseStatus.GetLastOutcome("prompter.virtual") is not LicenseCheckOutcome.NoLicenseFile) && !_launchWaitElapsed) {
+        if (!(_hardware.HasEnumerated && _licenseStatus.GetLastOutcome("prompter.virtual") is not LicenseCheckOutcome.NotChecked) && !_launchWaitElapsed) {
             return false;
         }
 
@@ -241,8 +241,8 @@ internal sealed partial class VirtualPrompterAccessGate : IVirtualPrompterAccess
         }
 
         return _licenseStatus.GetLastOutcome("prompter.virtual") switch {
-            LicenseCheckOutcome.SignedOut => VirtualPrompterLockReason.SignedOut,
-            LicenseCheckOutcome.PurchaseUnverified or LicenseCheckOutcome.NoLicenseFile => VirtualPrompterLockReason.PurchaseNotConfirmed,
+            LicenseCheckOutcome.NoSession => VirtualPrompterLockReason.SignedOut,
+            LicenseCheckOutcome.Failed or LicenseCheckOutcome.NotChecked => VirtualPrompterLockReason.PurchaseNotConfirmed,
             _ => VirtualPrompterLockReason.NoPurchase, // No verification has found what this Prompter needs ("buy").
         };
     }

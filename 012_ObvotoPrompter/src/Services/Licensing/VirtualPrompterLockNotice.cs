@@ -65,7 +65,7 @@ internal sealed partial class VirtualPrompterLockNotice : IVirtualPrompterLockNo
         _feed.AddAppNotification(new()
         {
             Id        = _entryId.Value,
-            Category  = NotificationCategory.Welcome,
+            Category  = NotificationCategory.General,
             Title     = _localization.Get(TitleKey),
             Body      = Describe(reason),
             PublishTime = _timeProvider.GetUtcNow(),

@@ -271,7 +271,7 @@ internal class PrompterScriptLibraryService : IPrompterScriptLibraryService, IDi
         if (_textConversionService.IsSupported(completePath))
         {
             var wasConverted = await _catalogue.FindByConvertedSource(completePath) != null;
-            var guid = await _converter!.ConvertAndAddAsync(completePath, linkAfterConversion: true, LibraryDirectory);
+            var guid = await _converter!.ConvertAndAddAsync(completePath, isExternal: true, LibraryDirectory);
 
             if (!wasConverted &&
                 await _catalogue.FindByConvertedSource(completePath) is { } convertedEntry)

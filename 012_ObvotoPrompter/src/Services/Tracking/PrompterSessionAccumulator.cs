@@ -283,7 +283,7 @@ internal sealed class PrompterSessionAccumulator
             TimeFloating = _timeFloating,
             TimeFullscreen = _timeFullscreen,
             TimeNotch = _timeNotch,
-            VoiceSyncLanguages = new(_voiceSyncLanguages)
+            VoiceSyncLanguages = new Dictionary<string, TimeSpan>(_voiceSyncLanguages)
         };
     }
 }

@@ -16,13 +16,13 @@ internal static class ScriptEventTracking
 	/// </summary>
 	public static ScriptFormat GetImportFormat(string path) => Path.GetExtension(path).ToLowerInvariant() switch
 	{
-		".md" => ScriptFormat.Markdown,
-		".txt" => ScriptFormat.PlainText,
+		".md" => ScriptFormat.Md,
+		".txt" => ScriptFormat.Txt,
 		".docx" => ScriptFormat.Docx,
 		".rtf" => ScriptFormat.Rtf,
 		".htm" or ".html" => ScriptFormat.Html,
 		".odt" => ScriptFormat.Odt,
-		_ => ScriptFormat.Unknown
+		_ => ScriptFormat.Invalid
 	};
 
 	public static ScriptOrigin GetSaveOrigin(IScriptEntry entry, bool isExternalFile)
@@ -30,9 +30,9 @@ internal static class ScriptEventTracking
 		// A non-empty ConvertedFrom takes precedence over isExternalFile. A null or empty value
 		// falls through to that flag.
 		if (entry is ScriptEntry { ConvertedFrom: { Length: > 0 } })
-			return ScriptOrigin.Converted;
+			return ScriptOrigin.Linked;
 
-		return isExternalFile ? ScriptOrigin.Imported : ScriptOrigin.Local;
+		return isExternalFile ? ScriptOrigin.Imported : ScriptOrigin.CreatedInStudio;
 	}
 
 	public static void TrackScriptImported(this IEventTrackerService eventTracker, ScriptFormat format, bool isLinked, string? markdown)

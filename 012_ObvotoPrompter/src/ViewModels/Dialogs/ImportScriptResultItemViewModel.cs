@@ -37,7 +37,7 @@ internal sealed partial class ImportScriptResultItemViewModel : ObservableObject
     {
         FileName = Path.GetFileName(filePath);
         FilePath = filePath;
-        State = RequiresCopy(filePath) ? ImportScriptResultState.Importing : ImportScriptResultState.Pending;
+        State = RequiresCopy(filePath) ? ImportScriptResultState.PendingCopy : ImportScriptResultState.PendingLink;
         IsImporting = true;
     }
 

@@ -98,10 +98,10 @@ public sealed partial class DisplaySettingsViewModel : ObservableObject, IDispos
 
     /// <summary>
     /// Effective display of the prompter window: the prompter's own <see cref="IPrompterDisplay.DisplayArea"/>
-    /// for a <see cref="PrompterType.MlPrompter"/>, otherwise <see cref="SelectedDisplay"/>.
+    /// for a <see cref="PrompterType.PhysicalPrompter"/>, otherwise <see cref="SelectedDisplay"/>.
     /// </summary>
     internal DisplayAreaInfo FixedDisplayInfo =>
-        _prompterDisplay.Type is not PrompterType.MlPrompter
+        _prompterDisplay.Type is not PrompterType.PhysicalPrompter
             ? SelectedDisplay
             : _prompterDisplay.DisplayArea;
 

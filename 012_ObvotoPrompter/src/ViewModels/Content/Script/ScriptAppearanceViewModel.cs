@@ -105,10 +105,10 @@ public sealed partial class ScriptAppearanceViewModel : ObservableObject, IDispo
 
         // Each section's expanded state is stored per device under its own key and starts expanded
         // when nothing is stored.
-        TextSection = new ExpandableSectionState(settings, deviceScopeKey, "ScriptAppearance.Text", isExpanded: true);
-        BackgroundSection = new ExpandableSectionState(settings, deviceScopeKey, "ScriptAppearance.Background", isExpanded: true);
-        SpacingSection = new ExpandableSectionState(settings, deviceScopeKey, "ScriptAppearance.Spacing", isExpanded: true);
-        MarginSection = new ExpandableSectionState(settings, deviceScopeKey, "ScriptAppearance.Margin", isExpanded: true);
+        TextSection = new ExpandableSectionState(settings, deviceScopeKey, "ScriptAppearance.Text", defaultExpanded: true);
+        BackgroundSection = new ExpandableSectionState(settings, deviceScopeKey, "ScriptAppearance.Background", defaultExpanded: true);
+        SpacingSection = new ExpandableSectionState(settings, deviceScopeKey, "ScriptAppearance.Spacing", defaultExpanded: true);
+        MarginSection = new ExpandableSectionState(settings, deviceScopeKey, "ScriptAppearance.Margin", defaultExpanded: true);
 
         // Every property set in this block would otherwise fire its change handler, scheduling a
         // save and a renderer push before the renderer is ready. The suppression covers only the

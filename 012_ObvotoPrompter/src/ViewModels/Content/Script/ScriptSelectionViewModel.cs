@@ -243,7 +243,7 @@ public partial class ScriptSelectionViewModel : ObservableObject, IDisposable
 
         // A document that failed to load has its lease returned at once. The library status is
         // refreshed and the display is cleared rather than left showing the previous script.
-        if (_documentLease.Document.Status is not ScriptDocumentStatus.Loaded)
+        if (_documentLease.Document.Status is not ScriptFileStatus.Ok)
         {
             await ReturnLease();
             _documentLease = null;

@@ -29,7 +29,7 @@ internal sealed class WizardDeviceConfiguration : IWizardDeviceInfo
     /// </summary>
     public IReadOnlyList<WizardPageKey> WizardPages { get; }
         = [
-            WizardPageKey.Welcome,
+            WizardPageKey.MeetPrompter,
             .. SharedContentPageOrder.PageTypes.Select(WizardPageTypeRegistry.GetPageKeyOrThrow)
         ];
 

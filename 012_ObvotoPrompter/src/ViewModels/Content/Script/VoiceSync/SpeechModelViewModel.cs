@@ -76,12 +76,12 @@ public partial class SpeechModelViewModel : ObservableObject, IDisposable
 
     public string ErrorTitle =>
         CurrentError is { } error
-            ? _localizationManager.Get(VoiceSyncSetupErrorText.Resolve(error).Title)
+            ? _localizationManager.Get(VoiceSyncSetupErrorText.Resolve(error).TitleKey)
             : string.Empty;
 
     public string ErrorDescription =>
         CurrentError is { } error
-            ? _localizationManager.Get(VoiceSyncSetupErrorText.Resolve(error).Description)
+            ? _localizationManager.Get(VoiceSyncSetupErrorText.Resolve(error).DescriptionKey)
             : string.Empty;
 
     public event EventHandler? SwitchToConstantRequested;

@@ -46,11 +46,11 @@ internal sealed partial class VoiceSyncThresholdSetViewModel
         // "Japanese" gives "JapaneseTokenMatchNumberBox".
         Thresholds =
         [
-            new VoiceSyncThresholdViewModel(settingsService, thresholds.TokenMatch, localizationManager.Get("Settings_VoiceSyncTuning_TokenMatch"), $"{automationIdPrefix}TokenMatchNumberBox", _scoreMaximum, step: 1, localizationManager),
-            new VoiceSyncThresholdViewModel(settingsService, thresholds.TokenMatchShort, localizationManager.Get("Settings_VoiceSyncTuning_TokenMatchShort"), $"{automationIdPrefix}TokenMatchShortNumberBox", _scoreMaximum, step: 1, localizationManager),
-            new VoiceSyncThresholdViewModel(settingsService, thresholds.LineMatch, localizationManager.Get("Settings_VoiceSyncTuning_LineMatch"), $"{automationIdPrefix}LineMatchNumberBox", _scoreMaximum, step: 1, localizationManager),
-            new VoiceSyncThresholdViewModel(settingsService, thresholds.TokenPositionDecay, localizationManager.Get("Settings_VoiceSyncTuning_TokenPositionDecay"), $"{automationIdPrefix}TokenPositionDecayNumberBox", _decayMaximum, step: 0.01, localizationManager),
-            new VoiceSyncThresholdViewModel(settingsService, thresholds.TokenDistanceDecay, localizationManager.Get("Settings_VoiceSyncTuning_TokenDistanceDecay"), $"{automationIdPrefix}TokenDistanceDecayNumberBox", _decayMaximum, step: 0.01, localizationManager),
+            new VoiceSyncThresholdViewModel(settingsService, thresholds.TokenMatch, localizationManager.Get("Settings_VoiceSyncTuning_TokenMatch"), $"{automationIdPrefix}TokenMatchNumberBox", _scoreMaximum, smallChange: 1, localizationManager),
+            new VoiceSyncThresholdViewModel(settingsService, thresholds.TokenMatchShort, localizationManager.Get("Settings_VoiceSyncTuning_TokenMatchShort"), $"{automationIdPrefix}TokenMatchShortNumberBox", _scoreMaximum, smallChange: 1, localizationManager),
+            new VoiceSyncThresholdViewModel(settingsService, thresholds.LineMatch, localizationManager.Get("Settings_VoiceSyncTuning_LineMatch"), $"{automationIdPrefix}LineMatchNumberBox", _scoreMaximum, smallChange: 1, localizationManager),
+            new VoiceSyncThresholdViewModel(settingsService, thresholds.TokenPositionDecay, localizationManager.Get("Settings_VoiceSyncTuning_TokenPositionDecay"), $"{automationIdPrefix}TokenPositionDecayNumberBox", _decayMaximum, smallChange: 0.01, localizationManager),
+            new VoiceSyncThresholdViewModel(settingsService, thresholds.TokenDistanceDecay, localizationManager.Get("Settings_VoiceSyncTuning_TokenDistanceDecay"), $"{automationIdPrefix}TokenDistanceDecayNumberBox", _decayMaximum, smallChange: 0.01, localizationManager),
         ];
     }
 
