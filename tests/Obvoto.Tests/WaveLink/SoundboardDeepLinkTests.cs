@@ -1,0 +1,107 @@
+using System.Net;
+using Microsoft.Extensions.Logging.Abstractions;
+using Microsoft.Extensions.Time.Testing;
+using Obvoto.BaseClasses.Core.Settings;
+using Obvoto.WaveLink.AppLogic.Models.Soundboard;
+using Obvoto.WaveLink.AppLogic.Services.Soundboard;
+using Obvoto.WaveLink.AppLogic.Settings;
+using Xunit;
+
+namespace Obvoto.Tests.WaveLink;
+
+// W2 and W21: a wavelink://sound/load link is read against the allowed hosts that the periodic
+// catalog download keeps current (first download at start, then every 24 hours).
+public sealed class SoundboardDeepLinkTests : IDisposable
+{
+	private readonly string _directory = Path.Combine(Path.GetTempPath(), "wavelink-tests-" + Guid.NewGuid());
+	private readonly SettingsService _settings;
+
+	public SoundboardDeepLinkTests()
+	{
+		Directory.CreateDirectory(_directory);
+		_settings = new SettingsService(Path.Combine(_directory, "settings.json"));
+	}
+
+	public void Dispose() => Directory.Delete(_directory, recursive: true);
+
+	[Fact]
+	public async Task DeepLink_FromADownloadedHost_IsReadIntoARequest()
+	{
+		var handler = new CatalogHandler("""{"hosts":["sounds.example.org"]}""");
+		using var provider = new SoundboardAllowedHostsProvider(_settings, new HttpClient(handler), new FakeTimeProvider(), NullLogger<SoundboardAllowedHostsProvider>.Instance);
+		await provider.WaitForFirstDownloadAsync();
+
+		var link = new Uri("wavelink://sound/load?url=https%3A%2F%2Fcdn.sounds.example.org%2Fclips%2Fair%2520horn.mp3&img=http%3A%2F%2Fsounds.example.org%2Fa.png&utm_source=site");
+		Assert.True(SoundboardDeepLink.TryParse(link, provider.IsAllowedSource, out var request, out _));
+
+		Assert.Equal("air horn", request.Name);
+		Assert.Equal("cdn.sounds.example.org", request.SoundUri.Host);
+		// The image is plain HTTP, so the sound comes without it.
+		Assert.Null(request.ImageUri);
+		Assert.Equal("site", request.Utm["utm_source"]);
+		// The downloaded list is kept for the next start.
+		Assert.Equal(["sounds.example.org"], _settings.Get<IReadOnlyList<string>>(AppLogicSettings.SoundboardAllowedHosts));
+	}
+
+	[Fact]
+	public void DeepLink_RefusesOtherHostsLookalikesAndUnsupportedFiles()
+	{
+		string[] hosts = ["sounds.example.org"];
+		bool Allowed(Uri source) => SoundboardDeepLink.IsAllowedSource(source, hosts);
+
+		Assert.False(SoundboardDeepLink.TryParse(new Uri("wavelink://sound/load?url=https%3A%2F%2Fsounds.example.org.evil.test%2Fa.mp3"), Allowed, out _, out var lookalike));
+		Assert.Equal("sounds.example.org.evil.test", lookalike.RefusedSource);
+		Assert.False(SoundboardDeepLink.TryParse(new Uri("wavelink://sound/load?url=http%3A%2F%2Fsounds.example.org%2Fa.mp3"), Allowed, out _, out _));
+		Assert.False(SoundboardDeepLink.TryParse(new Uri("wavelink://sound/load?url=https%3A%2F%2Fsounds.example.org%2Fa.exe"), Allowed, out _, out _));
+		Assert.False(SoundboardDeepLink.TryParse(new Uri("wavelink://sound/play?url=https%3A%2F%2Fsounds.example.org%2Fa.mp3"), Allowed, out _, out _));
+	}
+
+	[Fact]
+	public async Task AllowedHosts_AFailedDownloadKeepsTheStoredListAndTheDailyTickFetchesAgain()
+	{
+		var clock = new FakeTimeProvider();
+		var handler = new CatalogHandler(null, """{"hosts":["later.example.org"]}""");
+		using var provider = new SoundboardAllowedHostsProvider(_settings, new HttpClient(handler), clock, NullLogger<SoundboardAllowedHostsProvider>.Instance);
+		await provider.WaitForFirstDownloadAsync();
+
+		Assert.True(provider.IsAllowedSource(new Uri("https://www.myinstants.com/media/a.mp3")));
+
+		clock.Advance(TimeSpan.FromHours(24));
+		await handler.WaitForRequestsAsync(2);
+		await WaitUntilAsync(() => provider.IsAllowedSource(new Uri("https://later.example.org/a.mp3")));
+		Assert.False(provider.IsAllowedSource(new Uri("https://www.myinstants.com/media/a.mp3")));
+	}
+
+	private static async Task WaitUntilAsync(Func<bool> condition)
+	{
+		for (var i = 0; i < 200 && !condition(); i++)
+		{
+			await Task.Delay(10);
+		}
+
+		Assert.True(condition());
+	}
+
+	/// <summary>Answers each request with the next body in turn; null answers with a server error.</summary>
+	private sealed class CatalogHandler(params string?[] bodies) : HttpMessageHandler
+	{
+		private int _requests;
+
+		public async Task WaitForRequestsAsync(int count)
+		{
+			for (var i = 0; i < 200 && Volatile.Read(ref _requests) < count; i++)
+			{
+				await Task.Delay(10);
+			}
+		}
+
+		protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+		{
+			var index = Interlocked.Increment(ref _requests) - 1;
+			var body = bodies[Math.Min(index, bodies.Length - 1)];
+			return Task.FromResult(body is null
+				? new HttpResponseMessage(HttpStatusCode.InternalServerError)
+				: new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(body) });
+		}
+	}
+}
