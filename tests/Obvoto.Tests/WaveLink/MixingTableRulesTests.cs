@@ -52,6 +52,15 @@ public class MixingTableRulesTests
 		Assert.Equal(0f, LookupTableQuantizer.QuantizeToNearest(table, 6f));
 	}
 
+	[Fact]
+	public void OutputDevices_AreOfferedByTheMixThatOwnsThem()
+	{
+		Assert.Equal(OutputDeviceMixBucket.Available, OutputDeviceMixPartition.Classify(null, "PCM_IN_01_V_00_SD1"));
+		Assert.Equal(OutputDeviceMixBucket.Available, OutputDeviceMixPartition.Classify(string.Empty, "PCM_IN_01_V_00_SD1"));
+		Assert.Equal(OutputDeviceMixBucket.AlreadyInThisMix, OutputDeviceMixPartition.Classify("PCM_IN_01_V_00_SD1", "PCM_IN_01_V_00_SD1"));
+		Assert.Equal(OutputDeviceMixBucket.Transfer, OutputDeviceMixPartition.Classify("PCM_IN_01_V_02_SD2", "PCM_IN_01_V_00_SD1"));
+	}
+
 	private static MainOutputPriorityEntrySettings Entry(string id) =>
 		new() { Id = id, Name = id, AudioDeviceType = Obvoto.WaveLink.AppLogic.Models.AudioDeviceType.HardwareOutputDevice, WaveDeviceType = Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.NoWaveDevice };
 }

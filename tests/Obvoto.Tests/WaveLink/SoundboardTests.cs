@@ -1,12 +1,14 @@
 using System.IO.Compression;
 using System.Text.Json.Nodes;
+using Obvoto.WaveLink.AppLogic.Models.Soundboard;
 using Obvoto.WaveLink.AppLogic.Services.Soundboard;
 using Obvoto.WaveLink.AppLogic.Services.StreamDeck;
 using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W8: random play shuffles each scope without repeats; a pad exports as a Stream Deck action file.
+// W8: random play shuffles each scope without repeats; a pad exports as a Stream Deck action file;
+// imports, hotkeys and waveforms follow the soundboard's rules.
 public class SoundboardTests
 {
 	[Fact]
@@ -38,6 +40,39 @@ public class SoundboardTests
 
 		Assert.NotEqual(first, other);
 		Assert.Equal(sounds.OrderBy(id => id), inCategory.Select(id => id!.Value).OrderBy(id => id));
+	}
+
+	[Fact]
+	public void Import_RejectsOtherTypesBeforeSize()
+	{
+		Assert.Equal(SoundImportRejection.None, SoundImportRules.Check("pop.MP3", SoundImportRules.MaxFileBytes));
+		Assert.Equal(SoundImportRejection.TooLarge, SoundImportRules.Check("pop.wav", SoundImportRules.MaxFileBytes + 1));
+		Assert.Equal(SoundImportRejection.NotAudio, SoundImportRules.Check("pop.mp3.txt", 10 * SoundImportRules.MaxFileBytes));
+	}
+
+	[Fact]
+	public void Hotkeys_WarnAboutSystemChordsBareKeysAndEarlierOwners()
+	{
+		Assert.Equal(HotkeyWarningKind.Reserved, SystemHotkeyAdvisor.Inspect(new HotkeyBinding { Key = 115, Alt = true })!.Kind);
+		Assert.Equal(HotkeyWarningKind.Reserved, SystemHotkeyAdvisor.Inspect(new HotkeyBinding { Key = 44, Ctrl = true })!.Kind);
+		Assert.Equal("Copy", SystemHotkeyAdvisor.Inspect(new HotkeyBinding { Key = 67, Ctrl = true })!.UsageId);
+		Assert.Null(SystemHotkeyAdvisor.Inspect(new HotkeyBinding { Key = 67, Ctrl = true, Shift = true }));
+		Assert.Equal(HotkeyWarningKind.MissingModifier, SystemHotkeyAdvisor.Inspect(new HotkeyBinding { Key = 0x41 })!.Kind);
+
+		var bindings = new[] { new HotkeyBinding(), new HotkeyBinding { Key = 0x41, Ctrl = true, Alt = true }, new HotkeyBinding(), new HotkeyBinding { Key = 0x41, Ctrl = true, Alt = true } };
+		Assert.Equal(1, SystemHotkeyAdvisor.FindConflictingPadIndex(bindings, 3));
+		Assert.Equal(-1, SystemHotkeyAdvisor.FindConflictingPadIndex(bindings, 2));
+	}
+
+	[Fact]
+	public void Waveform_KeepsEachBucketsPeakNormalizedToTheLoudest()
+	{
+		short[] samples = [100, -8000, 50, 16000, -200, 300, 0, -4000];
+
+		var peaks = WaveformPeaks.FromPcm16(samples, bucketCount: 4);
+
+		Assert.Equal([0.5f, 1f, 0.01875f, 0.25f], peaks);
+		Assert.All(WaveformPeaks.FromPcm16([], bucketCount: 3), peak => Assert.Equal(0f, peak));
 	}
 
 	[Fact]
