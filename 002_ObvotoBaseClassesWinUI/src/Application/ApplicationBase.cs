@@ -6,15 +6,22 @@ using Microsoft.UI.Xaml;
 using Microsoft.Windows.AppLifecycle;
 using Microsoft.Windows.AppNotifications;
 using Obvoto.BaseClasses.Core;
+using Obvoto.BaseClasses.Core.AppInfo;
+using Obvoto.BaseClasses.Core.DeviceUpdate;
+using Obvoto.BaseClasses.Core.DriverUpdate;
+using Obvoto.BaseClasses.Core.FirmwareUpdate;
 using Obvoto.BaseClasses.Core.Helper;
 using Obvoto.BaseClasses.Core.Logger;
 using Obvoto.BaseClasses.Core.Networking.WebSocket;
 using Obvoto.BaseClasses.Core.Networking.WebSocket.JsonRpc;
 using Obvoto.BaseClasses.Core.Notifications;
+using Obvoto.BaseClasses.Core.Services;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Tasks;
+using Obvoto.BaseClasses.Core.Update;
 using Obvoto.BaseClasses.Core.WindowsShell;
 using Obvoto.BaseClasses.Core.Wrapper;
+using Obvoto.BaseClasses.WinUI.Caching;
 using Obvoto.BaseClasses.WinUI.Eula;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Logger;
@@ -24,6 +31,7 @@ using Obvoto.BaseClasses.WinUI.Promo;
 using Obvoto.BaseClasses.WinUI.Services;
 using Obvoto.BaseClasses.WinUI.Theme;
 using Obvoto.BaseClasses.WinUI.Ui;
+using Obvoto.BaseClasses.WinUI.Update;
 using Obvoto.BaseClasses.WinUI.ViewModels;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 
@@ -131,6 +139,34 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         services.AddSingleton<NotificationFeedViewModel>();
         services.AddSingleton<AppNotificationBridge>();
         services.AddSingleton<ToastNotificationTimeoutHandler>();
+        services.AddSingleton(UpdateUrlOptionsFrom(_configuration.AppUpdateCheckUrl));
+        services.AddSingleton<IUpdateUrlProvider, UpdateUrlProvider>();
+        services.AddSingleton<IUpdateManager, UpdateManager>();
+        services.AddSingleton<UpdateViewModel>();
+        services.AddSingleton<IDeviceUpdateManager, DeviceUpdateManager>();
+        services.AddTransient<IDriverUpdateModel, DriverUpdateModel>();
+        services.AddTransient<IFirmwareUpdateModel, FirmwareUpdateModel>();
+        services.AddSingleton<ITrustedInstallerExecutorFactory, TrustedInstallerExecutorFactory>();
+        services.AddSingleton<IFactory<ILogger<DefaultDriverUpdateDefinition>>, LoggerFactoryOf<DefaultDriverUpdateDefinition>>();
+        services.AddSingleton<IWindowsRestartWrapper, WindowsRestartWrapper>();
+        services.AddSingleton(_ => new StartupTaskHelper());
+        services.AddSingleton<GeneralSettingsViewModel>();
+        services.AddSingleton<IInstalledApplications, InstalledApplications>();
+        services.AddSingleton<IWindowWatcher, WindowWatcher>();
+        // The application's shared HTTP client.
+        services.AddSingleton(_ => new HttpClient());
+        services.AddSingleton<IRemoteFileCache, RemoteFileCache>();
+    }
+
+    /// <summary>
+    /// The update host and product folder from the configuration's update address, which names the release
+    /// channel's folder as {0} (e.g. https://host/windows/product-update/{0}/app-version-check.json.php).
+    /// </summary>
+    private static UpdateUrlOptions UpdateUrlOptionsFrom(string updateCheckUrl)
+    {
+        var productRoot = updateCheckUrl.Split("/{0}")[0].TrimEnd('/');
+        var productStart = productRoot.LastIndexOf('/') + 1;
+        return new UpdateUrlOptions(new Uri(productRoot[..productStart]), productRoot[productStart..]);
     }
 
     /// <summary>The type of the main window; by default the configuration's.</summary>
@@ -166,6 +202,11 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
             MainWindow!.Activate();
         }
         SetUpTrayIcon();
+        Services.GetRequiredService<IUpdateManager>().EnsureBackgroundUpdateTaskIsRegisteredAsync();
+        if (IsUpdateCheckLaunch(args))
+        {
+            _ = CheckForUpdateInBackgroundAsync();
+        }
         if (Services.GetService<IAppNotificationWrapper>() is not null)
         {
             // Turns toasts that Windows stopped showing into in-app notifications.
@@ -180,6 +221,10 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
     protected virtual Task OnActivatedAsync(object? sender, AppActivationArguments e)
     {
         _log?.LogInformation("Activated again ({Kind})", e.Kind);
+        if (IsUpdateCheckLaunch(e))
+        {
+            return CheckForUpdateInBackgroundAsync();
+        }
         if (e.Kind is ExtendedActivationKind.Launch or ExtendedActivationKind.Protocol or ExtendedActivationKind.File)
         {
             ShowMainWindow();
@@ -276,10 +321,28 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         };
     }
 
-    private static bool IsSilentLaunch(AppActivationArguments args) =>
+    /// <summary>Launched silently, or by the background update check, which shows no window either.</summary>
+    private static bool IsSilentLaunch(AppActivationArguments args) => HasSwitch(args, SilentSwitch) || IsUpdateCheckLaunch(args);
+
+    /// <summary>Launched by <see cref="BackgroundUpdateCheckTask"/> to check for an update.</summary>
+    private static bool IsUpdateCheckLaunch(AppActivationArguments args) => HasSwitch(args, BackgroundUpdateCheckTask.CommandName.TrimStart('/'));
+
+    private static bool HasSwitch(AppActivationArguments args, string name) =>
         args.Data is Windows.ApplicationModel.Activation.ILaunchActivatedEventArgs launch
         && CommandlineParser.Parse(launch.Arguments ?? string.Empty)
-            .Any(option => SilentSwitch.Equals(option.Switch, StringComparison.OrdinalIgnoreCase));
+            .Any(option => name.Equals(option.Switch, StringComparison.OrdinalIgnoreCase));
+
+    private async Task CheckForUpdateInBackgroundAsync()
+    {
+        try
+        {
+            await Services.GetRequiredService<UpdateViewModel>().CheckForUpdateAsync(UpdateCheckType.Scheduled);
+        }
+        catch (Exception ex)
+        {
+            _log?.LogError(ex, "Scheduled update check failed");
+        }
+    }
 
     private void CreateMainWindow()
     {

@@ -1,5 +1,7 @@
+using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml;
+using Obvoto.BaseClasses.WinUI.DataTypes;
 using Obvoto.BaseClasses.WinUI.Theme;
 using Windows.Graphics;
 using Windows.Win32;
@@ -18,6 +20,7 @@ public abstract partial class WindowBase : Window, IWindowBase
 {
     private const uint WM_NCLBUTTONDBLCLK = 0x00A3;
     private const uint WM_NCDESTROY = 0x0082;
+    private const uint WM_DISPLAYCHANGE = 0x007E;
 
     // Kept in a field so the delegate lives as long as the window uses it.
     private readonly SUBCLASSPROC _subclassProc;
@@ -135,6 +138,11 @@ public abstract partial class WindowBase : Window, IWindowBase
         if (uMsg == WM_NCDESTROY)
         {
             PInvoke.RemoveWindowSubclass(hWnd, _subclassProc, uIdSubclass);
+        }
+        // Every top-level window gets this broadcast; the first open one tells the application once.
+        if (uMsg == WM_DISPLAYCHANGE && _openWindows.FirstOrDefault() == this)
+        {
+            WeakReferenceMessenger.Default.Send(new DisplayChangeMessage());
         }
         return OnWindowMessageReceived(hWnd, uMsg, wParam, lParam, uIdSubclass, dwRefData)
                ?? PInvoke.DefSubclassProc(hWnd, uMsg, wParam, lParam);

@@ -1,6 +1,9 @@
 using System.Runtime.InteropServices;
 using Microsoft.Extensions.Logging;
 using Obvoto.BaseClasses.Core.Shortcuts;
+using Windows.Win32;
+using Windows.Win32.Foundation;
+using Windows.Win32.UI.Input.KeyboardAndMouse;
 
 namespace Obvoto.BaseClasses.WinUI.Shortcuts;
 
@@ -10,24 +13,13 @@ namespace Obvoto.BaseClasses.WinUI.Shortcuts;
 /// </summary>
 public sealed class GlobalHotkeyListener(ILogger<GlobalHotkeyListener> log) : IGlobalHotkeyListener
 {
-    private const uint MOD_ALT = 0x0001;
-    private const uint MOD_CONTROL = 0x0002;
-    private const uint MOD_SHIFT = 0x0004;
-    private const uint MOD_NOREPEAT = 0x4000;
-
-    [DllImport("user32.dll", SetLastError = true)]
-    private static extern bool RegisterHotKey(nint hWnd, int id, uint fsModifiers, uint vk);
-
-    [DllImport("user32.dll", SetLastError = true)]
-    private static extern bool UnregisterHotKey(nint hWnd, int id);
-
     private readonly Dictionary<int, ShortcutBinding> _registered = [];
-    private nint _hwnd;
+    private HWND _hwnd;
     private int _nextId = 1;
 
     public event EventHandler<string>? HotkeyPressed;
 
-    public void Initialize(nint hwnd) => _hwnd = hwnd;
+    public void Initialize(nint hwnd) => _hwnd = (HWND)hwnd;
 
     public IReadOnlyCollection<string> RegisterHotkeys(IEnumerable<ShortcutBinding> bindings)
     {
@@ -36,7 +28,7 @@ public sealed class GlobalHotkeyListener(ILogger<GlobalHotkeyListener> log) : IG
         {
             if (!wanted.Any(w => w.ActionId == binding.ActionId && w.HasSameKeys(binding)))
             {
-                UnregisterHotKey(_hwnd, id);
+                PInvoke.UnregisterHotKey(_hwnd, id);
                 _registered.Remove(id);
             }
         }
@@ -49,7 +41,7 @@ public sealed class GlobalHotkeyListener(ILogger<GlobalHotkeyListener> log) : IG
                 continue;
             }
             var id = _nextId++;
-            if (RegisterHotKey(_hwnd, id, GetModifiers(binding), (uint)binding.Key))
+            if (PInvoke.RegisterHotKey(_hwnd, id, GetModifiers(binding), (uint)binding.Key))
             {
                 _registered[id] = binding;
             }
@@ -66,7 +58,7 @@ public sealed class GlobalHotkeyListener(ILogger<GlobalHotkeyListener> log) : IG
     {
         foreach (var id in _registered.Keys)
         {
-            UnregisterHotKey(_hwnd, id);
+            PInvoke.UnregisterHotKey(_hwnd, id);
         }
         _registered.Clear();
     }
@@ -81,6 +73,9 @@ public sealed class GlobalHotkeyListener(ILogger<GlobalHotkeyListener> log) : IG
 
     public void Dispose() => UnregisterAllHotkeys();
 
-    private static uint GetModifiers(ShortcutBinding binding) =>
-        MOD_NOREPEAT | (binding.Ctrl ? MOD_CONTROL : 0) | (binding.Shift ? MOD_SHIFT : 0) | (binding.Alt ? MOD_ALT : 0);
+    private static HOT_KEY_MODIFIERS GetModifiers(ShortcutBinding binding) =>
+        HOT_KEY_MODIFIERS.MOD_NOREPEAT
+        | (binding.Ctrl ? HOT_KEY_MODIFIERS.MOD_CONTROL : 0)
+        | (binding.Shift ? HOT_KEY_MODIFIERS.MOD_SHIFT : 0)
+        | (binding.Alt ? HOT_KEY_MODIFIERS.MOD_ALT : 0);
 }

@@ -38,7 +38,7 @@ public partial class EnumViewModel<T> : ObservableObject, IEquatable<EnumViewMod
     public static bool ValueComparer(EnumViewModel<T>? viewModel, T value) =>
         viewModel is not null && EqualityComparer<T>.Default.Equals(viewModel.Value, value);
 
-    public static explicit operator EnumViewModel<T>(T value) => new(value);
+    public static implicit operator EnumViewModel<T>(T value) => new(value);
 
     public static implicit operator T(EnumViewModel<T> viewModel) => viewModel.Value;
 

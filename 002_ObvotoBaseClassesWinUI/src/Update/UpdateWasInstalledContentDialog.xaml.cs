@@ -3,7 +3,6 @@ using Obvoto.BaseClasses.Core.Extensions;
 using Obvoto.BaseClasses.WinUI.Extensions;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Ui.Controls;
-using Obvoto.BaseClasses.WinUI.Update.Core;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using CommunityToolkitWinuiLottieC = CommunityToolkit.WinUI.Lottie;
