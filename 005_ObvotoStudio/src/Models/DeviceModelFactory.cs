@@ -235,7 +235,7 @@ internal sealed class DeviceModelFactory(
 
     // Each rejection after GetDeviceInfo disposes the info here, because only a true result passes
     // it on.
-    if (deviceSupport.GetDeviceInfo(id, out EGAVDS_DEVICE_INFO? info) != EGAVDSResult.EGAVDS_RESULT_SUCCESS)
+    if (deviceSupport.GetDeviceInfo(id, out EGAVDS_DEVICE_INFO? info) != EGAVDSResult.EGAVDS_OK)
     {
       info.Dispose();
       log.LogDebug("Failed to get device info for device {Id}", id);

@@ -3,10 +3,7 @@ using Obvoto.BaseClasses.Core.Extensions;
 using Obvoto.BaseClasses.Core.Helper;
 using Obvoto.EGAVDeviceSupport;
 using Obvoto.Studio.Common.Models;
-using Obvoto.Studio.Common.Settings;
 using Obvoto.Studio.DataTypes;
-using Obvoto.Studio.ServiceInterfaces;
-using Obvoto.Studio.ServiceInterfaces.VideoDevice;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Obvoto.Studio.Models.VideoDevice;

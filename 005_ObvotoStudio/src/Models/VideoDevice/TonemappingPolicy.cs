@@ -1,4 +1,3 @@
-using Obvoto.Studio.Common.Settings;
 
 namespace Obvoto.Studio.Models.VideoDevice;
 

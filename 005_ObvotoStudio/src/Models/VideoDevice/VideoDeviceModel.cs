@@ -2545,7 +2545,7 @@ namespace Obvoto.Studio.Models.VideoDevice
 
             var audioInput = Capabilities.DeviceSupportCapabilities.IsAudioInputSelectionSupported
                 ? await GetAudioInputSelectionAsync().ConfigureAwait(false)
-                : EGAVDS_AUDIO_INPUT.SDI;
+                : EGAVDS_AUDIO_INPUT.EGAVDS_AUDIO_INPUT_HDMI;
 
             var edidMode = Capabilities.DeviceSupportCapabilities.IsEDIDModeSupported
                 ? await GetEDIDModeAsync().ConfigureAwait(false)

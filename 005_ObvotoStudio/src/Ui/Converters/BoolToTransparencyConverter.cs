@@ -1,6 +1,5 @@
 using System;
 using Obvoto.Studio;
-using Obvoto.Studio.Common.Logging;
 using Microsoft.UI;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;

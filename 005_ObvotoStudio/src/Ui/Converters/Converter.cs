@@ -195,7 +195,7 @@ internal static class Converter
     public static string GetLocalizedAudioInput(EGAVDS_AUDIO_INPUT? audioInput)
     {
         // A missing input is shown as the line input.
-        var input = audioInput ?? EGAVDS_AUDIO_INPUT.LINE;
+        var input = audioInput ?? EGAVDS_AUDIO_INPUT.EGAVDS_AUDIO_INPUT_ANALOG;
         return input.GetLocalization();
     }
 

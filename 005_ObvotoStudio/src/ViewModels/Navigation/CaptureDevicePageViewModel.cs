@@ -160,7 +160,7 @@ internal sealed partial class CaptureDevicePageViewModel : ObservableObject, IDi
     private AudioDeviceViewModel? _selectedAudioDevice;
 
     [ObservableProperty]
-    private EGAVDS_AUDIO_INPUT _selectedAudioInput = EGAVDS_AUDIO_INPUT.INTERNAL;
+    private EGAVDS_AUDIO_INPUT _selectedAudioInput = EGAVDS_AUDIO_INPUT.EGAVDS_AUDIO_INPUT_HDMI;
 
     [ObservableProperty]
     private CaptureSettingCategoryViewModel? _selectedCaptureSettingCategory;
@@ -989,7 +989,7 @@ internal sealed partial class CaptureDevicePageViewModel : ObservableObject, IDi
     private void UpdateSelectedAudioInput()
     {
         // No attached setting, or none selected, means the internal input.
-        SelectedAudioInput = _audioInputSettingViewModel?.SelectedAudioInput?.Value ?? EGAVDS_AUDIO_INPUT.INTERNAL;
+        SelectedAudioInput = _audioInputSettingViewModel?.SelectedAudioInput?.Value ?? EGAVDS_AUDIO_INPUT.EGAVDS_AUDIO_INPUT_HDMI;
     }
 
     /// <summary>

@@ -41,7 +41,7 @@ internal partial class AudioInputSettingViewModel : SettingItemViewModel
 
 	internal override async Task RestoreDefaultsAsync()
 	{
-		await Model.SetAudioInputSelectionAsync(EGAVDS_AUDIO_INPUT.INTERNAL);
+		await Model.SetAudioInputSelectionAsync(EGAVDS_AUDIO_INPUT.EGAVDS_AUDIO_INPUT_HDMI);
 		await UpdateFromModelAsync();
 	}
 

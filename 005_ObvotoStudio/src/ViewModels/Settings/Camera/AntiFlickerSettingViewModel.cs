@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Obvoto.Studio.Common;
 using Obvoto.Studio.Common.Services.Statistics;
-using Obvoto.Studio.Utils;
 
 using Obvoto.BaseClasses.Core.Logger;
 using Obvoto.BaseClasses.WinUI.Wrappers;

@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.EGAVDeviceSupport;
+using Obvoto.Studio.Common.Services;
 using Obvoto.Studio.Common.Services.Statistics;
 using Obvoto.Studio.Models.VideoDevice;
 using System;

@@ -7,7 +7,6 @@ using LoggerExtensions = Microsoft.Extensions.Logging.LoggerExtensions;
 using Obvoto.Studio.Common.Services.Statistics;
 
 using Obvoto.Studio.Common;
-using Obvoto.Studio.Utils;
 using Obvoto.BaseClasses.Core.Logger;
 
 using Obvoto.BaseClasses.WinUI.Wrappers;

@@ -5,7 +5,6 @@ using Obvoto.Studio.Models.VideoDevice;
 using LoggerExtensions = Microsoft.Extensions.Logging.LoggerExtensions;
 using Obvoto.Studio.Common;
 using Obvoto.Studio.Common.Services.Statistics;
-using Obvoto.Studio.Utils;
 
 using Obvoto.BaseClasses.WinUI.Wrappers;
 

@@ -6,7 +6,6 @@ using LoggerExtensions = Microsoft.Extensions.Logging.LoggerExtensions;
 using Obvoto.Studio.Common.Services.Statistics;
 
 using Obvoto.Studio.Common;
-using Obvoto.Studio.Utils;
 
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.EGAVDeviceSupport;

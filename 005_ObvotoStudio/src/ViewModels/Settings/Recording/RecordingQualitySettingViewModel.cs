@@ -57,9 +57,9 @@ internal sealed partial class RecordingQualitySettingViewModel : SettingItemView
         get => (int)SelectedPreset;
         set 
         {
-            // Integers outside the QualityPreset range fall back to Medium rather than storing an
+            // Integers outside the QualityPreset range fall back to Standard rather than storing an
             // undefined enum value.
-            var preset = System.Enum.IsDefined(typeof(QualityPreset), value) ? (QualityPreset)value : QualityPreset.Medium;
+            var preset = System.Enum.IsDefined(typeof(QualityPreset), value) ? (QualityPreset)value : QualityPreset.Standard;
             SelectedPreset = preset;
         }
     }

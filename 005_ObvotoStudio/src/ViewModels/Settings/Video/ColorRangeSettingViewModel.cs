@@ -23,7 +23,7 @@ internal partial class ColorRangeSettingViewModel : SettingItemViewModel
 	{
 		// Automatic is left out of the choices, so a device reporting it matches nothing and
 		// leaves the selection null.
-		ColorRanges = EnumViewModel<EGAVDS_COLOR_RANGE>.CreateCollection([EGAVDS_COLOR_RANGE.EGAVDS_CR_AUTOMATIC]);
+		ColorRanges = EnumViewModel<EGAVDS_COLOR_RANGE>.CreateCollection([EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_INVALID]);
 	}
 
 	public static async Task<ColorRangeSettingViewModel?> TryCreateAsync
@@ -43,7 +43,7 @@ internal partial class ColorRangeSettingViewModel : SettingItemViewModel
 
 	internal override async Task RestoreDefaultsAsync()
 	{
-		await Model.SetColorRangeAsync(EGAVDS_COLOR_RANGE.EGAVDS_CR_DEFAULT);
+		await Model.SetColorRangeAsync(EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_BYPASS);
 		await UpdateFromModelAsync();
 	}
 

@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 
-using Obvoto.Studio.Common.Settings;
 
 namespace Obvoto.Studio.ViewModels.Settings.Video;
 
