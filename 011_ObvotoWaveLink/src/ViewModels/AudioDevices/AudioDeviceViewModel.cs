@@ -17,7 +17,7 @@ public partial class AudioDeviceViewModel : ObservableObject
     /// <summary>
     /// A new conversion runs on every read, always as a generic device of unknown model.
     /// </summary>
-    public AudioDeviceInfo AudioDeviceInfo => IOAudioDeviceInfo.Convert(AudioDeviceType.Generic, WaveDeviceType.UnknownDevice);
+    public AudioDeviceInfo AudioDeviceInfo => IOAudioDeviceInfo.Convert(AudioDeviceType.Generic, WaveDeviceType.NoWaveDevice);
     public IOAudioDeviceInformation IOAudioDeviceInfo { get; }
 
     /// <summary>

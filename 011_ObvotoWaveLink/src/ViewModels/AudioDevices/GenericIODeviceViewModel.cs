@@ -30,7 +30,7 @@ public sealed partial class GenericIODeviceViewModel : ObservableObject, IDispos
     public bool IsPresent => _ioDevice.IsPresent;
 
     public AudioDeviceType DeviceType => _ioDevice.AudioDeviceModel?.DeviceType ?? AudioDeviceType.NotSet;
-    public WaveDeviceType WaveDeviceType => _ioDevice.AudioDeviceModel?.WaveDeviceType ?? WaveDeviceType.NotSet;
+    public WaveDeviceType WaveDeviceType => _ioDevice.AudioDeviceModel?.WaveDeviceType ?? WaveDeviceType.NoWaveDevice;
     public AudioLevel AudioLevel => _ioDevice.AudioDeviceModel?.PeakValues ?? default;
 
     /// <summary>

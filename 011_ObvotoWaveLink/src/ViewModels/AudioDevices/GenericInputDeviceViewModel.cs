@@ -36,7 +36,7 @@ public sealed partial class GenericInputDeviceViewModel : ObservableObject, IDis
     }
 
     public AudioDeviceType DeviceType => _inputDevice.DeviceType;
-    public WaveDeviceType WaveDeviceType => _inputDevice.AudioDeviceModel?.WaveDeviceType ?? WaveDeviceType.NotSet;
+    public WaveDeviceType WaveDeviceType => _inputDevice.AudioDeviceModel?.WaveDeviceType ?? WaveDeviceType.NoWaveDevice;
     public AudioLevel AudioLevel => _inputDevice.AudioDeviceModel?.PeakValues ?? default;
 
     /// <summary>

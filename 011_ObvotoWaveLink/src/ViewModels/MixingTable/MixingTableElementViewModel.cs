@@ -367,7 +367,7 @@ public sealed partial class MixingTableElementViewModel : ObservableObject, IMix
         // An XlrDock input is metered on its own curve, using the channel volume multiplied by the
         // cell volume. For example, a channel at 0.5 and a cell at 0.8 give 0.4. Other inputs use
         // only the cell volume.
-        if (WaveDeviceTypeInput == WaveDeviceType.XlrDock)
+        if (WaveDeviceTypeInput == WaveDeviceType.WaveXLRDock)
         {
             curveType = VolumeScalingCurve.XlrPro;
             volume = baseVolume * VolumeLevel;

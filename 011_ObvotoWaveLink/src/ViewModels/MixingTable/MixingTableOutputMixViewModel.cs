@@ -811,7 +811,7 @@ public sealed partial class MixingTableOutputMixViewModel : ObservableObject, IO
 
     private ObvotoDevicePropertiesViewModel? FindXlrProPropertiesViewModel()
     {
-        return _deviceListViewModel.ObvotoDevices.FirstOrDefault(d => d.WaveDeviceType == WaveDeviceType.XlrPro)?.ObvotoDevicePropertiesViewModel;
+        return _deviceListViewModel.ObvotoDevices.FirstOrDefault(d => d.WaveDeviceType == WaveDeviceType.WaveXLRPro)?.ObvotoDevicePropertiesViewModel;
     }
 
     /// <summary>

@@ -503,7 +503,7 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 					// Only inputs with a Wave device type are looked at here; updates for other
 					// inputs leave their rows unchanged.
 					foreach (var updatedWaveDeviceInput in audioInputEventArgs.Items.Where(input =>
-						input.WaveDeviceType != WaveDeviceType.None))
+						input.WaveDeviceType != WaveDeviceType.NoWaveDevice))
 					{
 						var existing = InputChannelList.FirstOrDefault(input =>
 							input.AudioInputModel.InputId == updatedWaveDeviceInput.InputId);

@@ -260,7 +260,7 @@ internal sealed class DeviceNavigationCoordinator : IDeviceNavigationCoordinator
 
         // A DFU device with no id or with type None cannot back a recovery entry, so DFU mode is
         // left off and the sidebar keeps its normal content.
-        if (deviceId is null || waveDeviceType == WaveDeviceType.None)
+        if (deviceId is null || waveDeviceType == WaveDeviceType.NoWaveDevice)
         {
             _logger.LogWarning(
                 "EnterDfuModeForCurrentDfuDevice: DFU device reported as connected, but it cannot be " +

@@ -260,11 +260,11 @@ namespace Obvoto.WaveLink.ViewModels.ObvotoDevice
 			_autoGainWizardTriggerSource = AutoGainWizardTriggerSource.Software;
 			// Only the back unit of the XLR Pro needs the line-in variant of the trigger. Every
 			// other device and sub-type sends the normal request.
-			var triggerEvent = WaveDeviceType == WaveDeviceType.XLR_PRO && _xlrProSubType == XLRProSubType.XLRPROBACK
+			var triggerEvent = WaveDeviceType == WaveDeviceType.WaveXLRPro && _xlrProSubType == XLRProSubType.XLRPROBACK
 				? DeviceSettingParameterTriggerEvent.REQUEST_AUTO_GAIN_SETUP_TRIGGER_XPBACK_LINEIN
 				: DeviceSettingParameterTriggerEvent.REQUEST_AUTO_GAIN_SETUP_TRIGGER;
 
-			var started = WaveDeviceType == WaveDeviceType.XLR_PRO
+			var started = WaveDeviceType == WaveDeviceType.WaveXLRPro
 				? _deviceSupportService.TryStartXlrProAutoGainWizard(ObvotoDeviceID, triggerEvent)
 				: StartAutoGainWizardForOtherDevices(triggerEvent);
 			if (started)

@@ -335,7 +335,7 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
             obvotoDeviceInputModel is
                 IPresentationFakeXlrProInput presentationFakeXlrProInputDeviceViewModel
                 ? [.. presentationFakeXlrProInputDeviceViewModel.HardwareOutputDeviceModels]
-                : waveDeviceType == WaveDeviceType.XLR_PRO
+                : waveDeviceType == WaveDeviceType.WaveXLRPro
                     ? [
                         .. audioDeviceManager.GetAllAudioDevicesByType(AudioDeviceType.WaveHardwareOutDevice)
                             .Where(device => device.WaveDeviceType == waveDeviceType)
@@ -349,7 +349,7 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
         _supportedParameters = deviceModel?.DeviceSettings.SupportedParameters
                                ?? waveDeviceType.CreateDeviceSettings().SupportedParameters;
 
-        if (waveDeviceType == WaveDeviceType.WAVE_GO)
+        if (waveDeviceType == WaveDeviceType.WaveGo)
         {
             if (deviceModel != null)
             {

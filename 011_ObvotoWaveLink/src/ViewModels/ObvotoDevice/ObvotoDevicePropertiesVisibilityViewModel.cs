@@ -31,12 +31,12 @@ public class ObvotoDevicePropertiesVisibilityViewModel : ObservableObject, IDisp
         // Stays null for Voxara, WaveGo and Unknown, so those never read live hardware settings.
         IMMAudioDeviceModel hardwareDevice = null;
 
-        if (waveDeviceType == WaveDeviceType.Voxara)
+        if (waveDeviceType == WaveDeviceType.ElmetecVoxara)
         {
             // Voxara and WaveGo get an empty parameter set, so every check that only tests
             // parameters is false for them; their sections are driven by the type checks instead.
             _supportedParameters = new HashSet<DeviceSettingParameter>();
-            _waveDeviceType = WaveDeviceType.Voxara;
+            _waveDeviceType = WaveDeviceType.ElmetecVoxara;
         }
         else if (waveDeviceType == WaveDeviceType.WaveGo)
         {
@@ -47,7 +47,7 @@ public class ObvotoDevicePropertiesVisibilityViewModel : ObservableObject, IDisp
         {
             // Unknown skips the hardware lookup and falls through to the defaults built for
             // Unknown.
-            if (waveDeviceType != WaveDeviceType.Unknown)
+            if (waveDeviceType != WaveDeviceType.NoWaveDevice)
             {
                 hardwareDevice = audioDeviceManager.GetWaveHardwareInputDeviceWithInputId(obvotoDeviceID);
             }
@@ -81,21 +81,21 @@ public class ObvotoDevicePropertiesVisibilityViewModel : ObservableObject, IDisp
 
     private bool IsObvotoWave3 => _waveDeviceType == WaveDeviceType.Wave3;
 
-    private bool IsObvotoWave3Mk2 => _waveDeviceType == WaveDeviceType.Wave3Mk2;
+    private bool IsObvotoWave3Mk2 => _waveDeviceType == WaveDeviceType.Wave3MK2;
 
-    private bool IsObvotoWaveXLR => _waveDeviceType == WaveDeviceType.XLR;
+    private bool IsObvotoWaveXLR => _waveDeviceType == WaveDeviceType.WaveXLR;
 
-    private bool IsObvotoWaveXlrMk2 => _waveDeviceType == WaveDeviceType.XLRMk2;
+    private bool IsObvotoWaveXlrMk2 => _waveDeviceType == WaveDeviceType.WaveXLRMk2;
 
-    private bool IsObvotoXlrDock => _waveDeviceType == WaveDeviceType.XLRDock;
+    private bool IsObvotoXlrDock => _waveDeviceType == WaveDeviceType.WaveXLRDock;
 
-    private bool IsObvotoXlrMk2Dock => _waveDeviceType == WaveDeviceType.XLRMk2Dock;
+    private bool IsObvotoXlrMk2Dock => _waveDeviceType == WaveDeviceType.WaveXLRMk2Dock;
 
     private bool IsObvotoWaveNeo => _waveDeviceType == WaveDeviceType.WaveNeo;
 
-    private bool IsObvotoXlrPro => _waveDeviceType == WaveDeviceType.XLRPro;
+    private bool IsObvotoXlrPro => _waveDeviceType == WaveDeviceType.WaveXLRPro;
 
-    private bool IsObvotoElmetecVoxara => _waveDeviceType == WaveDeviceType.Voxara;
+    private bool IsObvotoElmetecVoxara => _waveDeviceType == WaveDeviceType.ElmetecVoxara;
 
     private bool IsObvotoWaveGo => _waveDeviceType == WaveDeviceType.WaveGo;
 

@@ -53,14 +53,14 @@ internal sealed partial class PresentationModeFakeDevicesOptionViewModel : Prese
             ]
             : [new PresentationFakeDeviceChoice(waveDeviceType, HardwareColorVariant.Default)];
 
-    public bool IsXlrProSelected => SelectedChoice?.WaveDeviceType == WaveDeviceType.XlrPro;
+    public bool IsXlrProSelected => SelectedChoice?.WaveDeviceType == WaveDeviceType.WaveXLRPro;
 
     /// <summary>
     /// Only one XLR Pro may exist: adding is blocked while the store already holds one.
     /// </summary>
     private bool CanAdd() => SelectedChoice is not null
         && (!IsXlrProSelected
-            || !_store.FakeDevices.Any(device => device.WaveDeviceType == WaveDeviceType.XlrPro));
+            || !_store.FakeDevices.Any(device => device.WaveDeviceType == WaveDeviceType.WaveXLRPro));
 
     [RelayCommand(CanExecute = nameof(CanAdd))]
     private void Add()

@@ -235,7 +235,7 @@ public sealed partial class RemoteMixerChannelViewModel : ObservableObject, IInp
     /// <summary>
     /// Any device type other than NONE counts as a device channel.
     /// </summary>
-    public bool IsObvotoDevice => WaveDeviceType != WaveDeviceType.NONE;
+    public bool IsObvotoDevice => WaveDeviceType != WaveDeviceType.NoWaveDevice;
 
     /// <summary>
     /// Name of the WaveCast source this channel is carrying, or null when it carries none.
@@ -321,7 +321,7 @@ public sealed partial class RemoteMixerChannelViewModel : ObservableObject, IInp
         OnPropertyChanged(nameof(WaveCastSourceLabel));
 
         // A channel without processes that is a device (or not an app channel) shows the device itself as its input.
-        bool isObvotoChannel = dto.Processes.Count == 0 && (dto.WaveDeviceType != WaveDeviceType.NONE || !dto.IsAppChannel);
+        bool isObvotoChannel = dto.Processes.Count == 0 && (dto.WaveDeviceType != WaveDeviceType.NoWaveDevice || !dto.IsAppChannel);
 
         // The synthetic device entry reuses the channel's Id as its key. It therefore stays one
         // stable item across updates until real processes appear.
@@ -336,7 +336,7 @@ public sealed partial class RemoteMixerChannelViewModel : ObservableObject, IInp
 
         // Device inputs other than XLR Pro models get the light icon plate.
         bool usesLightIconPlate = isObvotoChannel
-            && dto.WaveDeviceType != WaveDeviceType.NONE
+            && dto.WaveDeviceType != WaveDeviceType.NoWaveDevice
             && !dto.WaveDeviceType.IsXlrProDevice();
 
         // Every item created here is a RemoteAppInputDescription. The casts in this sync and in

@@ -32,7 +32,7 @@ internal sealed partial class ObvotoDeviceAudioEffects : UserControl
         DependencyProperty.Register(nameof(IsInputAvailable), typeof(bool), typeof(ObvotoDeviceAudioEffects), new PropertyMetadata(true));
 
     public static readonly DependencyProperty WaveDeviceTypeProperty =
-        DependencyProperty.Register(nameof(WaveDeviceType), typeof(WaveDeviceType), typeof(ObvotoDeviceAudioEffects), new PropertyMetadata(WaveDeviceType.Unknown));
+        DependencyProperty.Register(nameof(WaveDeviceType), typeof(WaveDeviceType), typeof(ObvotoDeviceAudioEffects), new PropertyMetadata(WaveDeviceType.NoWaveDevice));
 
     /// <summary>
     /// This property hides the whole hardware block, including the divider below it, regardless of

@@ -130,7 +130,7 @@ public class WizardDeviceInfo
 			break;
 		// On the XLR interfaces, connecting the microphone comes first, since a microphone has to
 		// be plugged in before the later steps.
-		case WaveDeviceType.WaveXlr:
+		case WaveDeviceType.WaveXLR:
 			DeviceName = "Wave XLR";
 			MicrophoneConnectionImage = new Uri("ms-appx:///Assets/WizardObvotoWaveXlrConnectMicrophone.png");
 			HeadsetConnectionImage = new Uri("ms-appx:///Assets/ObvotoWaveXlrBack.png");
@@ -146,10 +146,10 @@ public class WizardDeviceInfo
 			break;
 		// The dock reuses its device image for both connection images, and its hardware-controls
 		// page comes last instead of first.
-		case WaveDeviceType.XLRDock:
+		case WaveDeviceType.WaveXLRDock:
 			DeviceName = "XLR Dock";
-			MicrophoneConnectionImage = new Uri(ResourceHelper.GetDeviceImagePathByWaveDeviceType(WaveDeviceType.XLRDock));
-			HeadsetConnectionImage = new Uri(ResourceHelper.GetDeviceImagePathByWaveDeviceType(WaveDeviceType.XLRDock));
+			MicrophoneConnectionImage = new Uri(ResourceHelper.GetDeviceImagePathByWaveDeviceType(WaveDeviceType.WaveXLRDock));
+			HeadsetConnectionImage = new Uri(ResourceHelper.GetDeviceImagePathByWaveDeviceType(WaveDeviceType.WaveXLRDock));
 			HeadsetConnectionVideo = Windows.Media.Core.MediaSource.CreateFromUri(new Uri("ms-appx:///Assets/WizardObvotoXlrDockConnectHeadphones.mp4"));
 			MicrophonePositionImage = new Uri("ms-appx:///Assets/WizardObvotoXlrPositionMicrophone.jpg");
 			MicrophoneConnectionVideo = Windows.Media.Core.MediaSource.CreateFromUri(new Uri("ms-appx:///Assets/WizardObvotoXlrDockConnectMicrophone.mp4"));
@@ -161,7 +161,7 @@ public class WizardDeviceInfo
 			WizardPages.Add(typeof(WizardPageHardwareControlsXlrDock));
 			break;
 		// MK.2 models use the auto-gain page where the earlier models use the manual gain page.
-		case WaveDeviceType.Wave3Mk2:
+		case WaveDeviceType.Wave3MK2:
 			DeviceName = "Wave:3 MK.2";
 			HeadsetConnectionImage = new Uri("ms-appx:///Assets/ObvotoWave13Back.png");
 			HeadsetConnectionVideo = Windows.Media.Core.MediaSource.CreateFromUri(new Uri("ms-appx:///Assets/WizardObvotoWave3Mk2ConnectHeadphones.mp4"));
@@ -174,7 +174,7 @@ public class WizardDeviceInfo
 			WizardPages.Add(typeof(WizardPageAutoGain));
 			WizardPages.Add(typeof(WizardPageMonitoring));
 			break;
-		case WaveDeviceType.WaveXlrMk2:
+		case WaveDeviceType.WaveXLRMk2:
 			DeviceName = "Wave XLR MK.2";
 			MicrophoneConnectionImage = new Uri("ms-appx:///Assets/WizardObvotoWaveXlrConnectMicrophone.png");
 			HeadsetConnectionImage = new Uri("ms-appx:///Assets/ObvotoWaveXlrBack.png");
@@ -204,7 +204,7 @@ public class WizardDeviceInfo
 			break;
 		// The Pro uses its own headphone and monitoring pages and has no microphone-connection
 		// step.
-		case WaveDeviceType.WaveXlrPro:
+		case WaveDeviceType.WaveXLRPro:
 			DeviceName = "Wave XLR Pro";
 			DeviceImageBack = new Uri("ms-appx:///Assets/ObvotoWaveXlrProBack.png");
 			MicrophonePositionImage = new Uri("ms-appx:///Assets/WizardObvotoXlrPositionMicrophone.jpg");

@@ -101,7 +101,7 @@ public class WizardInfo
                 WizardPages.Add(typeof(WizardPageMonitoring));
                 break;
 
-            case WaveDeviceType.XLRDock:
+            case WaveDeviceType.WaveXLRDock:
                 DeviceName = "XLR Dock";
                 MicrophoneConnectionImage = new Uri("ms-appx:///Assets/ObvotoXlrDock.png");
                 HeadsetConnectionImage = new Uri("ms-appx:///Assets/ObvotoXlrDock.png");

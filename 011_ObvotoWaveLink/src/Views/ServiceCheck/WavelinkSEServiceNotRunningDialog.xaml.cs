@@ -38,9 +38,9 @@ public sealed partial class WavelinkSEServiceNotRunningDialog : ContentDialogEx
         // finishes.
         IsPrimaryButtonEnabled = false;
 
-        WavelinkSEServiceStartResult result = await _serviceChecker.TryStartServiceAsync();
+        ServiceStartResult result = await _serviceChecker.TryStartServiceAsync();
 
-        if (result == WavelinkSEServiceStartResult.Started)
+        if (result == ServiceStartResult.Success)
         {
             Hide();
         }

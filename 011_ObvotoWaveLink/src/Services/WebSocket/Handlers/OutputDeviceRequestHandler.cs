@@ -134,7 +134,7 @@ internal sealed class OutputDeviceRequestHandler : IRequestHandler
     {
         // An XLRPro endpoint is reported as part of its owning Obvoto device's aggregated config;
         // if no owner is found it falls back to a plain generic config.
-        if (device.WaveDeviceType == WaveDeviceType.XLRPro)
+        if (device.WaveDeviceType == WaveDeviceType.WaveXLRPro)
         {
             var obvotoDevice = await _dispatcher.EnqueueAsync(() =>
                 _deviceList.GetObvotoDeviceByXlrProOutputEndpointId(device.DeviceId));
@@ -408,7 +408,7 @@ internal sealed class OutputDeviceRequestHandler : IRequestHandler
             // Only Unknown-type hardware outputs are listed as generic devices; endpoints of
             // Obvoto hardware appear through their Obvoto device instead.
             var generic = _deviceList.PresentHardwareOutputDevices
-                .Where(o => o.WaveDeviceType == WaveDeviceType.Unknown).ToList();
+                .Where(o => o.WaveDeviceType == WaveDeviceType.NoWaveDevice).ToList();
             return (obvoto, generic);
         });
 

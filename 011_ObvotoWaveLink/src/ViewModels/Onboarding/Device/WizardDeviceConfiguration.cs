@@ -171,7 +171,7 @@ public class WizardDeviceConfiguration : IWizardDeviceInfo
                 WizardPages.Add(WizardPageKey.AutoGain);
                 WizardPages.Add(WizardPageKey.Monitoring);
                 break;
-            case WaveDeviceType.WaveXLRMK2:
+            case WaveDeviceType.WaveXLRMk2:
                 DeviceName = "Wave XLR MK.2";
                 MicrophoneConnectionImage = new("ms-appx:///Assets/WizardObvotoWaveXlrConnectMicrophone.png");
                 HeadsetConnectionImage = new("ms-appx:///Assets/ObvotoWaveXlrBack.png");
@@ -186,10 +186,10 @@ public class WizardDeviceConfiguration : IWizardDeviceInfo
                 WizardPages.Add(WizardPageKey.Monitoring);
                 break;
             // XLR Dock MK.2 sets no connection videos, so those video properties stay null for it.
-            case WaveDeviceType.WaveXLRDockMK2:
+            case WaveDeviceType.WaveXLRMk2Dock:
                 DeviceName = "XLR Dock MK.2";
-                MicrophoneConnectionImage = new(ResourceHelper.GetDeviceImagePathByWaveDeviceType(WaveDeviceType.WaveXLRDockMK2));
-                HeadsetConnectionImage = new(ResourceHelper.GetDeviceImagePathByWaveDeviceType(WaveDeviceType.WaveXLRDockMK2));
+                MicrophoneConnectionImage = new(ResourceHelper.GetDeviceImagePathByWaveDeviceType(WaveDeviceType.WaveXLRMk2Dock));
+                HeadsetConnectionImage = new(ResourceHelper.GetDeviceImagePathByWaveDeviceType(WaveDeviceType.WaveXLRMk2Dock));
                 MicrophonePositionImage = new("ms-appx:///Assets/WizardObvotoXlrPositionMicrophone.jpg");
                 WizardPages.Add(WizardPageKey.ConnectMicrophone);
                 WizardPages.Add(WizardPageKey.ConnectHeadphones);

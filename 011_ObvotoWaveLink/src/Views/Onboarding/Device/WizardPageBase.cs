@@ -22,21 +22,21 @@ public class WizardPageBase : WizardContentPageBase
     /// </summary>
     protected Obvoto.WaveLink.AppLogic.Models.WaveDeviceType WaveDeviceType => ViewModel?.WaveDeviceType ?? 0;
 
-    protected bool IsWave3Mk2 => WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.Wave3Mk2;
+    protected bool IsWave3Mk2 => WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.Wave3MK2;
 
-    protected bool IsWaveXlr => WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.WaveXlr;
+    protected bool IsWaveXlr => WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.WaveXLR;
 
-    protected bool IsWaveXlrMk2 => WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.WaveXlrMk2;
+    protected bool IsWaveXlrMk2 => WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.WaveXLRMk2;
 
-    protected bool IsXlrDockMk2 => WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.XlrDockMk2;
+    protected bool IsXlrDockMk2 => WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.WaveXLRMk2Dock;
 
-    protected bool IsWaveXlrPro => WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.WaveXlrPro;
+    protected bool IsWaveXlrPro => WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.WaveXLRPro;
 
     protected bool IsWaveXlrOrWaveXlrMk2OrXlrDockMk2 => IsWaveXlr || IsWaveXlrMk2 || IsXlrDockMk2;
 
     protected bool ShowConnectionStatesOnConnectHeadphonesPage =>
-        WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.Wave3Mk2 ||
-        WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.WaveXlrMk2;
+        WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.Wave3MK2 ||
+        WaveDeviceType == Obvoto.WaveLink.AppLogic.Models.WaveDeviceType.WaveXLRMk2;
 
     protected string ExploreDeviceDescription =>
         string.Format(LocalizedString.Get("OnboardingWizard_ExploreDevice_Description"),

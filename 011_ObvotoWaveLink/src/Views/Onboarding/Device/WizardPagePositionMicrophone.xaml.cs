@@ -66,7 +66,7 @@ namespace Obvoto.WaveLink.Views.Onboarding.Device
                     case WaveDeviceType.WaveXLRV2:
                     case WaveDeviceType.WaveXLRMk2:
                     case WaveDeviceType.WaveXLRPro:
-                    case WaveDeviceType.XLRDock:
+                    case WaveDeviceType.WaveXLRDock:
                         return LocalizedString.Get("OnboardingWizard_MicrophonePosition_Direction_Title_XLR");
                     default:
                         // Logs instead of throwing so an unlisted device still gets a usable page
@@ -99,7 +99,7 @@ namespace Obvoto.WaveLink.Views.Onboarding.Device
                     case WaveDeviceType.WaveXLR:
                     case WaveDeviceType.WaveXLRV2:
                     case WaveDeviceType.WaveXLRPro:
-                    case WaveDeviceType.XLRDock:
+                    case WaveDeviceType.WaveXLRDock:
                     case WaveDeviceType.WaveXLRMk2:
                         return LocalizedString.Get("OnboardingWizard_MicrophonePosition_Direction_Description_XLR");
                     default:
@@ -131,7 +131,7 @@ namespace Obvoto.WaveLink.Views.Onboarding.Device
                     case WaveDeviceType.WaveXLR:
                     case WaveDeviceType.WaveXLRV2:
                     case WaveDeviceType.WaveXLRPro:
-                    case WaveDeviceType.XLRDock:
+                    case WaveDeviceType.WaveXLRDock:
                     case WaveDeviceType.WaveXLRMk2:
                         return "ms-appx:///Assets/WizardMicPositionXlr";
                     case WaveDeviceType.ElmetecVoxara:
