@@ -139,7 +139,7 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         services.AddSingleton<NotificationFeedViewModel>();
         services.AddSingleton<AppNotificationBridge>();
         services.AddSingleton<ToastNotificationTimeoutHandler>();
-        services.AddSingleton(UpdateUrlOptionsFrom(_configuration.AppUpdateCheckUrl));
+        services.AddSingleton(_ => UpdateUrlOptionsFrom(_configuration.AppUpdateCheckUrl));
         services.AddSingleton<IUpdateUrlProvider, UpdateUrlProvider>();
         services.AddSingleton<IUpdateManager, UpdateManager>();
         services.AddSingleton<UpdateViewModel>();
