@@ -114,6 +114,9 @@ public static class AppLogicServices
         // without building the mixer then.
         services.AddTransient<Lazy<IAudioMixer>>(sp => new Lazy<IAudioMixer>(() => sp.GetRequiredService<IAudioMixer>()));
         services.AddTransient<Lazy<IDeviceSupportService>>(sp => new Lazy<IDeviceSupportService>(() => sp.GetRequiredService<IDeviceSupportService>()));
+        // AudioDeviceManager takes the tracker lazily: the tracker depends on device support, which
+        // depends on the device manager.
+        services.AddTransient<Lazy<IEventTrackerService>>(sp => new Lazy<IEventTrackerService>(() => sp.GetRequiredService<IEventTrackerService>()));
 
         services.AddSingleton<IWaveDeviceIdDistribution, WaveDeviceIdDistribution>();
 
