@@ -4,6 +4,7 @@ using Obvoto.BaseClasses.Core.Networking.WebSocket.JsonRpc;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI;
 using Obvoto.EventTracking;
+using Obvoto.Studio.Common.Services;
 using Obvoto.Studio.Common.Services.Devices;
 using Obvoto.Studio.Common.Services.Statistics;
 using Obvoto.Studio.Services.Tracking;

@@ -15,7 +15,7 @@ using Obvoto.Prompter.Navigation.Contexts;
 using Obvoto.Studio.Common.Navigation;
 using Obvoto.Studio.Common.Services;
 using Obvoto.Studio.Configuration;
-using Obvoto.Studio.Configuration.Settings.MockDevices;
+using static Obvoto.Studio.Configuration.Settings.MockDevices;
 using Obvoto.Studio.DataTypes;
 using Obvoto.Studio.ViewModels.Marketplace;
 using Obvoto.Studio.ViewModels.Navigation.Contexts;
