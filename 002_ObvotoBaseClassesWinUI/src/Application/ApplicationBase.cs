@@ -139,7 +139,7 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         services.AddSingleton<NotificationFeedViewModel>();
         services.AddSingleton<AppNotificationBridge>();
         services.AddSingleton<ToastNotificationTimeoutHandler>();
-        services.AddSingleton(_ => UpdateUrlOptionsFrom(_configuration.AppUpdateCheckUrl));
+        services.AddSingleton(_ => new UpdateUrlOptions(_configuration.AppUpdateCheckUrl, _configuration.DeviceUpdateCheckUrl));
         services.AddSingleton<IUpdateUrlProvider, UpdateUrlProvider>();
         services.AddSingleton<IUpdateManager, UpdateManager>();
         services.AddSingleton<UpdateViewModel>();
@@ -156,17 +156,6 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         // The application's shared HTTP client.
         services.AddSingleton(_ => new HttpClient());
         services.AddSingleton<IRemoteFileCache, RemoteFileCache>();
-    }
-
-    /// <summary>
-    /// The update host and product folder from the configuration's update address, which names the release
-    /// channel's folder as {0} (e.g. https://host/windows/product-update/{0}/app-version-check.json.php).
-    /// </summary>
-    private static UpdateUrlOptions UpdateUrlOptionsFrom(string updateCheckUrl)
-    {
-        var productRoot = updateCheckUrl.Split("/{0}")[0].TrimEnd('/');
-        var productStart = productRoot.LastIndexOf('/') + 1;
-        return new UpdateUrlOptions(new Uri(productRoot[..productStart]), productRoot[productStart..]);
     }
 
     /// <summary>The type of the main window; by default the configuration's.</summary>

@@ -58,6 +58,13 @@ public static class CollectionAndHttpExtensions
             return;
         }
 
+        throw await response.ToHttpRequestExceptionAsync(ct).ConfigureAwait(false);
+    }
+
+    /// <summary>The failure of a response as an exception: its status code, reason and (the start of) its body.</summary>
+    public static async Task<HttpRequestException> ToHttpRequestExceptionAsync(this HttpResponseMessage response, CancellationToken ct = default)
+    {
+        ArgumentNullException.ThrowIfNull(response);
         string body;
         try
         {
@@ -69,7 +76,7 @@ public static class CollectionAndHttpExtensions
         }
 
         if (body.Length > 4096) body = body[..4096];
-        throw new HttpRequestException(
+        return new HttpRequestException(
             $"Response status code does not indicate success: {(int)response.StatusCode} ({response.ReasonPhrase}). Body: {body}",
             null,
             response.StatusCode);

@@ -13,6 +13,32 @@ namespace Obvoto.BaseClasses.Core.Extensions;
 /// </summary>
 public static class CommonExtensions
 {
+    /// <summary>The version as the programs show it (major.minor.build), or an empty string.</summary>
+    public static string ToObvotoString(this Version? version) =>
+        version is null ? string.Empty : version.ToString(version.Build < 0 ? 2 : 3);
+
+    /// <summary>
+    /// The USB product id (the hex after "PID_") in a device instance id such as
+    /// USB\VID_0FD9&amp;PID_0078\5&amp;2A..., or <paramref name="defaultValue"/> when there is none.
+    /// </summary>
+    public static int ParseDeviceIdPid(this string? deviceId, int defaultValue)
+    {
+        int index = deviceId?.IndexOf("PID_", StringComparison.OrdinalIgnoreCase) ?? -1;
+        if (index < 0)
+        {
+            return defaultValue;
+        }
+
+        var hex = deviceId!.AsSpan(index + 4);
+        int length = 0;
+        while (length < hex.Length && length < 4 && Uri.IsHexDigit(hex[length]))
+        {
+            length++;
+        }
+
+        return length > 0 ? int.Parse(hex[..length], System.Globalization.NumberStyles.HexNumber) : defaultValue;
+    }
+
     /// <summary>The value as unsigned; negative values become 0.</summary>
     public static uint ToUnsignedOrZero(this int value) => value < 0 ? 0u : (uint)value;
 

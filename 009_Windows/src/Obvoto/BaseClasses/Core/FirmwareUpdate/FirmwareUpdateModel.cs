@@ -115,7 +115,7 @@ public sealed class FirmwareUpdateModel : IFirmwareUpdateModel, IDisposable
         => _operation?.PotentialUpdates.Any(u => u.Info.Urgency >= urgency) ?? false;
 
     public IFirmwareUpdatePrecondition GetNextPreconditionToMeet()
-        => _operation?.Preconditions.FirstOrDefault(p => !p.IsMet || (p.RequiresUserConfirmation && !p.IsConfirmedByUser))!;
+        => _operation?.Preconditions.FirstOrDefault(p => !p.IsMet && !(p.RequiresUserConfirmation && p.IsConfirmedByUser))!;
 
     private IFirmwareUpdateDefinition? FindUpdate(FirmwareType type)
         => _operation?.PotentialUpdates.Where(u => u.Info.Type == type).OrderByDescending(u => u.Info.Version).FirstOrDefault();
