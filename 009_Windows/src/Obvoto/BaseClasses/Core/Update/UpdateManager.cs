@@ -46,6 +46,7 @@ public sealed class UpdateManager : IUpdateManager, IDisposable
     internal static readonly Setting<string> LastCheckedChannelSetting = new("Update", "LastCheckedChannel", string.Empty);
 
     private readonly IUpdateUrlProvider _urlProvider;
+    private readonly IBackgroundUpdateCheckTaskProvider? _taskProvider;
     private readonly ISettingsService _settings;
     private readonly ILogger<UpdateManager> _logger;
     private readonly HttpClient _httpClient;
@@ -53,9 +54,11 @@ public sealed class UpdateManager : IUpdateManager, IDisposable
     private readonly Version _currentVersion;
     private volatile bool _isStaged;
 
-    public UpdateManager(IUpdateUrlProvider urlProvider, ISettingsService settings, ILogger<UpdateManager> logger)
+    /// <param name="taskProvider">The program's own background task, whose class the registration names; 009's when none.</param>
+    public UpdateManager(IUpdateUrlProvider urlProvider, ISettingsService settings, ILogger<UpdateManager> logger, IBackgroundUpdateCheckTaskProvider? taskProvider = null)
         : this(urlProvider, settings, logger, null, null)
     {
+        _taskProvider = taskProvider;
     }
 
     public UpdateManager(IUpdateUrlProvider urlProvider, ISettingsService settings, ILogger<UpdateManager> logger, HttpClient? httpClient, Version? currentVersion)
@@ -345,7 +348,7 @@ public sealed class UpdateManager : IUpdateManager, IDisposable
             var builder = new global::Windows.ApplicationModel.Background.BackgroundTaskBuilder { Name = BackgroundUpdateCheckTask.Name };
             builder.SetTrigger(new global::Windows.ApplicationModel.Background.TimeTrigger(24 * 60, false));
             builder.AddCondition(new global::Windows.ApplicationModel.Background.SystemCondition(global::Windows.ApplicationModel.Background.SystemConditionType.InternetAvailable));
-            builder.SetTaskEntryPointClsid(typeof(BackgroundUpdateCheckTask).GUID);
+            builder.SetTaskEntryPointClsid(_taskProvider?.UniqueComTaskGUID ?? typeof(BackgroundUpdateCheckTask).GUID);
             builder.Register();
         }
         catch (Exception e)
