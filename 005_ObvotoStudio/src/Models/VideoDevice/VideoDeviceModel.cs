@@ -713,7 +713,7 @@ namespace Obvoto.Studio.Models.VideoDevice
                     var value = result.IsSuccess() && supported;
 
                     // NOT_SUPPORTED is a definitive device answer; only other failures stay uncached so the next ask can retry.
-                    if (result.IsSuccess() || result == EGAVDSResult.NOT_SUPPORTED)
+                    if (result.IsSuccess() || result == EGAVDSResult.EGAVDS_ErrNotSupported)
                         _autoLockSupport[inUVCPropertyId] = value;
 
                     return value;
@@ -918,9 +918,9 @@ namespace Obvoto.Studio.Models.VideoDevice
 
             switch (eventType)
             {
-                case EGAVDS_EVENT_TYPE.SIGNAL_STATUS_CHANGED:
-                case EGAVDS_EVENT_TYPE.RESOLUTION_CHANGED:
-                case EGAVDS_EVENT_TYPE.COLORSPACE_CHANGED:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_SIGNAL_CHANGE:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_RESOLUTION_CHANGED:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_INPUT_COLOR_SPACE_CHANGED:
                 case EGAVDS_EVENT_TYPE.AUDIO_DETECTED_CHANGED:
                 case EGAVDS_EVENT_TYPE.AUDIO_SAMPLING_RATE_CHANGED:
                 case EGAVDS_EVENT_TYPE.AUDIO_SAMPLE_SIZE_CHANGED:
@@ -928,25 +928,25 @@ namespace Obvoto.Studio.Models.VideoDevice
                 case EGAVDS_EVENT_TYPE.STATE_CHANGED:
                     QueueNativeCaptureRefresh(refreshState: true);
                     break;
-                case EGAVDS_EVENT_TYPE.DEVICE_READY_CHANGED:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_DEVICE_READY:
                     // Completed before the refresh is queued, so a driver update waiting on it
                     // resumes at once. Only the first value after arming counts.
                     _captureDeviceReadyTcs.TrySetResult(data.boolValue);
                     QueueNativeCaptureRefresh(ready: data.boolValue);
                     break;
-                case EGAVDS_EVENT_TYPE.VIDEO_SCALER_ON:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_VIDEO_SCALER_CHANGED:
                     QueueNativeCaptureRefresh();
                     break;
                 case EGAVDS_EVENT_TYPE.VRR_STATUS_CHANGED:
                     SetVrrStatus(data.boolValue);
                     break;
-                case EGAVDS_EVENT_TYPE.RESOLUTION_FRAMERATE_CHANGED:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_VRR_FRAMERATE_CHANGED:
                     _vrrStatus.AddFramerate((int)data.int64Value);
                     break;
-                case EGAVDS_EVENT_TYPE.DEVICE_ABSENT:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_DEVICE_ABSENT:
                     _log.LogInformation("EGAVDS reports {Name} absent for an operation in progress", Info.Name);
                     break;
-                case EGAVDS_EVENT_TYPE.DEVICE_PRESENT:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_DEVICE_REAPPEARED:
                     _log.LogInformation("EGAVDS reports {Name} back on the bus; waiting for it to be ready", Info.Name);
                     break;
             }
@@ -1066,7 +1066,7 @@ namespace Obvoto.Studio.Models.VideoDevice
                     var result = _deviceSupport.GetCurrentCaptureDeviceInfo(handle, out var currentDevice);
                     using (currentDevice)
                     {
-                        if (result == EGAVDSResult.DEVICE_REBINDING)
+                        if (result == EGAVDSResult.EGAVDS_ErrReconnecting)
                         {
                             // The device is being rebound; its handle is not usable yet.
                             return NativeRefreshOutcome.Reconnecting;
@@ -1215,7 +1215,7 @@ namespace Obvoto.Studio.Models.VideoDevice
                 return;
 
             // Only UVCCtrl devices pause polling while another app uses them.
-            if (Info.DeviceType != EGAVDS_OBVOTO_DEVICE_TYPE.UVCCTRL)
+            if (Info.DeviceType != EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_GENERIC)
                 return;
 
             // Read now so the background call applies the value of this change. The check inside
@@ -1364,7 +1364,7 @@ namespace Obvoto.Studio.Models.VideoDevice
         {
             // For example, a UVCCTRL device in use gives false; any other device type gives true
             // regardless of use.
-            return deviceType is not EGAVDS_OBVOTO_DEVICE_TYPE.UVCCTRL || !isPotentiallyInUseByOtherApp;
+            return deviceType is not EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_GENERIC || !isPotentiallyInUseByOtherApp;
         }
         public DeviceConnection Connection { get; }
         public InputSignalStatusModel SignalStatus { get; private set; }
@@ -2423,7 +2423,7 @@ namespace Obvoto.Studio.Models.VideoDevice
                 var outputStatus = await ExecuteOnDeviceAsync(handle =>
                     {
                         return _deviceSupport.GetIsPassThroughMonitorConnected(handle, out var isConnected).IsSuccess()
-                            ? new OutputSignalStatusModel(isConnected ? PassthroughMonitorStatus.Connected : PassthroughMonitorStatus.Disconnected)
+                            ? new OutputSignalStatusModel(isConnected ? PassthroughMonitorStatus.Connected : PassthroughMonitorStatus.NotConnected)
                             : default(OutputSignalStatusModel);
                     })
                     .ConfigureAwait(false);
@@ -2460,7 +2460,7 @@ namespace Obvoto.Studio.Models.VideoDevice
             var captureFormatsMax60Fps = DeviceTypeExtensions.GetSupportedCaptureFormats(Info.DeviceType);
 
             // isCamLinkPro is derived from the bus type alone.
-            var isCamLinkPro = Info.BusType == EGAVDS_BUS_TYPE.PCIE;
+            var isCamLinkPro = Info.BusType == EGAVDS_BUS_TYPE.EGAVDS_BUS_TYPE_PCI;
 
             bool isVideoScalerEnabled = false;
             var isVideoScalerSupported = _deviceSupport.SupportsVideoScaler(handle);
