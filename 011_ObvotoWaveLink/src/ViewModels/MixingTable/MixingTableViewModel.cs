@@ -768,7 +768,7 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 
 		// Only peer mixes classed as available and unrouted are offered as new channels.
 		return BuildWaveCastPeerMixCatalog()
-			.Where(mix => WaveCastPeerMixPartition.Classify(mix) == WaveCastPeerMixBucket.AvailableUnrouted)
+			.Where(mix => WaveCastPeerMixPartition.Classify(mix) == WaveCastPeerMixBucket.Available)
 			.Select(CreateWaveCastInputDescription)
 			.ToList();
 	}
@@ -779,7 +779,7 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 		// Not gated on capacity, unlike the unrouted list, so it still lists routed streams when
 		// the cap is reached.
 		return BuildWaveCastPeerMixCatalog()
-			.Where(mix => WaveCastPeerMixPartition.Classify(mix) == WaveCastPeerMixBucket.RoutedReceiver)
+			.Where(mix => WaveCastPeerMixPartition.Classify(mix) == WaveCastPeerMixBucket.RoutedElsewhere)
 			.Select(CreateWaveCastInputDescription)
 			.ToList();
 	}

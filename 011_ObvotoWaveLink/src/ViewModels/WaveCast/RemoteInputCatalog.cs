@@ -37,7 +37,7 @@ internal static class RemoteInputCatalog
             ? []
             :
             [
-                .. PeerMixes(peerMixes, WaveCastPeerMixBucket.Unrouted, localization, owningChannelId, blockedPeerMixIds),
+                .. PeerMixes(peerMixes, WaveCastPeerMixBucket.Available, localization, owningChannelId, blockedPeerMixIds),
                 .. processes.Select(process => new RemoteAvailableAppDescription(
                     process,
                     processIdsRoutedElsewhere.Contains(process.Id) ? InputGroupType.Unrouted : process.GroupType,
@@ -69,7 +69,7 @@ internal static class RemoteInputCatalog
             return [];
         }
 
-        return SortedByName([.. PeerMixes(peerMixes, WaveCastPeerMixBucket.Routed, localization, owningChannelId, blockedPeerMixIds)]);
+        return SortedByName([.. PeerMixes(peerMixes, WaveCastPeerMixBucket.RoutedElsewhere, localization, owningChannelId, blockedPeerMixIds)]);
     }
 
     /// <summary>
