@@ -96,7 +96,8 @@ public partial class App : ApplicationBase
         backendConnection.AdapterInitFailed += () =>
             NotificationManager.SendNotificationToast(Project.ProductName, localization.Get("Toast_AdapterInitFailed"));
 
-        Services.GetRequiredService<NotificationManager>().Init();
+        // The frame already registers the app for toasts, which is what NotificationManager.Init
+        // would do again; its toasts go through SendNotificationToast.
         Services.GetRequiredService<PowerEventHandler>().Init();
 
         InitAndStartBackend();
@@ -131,7 +132,6 @@ public partial class App : ApplicationBase
         WaveCastAPI.EnterExitingState();
         await Services.GetRequiredService<IStateMonitor>().WaitForExitSuccessAsync();
         CloseBackend();
-        Services.GetRequiredService<NotificationManager>().DeInit();
         Services.GetRequiredService<IPermissionMonitor>().Dispose();
 
         await base.OnShutdownStartingAsync(sender, args);
