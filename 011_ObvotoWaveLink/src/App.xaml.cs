@@ -534,7 +534,7 @@ public partial class App : ApplicationBase, Microsoft.UI.Xaml.Markup.IXamlMetada
             var dialogService = Services.GetRequiredService<IDialogService>();
             await dialogService.ShowDialogAsync<WavelinkSEServiceNotRunningDialog>(
                 MainWindow,
-                dialogBehaviors: DialogBehaviors.IsModal);
+                behaviors: DialogBehaviors.IsModal);
         });
 
         // Bypass RetryOnErrorDialogView (unusable while exiting) and leave the loop by exiting the app hard.

@@ -92,7 +92,7 @@ internal sealed class SoundboardDeepLinkHandler
         // alike, so the same link can be retried afterwards.
         try
         {
-            if (!_allowedHosts.IsAllowedByLocalList(request.SoundUri))
+            if (!_allowedHosts.IsAllowedSource(request.SoundUri))
             {
                 _log.LogInformation("Soundboard: Refused the deep link '{Url}' - its domain is not an allowed soundbyte source", request.SoundUri);
 

@@ -298,10 +298,10 @@ public sealed class DeviceListViewModel : IDisposable, IDeviceListViewModel, INa
             case CollectionAction.Remove:
                 RemoveObvotoDevices(e.Items.OfType<IObvotoHardwareAudioInputModel>());
                 break;
-            case CollectionAction.Reset:
+            case CollectionAction.Reload:
                 ReloadObvotoDevices(e.Items.OfType<IObvotoHardwareAudioInputModel>());
                 break;
-            case CollectionAction.AddOrRemove:
+            case CollectionAction.Update:
                 AddOrRemoveObvotoDevices(e.Items.OfType<IObvotoHardwareAudioInputModel>());
                 break;
         }

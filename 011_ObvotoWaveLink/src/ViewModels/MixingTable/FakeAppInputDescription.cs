@@ -62,7 +62,7 @@ internal sealed class FakeAppInputDescription : ObservableObject, IFakeAppInputD
         return catalog.VisibleFakeApps
                       .Where(fakeApp => excludedInputId == null || fakeApp.InputId != excludedInputId)
                       .OrderBy(fakeApp => fakeApp.Name, StringComparer.CurrentCultureIgnoreCase)
-                      .Select(fakeApp => (IAsyncInputDescription)new FakeAppInputDescription(fakeApp, catalog.IsInChannel(fakeApp) ? InputGroupType.AddedApps : InputGroupType.AvailableApps, presentationModeDisplay));
+                      .Select(fakeApp => (IAsyncInputDescription)new FakeAppInputDescription(fakeApp, catalog.IsInChannel(fakeApp) ? InputGroupType.TransferFromOtherChannel : InputGroupType.InstalledApps, presentationModeDisplay));
     }
 
     /// <summary>

@@ -1,3 +1,5 @@
+using Obvoto.WaveLink.AppLogic.Services.WaveCast.Dto;
+
 namespace Obvoto.WaveLink.ViewModels.MixingTable;
 
 public static class InputGroupTypeExtensions
@@ -23,4 +25,15 @@ public static class InputGroupTypeExtensions
                 return InputGroupType.InstalledApps;
         }
     }
+
+    /// <summary>
+    /// The group a remote peer reports for one of its processes, as the local input lists name it;
+    /// running processes are listed with the active apps.
+    /// </summary>
+    public static InputGroupType ToInputGroupType(this RemoteAvailableInputGroupType groupType) => groupType switch
+    {
+        RemoteAvailableInputGroupType.SuggestedApps => InputGroupType.SuggestedApps,
+        RemoteAvailableInputGroupType.InstalledApps => InputGroupType.InstalledApps,
+        _ => InputGroupType.ActiveApps,
+    };
 }

@@ -893,7 +893,7 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
             return
             [
                 new SoundboardInputDescription(_soundboardService.HasOutputTarget
-                                                   ? InputGroupType.SoundboardCanMove
+                                                   ? InputGroupType.TransferFromOtherChannel
                                                    : InputGroupType.WaveLinkFeatures)
             ];
         }

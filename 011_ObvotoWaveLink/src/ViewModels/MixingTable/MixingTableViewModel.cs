@@ -423,7 +423,7 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 			// A mix reload rebuilds both lists, because every input row is built against
 			// OutputMixList. Only the mixes are reloaded here; input rows return through the input
 			// collection events. Other mix actions are ignored.
-			if (audioMixEventArgs.Action is CollectionAction.Reloaded)
+			if (audioMixEventArgs.Action is CollectionAction.Reload)
 			{
 				_dispatcherQueueWrapper.TryEnqueue(() =>
 				{
@@ -465,7 +465,7 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 
 			switch (args.Action)
 			{
-				case CollectionAction.AddedOrCreated:
+				case CollectionAction.Add:
 					// Skips inputs already shown, matched by InputId, so a repeated or late add
 					// event never creates a second row for the same input.
 					foreach (var audioInputModel in audioInputEventArgs.Items
@@ -478,7 +478,7 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 						InputChannelList.Add(inputChannelViewModel);
 					}
 					break;
-				case CollectionAction.Removed:
+				case CollectionAction.Remove:
 					foreach (var removedInputChannelViewModel in InputChannelList
 						.Where(input => audioInputEventArgs.Items.Any(item =>
 							item.InputId == input.AudioInputModel.InputId))
@@ -490,7 +490,7 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 						removedInputChannelViewModel.Dispose();
 					}
 					break;
-				case CollectionAction.Reloaded:
+				case CollectionAction.Reload:
 					MixingTableInputChannelViewModel[] mixingTableInputChannelViewModels = InputChannelList.ToArray();
 					InputChannelList.Clear();
 					foreach (MixingTableInputChannelViewModel mixingTableInputChannelViewModel in mixingTableInputChannelViewModels)
@@ -499,7 +499,7 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 					}
 					LoadInputChannelsSorted();
 					break;
-				case CollectionAction.Updated:
+				case CollectionAction.Update:
 					// Only inputs with a Wave device type are looked at here; updates for other
 					// inputs leave their rows unchanged.
 					foreach (var updatedWaveDeviceInput in audioInputEventArgs.Items.Where(input =>
@@ -519,7 +519,7 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 					break;
 				// Hidden inputs are handled like removals here, with the row removed and disposed;
 				// the input stays in the mixer and can be shown again.
-				case CollectionAction.Hidden:
+				case CollectionAction.Hide:
 					foreach (var inputChannelViewModel in InputChannelList
 						.Where(vm => audioInputEventArgs.Items.Any(item => item.InputId == vm.AudioInputModel.InputId))
 						.ToList())
@@ -528,7 +528,7 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 						inputChannelViewModel.Dispose();
 					}
 					break;
-				case CollectionAction.Shown:
+				case CollectionAction.Unhide:
 					// Shown reuses the add path, including the duplicate check, so showing an
 					// input that already has a row adds nothing.
 					foreach (var audioInputModel in audioInputEventArgs.Items
@@ -757,8 +757,8 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 			return [];
 
 		return [new SoundboardInputDescription(_soundboardService.HasOutputTarget
-			? InputGroupType.System
-			: InputGroupType.Other)];
+			? InputGroupType.TransferFromOtherChannel
+			: InputGroupType.WaveLinkFeatures)];
 	}
 
 	private ICollection<IAsyncInputDescription> GetAllWaveCastInputs()

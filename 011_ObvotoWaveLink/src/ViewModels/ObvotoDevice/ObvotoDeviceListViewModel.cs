@@ -81,13 +81,13 @@ internal sealed class ObvotoDeviceListViewModel : IDisposable
     {
         // Events that arrive after Dispose are dropped. Only input-collection events are handled.
         if (_isDisposed) return;
-        if (e is not AudioMixInputCollectionChangedEventArgs inputEvent) return;
+        if (e is not AudioInputCollectionChangedEventArgs inputEvent) return;
 
         // The collection is changed on the dispatcher thread because UI bindings observe it.
         _dispatcher.TryEnqueue(() => { UpdateFromEvent(inputEvent); });
     }
 
-    private void UpdateFromEvent(AudioMixInputCollectionChangedEventArgs e)
+    private void UpdateFromEvent(AudioInputCollectionChangedEventArgs e)
     {
         // The "is" patterns only bind names; OfType never returns null, so each case depends only
         // on the action. Other actions are ignored.
@@ -102,7 +102,7 @@ internal sealed class ObvotoDeviceListViewModel : IDisposable
             case CollectionAction.Reload when e.Items.OfType<IHardwareAudioInputModel>() is IEnumerable<IHardwareAudioInputModel> reloadItems:
                 Reload(reloadItems);
                 break;
-            case CollectionAction.AddOrRemove when e.Items.OfType<IHardwareAudioInputModel>() is IEnumerable<IHardwareAudioInputModel> addOrRemoveItems:
+            case CollectionAction.Update when e.Items.OfType<IHardwareAudioInputModel>() is IEnumerable<IHardwareAudioInputModel> addOrRemoveItems:
                 AddOrRemove(addOrRemoveItems);
                 break;
         }

@@ -31,7 +31,7 @@ public sealed partial class RemoteAppInputDescription : ObservableObject, IAsync
         Id = dto.Id;
         Name = dto.Name;
         IsPresent = dto.IsPresent;
-        GroupType = dto.GroupType;
+        GroupType = dto.GroupType.ToInputGroupType();
         GlyphIconId = dto.GlyphIconId;
         // The badge appears only for entries that also carry a glyph, so an image-only remote
         // session never shows it.

@@ -40,7 +40,7 @@ internal static class RemoteInputCatalog
                 .. PeerMixes(peerMixes, WaveCastPeerMixBucket.Available, localization, owningChannelId, blockedPeerMixIds),
                 .. processes.Select(process => new RemoteAvailableAppDescription(
                     process,
-                    processIdsRoutedElsewhere.Contains(process.Id) ? InputGroupType.Unrouted : process.GroupType,
+                    processIdsRoutedElsewhere.Contains(process.Id) ? InputGroupType.TransferFromOtherChannel : process.GroupType.ToInputGroupType(),
                     fileSystem)),
             ];
 
