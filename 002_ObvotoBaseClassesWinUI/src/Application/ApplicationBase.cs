@@ -143,6 +143,8 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         services.AddSingleton<IUpdateUrlProvider, UpdateUrlProvider>();
         services.AddSingleton<IUpdateManager, UpdateManager>();
         services.AddSingleton<UpdateViewModel>();
+        services.AddSingleton<SoftwareUpdateNotificationHandler>();
+        services.AddSingleton<ITaskWrapper, TaskWrapper>();
         services.AddSingleton<IDeviceUpdateManager, DeviceUpdateManager>();
         services.AddTransient<IDriverUpdateModel, DriverUpdateModel>();
         services.AddTransient<IFirmwareUpdateModel, FirmwareUpdateModel>();
@@ -191,6 +193,8 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
             MainWindow!.Activate();
         }
         SetUpTrayIcon();
+        // Offers found by update checks go into the notification feed.
+        Services.GetRequiredService<SoftwareUpdateNotificationHandler>();
         Services.GetRequiredService<IUpdateManager>().EnsureBackgroundUpdateTaskIsRegisteredAsync();
         if (IsUpdateCheckLaunch(args))
         {

@@ -1,6 +1,7 @@
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml;
+using Windows.Win32.Foundation;
 
 namespace Obvoto.BaseClasses.WinUI;
 
@@ -17,7 +18,7 @@ public interface IWindowBase
 
     DispatcherQueue DispatcherQueue { get; }
 
-    nint Hwnd { get; }
+    HWND Hwnd { get; }
 
     double DpiScale { get; }
 

@@ -32,7 +32,7 @@ public abstract partial class WindowBase : Window, IWindowBase
 
     protected WindowBase(IAppThemeWatcher appThemeWatcher)
     {
-        Hwnd = WindowNative.GetWindowHandle(this);
+        Hwnd = new HWND(WindowNative.GetWindowHandle(this));
         _openWindows.Add(this);
         Closed += (_, _) => _openWindows.Remove(this);
         ThemeManager = new WindowThemeManager(this, appThemeWatcher);
@@ -40,7 +40,7 @@ public abstract partial class WindowBase : Window, IWindowBase
         AppWindow.Changed += OnAppWindowChanged;
 
         _subclassProc = OnSubclassMessage;
-        PInvoke.SetWindowSubclass(new HWND(Hwnd), _subclassProc, 1, 0);
+        PInvoke.SetWindowSubclass(Hwnd, _subclassProc, 1, 0);
 
         // Derived windows set these with property initializers, which run before this constructor.
         if (!RestorePlacement() && StartupSize is { } startupSize)
@@ -58,12 +58,12 @@ public abstract partial class WindowBase : Window, IWindowBase
     /// <summary>The application's windows that are open, oldest first.</summary>
     public static IReadOnlyList<WindowBase> OpenWindows => _openWindows;
 
-    public nint Hwnd { get; }
+    public HWND Hwnd { get; }
 
     public WindowThemeManager ThemeManager { get; }
 
     /// <summary>Physical pixels per device-independent pixel on the window's display.</summary>
-    public double DpiScale => PInvoke.GetDpiForWindow(new HWND(Hwnd)) is var dpi and > 0 ? dpi / 96d : 1d;
+    public double DpiScale => PInvoke.GetDpiForWindow(Hwnd) is var dpi and > 0 ? dpi / 96d : 1d;
 
     public XamlRoot? XamlRoot => Content?.XamlRoot;
 

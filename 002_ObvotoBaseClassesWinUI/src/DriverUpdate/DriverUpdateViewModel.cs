@@ -67,10 +67,15 @@ public sealed partial class DriverUpdateViewModel : UpdateDialogViewModelBase
     [NotifyPropertyChangedFor(nameof(UpdateAvailableText), nameof(UpdateButtonText), nameof(IsInfoBarVisible), nameof(IsUpdateButtonVisible))]
     public partial bool IsAnyUpdateAvailable { get; private set; }
 
-    /// <summary>While Ctrl is held the update button shows even without an offer, to check again.</summary>
+    /// <summary>
+    /// While Ctrl is held the update button shows even without an offer, and asks for a driver file to install.
+    /// </summary>
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(IsUpdateButtonVisible))]
     public partial bool IsCtrlPressed { get; set; }
+
+    /// <summary>The driver file the user picked (see <see cref="IsCtrlPressed"/>); null when none was picked.</summary>
+    public string? SelectedFilePath { get; set; }
 
     private bool IsBusy => State is DriverUpdateViewState.Starting or DriverUpdateViewState.Downloading or DriverUpdateViewState.Installing;
 
@@ -154,15 +159,16 @@ public sealed partial class DriverUpdateViewModel : UpdateDialogViewModelBase
         {
             Initialize(_services.GetRequiredService<IDriverUpdateModel>());
         }
-        var loggerFactory = _services.GetRequiredService<ILoggerFactory>();
-        var operation = new DefaultDriverUpdateOperation(driverName, forceDriverInstall: false, currentVersion,
-            _services.GetRequiredService<IDeviceUpdateManager>(), loggerFactory.CreateLogger<DefaultDriverUpdateOperation>(),
-            _services.GetRequiredService<IFactory<ILogger<DefaultDriverUpdateDefinition>>>(),
-            _services.GetRequiredService<ITrustedInstallerExecutorFactory>());
-        await InitializeAsync(operation);
+        await InitializeAsync(CreateOperation(driverName, forceDriverInstall: false, currentVersion));
         _log.LogInformation("Driver {Driver}: installed {Installed}, update available {IsAnyUpdateAvailable}",
             driverName, CurrentDriverVersionText, IsAnyUpdateAvailable);
     }
+
+    private DefaultDriverUpdateOperation CreateOperation(string driverName, bool forceDriverInstall, Version appVersion, string? localDriverPath = null) =>
+        new(driverName, forceDriverInstall, appVersion, _services.GetRequiredService<IDeviceUpdateManager>(),
+            _services.GetRequiredService<ILoggerFactory>().CreateLogger<DefaultDriverUpdateOperation>(),
+            _services.GetRequiredService<IFactory<ILogger<DefaultDriverUpdateDefinition>>>(),
+            _services.GetRequiredService<ITrustedInstallerExecutorFactory>(), localDriverPath);
 
     /// <summary>Installs the offered driver without a dialog.</summary>
     public async Task<DriverUpdateResult> InstallDriverSilentlyAsync()
@@ -194,6 +200,19 @@ public sealed partial class DriverUpdateViewModel : UpdateDialogViewModelBase
         if (model is null || IsBusy || State is DriverUpdateViewState.Confirming)
         {
             return;
+        }
+
+        if (IsCtrlPressed && _operation is { } current)
+        {
+            // A driver file of the user's choice is installed over whatever is there.
+            SelectedFilePath = null;
+            await DriverUpdateUtils.SelectDriverFileFromPickerAsync(this);
+            if (string.IsNullOrEmpty(SelectedFilePath))
+            {
+                return;
+            }
+            var appVersion = _services.GetRequiredService<IApplicationConfiguration>().ExeVersion;
+            await InitializeAsync(CreateOperation(current.DeviceName, forceDriverInstall: true, appVersion, SelectedFilePath));
         }
 
         RequestDialogReopen();

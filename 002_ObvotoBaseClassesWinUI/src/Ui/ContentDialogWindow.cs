@@ -58,7 +58,7 @@ public sealed partial class ContentDialogWindow : WindowBase
         if (_behaviors.HasFlag(DialogWindowBehaviors.IsModal) && _owner is not null && AppWindow.Presenter is OverlappedPresenter presenter)
         {
             // A modal window needs its owner set before it is shown.
-            PInvoke.SetWindowLongPtr(new(Hwnd), WINDOW_LONG_PTR_INDEX.GWLP_HWNDPARENT, _owner.Hwnd);
+            PInvoke.SetWindowLongPtr(Hwnd, WINDOW_LONG_PTR_INDEX.GWLP_HWNDPARENT, _owner.Hwnd);
             presenter.IsModal = true;
         }
         CenterOn(owner);

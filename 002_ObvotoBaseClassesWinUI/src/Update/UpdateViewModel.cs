@@ -135,8 +135,13 @@ public sealed partial class UpdateViewModel : ObservableObject, IUpdateViewModel
             case UpdateCheckRecommendation.AutoInstall:
                 await InstallUpdateAsync();
                 break;
+            case UpdateCheckRecommendation.NotifyUpToDate:
+            case UpdateCheckRecommendation.NotifyReleaseChannelChanged:
+                await ShowDialogAsync<UpdateIsUpToDateContentDialog>();
+                break;
             case UpdateCheckRecommendation.NotifyWasUpdated:
                 InstalledVersionReleaseNotesLink = Uri.TryCreate(_settings.Get(InstalledReleaseNotesSetting), UriKind.Absolute, out var notes) ? notes : null;
+                await ShowDialogAsync<UpdateWasInstalledContentDialog>();
                 break;
             case UpdateCheckRecommendation.NotifyError:
                 _log.LogWarning("Update check failed: {Error}", result.ErrorMessage);
