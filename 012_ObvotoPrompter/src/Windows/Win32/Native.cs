@@ -30,6 +30,18 @@ internal static class Native
 {
     internal const uint EDD_GET_DEVICE_INTERFACE_NAME = 0x00000001;
 
+    internal const uint BI_RGB = 0;
+
+    internal const uint AUDCLNT_STREAMFLAGS_EVENTCALLBACK = 0x00040000;
+
+    internal const uint AUDCLNT_STREAMFLAGS_SRC_DEFAULT_QUALITY = 0x08000000;
+
+    internal const uint AUDCLNT_STREAMFLAGS_AUTOCONVERTPCM = 0x80000000;
+
+    internal static readonly HRESULT AUDCLNT_E_DEVICE_IN_USE = (HRESULT)unchecked((int)0x8889000A);
+
+    internal static readonly HRESULT AUDCLNT_E_ENDPOINT_CREATE_FAILED = (HRESULT)unchecked((int)0x8889000F);
+
     internal static readonly Guid GUID_DEVINTERFACE_MONITOR = new Guid(0xE6F07B5F, 0xEE97, 0x4A90, 0xB0, 0x76, 0x33, 0xF5, 0x7B, 0xF4, 0xEA, 0xA7);
 
     internal const uint DIREG_DEV = 0x00000001;

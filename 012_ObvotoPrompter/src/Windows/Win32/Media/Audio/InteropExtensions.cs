@@ -1,5 +1,15 @@
 namespace Windows.Win32.Media.Audio
 {
+	/// <summary>Flags GetBuffer reports for a packet (audioclient.h).</summary>
+	[global::System.Flags]
+	[global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.371+aa9216f052.RR")]
+	internal enum _AUDCLNT_BUFFERFLAGS
+	{
+		AUDCLNT_BUFFERFLAGS_DATA_DISCONTINUITY = 1,
+		AUDCLNT_BUFFERFLAGS_SILENT = 2,
+		AUDCLNT_BUFFERFLAGS_TIMESTAMP_ERROR = 4,
+	}
+
 	/// <summary>
 	/// The byte* returned by GetBuffer stays valid only until ReleaseBuffer is called on the
 	/// capture client.
