@@ -26,7 +26,7 @@ public sealed class UpdateCheckTests : IDisposable
         var services = new ServiceCollection()
             .AddLogging()
             .AddSingleton(_settings)
-            .AddSingleton(new UpdateUrlOptions(new Uri($"http://127.0.0.1:{port}/"), "wavelink"))
+            .AddSingleton(new UpdateUrlOptions($"http://127.0.0.1:{port}/wavelink/{{0}}/update.json", $"http://127.0.0.1:{port}/wavelink/{{0}}/devices.json"))
             .AddSingleton<IUpdateUrlProvider, UpdateUrlProvider>()
             .AddSingleton<IUpdateManager, UpdateManager>()
             .BuildServiceProvider();
