@@ -11,7 +11,7 @@ namespace Obvoto.WaveLink.Views.MixingTable
     /// <summary>
     /// MixingTableMixElement
     /// </summary>
-    public sealed partial class MixingTableMixElement : global::Microsoft.UI.Xaml.Controls.UserControl, global::CommunityToolkit.Mvvm.Messaging.IRecipient<Obvoto.WaveLink.DataTypes.ChannelVolumeSliderDrag>, global::Microsoft.UI.Xaml.Markup.IComponentConnector
+    public sealed partial class MixingTableMixElement : global::Microsoft.UI.Xaml.Controls.UserControl, global::CommunityToolkit.Mvvm.Messaging.IRecipient<Obvoto.WaveLink.DataTypes.ChannelVolumeSliderDrag>
     {
         public static readonly global::Microsoft.UI.Xaml.DependencyProperty ViewModelProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
             nameof(ViewModel), typeof(global::Obvoto.WaveLink.ViewModels.MixingTable.IMixingTableElementViewModel), typeof(global::Obvoto.WaveLink.Views.MixingTable.MixingTableMixElement), new global::Microsoft.UI.Xaml.PropertyMetadata(null, ViewModelChangedCallback));
