@@ -29,10 +29,11 @@ using Obvoto.Studio.DataTypes;
 using Microsoft.UI.Dispatching;
 using Windows.Storage;
 using Obvoto.Studio.Services;
-using Obvoto.Studio.Helper;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI.Notifications;
 using PredefinedNotifications = Obvoto.Studio.Models.PredefinedNotifications;
+using UpdateFinishResult = Obvoto.BaseClasses.Core.DriverUpdate.UpdateFinishResult;
+using DeviceConnection = Obvoto.Studio.Common.Models.DeviceConnection;
 
 namespace Obvoto.Studio.Models.VideoDevice
 {
@@ -534,22 +535,22 @@ namespace Obvoto.Studio.Models.VideoDevice
             var captureFormatsMax60Fps = DeviceTypeExtensions.GetSupportedCaptureFormats(Info.DeviceType);
 
             var captureSupport = new DeviceSupportCapabilities(
-                isColorRangeSupported: false,
-                isAudioInputSelectionSupported: false,
-                isEDIDModeSupported: false,
-                isHDRTonemappingSupported: false,
-                isVideoScalerSupported: false);
+                IsColorRangeSupported: false,
+                IsAudioInputSelectionSupported: false,
+                IsEDIDModeSupported: false,
+                IsHDRTonemappingSupported: false,
+                IsVideoScalerSupported: false);
             var busResult = _deviceSupport.Camera_GetBusConnectionInfo(handle, out var connection);
             var busStatus = ToBusConnectionStatus(busResult, connection);
 
             Capabilities = new VideoDeviceCapabilities(
-                deviceSupportCapabilities: captureSupport,
-                preferredColorSpaces: [],
-                captureFormatsMax60Fps: captureFormatsMax60Fps,
-                isCamLinkPro: false,
-                isVideoScalerEnabled: false,
-                supportsPassthroughMonitorFunctions: false,
-                connectionStatus: busStatus);
+                DeviceSupportCapabilities: captureSupport,
+                PreferredColorSpaces: [],
+                SupportedCaptureFormats: captureFormatsMax60Fps,
+                SupportsDriverUpdates: false,
+                IsVideoScalerEnabled: false,
+                SupportsPassthroughMonitorFunctions: false,
+                ConnectionStatus: busStatus);
 
             return true;
         }
@@ -1316,7 +1317,7 @@ namespace Obvoto.Studio.Models.VideoDevice
                     Info = VideoDeviceInfo.Create(device, result.IsSuccess() ? eventDeviceInfo : null);
             }
             // Derived from the device type, so it is set after Info exists.
-            Info = Info with { IsCamLink = _deviceSupport.IsCamLink(Info.DeviceType) };
+            Info = Info with { IsCamLink = Info.DeviceType.IsCamLink() };
 
             _log.LogInformation("Created video device: {Name} ({DeviceType}, PID {ProductId}, Serial {SerialNumber})",
                 Info.Name, Info.DeviceType, Info.ProductId, Info.SerialNumber);
@@ -1449,11 +1450,7 @@ namespace Obvoto.Studio.Models.VideoDevice
                     await FirmwareUpdates.InitializeAsync(
                             new VideoDeviceFirmwareUpdateOperationFake(Info.Name, Info.Id))
                         .ConfigureAwait(false);
-                    {
-                        var signalStatus = SignalStatus;
-                        signalStatus.HasSignal = true;
-                        SignalStatus = signalStatus;
-                    }
+                    SignalStatus = SignalStatus with { HasSignal = true };
                     RaiseStatusChanged();
                 }
                 else
@@ -1516,9 +1513,7 @@ namespace Obvoto.Studio.Models.VideoDevice
                     if (IsCameraDevice)
                     {
                         // Cameras have no capture signal; report one once the camera session is initialized.
-                        var signalStatus = SignalStatus;
-                        signalStatus.HasSignal = true;
-                        SetSignalStatus(signalStatus);
+                        SetSignalStatus(SignalStatus with { HasSignal = true });
                     }
                     else
                     {
@@ -1860,6 +1855,9 @@ namespace Obvoto.Studio.Models.VideoDevice
             });
         }
 
+        /// <summary>True while a Base firmware flash waits for the device to be unplugged and plugged in again.</summary>
+        public bool IsColdBootPending => GetPendingColdBoot() is not null;
+
         public async Task DismissColdBootPendingAsync()
         {
             if (!IsColdBootPending)
@@ -2118,7 +2116,7 @@ namespace Obvoto.Studio.Models.VideoDevice
             return await _task.Run(() => _deviceSupport.SupportsLineInAudioGain(Handle)).ConfigureAwait(false);
         }
 
-        public async Task<(long min, long max, long defaultValue, long gain)> GetLineInAudioGainAsync()
+        public async Task<(long gain, long min, long max, long @default)> GetLineInAudioGainAsync()
         {
             return await ExecuteOnDeviceAsync(handle =>
             {
@@ -2130,7 +2128,7 @@ namespace Obvoto.Studio.Models.VideoDevice
 
                 _deviceSupport.GetLineInAudioGain(handle, out var gain);
 
-                return (min, max, defaultValue, gain);
+                return (gain, min, max, defaultValue);
             }).ConfigureAwait(false);
         }
 
@@ -2151,7 +2149,7 @@ namespace Obvoto.Studio.Models.VideoDevice
             return await _task.Run(() => _deviceSupport.SupportsPictureSettings(Handle)).ConfigureAwait(false);
         }
 
-        public async Task<(int min, int max, int value)?> GetPictureSettingAsync(CapturePictureSetting setting)
+        public async Task<(int value, int min, int max)?> GetPictureSettingAsync(CapturePictureSetting setting)
         {
             return await ExecuteOnDeviceAsync(handle =>
             {
@@ -2185,9 +2183,9 @@ namespace Obvoto.Studio.Models.VideoDevice
                 }
 
                 // All three reads must succeed and the range must be non-empty. For example, min
-                // 0, max 100 and value 130 give (0, 100, 100); min 50 with max 50 gives null.
+                // 0, max 100 and value 130 give (100, 0, 100); min 50 with max 50 gives null.
                 if (minResult.IsSuccess() && maxResult.IsSuccess() && valueResult.IsSuccess() && max > min)
-                    return (min, max, Math.Clamp(value, min, max));
+                    return ((int value, int min, int max)?)(Math.Clamp(value, min, max), min, max);
                 return null;
             }).ConfigureAwait(false);
         }
@@ -2478,20 +2476,20 @@ namespace Obvoto.Studio.Models.VideoDevice
             var busStatus = ToBusConnectionStatus(busResult, connection);
 
             var captureSupport = new DeviceSupportCapabilities(
-                isColorRangeSupported: _deviceSupport.SupportsVideoColorRange(handle),
-                isAudioInputSelectionSupported: _deviceSupport.SupportsAudioInputSelection(handle),
-                isEDIDModeSupported: _deviceSupport.SupportsEDIDMode(handle),
-                isHDRTonemappingSupported: _deviceSupport.SupportsHDRTonemapping(handle),
-                isVideoScalerSupported: isVideoScalerSupported);
+                IsColorRangeSupported: _deviceSupport.SupportsVideoColorRange(handle),
+                IsAudioInputSelectionSupported: _deviceSupport.SupportsAudioInputSelection(handle),
+                IsEDIDModeSupported: _deviceSupport.SupportsEDIDMode(handle),
+                IsHDRTonemappingSupported: _deviceSupport.SupportsHDRTonemapping(handle),
+                IsVideoScalerSupported: isVideoScalerSupported);
 
             Capabilities = new VideoDeviceCapabilities(
-                deviceSupportCapabilities: captureSupport,
-                preferredColorSpaces: preferredColorSpaces,
-                captureFormatsMax60Fps: captureFormatsMax60Fps,
-                isCamLinkPro: isCamLinkPro,
-                isVideoScalerEnabled: isVideoScalerEnabled,
-                supportsPassthroughMonitorFunctions: supportsPassthroughMonitorFunctions,
-                connectionStatus: busStatus);
+                DeviceSupportCapabilities: captureSupport,
+                PreferredColorSpaces: preferredColorSpaces,
+                SupportedCaptureFormats: captureFormatsMax60Fps,
+                SupportsDriverUpdates: isCamLinkPro,
+                IsVideoScalerEnabled: isVideoScalerEnabled,
+                SupportsPassthroughMonitorFunctions: supportsPassthroughMonitorFunctions,
+                ConnectionStatus: busStatus);
 
             return true;
         }
