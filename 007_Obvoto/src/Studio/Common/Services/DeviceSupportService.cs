@@ -462,6 +462,11 @@ public partial class DeviceSupportService : IDeviceSupportService, IDisposable
         return RunWithGetResult(value => (EGAVDS.GetIsVideoHDR(inHandle, ref value), value), out outIsHDR);
     }
 
+    public EGAVDSResult GetIsVideoVRR(EGAVDS_DEVICE_HANDLE inHandle, out bool outIsVRR)
+    {
+        return RunWithGetResult(value => (EGAVDS.GetIsVideoVRR(inHandle, ref value), value), out outIsVRR);
+    }
+
     public bool SupportsHDRTonemapping(EGAVDS_DEVICE_HANDLE inHandle) => RunWithStruct(() => EGAVDS.SupportsHDRTonemapping(inHandle));
 
     public EGAVDSResult GetHDRTonemappingEnabled(EGAVDS_DEVICE_HANDLE inHandle, out bool outIsEnabled)

@@ -82,6 +82,7 @@ public interface IDeviceSupportService
     bool IsDeviceOpen(EGAVDS_DEVICE_HANDLE inHandle);
     bool IsDeviceSupported(int inVID, int inPID, bool inIsUsb, int inBcd);
     EGAVDSResult GetIsVideoHDR(EGAVDS_DEVICE_HANDLE inHandle, out bool outIsHDR);
+    EGAVDSResult GetIsVideoVRR(EGAVDS_DEVICE_HANDLE inHandle, out bool outIsVRR);
     /// <summary>
     /// Every successful open must be paired with CloseDevice on the same handle.
     /// </summary>
