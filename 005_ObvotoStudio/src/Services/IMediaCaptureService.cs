@@ -278,6 +278,10 @@ internal interface IMediaCaptureService : IDisposable
     /// </summary>
     public struct SnapshotData
     {
+        public SnapshotData()
+        {
+        }
+
         /// <summary>
         /// Gets or sets the VideoFrame of the captured snapshot.
         /// </summary>

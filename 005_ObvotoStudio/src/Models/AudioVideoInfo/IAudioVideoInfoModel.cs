@@ -1,5 +1,5 @@
 using System;
-using Obvoto.BaseClasses.Core.Models;
+using Obvoto.BaseClasses.Core.Helper;
 using Obvoto.Studio.DataTypes;
 using Obvoto.Studio.Models.VideoDevice;
 using System.Collections.Generic;
@@ -105,6 +105,11 @@ internal interface IAudioVideoInfoModel
     /// <param name="isStreaming">The new streaming status.</param>
     /// <param name="refresh">Determines whether to send the changed event.</param>
     void SetIsStreaming(bool isStreaming, bool refresh = true);
+
+    /// <summary>
+    /// Caps the frame rate at which HDR is recorded; <see langword="null"/> lifts the cap.
+    /// </summary>
+    void SetHdrFramerateLimit(Fraction? limit, bool refresh = true);
 
     /// <summary>
     /// Refreshes the entire info model.

@@ -1,5 +1,6 @@
 namespace Obvoto.Studio.Ui.Converters;
 
+using Microsoft.UI.Xaml.Data;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.Studio.ViewModels.Settings;
 
