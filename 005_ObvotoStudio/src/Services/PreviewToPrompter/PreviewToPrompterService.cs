@@ -183,6 +183,10 @@ internal sealed class PreviewToPrompterService : ObservableObject, IPreviewToPro
     public PreviewToPrompterBlocker GetBlocker(string? cameraId, string? prompterId)
         => GetBlocker(cameraId, prompterId, PreviewStartOrigin.CameraPage);
 
+    /// <summary>What keeps <paramref name="cameraId" /> from the effective prompter, judged from the camera page.</summary>
+    public PreviewToPrompterBlocker GetBlockerForCamera(string cameraId)
+        => GetBlocker(cameraId, null, PreviewStartOrigin.CameraPage);
+
     public PreviewToPrompterBlocker GetBlockerOnPrompter(string prompterId)
         // No camera argument on this page: the effective one (the remembered choice, else the first connected camera) is
         // the pair being judged. NoCameraAvailable here means there genuinely is no camera to send.
@@ -200,13 +204,13 @@ internal sealed class PreviewToPrompterService : ObservableObject, IPreviewToPro
 
         if (device is null || !device.IsConnected)
         {
-            return PreviewToPrompterBlocker.NoCameraAvailable;
+            return PreviewToPrompterBlocker.NoCamera;
         }
 
         // An empty prompter list is reported before any camera status.
         if (_prompters.Count == 0)
         {
-            return PreviewToPrompterBlocker.NoPrompterAvailable;
+            return PreviewToPrompterBlocker.NoPrompter;
         }
 
         var controller = FindController(cameraId);
@@ -222,9 +226,9 @@ internal sealed class PreviewToPrompterService : ObservableObject, IPreviewToPro
 
             // The camera's status may read as not streaming while this service is still swapping
             // its own route. That happens during a reacquire, or when this camera is already the
-            // one feeding the prompter. In those cases NotConnected is not a reason to refuse.
+            // one feeding the prompter. In those cases NoPreview is not a reason to refuse.
             // CameraInUse and CameraUnavailable still refuse.
-            if (cameraBlocker == PreviewToPrompterBlocker.NotConnected && isTheTransitionsOwn)
+            if (cameraBlocker == PreviewToPrompterBlocker.NoPreview && isTheTransitionsOwn)
             {
                 cameraBlocker = PreviewToPrompterBlocker.None;
             }
@@ -247,12 +251,12 @@ internal sealed class PreviewToPrompterService : ObservableObject, IPreviewToPro
 
         if (surface is null)
         {
-            return PreviewToPrompterBlocker.NoPrompterAvailable;
+            return PreviewToPrompterBlocker.NoPrompter;
         }
 
         if (!surface.IsAvailable)
         {
-            return PreviewToPrompterBlocker.SurfaceUnavailable;
+            return PreviewToPrompterBlocker.PrompterUnavailable;
         }
 
         return PreviewToPrompterBlocker.None;
@@ -267,7 +271,7 @@ internal sealed class PreviewToPrompterService : ObservableObject, IPreviewToPro
             AudioVideoStatus.InUseByOtherApp => PreviewToPrompterBlocker.CameraInUse,
             AudioVideoStatus.PlaybackError or AudioVideoStatus.UpdatingFirmware or AudioVideoStatus.GenericError =>
                 PreviewToPrompterBlocker.CameraUnavailable,
-            _ => PreviewToPrompterBlocker.NotConnected
+            _ => PreviewToPrompterBlocker.NoPreview
         };
 
     /// <summary>Camera-state decision from the prompter page; unit tested.</summary>
@@ -282,7 +286,7 @@ internal sealed class PreviewToPrompterService : ObservableObject, IPreviewToPro
             AudioVideoStatus.InUseByOtherApp => PreviewToPrompterBlocker.CameraInUse,
             AudioVideoStatus.PlaybackError or AudioVideoStatus.UpdatingFirmware or AudioVideoStatus.GenericError =>
                 PreviewToPrompterBlocker.CameraUnavailable,
-            _ => PreviewToPrompterBlocker.NotConnected
+            _ => PreviewToPrompterBlocker.NoPreview
         };
 
     /// <summary>
@@ -291,6 +295,13 @@ internal sealed class PreviewToPrompterService : ObservableObject, IPreviewToPro
     /// <returns><c>true</c> when the preview is now on the prompter.</returns>
     public Task<bool> StartAsync(string cameraId, string prompterId)
         => StartCoreAsync(cameraId, prompterId, PreviewStartOrigin.CameraPage);
+
+    /// <summary>
+    ///     Sends <paramref name="cameraId" /> to the effective prompter (the remembered one, else the first eligible one).
+    /// </summary>
+    /// <returns><c>false</c> when there is no prompter to send to or the start failed.</returns>
+    public Task<bool> StartCameraAsync(string cameraId)
+        => EffectivePrompterId is { } prompterId ? StartAsync(cameraId, prompterId) : Task.FromResult(false);
 
     public Task<bool> StartOnPrompterAsync(string prompterId)
     {
@@ -1312,8 +1323,8 @@ internal sealed class PreviewToPrompterService : ObservableObject, IPreviewToPro
 
     #region Helpers
 
-    private string? EffectiveCameraId => ResolveId(SelectedCameraId, _cameras);
-    private string? EffectivePrompterId => ResolveId(SelectedPrompterId, _prompters);
+    public string? EffectiveCameraId => ResolveId(SelectedCameraId, _cameras);
+    public string? EffectivePrompterId => ResolveId(SelectedPrompterId, _prompters);
 
     /// <summary>
     ///     Selects the sole option when there is exactly one and it is not already selected, so the selector does not
