@@ -13,7 +13,7 @@ public static class SliderDisplayFormat
 {
     public static string Format(double value, double minValue, CAMERA_UI_UNIT unit)
     {
-        if (unit == CAMERA_UI_UNIT.CAMERA_UNIT_SHUTTER_SPEED_CURRENT)
+        if (unit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_SHUTTER_FRACTION)
         {
             // Shutter speed shows as a reciprocal of the magnitude with no decimals; 250 or -250
             // both give "1/250s".
@@ -25,7 +25,7 @@ public static class SliderDisplayFormat
 
         // Percent is handled separately so the sign is applied around the percent text instead of
         // a plain suffix.
-        if (unit == CAMERA_UI_UNIT.CAMERA_UNIT_PERCENT)
+        if (unit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_PERCENT)
         {
             // A negative minimum means the range straddles zero, so positive values also get an
             // explicit sign.
@@ -44,7 +44,7 @@ public static class SliderDisplayFormat
     {
         // Accepts both "1/250s" and "250"; the parsed value must be positive, so zero or negative
         // text is rejected.
-        if (unit == CAMERA_UI_UNIT.CAMERA_UNIT_SHUTTER_SPEED_CURRENT)
+        if (unit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_SHUTTER_FRACTION)
         {
             var inner = (text ?? string.Empty).Trim();
             if (inner.StartsWith("1/", StringComparison.Ordinal))
@@ -56,7 +56,7 @@ public static class SliderDisplayFormat
 
         // ISO has no display suffix but typed text may include "ISO"; other suffixes are trimmed
         // of the non-breaking space before matching.
-        var suffix = unit == CAMERA_UI_UNIT.CAMERA_UNIT_ISO
+        var suffix = unit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_ISO
             ? "ISO"
             : UnitSuffix(unit)?.Trim();
         // Units without a suffix parse the bare number only.
@@ -67,7 +67,7 @@ public static class SliderDisplayFormat
     {
         // The none unit returns null despite the non-nullable signature, so callers must handle a
         // null result.
-        return unit == CAMERA_UI_UNIT.CAMERA_UNIT_NONE
+        return unit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_NONE
             ? null!
             : Format(value, 0, unit);
     }
@@ -110,14 +110,14 @@ public static class SliderDisplayFormat
     /// </summary>
     internal static string? UnitSuffix(CAMERA_UI_UNIT unit) => unit switch
     {
-        CAMERA_UI_UNIT.CAMERA_UNIT_PERCENT => "%",
-        CAMERA_UI_UNIT.CAMERA_UNIT_KELVIN => "\u00A0K",
-        CAMERA_UI_UNIT.CAMERA_UNIT_MILLISECONDS => "\u00A0ms",
-        CAMERA_UI_UNIT.CAMERA_UNIT_STOP => "\u00A0EV",
-        CAMERA_UI_UNIT.CAMERA_UNIT_MULTIPLIER => "x",
-        CAMERA_UI_UNIT.CAMERA_UNIT_DEGREE => "°",
-        CAMERA_UI_UNIT.CAMERA_UNIT_CENTIMETER => "\u00A0cm",
-        CAMERA_UI_UNIT.CAMERA_UNIT_INCH => "\u00A0in",
+        CAMERA_UI_UNIT.CAMERA_UI_UNIT_PERCENT => "%",
+        CAMERA_UI_UNIT.CAMERA_UI_UNIT_KELVIN => "\u00A0K",
+        CAMERA_UI_UNIT.CAMERA_UI_UNIT_MILLISECONDS => "\u00A0ms",
+        CAMERA_UI_UNIT.CAMERA_UI_UNIT_EV_TENTHS => "\u00A0EV",
+        CAMERA_UI_UNIT.CAMERA_UI_UNIT_ZOOM_FACTOR => "x",
+        CAMERA_UI_UNIT.CAMERA_UI_UNIT_DEGREES => "°",
+        CAMERA_UI_UNIT.CAMERA_UI_UNIT_CENTIMETERS => "\u00A0cm",
+        CAMERA_UI_UNIT.CAMERA_UI_UNIT_INCHES => "\u00A0in",
         _ => null
     };
 }

@@ -13,7 +13,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
     {
         public static string FormatStops(double value, CAMERA_UI_UNIT unit)
         {
-            if (unit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_STOPS_1OVER10)
+            if (unit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_EV_TENTHS)
             {
                 // raw = tenths of a stop; fractional values keep one decimal,
                 // whole values drop it.
@@ -48,7 +48,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
                 return false;
 
             // "1.5" becomes 15 in tenths, or 4.5 rounded to 5 in thirds. "+⅔" becomes 2 in thirds.
-            value = unit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_STOPS_1OVER10
+            value = unit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_EV_TENTHS
                 ? stops * 10.0
                 : Math.Round(stops * 3.0, MidpointRounding.AwayFromZero);
             return true;

@@ -35,7 +35,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
         /// <c>IsoQualityZones.TryResolve</c> and <c>IsoQualityGradient.ComputeStops</c>.
         /// </summary>
         public IReadOnlyList<IsoQualityStop> QualityTrackStops =>
-            UiUnit is CAMERA_UI_UNIT.CAMERA_UI_ISO &&
+            UiUnit is CAMERA_UI_UNIT.CAMERA_UI_UNIT_ISO &&
             IsoQualityZones.TryResolve(Model.Info?.DeviceType, MinValue, MaxValue, out var boundaries)
                 ? IsoQualityGradient.ComputeStops(
                     TrackFractionForValue(boundaries.GoodMaxIso),

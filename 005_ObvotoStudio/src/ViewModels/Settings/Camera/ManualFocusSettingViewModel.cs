@@ -34,15 +34,15 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
         {
             // Inches only when imperial units are in use and the device says "centimeters + inch".
             _showsInches = usesImperialUnits &&
-                uiProperty.Unit == CAMERA_UI_UNIT.UNIT_CENTIMETERS &&
-                uiProperty.SecondaryUnit == CAMERA_UI_UNIT.UNIT_INCH;
+                uiProperty.Unit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_CENTIMETERS &&
+                uiProperty.SecondaryUnit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_INCHES;
         }
 
         /// <summary>
         /// Inches show only when the constructor check passed; otherwise the device's own unit is
         /// used.
         /// </summary>
-        public override CAMERA_UI_UNIT DisplayUnit => _showsInches ? CAMERA_UI_UNIT.UNIT_INCH : UiUnit;
+        public override CAMERA_UI_UNIT DisplayUnit => _showsInches ? CAMERA_UI_UNIT.CAMERA_UI_UNIT_INCHES : UiUnit;
 
         #region Display conversion
 

@@ -120,7 +120,7 @@ internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
 
     protected virtual double FromDisplayValue(double displayValue) => displayValue;
 
-    /// <summary>The secondary value's unit; <see cref="CAMERA_UI_UNIT.CAMERA_UI_UNIT_GENERIC"/> when absent.</summary>
+    /// <summary>The secondary value's unit; <see cref="CAMERA_UI_UNIT.CAMERA_UI_UNIT_NONE"/> when absent.</summary>
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(HasSecondaryValue))]
     public partial CAMERA_UI_UNIT SecondaryUnit { get; set; }
@@ -132,7 +132,7 @@ internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
     [ObservableProperty]
     public partial double SecondaryValue { get; set; }
 
-    public bool HasSecondaryValue => SecondaryUnit != CAMERA_UI_UNIT.CAMERA_UI_UNIT_GENERIC;
+    public bool HasSecondaryValue => SecondaryUnit != CAMERA_UI_UNIT.CAMERA_UI_UNIT_NONE;
 
     public override string ValuePropertyName => nameof(SliderValue);
 
@@ -161,10 +161,10 @@ internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
 
     // Percentages are exposed as 0..100 rather than the device's tenths-of-percent representation.
     private double ToWebSocketValue(double uiValue) =>
-        UiUnit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_PERCENTAGE ? uiValue / 10.0 : uiValue;
+        UiUnit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_PERCENT ? uiValue / 10.0 : uiValue;
 
     private double FromWebSocketValue(double webSocketValue) =>
-        UiUnit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_PERCENTAGE ? webSocketValue * 10.0 : webSocketValue;
+        UiUnit == CAMERA_UI_UNIT.CAMERA_UI_UNIT_PERCENT ? webSocketValue * 10.0 : webSocketValue;
 
     private async Task SetWebSocketValueAsync(double value)
     {
