@@ -12,7 +12,7 @@ internal static class ExecutionProviderExtension
     /// </returns>
     internal static string ToEpName(this ExecutionProvider provider) => provider switch
     {
-        ExecutionProvider.NvTensorRtRtx => "NvTensorRTRTXExecutionProvider",
+        ExecutionProvider.Nvidia => "NvTensorRTRTXExecutionProvider",
         _ => string.Empty
     };
 }
