@@ -1,3 +1,4 @@
+using System.IO.Abstractions;
 using System.IO.Abstractions.TestingHelpers;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
@@ -11,7 +12,7 @@ public class SettingsTests
 {
     private const string FilePath = "/appdata/settings.json";
 
-    internal static SettingsService Open(MockFileSystem fileSystem) => new(fileSystem, FilePath, NullLogger<SettingsService>.Instance);
+    internal static SettingsService Open(IFileSystem fileSystem, string path = FilePath) => new(fileSystem, path, NullLogger<SettingsService>.Instance);
 
     [Fact]
     public void ValuesWritten_AreReadBackByANewServiceFromTheFile()
@@ -41,7 +42,7 @@ public class SettingsTests
         }
 
         using var reloaded = Open(fileSystem);
-        using var other = new SettingsService(fileSystem, "/other/settings.json", NullLogger<SettingsService>.Instance);
+        using var other = Open(fileSystem, "/other/settings.json");
 
         Assert.True(reloaded.GetIsDeviceOnboarded("usb\\vid_0fd9"));
         Assert.False(other.GetIsDeviceOnboarded("USB\\VID_0FD9"));

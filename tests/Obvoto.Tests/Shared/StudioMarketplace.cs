@@ -24,7 +24,7 @@ internal sealed class StudioMarketplace
 {
     public const string Gateway = "http://127.0.0.1/gateway/";
 
-    public readonly MockFileSystem FileSystem;
+    public readonly IFileSystem FileSystem;
     public readonly CountingTime Time = new();
     public readonly SemaphoreSlim Requests = new(0);
     public readonly List<string> RequestedPaths = [];
@@ -34,11 +34,12 @@ internal sealed class StudioMarketplace
 
     public Func<HttpRequestMessage, HttpResponseMessage> Respond = _ => new HttpResponseMessage(HttpStatusCode.NotFound);
 
-    /// <param name="fileSystem">The file system of an earlier run, to start again over its settings and cache.</param>
-    public StudioMarketplace(MockFileSystem? fileSystem = null)
+    /// <param name="fileSystem">The file system of an earlier run, to start again over its settings and cache; a new mock one by default.</param>
+    /// <param name="root">The folder of the settings file and the marketplace's downloads and cache.</param>
+    public StudioMarketplace(IFileSystem? fileSystem = null, string root = "/data")
     {
         FileSystem = fileSystem ?? new MockFileSystem();
-        Settings = SettingsTests.Open(FileSystem);
+        Settings = SettingsTests.Open(FileSystem, FileSystem.Path.Combine(root, "settings.json"));
         Settings.Set(MarketplaceSettings.GatewayUris, new() { [MarketplaceDataStructures.Environment.Production] = Gateway });
         var configuration = new MarketplaceConfiguration("Obvoto Studio", "obvoto-studio", "obvoto-studio://", "obvoto-studio");
         Services = new ServiceCollection()
@@ -52,7 +53,7 @@ internal sealed class StudioMarketplace
             .AddSingleton(Substitute.For<IObvotoLinkService>())
             .AddSingleton(Region)
             .AddMarketplace(configuration)
-            .AddSingleton(new MarketplaceService(configuration, Settings, "/data/marketplace"))
+            .AddSingleton(new MarketplaceService(configuration, Settings, FileSystem.Path.Combine(root, "marketplace")))
             .AddStudioEntitlementServices()
             .BuildServiceProvider();
     }
