@@ -75,7 +75,7 @@ internal sealed class SoundboardStreamDeckAnnouncement
             var readiness = _dialogReadiness.Check(owner);
             // When the window is not ready, the flag stays unset and the announcement is tried
             // again after a later import.
-            if (readiness != DialogReadiness.ActiveReady)
+            if (readiness != DialogReadiness.Ready)
             {
                 _log.LogInformation("Stream Deck announcement left for the next import ({Readiness})", readiness);
                 return;

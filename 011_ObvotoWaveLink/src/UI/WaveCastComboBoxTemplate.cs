@@ -154,6 +154,6 @@ public sealed class PeerTrustStateToIndexConverter : Microsoft.UI.Xaml.Data.IVal
             return (ViewModels.Settings.PeerTrustState)index;
         }
 
-        return ViewModels.Settings.PeerTrustState.AutoDetect;
+        return ViewModels.Settings.PeerTrustState.AutoConnect;
     }
 }

@@ -8,6 +8,7 @@ using System.Threading;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI.ProcessIcons;
 using Obvoto.BaseClasses.WinUI.Wrappers;
+using Obvoto.WaveLink.ViewModels.WaveCast;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInputMix;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
@@ -120,7 +121,7 @@ namespace Obvoto.WaveLink.ViewModels.AudioFlow
             {
                 // A soundboard input node shows exactly one soundboard description, whatever its
                 // ChannelIconSource.
-                ObservableCollectionSync.Apply(desired, new[] { SoundboardDescriptionKey },
+                ObservableCollectionSync.Sync(desired, new[] { SoundboardDescriptionKey },
                     DescriptionKey, key => key,
                     _ => new SoundboardInputDescription(InputGroupType.WaveLinkFeatures));
                 return;
@@ -151,10 +152,10 @@ namespace Obvoto.WaveLink.ViewModels.AudioFlow
                     }
                     // Create runs only for keys not already present; existing descriptions are
                     // reused as they are.
-                    ObservableCollectionSync.Apply(desired, entries, DescriptionKey, entry => entry.Key, entry => entry.Create());
+                    ObservableCollectionSync.Sync(desired, entries, DescriptionKey, entry => entry.Key, entry => entry.Create());
                     break;
                 case IHardwareAudioInputModel hardwareInput:
-                    ObservableCollectionSync.Apply(desired, new[] { hardwareInput }, DescriptionKey, input => input.InputId.Id,
+                    ObservableCollectionSync.Sync(desired, new[] { hardwareInput }, DescriptionKey, input => input.InputId.Id,
                         hardware => new AudioInputDescription(hardware, _dispatcherQueueWrapper,
                             new DeviceImageSelector(_deviceSupportService.GetHardwareColorVariant(hardware.InputId.Id), HardwareType.Default)));
                     break;
@@ -395,7 +396,7 @@ namespace Obvoto.WaveLink.ViewModels.AudioFlow
                         Name = isVirtual ? string.Empty : nodeName,
                         IsMuted = isVirtual ? input.IsMuted : nodeIsMuted,
                         Volume = input.Volume,
-                        InputType = isVirtual ? AudioFlowInputType.Empty : AudioFlowInputType.Hardware,
+                        InputType = isVirtual ? AudioFlowInputType.NoInput : AudioFlowInputType.Hardware,
                         Status = isVirtual ? AudioFlowNodeStatus.Empty : nodeStatus,
                     });
                     RegisterVolumeNode(input, inputNodeId);
@@ -485,9 +486,9 @@ namespace Obvoto.WaveLink.ViewModels.AudioFlow
             SyncNodes(OutputNodes, newOutputStates);
             // Connections match by Key; existing instances keep their highlight state and only
             // IsMuted is updated.
-            ObservableCollectionSync.Apply(Connections, newConnections, c => c.Key, c => c.Key,
+            ObservableCollectionSync.Sync(Connections, newConnections, c => c.Key, c => c.Key,
                 c => c, (existing, desired) => existing.IsMuted = desired.IsMuted);
-            ObservableCollectionSync.Apply(Issues, BuildIssues(inputs, mixes, inputMixes), issue => issue.Key, issue => issue.Key, issue => issue);
+            ObservableCollectionSync.Sync(Issues, BuildIssues(inputs, mixes, inputMixes), issue => issue.Key, issue => issue.Key, issue => issue);
 
             // If a node was selected but disappeared, clear the selection.
             if (SelectedNode != null && FindNodeById(SelectedNode.Id) == null)
@@ -502,7 +503,7 @@ namespace Obvoto.WaveLink.ViewModels.AudioFlow
         private void SyncNodes(
             ObservableCollection<AudioFlowNodeViewModel> target,
             IReadOnlyList<AudioFlowNodeState> desired) =>
-            ObservableCollectionSync.Apply(target, desired, node => node.Id, state => state.Id, CreateNode, ApplyNodeState);
+            ObservableCollectionSync.Sync(target, desired, node => node.Id, state => state.Id, CreateNode, ApplyNodeState);
 
         private AudioFlowNodeViewModel CreateNode(AudioFlowNodeState state)
         {
@@ -533,7 +534,7 @@ namespace Obvoto.WaveLink.ViewModels.AudioFlow
             var issues = new List<AudioFlowIssueViewModel>();
 
             foreach (var input in inputs.Where(i => i.IsMuted))
-                issues.Add(new AudioFlowIssueViewModel($"channel-{input.InputId}", AudioFlowIssueType.MutedChannel, input.Name, onSelect: id => SelectNodeById(id)));
+                issues.Add(new AudioFlowIssueViewModel($"channel-{input.InputId}", AudioFlowIssueType.MutedChannel, input.Name, navigateToNode: id => SelectNodeById(id)));
 
             // Skipped when the channel itself is muted, because MutedChannel already covers that
             // case.
@@ -542,25 +543,25 @@ namespace Obvoto.WaveLink.ViewModels.AudioFlow
                 // An input-mix whose mix is not in the list produces no issue.
                 var mix = mixes.FirstOrDefault(m => m.AudioMixId.Equals(inputMix.AudioMixId));
                 if (mix is not null)
-                    issues.Add(new AudioFlowIssueViewModel($"channel-{inputMix.AudioInputId}", AudioFlowIssueType.MutedInMix, inputMix.AudioInputModel.Name, mix.Name, onSelect: id => SelectNodeById(id)));
+                    issues.Add(new AudioFlowIssueViewModel($"channel-{inputMix.AudioInputId}", AudioFlowIssueType.MutedInMix, inputMix.AudioInputModel.Name, mix.Name, navigateToNode: id => SelectNodeById(id)));
             }
 
             foreach (var mix in mixes.Where(m => m.Device.IsMuted))
-                issues.Add(new AudioFlowIssueViewModel($"mix-{mix.AudioMixId}", AudioFlowIssueType.MutedMix, mix.Name, onSelect: id => SelectNodeById(id)));
+                issues.Add(new AudioFlowIssueViewModel($"mix-{mix.AudioMixId}", AudioFlowIssueType.MutedMix, mix.Name, navigateToNode: id => SelectNodeById(id)));
 
             foreach (var mix in mixes)
             {
                 // An output shared by several muted-output mixes adds one issue per mix; duplicate
                 // keys then depend on how ObservableCollectionSync handles them.
                 foreach (var output in mix.OutputDevicesSink.Where(o => o.IsMuted))
-                    issues.Add(new AudioFlowIssueViewModel($"output-{output.DeviceId}", AudioFlowIssueType.MutedOutput, output.Name, onSelect: id => SelectNodeById(id)));
+                    issues.Add(new AudioFlowIssueViewModel($"output-{output.DeviceId}", AudioFlowIssueType.MutedOutput, output.Name, navigateToNode: id => SelectNodeById(id)));
             }
 
             foreach (var input in inputs)
             {
                 // A channel with no active input-mix reaches no mix and so no output.
                 if (!inputMixes.Any(im => im.AudioInputId.Equals(input.InputId) && im.IsActive))
-                    issues.Add(new AudioFlowIssueViewModel($"channel-{input.InputId}", AudioFlowIssueType.UnroutedChannel, input.Name, onSelect: id => SelectNodeById(id)));
+                    issues.Add(new AudioFlowIssueViewModel($"channel-{input.InputId}", AudioFlowIssueType.UnroutedChannel, input.Name, navigateToNode: id => SelectNodeById(id)));
             }
 
             return issues;

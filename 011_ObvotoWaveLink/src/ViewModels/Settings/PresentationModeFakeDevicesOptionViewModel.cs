@@ -51,7 +51,7 @@ internal sealed partial class PresentationModeFakeDevicesOptionViewModel : Prese
                 new PresentationFakeDeviceChoice(waveDeviceType, HardwareColorVariant.Black),
                 new PresentationFakeDeviceChoice(waveDeviceType, HardwareColorVariant.White),
             ]
-            : [new PresentationFakeDeviceChoice(waveDeviceType, HardwareColorVariant.Default)];
+            : [new PresentationFakeDeviceChoice(waveDeviceType, HardwareColorVariant.Unknown)];
 
     public bool IsXlrProSelected => SelectedChoice?.WaveDeviceType == WaveDeviceType.WaveXLRPro;
 

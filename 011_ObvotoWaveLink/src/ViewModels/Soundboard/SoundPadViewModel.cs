@@ -34,7 +34,7 @@ internal partial class SoundPadViewModel : ObservableObject
     /// <summary>
     /// A drop slot carries no model, so its SoundId stays empty and it has no file.
     /// </summary>
-    public static SoundPadViewModel CreateDropSlot() => new(string.Empty, SoundPadPlaybackMode.OneShot, 0, false, null) { IsDropSlot = true };
+    public static SoundPadViewModel CreateDropSlot() => new(string.Empty, SoundPadPlaybackMode.PlayStop, 0, false, null) { IsDropSlot = true };
 
     /// <summary>
     ///     Stable identity of the card; empty for the add slot, which carries no model.

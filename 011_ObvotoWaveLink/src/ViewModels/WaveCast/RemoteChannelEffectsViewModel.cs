@@ -240,7 +240,7 @@ public sealed class RemoteChannelEffectsViewModel : ObservableObject
 
     private static double ConfirmationToleranceFor(string key)
     {
-        if (ChannelEffectParameters.TryGet(key, out var parameter) && parameter.Kind == ChannelEffectValueKind.Quantized)
+        if (ChannelEffectParameters.TryGet(key, out var parameter) && parameter.Kind == ChannelEffectValueKind.Int)
         {
             return QuantizedConfirmationTolerance;
         }

@@ -45,7 +45,7 @@ public sealed partial class InputChannelIcon : UserControl, INotifyPropertyChang
             nameof(Presence),
             typeof(InputPresence),
             typeof(InputChannelIcon),
-            new PropertyMetadata(InputPresence.None)
+            new PropertyMetadata(default(InputPresence))
         );
 
     public static readonly DependencyProperty RequestedSizeProperty =

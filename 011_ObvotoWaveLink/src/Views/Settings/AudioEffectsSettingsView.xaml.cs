@@ -182,7 +182,7 @@ public sealed partial class AudioEffectsSettingsView : Page, IDisposable
         // the previous path is restored.
         if (await dialogService.ShowDialogAsync<Vst2FolderCheckDialog>(ownerWindow) == ContentDialogResult.Primary)
         {
-            await ScanForPluginsWithDialogAsync(PluginFormat.Vst2);
+            await ScanForPluginsWithDialogAsync(PluginFormat.VST2);
             return;
         }
 

@@ -256,7 +256,7 @@ internal sealed partial class ImageCropView : UserControl {
 			return;
 		}
 
-		if (this._activeHandle == CropHandle.Move) {
+		if (this._activeHandle == CropHandle.Inside) {
 			// The delta is taken against the current selection because Move may clamp it at the
 			// image edge.
 			var dx = imageX - this._grabOffsetX - this.Selection.X;
@@ -279,7 +279,7 @@ internal sealed partial class ImageCropView : UserControl {
 	}
 
 	private static InputSystemCursorShape CursorFor(CropHandle handle) => handle switch {
-		CropHandle.Move => InputSystemCursorShape.SizeAll,
+		CropHandle.Inside => InputSystemCursorShape.SizeAll,
 		CropHandle.Top or CropHandle.Bottom => InputSystemCursorShape.SizeNorthSouth,
 		CropHandle.Left or CropHandle.Right => InputSystemCursorShape.SizeWestEast,
 		CropHandle.TopLeft or CropHandle.BottomRight => InputSystemCursorShape.SizeNorthwestSoutheast,

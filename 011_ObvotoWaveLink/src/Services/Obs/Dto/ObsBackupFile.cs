@@ -7,6 +7,10 @@ namespace Obvoto.WaveLink.Services.Obs.Dto;
 /// <summary>An OBS audio backup: the slot and mixer state, with where and when it was taken.</summary>
 internal class ObsBackupFile
 {
+    /// <summary>Format version of the backup file.</summary>
+    [JsonPropertyName("version")]
+    public int Version { get; set; } = 1;
+
     [JsonPropertyName("id")]
     public Guid Id { get; set; }
 

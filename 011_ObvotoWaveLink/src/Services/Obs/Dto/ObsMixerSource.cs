@@ -19,8 +19,9 @@ internal class ObsMixerSource
     [JsonPropertyName("volumePct")]
     public int VolumePct { get; set; }
 
+    /// <summary>Absent in backups written before the raw multiplier was saved; readers fall back to VolumePct.</summary>
     [JsonPropertyName("volumeMul")]
-    public double VolumeMul { get; set; }
+    public double? VolumeMul { get; set; }
 
     [JsonPropertyName("volumeDb")]
     public double VolumeDb { get; set; }

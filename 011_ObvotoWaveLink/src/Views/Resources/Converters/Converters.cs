@@ -96,7 +96,7 @@ public static class Converters
     /// </summary>
     public static string LoadingStatusToString(LoadingStatus status, object[] formatArgs)
     {
-        if (status == LoadingStatus.NoMessage)
+        if (status == LoadingStatus.None)
         {
             return string.Empty;
         }
