@@ -1,8 +1,11 @@
+using System.Collections.Concurrent;
 using System.IO.Abstractions.TestingHelpers;
 using System.Net;
+using System.Security.Cryptography;
 using System.Text;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging.Abstractions;
+using Obvoto.BaseClasses.Core.DeviceUpdate;
 using Obvoto.BaseClasses.Core.Networking;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Update;
@@ -10,23 +13,26 @@ using Xunit;
 
 namespace Obvoto.Tests.Shared;
 
-// S8: the update manager and its feed addresses as the frame registers them, checking a feed served on 127.0.0.1.
+// S8 and S9: the update manager, the device update manager and their feed addresses as the frame registers them,
+// checking feeds served on 127.0.0.1.
 public sealed class UpdateCheckTests : IDisposable
 {
     private readonly HttpListener _listener;
-    private readonly Dictionary<string, string> _feeds = [];
+    private readonly ConcurrentDictionary<string, string> _feeds = [];
+    private readonly string _folder = Directory.CreateTempSubdirectory("obvoto-tests").FullName;
+    private readonly uint _port;
     private readonly ISettingsService _settings = SettingsTests.Open(new MockFileSystem());
     private readonly IUpdateManager _updates;
     private readonly IUpdateUrlProvider _urls;
 
     public UpdateCheckTests()
     {
-        Assert.True(LoopbackHttpListener.TryStartOnAvailablePort(port => [$"http://127.0.0.1:{port}/"], NullLogger.Instance, "feeds", out _listener!, out var port));
+        Assert.True(LoopbackHttpListener.TryStartOnAvailablePort(port => [$"http://127.0.0.1:{port}/"], NullLogger.Instance, "feeds", out _listener!, out _port));
         _ = ServeAsync();
         var services = new ServiceCollection()
             .AddLogging()
             .AddSingleton(_settings)
-            .AddSingleton(new UpdateUrlOptions($"http://127.0.0.1:{port}/wavelink/{{0}}/update.json", $"http://127.0.0.1:{port}/wavelink/{{0}}/devices.json"))
+            .AddSingleton(new UpdateUrlOptions($"http://127.0.0.1:{_port}/wavelink/{{0}}/update.json", $"http://127.0.0.1:{_port}/wavelink/{{0}}/devices.json"))
             .AddSingleton<IUpdateUrlProvider, UpdateUrlProvider>()
             .AddSingleton<IUpdateManager, UpdateManager>()
             .BuildServiceProvider();
@@ -34,7 +40,11 @@ public sealed class UpdateCheckTests : IDisposable
         _urls = services.GetRequiredService<IUpdateUrlProvider>();
     }
 
-    public void Dispose() => _listener.Close();
+    public void Dispose()
+    {
+        _listener.Close();
+        Directory.Delete(_folder, recursive: true);
+    }
 
     private async Task ServeAsync()
     {
@@ -119,5 +129,36 @@ public sealed class UpdateCheckTests : IDisposable
         Assert.EndsWith("/wavelink/alpha/update.json", _urls.UpdateUri.AbsoluteUri);
         Assert.True(await _updates.TrySetAlphaUpdateKeywordAsync("team-a", CancellationToken.None));
         Assert.EndsWith("/wavelink/alpha/team-a/update.json", _urls.UpdateUri.AbsoluteUri);
+    }
+
+    [Fact]
+    public async Task DeviceManifest_ListsFirmwareByUsbIds_AndComesFromItsCacheWhenTheFeedFails()
+    {
+        _feeds["/wavelink/stable/devices.json"] = """{"hardwareDevices":[{"id":{"vendorId":4057,"productId":120},"firmware":[{"version":"2.1"}]}]}""";
+        var devices = new DeviceUpdateManager(_urls, NullLogger<DeviceUpdateManager>.Instance, new HttpClient(), Path.Combine(_folder, "manifest.json"));
+
+        var online = await devices.GetDeviceUpdatesAsync(new DeviceUpdateConfiguration());
+        Assert.Equal("2.1", Assert.Single(devices.GetFirmwareForDevice(4057, 120, online.UpdateData!)).Version);
+        Assert.Empty(devices.GetFirmwareForDevice(4057, 121, online.UpdateData!));
+
+        _feeds.TryRemove("/wavelink/stable/devices.json", out _);
+        var offline = await devices.GetDeviceUpdatesAsync(new DeviceUpdateConfiguration());
+        Assert.Equal((DeviceUpdateOutcome.Success, true), (offline.Outcome, offline.FromCache));
+        Assert.Single(devices.GetFirmwareForDevice(4057, 120, offline.UpdateData!));
+    }
+
+    [Fact]
+    public async Task FirmwareAsset_IsKeptOnlyWhenItsChecksumMatches()
+    {
+        _feeds["/assets/fw.bin"] = "firmware";
+        var devices = new DeviceUpdateManager(_urls, NullLogger<DeviceUpdateManager>.Instance, new HttpClient(), Path.Combine(_folder, "manifest.json"));
+        var asset = Path.Combine(_folder, "assets", "fw.bin");
+        var tampered = Path.Combine(_folder, "assets", "tampered.bin");
+        var url = $"http://127.0.0.1:{_port}/assets/fw.bin";
+
+        Assert.False(await devices.EnsureAssetFileAvailableAsync(tampered, url, new string('0', 64)));
+        Assert.False(File.Exists(tampered));
+        Assert.True(await devices.EnsureAssetFileAvailableAsync(asset, url, Convert.ToHexString(SHA256.HashData("firmware"u8))));
+        Assert.Equal("firmware", File.ReadAllText(asset));
     }
 }
