@@ -922,11 +922,11 @@ namespace Obvoto.Studio.Models.VideoDevice
                 case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_SIGNAL_CHANGE:
                 case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_RESOLUTION_CHANGED:
                 case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_INPUT_COLOR_SPACE_CHANGED:
-                case EGAVDS_EVENT_TYPE.AUDIO_DETECTED_CHANGED:
-                case EGAVDS_EVENT_TYPE.AUDIO_SAMPLING_RATE_CHANGED:
-                case EGAVDS_EVENT_TYPE.AUDIO_SAMPLE_SIZE_CHANGED:
-                case EGAVDS_EVENT_TYPE.COPYPROTECTION_STATUS_CHANGED:
-                case EGAVDS_EVENT_TYPE.STATE_CHANGED:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_AUDIO_DETECTED_CHANGED:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_AUDIO_SAMPLING_RATE_CHANGED:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_AUDIO_SAMPLE_SIZE_CHANGED:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_COPYPROTECTION_STATUS_CHANGED:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_STATE_CHANGED:
                     QueueNativeCaptureRefresh(refreshState: true);
                     break;
                 case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_DEVICE_READY:
@@ -938,7 +938,7 @@ namespace Obvoto.Studio.Models.VideoDevice
                 case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_VIDEO_SCALER_CHANGED:
                     QueueNativeCaptureRefresh();
                     break;
-                case EGAVDS_EVENT_TYPE.VRR_STATUS_CHANGED:
+                case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_VRR_STATUS_CHANGED:
                     SetVrrStatus(data.boolValue);
                     break;
                 case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_VRR_FRAMERATE_CHANGED:
@@ -2113,7 +2113,7 @@ namespace Obvoto.Studio.Models.VideoDevice
             if (Handle is null)
                 return false;
 
-            return await _task.Run(() => _deviceSupport.SupportsLineInAudioGain(Handle)).ConfigureAwait(false);
+            return await _task.Run(() => _deviceSupport.SupportsLineInAudioGainControl(Handle)).ConfigureAwait(false);
         }
 
         public async Task<(long gain, long min, long max, long @default)> GetLineInAudioGainAsync()
