@@ -1620,7 +1620,7 @@ namespace Obvoto.Studio.Models.VideoDevice
             {
                 // A restart-required install ends the declared operation without waiting for the
                 // device to return, then drops device access but keeps the update models.
-                if (installerResult == UpdateFinishResult.RestartRequired)
+                if (installerResult == UpdateFinishResult.SucceededWithRestartRequired)
                 {
                     _log.LogInformation("{Name} needs a restart after the driver update; releasing it now", Info.Name);
                     await CloseDriverUpdateOperationWindowAsync().ConfigureAwait(false);
@@ -1637,7 +1637,7 @@ namespace Obvoto.Studio.Models.VideoDevice
                     _log.LogWarning("{Name} did not come back after driver update - restart required", Info.Name);
 
                     _hasInitializationError = false;
-                    return UpdateFinishResult.RestartRequired;
+                    return UpdateFinishResult.SucceededWithRestartRequired;
                 }
 
                 _log.LogInformation("{Name} is available after driver update", Info.Name);
@@ -2360,7 +2360,7 @@ namespace Obvoto.Studio.Models.VideoDevice
                             using (stream)
                             {
                                 var spdInfoModel = new SpdInfoModel(stream);
-                                return new InputSignalStatusModel(status, isHdr, spdInfoModel);
+                                return (InputSignalStatusModel?)new InputSignalStatusModel(status, isHdr, spdInfoModel);
                             }
                         }
                     }
