@@ -1,3 +1,4 @@
+using Microsoft.Extensions.DependencyInjection;
 using Obvoto.BaseClasses.WinUI;
 using Obvoto.WaveLink.AppLogic.Datatypes.Records;
 using Obvoto.WaveLink.AppLogic.Models;

@@ -1,5 +1,4 @@
 using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.Mvvm.Input;
 using Obvoto.WaveLink.ViewModels.MixingTable;
 
 namespace Obvoto.WaveLink.ViewModels.AudioFlow;
@@ -95,6 +94,6 @@ public sealed partial class AudioFlowNodeViewModel : ObservableObject
         ChannelSelectedIcon = state.ChannelSelectedIcon;
     }
 
-    [RelayCommand]
-    private void Select() => _select(this);
+    /// <summary>Selects this node in the graph (or clears the selection when it is the selected one).</summary>
+    public void InvokeSelect() => _select(this);
 }

@@ -734,7 +734,7 @@ internal partial class ObsPageViewModel : ObservableObject, IDisposable
                 slotDiff,
                 mixerDiff,
                 availableScenes,
-                onReview: () => CancelRestoreCommand.Execute(null));
+                onClose: () => CancelRestoreCommand.Execute(null));
             // This subscription must be removed in CancelRestore or CompleteRestore. Both do so
             // before clearing ActiveRestoreViewModel.
             ActiveRestoreViewModel.PropertyChanged += OnRestoreViewModelPropertyChanged;

@@ -10,6 +10,8 @@ using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Services.Mocks;
 using Obvoto.WaveLink.Helpers;
 
+using Obvoto.WaveLink.ViewModels.WaveCast;
+
 namespace Obvoto.WaveLink.ViewModels.Settings;
 
 internal sealed partial class PresentationModeFakeDevicesOptionViewModel : PresentationModeOptionViewModel, IDisposable
@@ -105,7 +107,7 @@ internal sealed partial class PresentationModeFakeDevicesOptionViewModel : Prese
 
     private void SyncFakeDevices()
     {
-        ObservableCollectionSync.Apply(
+        ObservableCollectionSync.Sync(
             FakeDevices,
             _store.FakeDevices,
             row => row.Id,

@@ -7,6 +7,8 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 
+using Obvoto.WaveLink.ViewModels.WaveCast;
+
 namespace Obvoto.WaveLink.ViewModels.Settings;
 
 /// <summary>
@@ -131,7 +133,7 @@ internal sealed partial class PresentationModeMeterPatternsOptionViewModel : Pre
             removed.Dispose();
         }
 
-        ObservableCollectionSync.Apply(Channels, _channels, row => row.InputId, channel => channel.Id,
+        ObservableCollectionSync.Sync(Channels, _channels, row => row.InputId, channel => channel.Id,
             channel => new PresentationModeChannelPatternViewModel(channel, _presentationMode, ChannelChoices));
     }
 

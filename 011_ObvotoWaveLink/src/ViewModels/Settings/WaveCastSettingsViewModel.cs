@@ -12,6 +12,8 @@ using Obvoto.WaveLink.Helpers;
 using Obvoto.WaveLink.UI;
 using Microsoft.UI.Dispatching;
 
+using Obvoto.WaveLink.ViewModels.WaveCast;
+
 namespace Obvoto.WaveLink.ViewModels.Settings;
 
 /// <summary>
@@ -87,7 +89,7 @@ internal partial class WaveCastSettingsViewModel : ObservableObject, IDisposable
     private void RefreshNetworkAdapters()
     {
         // Build node specs (with full adapter info) from the engine's current adapter inventory.
-        ObservableCollectionSync.Apply(
+        ObservableCollectionSync.Sync(
             NetworkAdapterNodes,
             BuildNetworkAdapterNodeSpecs(_engine.GetNetworkAdapters()),
             KeyOf,

@@ -121,7 +121,7 @@ internal sealed partial class EmojiPickerViewModel : ObservableObject
             .Select(group => new EmojiSectionViewModel(
                 group,
                 isRecent: false,
-                showName: true,
+                showHeader: true,
                 entries.Where(e => e.Group == group).Select(e => _itemsByEmoji[e.Emoji]).ToList()))
             .Where(s => s.Items.Count > 0)
             .ToList();
@@ -202,7 +202,7 @@ internal sealed partial class EmojiPickerViewModel : ObservableObject
 
         // With no recent items the recent tab and section are left out entirely.
         _recentSection = recentItems.Count > 0
-            ? new EmojiSectionViewModel(group: null, isRecent: true, showName: true, recentItems)
+            ? new EmojiSectionViewModel(group: null, isRecent: true, showHeader: true, recentItems)
             : null;
 
         List<EmojiTabViewModel> tabs = [];
@@ -252,7 +252,7 @@ internal sealed partial class EmojiPickerViewModel : ObservableObject
 
             // Search results form one unnamed section in catalog order, so an empty query result
             // still yields a section, flagged by HasNoResults.
-            sections = [new EmojiSectionViewModel(group: null, isRecent: false, showName: false, results)];
+            sections = [new EmojiSectionViewModel(group: null, isRecent: false, showHeader: false, results)];
             IsSearching = true;
             HasNoResults = results.Count == 0;
         }

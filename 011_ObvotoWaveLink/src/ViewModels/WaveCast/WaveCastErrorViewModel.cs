@@ -151,6 +151,12 @@ internal sealed partial class WaveCastErrorViewModel : ObservableObject, IDispos
     }
 
     /// <summary>
+    /// Title and message of a blocking error, worded by <see cref="WaveCastErrorText"/>.
+    /// </summary>
+    private (string Title, string Message) GetLocalizedErrorStrings(WaveCastErrorCode code, string peerName) =>
+        (WaveCastErrorText.Title(_localizationManager.Get, code), WaveCastErrorText.Message(_localizationManager.Get, code, peerName));
+
+    /// <summary>
     /// Updates <see cref="HasBlockingError"/>, title, message, and <see cref="HasConnectionError"/>.
     /// </summary>
     private void HandleBlockingError(WaveCastAppError error)

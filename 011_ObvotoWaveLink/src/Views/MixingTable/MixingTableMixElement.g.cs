@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
+using CommunityToolkit.Mvvm.Messaging;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Microsoft.UI.Xaml;
 
