@@ -10,6 +10,7 @@ using Obvoto.BaseClasses.Core.AppInfo;
 using Obvoto.BaseClasses.Core.DeviceUpdate;
 using Obvoto.BaseClasses.Core.DriverUpdate;
 using Obvoto.BaseClasses.Core.FirmwareUpdate;
+using Obvoto.BaseClasses.Core.Globalization;
 using Obvoto.BaseClasses.Core.Helper;
 using Obvoto.BaseClasses.Core.Logger;
 using Obvoto.BaseClasses.Core.Networking.WebSocket;
@@ -155,6 +156,8 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         services.AddSingleton<GeneralSettingsViewModel>();
         services.AddSingleton<IInstalledApplications, InstalledApplications>();
         services.AddSingleton<IWindowWatcher, WindowWatcher>();
+        services.AddSingleton<IZipFileHelper, ZipFileHelper>();
+        services.AddSingleton<IRegionalSettingsProvider, WindowsRegionalSettingsProvider>();
         // The application's shared HTTP client.
         services.AddSingleton(_ => new HttpClient());
         services.AddSingleton<IRemoteFileCache, RemoteFileCache>();

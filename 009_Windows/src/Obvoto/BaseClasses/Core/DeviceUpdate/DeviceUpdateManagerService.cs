@@ -104,7 +104,14 @@ public sealed class DeviceUpdateManager : IDeviceUpdateManager, IDisposable
         {
             if (_downloads.TryGetValue(fullPath, out var running))
             {
-                return running.WaitAsync(cancellationToken);
+                if (!running.IsCompleted)
+                {
+                    return running.WaitAsync(cancellationToken);
+                }
+
+                // A finished download whose removal hasn't run yet: its result is no answer to a new call.
+                _downloads.TryRemove(new KeyValuePair<string, Task<bool>>(fullPath, running));
+                continue;
             }
 
             var task = EnsureAssetCoreAsync(fullPath, downloadUrl, sha256, cancellationToken);
