@@ -72,7 +72,7 @@ internal record VideoDeviceInfo(
             DriverVersion = string.IsNullOrEmpty(deviceInfo.pciDriverVersion) ? null : deviceInfo.pciDriverVersion,
             LastConnectedSource = deviceInfo.lastConnectedSource,
             ModelName = deviceInfo.modelName,
-            IsCameraDevice = deviceInfo.category == EGAVDS_DEVICE_CATEGORY.EGAVDSDeviceCategoryCamera,
+            IsCameraDevice = deviceInfo.category == EGAVDS_DEVICE_CATEGORY.EGAVDS_DEVICE_CATEGORY_CAMERA,
         };
         return info;
     }
