@@ -39,6 +39,9 @@ public static class CommonExtensions
         return length > 0 ? int.Parse(hex[..length], System.Globalization.NumberStyles.HexNumber) : defaultValue;
     }
 
+    /// <summary>The whole content of the stream as base64.</summary>
+    public static string ToBase64String(this MemoryStream stream) => Convert.ToBase64String(stream.ToArray());
+
     /// <summary>The value as unsigned; negative values become 0.</summary>
     public static uint ToUnsignedOrZero(this int value) => value < 0 ? 0u : (uint)value;
 

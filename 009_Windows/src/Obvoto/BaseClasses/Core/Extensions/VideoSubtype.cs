@@ -27,5 +27,17 @@ public enum VideoSubtype
 
 	RGB24,
 
-	RGB32
+	RGB32,
+
+	P210,
+
+	Y010,
+
+	Y416,
+
+	/// <summary>The name Studio's capture formats use for <see cref="MJPG"/>.</summary>
+	MJPEG = MJPG,
+
+	/// <summary>The name Studio's colour-space mapping uses for <see cref="Other"/>.</summary>
+	Unknown = Other
 }
