@@ -1,4 +1,5 @@
 using Obvoto.BaseClasses.Core;
+using Obvoto.BaseClasses.Core.Helper;
 using Obvoto.BaseClasses.Core.Extensions;
 using Obvoto.Prompter.Datatypes.Exceptions;
 using Obvoto.Prompter.Services.Chat;
@@ -105,7 +106,7 @@ namespace Obvoto.Prompter.Models.Chat.Kick
             KickUser? user = usersResponse?.Data.FirstOrDefault();
             // Falls back to the blank URI when the user lookup returns no entry or the picture is
             // not an absolute URI.
-            Uri avatar = Uri.TryCreate(user?.ProfilePicture, UriKind.Absolute, out Uri? parsed) ? parsed : Helper.URI.Blank;
+            Uri avatar = Uri.TryCreate(user?.ProfilePicture, UriKind.Absolute, out Uri? parsed) ? parsed : URI.Blank;
 
             // If no user entry came back, the channel slug stands in for the display name.
             return new ChatUserInfo(

@@ -1,4 +1,5 @@
 using Obvoto.BaseClasses.Core;
+using Obvoto.BaseClasses.Core.Helper;
 using Obvoto.Prompter.Datatypes.Exceptions;
 using Obvoto.Prompter.Models.Chat.YouTube;
 using Obvoto.Prompter.Services.Chat;
@@ -87,7 +88,7 @@ internal sealed class YouTubeChatPlatformProvider : IChatPlatformProvider, IDisp
         var thumbnailUrl = snippet.Thumbnails.Default__;
         if (thumbnailUrl is null)
         {
-            return new ChatUserInfo(snippet.Title, null, Helper.URI.Blank);
+            return new ChatUserInfo(snippet.Title, null, URI.Blank);
         }
         return new ChatUserInfo(snippet.Title, null, new Uri(thumbnailUrl.Url));
     }
@@ -111,7 +112,7 @@ internal sealed class YouTubeChatPlatformProvider : IChatPlatformProvider, IDisp
         return new ChatUserInfo(
             channel.Snippet.Title,
             channel.Id,
-            thumbnailUrl is null ? Helper.URI.Blank : new Uri(thumbnailUrl));
+            thumbnailUrl is null ? URI.Blank : new Uri(thumbnailUrl));
     }
 
     public Task<string?> GetSignedInChannelIdAsync(CancellationToken ct = default)
