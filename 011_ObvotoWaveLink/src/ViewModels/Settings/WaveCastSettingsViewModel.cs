@@ -375,10 +375,10 @@ internal partial class WaveCastSettingsViewModel : ObservableObject, IDisposable
         // Any state other than the three named ones clears the peer's trust level.
         var action = peer.State switch
         {
-            PeerTrustState.AutoConnect => WaveCastPeerTrustAction.IncludeInAutoConnectAndTrust,
-            PeerTrustState.Trusted => WaveCastPeerTrustAction.Trust,
-            PeerTrustState.Blocked => WaveCastPeerTrustAction.Deny,
-            _ => WaveCastPeerTrustAction.Clear,
+            PeerTrustState.AutoConnect => WaveCastPeerTrustAction.AutoConnect,
+            PeerTrustState.Trusted => WaveCastPeerTrustAction.Trusted,
+            PeerTrustState.Blocked => WaveCastPeerTrustAction.Blocked,
+            _ => WaveCastPeerTrustAction.Removed,
         };
         _engine.SetPeerTrustLevel(peer.PeerName, action);
     }

@@ -448,7 +448,7 @@ public sealed partial class RemoteMixerViewModel :
 
 	private void OnEngineStateChanged(object? sender, WaveCastApplicationState state)
 	{
-		if (state != WaveCastApplicationState.Disconnected)
+		if (state != WaveCastApplicationState.Disconnect)
 		{
 			return;
 		}

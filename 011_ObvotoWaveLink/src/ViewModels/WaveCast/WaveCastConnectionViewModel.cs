@@ -358,7 +358,7 @@ public sealed partial class WaveCastConnectionViewModel : ObservableObject, IDis
         {
             switch (state)
             {
-                case WaveCastApplicationState.ReadyToConnect:
+                case WaveCastApplicationState.ReadyForConnect:
                     ResetToDisconnected();
                     break;
                 case WaveCastApplicationState.Connecting:
@@ -374,8 +374,8 @@ public sealed partial class WaveCastConnectionViewModel : ObservableObject, IDis
                     ConnectedPeerName ??= SelectedPeer?.ComputerName;
                     ConnectionQuality = _engine.GetCurrentConnectionQuality();
                     break;
-                case WaveCastApplicationState.Disconnecting:
-                case WaveCastApplicationState.Error:
+                case WaveCastApplicationState.Disconnect:
+                case WaveCastApplicationState.ConnectionError:
                     ResetToDisconnected();
                     break;
             }
@@ -390,9 +390,9 @@ public sealed partial class WaveCastConnectionViewModel : ObservableObject, IDis
         var action = target switch
         {
             PeerBucket.AutoConnect => WaveCastPeerTrustAction.AutoConnect,
-            PeerBucket.Trusted => WaveCastPeerTrustAction.Trust,
-            PeerBucket.Denied => WaveCastPeerTrustAction.Deny,
-            _ => WaveCastPeerTrustAction.Remove
+            PeerBucket.Trusted => WaveCastPeerTrustAction.Trusted,
+            PeerBucket.Denied => WaveCastPeerTrustAction.Blocked,
+            _ => WaveCastPeerTrustAction.Removed
         };
         _engine.SetPeerTrustLevel(remoteName, action);
     }
@@ -437,7 +437,7 @@ public sealed partial class WaveCastConnectionViewModel : ObservableObject, IDis
         ConnectedPeerName = null;
         ConnectingPhaseText = null;
         LatencyDisplay = null;
-        ConnectionQuality = WaveCastStability.Unknown;
+        ConnectionQuality = WaveCastStability.None;
         // Stops a later Connected from a remote-initiated link being treated as a connection the
         // user started.
         _initiatedByLocalUser = false;

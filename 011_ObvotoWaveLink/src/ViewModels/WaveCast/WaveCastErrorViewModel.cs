@@ -328,14 +328,14 @@ internal sealed partial class WaveCastErrorViewModel : ObservableObject, IDispos
             {
                 // Both Loading and Loaded reset the blocking and version-mismatch surfaces,
                 // discarding any error from the previous session. Warnings are left untouched.
-                case WaveCastApplicationState.Loading:
-                case WaveCastApplicationState.Loaded:
+                case WaveCastApplicationState.Init:
+                case WaveCastApplicationState.ReadyForConnect:
                     ClearConnectionErrors();
                     break;
 
                 // Only the connection flag is raised here. No title, message or tracked code is
                 // set, so AcknowledgeError stays a no-op for this state.
-                case WaveCastApplicationState.LoadingFailed:
+                case WaveCastApplicationState.ConnectionError:
                     HasConnectionError = true;
                     break;
             }

@@ -42,7 +42,7 @@ public sealed partial class WaveCastStartupErrorViewModel : ObservableObject, ID
   public bool ShowError => (Error != null) && !IsRestarting;
 
   // Acknowledge only applies when the error is acknowledge-cleared.
-  public bool CanAcknowledge => (Error != null) && (Error.ClearBehavior == WaveCastErrorClearBehavior.Acknowledge);
+  public bool CanAcknowledge => (Error != null) && (Error.ClearBehavior == WaveCastErrorClearBehavior.UserAcknowledgment);
 
   // Restart is offered for every error that is not acknowledge-cleared, and always for
   // RouteCreationRejected.
@@ -81,7 +81,7 @@ public sealed partial class WaveCastStartupErrorViewModel : ObservableObject, ID
   {
     // Only Attached and Active count as running again; any other state keeps the restart indicator
     // on.
-    if ((state != Obvoto.WaveLink.AppLogic.Datatypes.Enums.WaveCastApplicationState.Attached) && (state != Obvoto.WaveLink.AppLogic.Datatypes.Enums.WaveCastApplicationState.Active))
+    if ((state != Obvoto.WaveLink.AppLogic.Datatypes.Enums.WaveCastApplicationState.ReadyForConnect) && (state != Obvoto.WaveLink.AppLogic.Datatypes.Enums.WaveCastApplicationState.Connected))
       return;
 
     // The engine is running again: clear the in-progress indicator.

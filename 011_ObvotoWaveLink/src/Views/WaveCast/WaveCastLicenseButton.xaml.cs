@@ -253,8 +253,8 @@ internal sealed partial class WaveCastLicenseButton : UserControl
 		                            {
 			                            WaveCastMarketplaceStatus.SignedOut      => "MixingTable_WaveCastLicense_Marketplace_SignedOutDescription",
 			                            WaveCastMarketplaceStatus.SessionExpired => "MixingTable_WaveCastLicense_Marketplace_SessionExpiredDescription",
-			                            WaveCastMarketplaceStatus.NotOwned       => "MixingTable_WaveCastLicense_Marketplace_NotOwnedDescription",
-			                            WaveCastMarketplaceStatus.Owned          => "MixingTable_WaveCastLicense_Marketplace_OwnedDescription",
+			                            WaveCastMarketplaceStatus.SignedInWithoutLicense       => "MixingTable_WaveCastLicense_Marketplace_NotOwnedDescription",
+			                            WaveCastMarketplaceStatus.Available          => "MixingTable_WaveCastLicense_Marketplace_OwnedDescription",
 			                            WaveCastMarketplaceStatus.Unavailable    => "MixingTable_WaveCastLicense_Marketplace_UnavailableDescription",
 			                            _                                        => "MixingTable_WaveCastLicense_Marketplace_Description"
 		                            } );
@@ -285,9 +285,9 @@ internal sealed partial class WaveCastLicenseButton : UserControl
 		                            {
 			                            WaveCastMarketplaceStatus.SignedOut      => "MixingTable_WaveCastLicense_Marketplace_ButtonSignIn",
 			                            WaveCastMarketplaceStatus.SessionExpired => "MixingTable_WaveCastLicense_Marketplace_ButtonSignInAgain",
-			                            WaveCastMarketplaceStatus.NotOwned       => "MixingTable_WaveCastLicense_Marketplace_ButtonGet",
+			                            WaveCastMarketplaceStatus.SignedInWithoutLicense       => "MixingTable_WaveCastLicense_Marketplace_ButtonGet",
 			                            // Owned but not active yet, the user resumes the plain activation flow.
-			                            WaveCastMarketplaceStatus.Owned        => "MixingTable_WaveCastLicense_ButtonActivate",
+			                            WaveCastMarketplaceStatus.Available        => "MixingTable_WaveCastLicense_ButtonActivate",
 			                            WaveCastMarketplaceStatus.Unavailable  => "MixingTable_WaveCastLicense_Marketplace_ButtonRetry",
 			                            _                                      => "MixingTable_WaveCastLicense_Marketplace_ButtonChecking"
 		                            } );

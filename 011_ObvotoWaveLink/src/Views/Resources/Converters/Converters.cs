@@ -134,10 +134,10 @@ public static class Converters
     public static string GetStabilityIconGlyph(AppLogic_Enums.WaveCastStability stability)
         => stability switch
         {
-            AppLogic_Enums.WaveCastStability.Poor => "\uEF9C",
-            AppLogic_Enums.WaveCastStability.Fair => "\uEF9E",
+            AppLogic_Enums.WaveCastStability.Bad => "\uEF9C",
+            AppLogic_Enums.WaveCastStability.Medium => "\uEF9E",
             AppLogic_Enums.WaveCastStability.Good => "\uEFA0",
-            AppLogic_Enums.WaveCastStability.Excellent => "\uEF98",
+            AppLogic_Enums.WaveCastStability.Best => "\uEF98",
             _ => "\uEF9A"
         };
 
