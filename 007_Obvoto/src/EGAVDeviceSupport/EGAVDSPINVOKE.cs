@@ -1135,6 +1135,10 @@ class EGAVDSPINVOKE {
   public static extern int EGAVDS_DEVICE_INFO_deviceType_get(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_EGAVDS_DEVICE_INFO_deviceType_set___")]
   public static extern void EGAVDS_DEVICE_INFO_deviceType_set(HandleRef jarg1, int jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_EGAVDS_DEVICE_INFO_identityKey_get___")]
+  public static extern string EGAVDS_DEVICE_INFO_identityKey_get(HandleRef jarg1);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_EGAVDS_DEVICE_INFO_identityKey_set___")]
+  public static extern void EGAVDS_DEVICE_INFO_identityKey_set(HandleRef jarg1, string jarg2);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_EGAVDS_DEVICE_INFO_lastConnectedSource_get___")]
   public static extern string EGAVDS_DEVICE_INFO_lastConnectedSource_get(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_EGAVDS_DEVICE_INFO_lastConnectedSource_set___")]

@@ -186,6 +186,15 @@ public class EGAVDS_DEVICE_INFO : IDisposable {
     }
   }
 
+  public string identityKey {
+    get {
+      return EGAVDSPINVOKE.EGAVDS_DEVICE_INFO_identityKey_get(swigCPtr);
+    }
+    set {
+      EGAVDSPINVOKE.EGAVDS_DEVICE_INFO_identityKey_set(swigCPtr, value);
+    }
+  }
+
   public EGAVDS_DEVICE_INFO() : this(EGAVDSPINVOKE.new_EGAVDS_DEVICE_INFO(), true) {
   }
 }
