@@ -1,6 +1,8 @@
+using System.IO.Abstractions.TestingHelpers;
 using System.Net;
 using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.Extensions.Time.Testing;
+using NSubstitute;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.WaveLink.AppLogic.Models.Soundboard;
 using Obvoto.WaveLink.AppLogic.Services.Soundboard;
@@ -10,7 +12,8 @@ using Xunit;
 namespace Obvoto.Tests.WaveLink;
 
 // W2 and W21: a wavelink://sound/load link is read against the allowed hosts that the periodic
-// catalog download keeps current (first download at start, then every 24 hours).
+// catalog download keeps current (first download at start, then every 24 hours); the sound is then
+// downloaded from those hosts only, into the soundboard's folder.
 public sealed class SoundboardDeepLinkTests : IDisposable
 {
 	private readonly string _directory = Path.Combine(Path.GetTempPath(), "wavelink-tests-" + Guid.NewGuid());
@@ -70,6 +73,42 @@ public sealed class SoundboardDeepLinkTests : IDisposable
 		await handler.WaitForRequestsAsync(2);
 		await WaitUntilAsync(() => provider.IsAllowedSource(new Uri("https://later.example.org/a.mp3")));
 		Assert.False(provider.IsAllowedSource(new Uri("https://www.myinstants.com/media/a.mp3")));
+	}
+
+	[Fact]
+	public async Task Download_LandsUnderAFreeSafeName_AndNothingIsLeftWhenAHopIsRefused()
+	{
+		var files = new MockFileSystem();
+		var allowedHosts = Substitute.For<ISoundboardAllowedHostsProvider>();
+		allowedHosts.IsAllowedSource(Arg.Any<Uri>()).Returns(call => SoundboardDeepLink.IsAllowedSource(call.Arg<Uri>(), ["sounds.example.org"]));
+		var downloads = new SoundboardDownloadService(new HttpClient(new SoundHost()), allowedHosts, files, "/sounds", NullLogger<SoundboardDownloadService>.Instance);
+
+		var first = await downloads.DownloadSoundAsync(new Uri("https://sounds.example.org/clips/air%20horn.mp3"), default);
+		var second = await downloads.DownloadSoundAsync(new Uri("https://cdn.sounds.example.org/air%20horn.mp3"), default);
+		var reserved = await downloads.DownloadSoundAsync(new Uri("https://sounds.example.org/CON.wav"), default);
+
+		Assert.Equal(["/sounds/air horn.mp3", "/sounds/air horn (2).mp3", "/sounds/_CON.wav"], new[] { first, second, reserved });
+		Assert.Equal("ID3 sound"u8.ToArray(), files.File.ReadAllBytes(first));
+		await Assert.ThrowsAsync<SoundboardDownloadException>(() => downloads.DownloadSoundAsync(new Uri("https://sounds.example.org/moved.mp3"), default));
+		await Assert.ThrowsAsync<SoundboardDownloadException>(() => downloads.DownloadSoundAsync(new Uri("https://sounds.example.org/empty.mp3"), default));
+		await Assert.ThrowsAsync<SoundboardDownloadException>(() => downloads.DownloadSoundAsync(new Uri("https://sounds.example.org/setup.exe"), default));
+		Assert.Equal(3, files.Directory.GetFiles("/sounds").Length);
+	}
+
+	/// <summary>Serves a sound for every path, an empty body for empty.mp3, and for moved.mp3 a redirect to a host that is not allowed.</summary>
+	private sealed class SoundHost : HttpMessageHandler
+	{
+		protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+		{
+			var response = request.RequestUri!.AbsolutePath switch
+			{
+				"/moved.mp3" => new HttpResponseMessage(HttpStatusCode.Found) { Headers = { Location = new Uri("https://intranet.example.net/a.mp3") } },
+				"/empty.mp3" => new HttpResponseMessage(HttpStatusCode.OK) { Content = new ByteArrayContent([]) },
+				_ => new HttpResponseMessage(HttpStatusCode.OK) { Content = new ByteArrayContent("ID3 sound"u8.ToArray()) },
+			};
+			response.RequestMessage = request;
+			return Task.FromResult(response);
+		}
 	}
 
 	private static async Task WaitUntilAsync(Func<bool> condition)

@@ -20,43 +20,43 @@ namespace Obvoto.Tests.WaveLink;
 // imports, hotkeys and waveforms follow the soundboard's rules.
 public class SoundboardTests
 {
-    [Fact]
-    public void Pads_AreKeptAcrossStarts_AndATriggerTellsWhyNothingPlayed()
-    {
-        var files = new MockFileSystem();
-        files.AddFile("/sounds/air horn.mp3", new MockFileData([1, 2, 3]));
-        using var settings = new SettingsService(files, "/appdata/settings.json", NullLogger<SettingsService>.Instance);
-        var soundboardInput = Substitute.For<IAudioInputModel>();
-        soundboardInput.InputId.Returns(AudioInputId.New("soundboard-input"));
-        soundboardInput.Name.Returns("Soundboard");
-        soundboardInput.AudioDeviceType.Returns(AudioDeviceType.WaveSoftwareInputDevice);
-        var mixer = Substitute.For<IAudioMixer>();
-        mixer.Inputs.Returns([soundboardInput]);
-        var soundboard = new SoundboardService(settings, mixer, files, NullLogger<SoundboardService>.Instance);
-        var blocked = new List<SoundboardTriggerBlockReason>();
-        soundboard.TriggerBlocked += (_, e) => blocked.Add(e.Reason);
-        var lost = 0;
-        soundboard.OutputTargetLost += (_, _) => lost++;
+	[Fact]
+	public void Pads_AreKeptAcrossStarts_AndATriggerTellsWhyNothingPlayed()
+	{
+		var files = new MockFileSystem();
+		files.AddFile("/sounds/air horn.mp3", new MockFileData([1, 2, 3]));
+		using var settings = new SettingsService(files, "/appdata/settings.json", NullLogger<SettingsService>.Instance);
+		var soundboardInput = Substitute.For<IAudioInputModel>();
+		soundboardInput.InputId.Returns(AudioInputId.New("soundboard-input"));
+		soundboardInput.Name.Returns("Soundboard");
+		soundboardInput.AudioDeviceType.Returns(AudioDeviceType.WaveSoftwareInputDevice);
+		var mixer = Substitute.For<IAudioMixer>();
+		mixer.Inputs.Returns([soundboardInput]);
+		var soundboard = new SoundboardService(settings, mixer, files, NullLogger<SoundboardService>.Instance);
+		var blocked = new List<SoundboardTriggerBlockReason>();
+		soundboard.TriggerBlocked += (_, e) => blocked.Add(e.Reason);
+		var lost = 0;
+		soundboard.OutputTargetLost += (_, _) => lost++;
 
-        var id = soundboard.AddSound("/sounds/air horn.mp3");
-        Assert.True(soundboard.TriggerSound(id.ToString()));
-        soundboard.SetOutputTarget("soundboard-input");
-        files.RemoveFile("/sounds/air horn.mp3");
-        Assert.True(soundboard.TriggerSound(id.ToString()));
-        Assert.False(soundboard.TriggerSound("not-a-sound"));
-        Assert.Null(soundboard.PlayRandomSound(categoryId: null));
+		var id = soundboard.AddSound("/sounds/air horn.mp3");
+		Assert.True(soundboard.TriggerSound(id.ToString()));
+		soundboard.SetOutputTarget("soundboard-input");
+		files.RemoveFile("/sounds/air horn.mp3");
+		Assert.True(soundboard.TriggerSound(id.ToString()));
+		Assert.False(soundboard.TriggerSound("not-a-sound"));
+		Assert.Null(soundboard.PlayRandomSound(categoryId: null));
 
-        Assert.Equal([SoundboardTriggerBlockReason.NoOutputTarget, SoundboardTriggerBlockReason.FileMissing], blocked);
-        var reloaded = new SoundboardService(settings, mixer, files, NullLogger<SoundboardService>.Instance);
-        Assert.Equal("air horn", Assert.Single(reloaded.GetSounds()).FriendlyName);
-        Assert.Equal("soundboard-input", reloaded.GetCurrentOutputInputId());
+		Assert.Equal([SoundboardTriggerBlockReason.NoOutputTarget, SoundboardTriggerBlockReason.FileMissing], blocked);
+		var reloaded = new SoundboardService(settings, mixer, files, NullLogger<SoundboardService>.Instance);
+		Assert.Equal("air horn", Assert.Single(reloaded.GetSounds()).FriendlyName);
+		Assert.Equal("soundboard-input", reloaded.GetCurrentOutputInputId());
 
-        // The output input goes away: the loss is told once, however many mixer changes follow.
-        mixer.Inputs.Returns([]);
-        mixer.AudioMixChanged += Raise.Event<EventHandler<IAudioMixCollectionChangedEventArgs>>(mixer, Substitute.For<IAudioMixCollectionChangedEventArgs>());
-        mixer.AudioMixChanged += Raise.Event<EventHandler<IAudioMixCollectionChangedEventArgs>>(mixer, Substitute.For<IAudioMixCollectionChangedEventArgs>());
-        Assert.Equal(1, lost);
-    }
+		// The output input goes away: the loss is told once, however many mixer changes follow.
+		mixer.Inputs.Returns([]);
+		mixer.AudioMixChanged += Raise.Event<EventHandler<IAudioMixCollectionChangedEventArgs>>(mixer, Substitute.For<IAudioMixCollectionChangedEventArgs>());
+		mixer.AudioMixChanged += Raise.Event<EventHandler<IAudioMixCollectionChangedEventArgs>>(mixer, Substitute.For<IAudioMixCollectionChangedEventArgs>());
+		Assert.Equal(1, lost);
+	}
 
 	[Fact]
 	public void Shuffle_PlaysEverySoundOnceBeforeRepeating()
