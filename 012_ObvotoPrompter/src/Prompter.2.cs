@@ -252,13 +252,13 @@ internal sealed class Prompter : IDisposable, IPrompter, IVirtualPrompterCreator
             // The policy decides the action from whether disconnects are currently being ignored.
             // Ignore leaves the view model untouched, ParkInOverlay keeps the device and shows the
             // overlay, and RemoveFromUi drops it.
-            switch (PhysicalPrompterDisconnectPolicy.ForDisplayRemoval(affectedDevice.IsIgnoringDeviceDisconnects))
+            switch (PhysicalPrompterDisconnectPolicy.ForDisplayRemoval(affectedDevice.IsDisplayLinkUpdateRunning))
             {
                 case PhysicalPrompterDisconnectAction.Ignore:
                     _logger.LogInformation("Ignoring display removal for serial {SerialNumber} while DisplayLink update is in progress", serialNumber);
                     break;
                 case PhysicalPrompterDisconnectAction.ParkInOverlay:
-                    if (affectedDevice.IsIgnoringDeviceDisconnects)
+                    if (affectedDevice.IsDisplayLinkUpdateRunning)
                     {
                         _logger.LogInformation("Prompter display removed for serial {SerialNumber} while DisplayLink update is in progress; hiding renderer window and showing overlay until the Prompter display returns", serialNumber);
                     }
@@ -436,7 +436,7 @@ internal sealed class Prompter : IDisposable, IPrompter, IVirtualPrompterCreator
         }
 
         // The action is decided when the event arrives, not when the queued callback runs.
-        PhysicalPrompterDisconnectAction disconnectAction = PhysicalPrompterDisconnectPolicy.ForDeviceRemoval(prompterViewModel.IsIgnoringDeviceDisconnects);
+        PhysicalPrompterDisconnectAction disconnectAction = PhysicalPrompterDisconnectPolicy.ForDeviceRemoval(prompterViewModel.IsDisplayLinkUpdateRunning);
 
         _ = _dispatcherQueueWrapper.TryEnqueue(() =>
         {
@@ -570,7 +570,7 @@ internal sealed class Prompter : IDisposable, IPrompter, IVirtualPrompterCreator
 
         await _dispatcherQueueWrapper.EnqueueAsync(async () =>
         {
-            var prompterViewModel = await _prompterViewModelFactory.CreateAsync(display, null);
+            var prompterViewModel = await _prompterViewModelFactory.CreateVirtualAsync(display);
             AddPrompterViewModel(prompterViewModel);
 
             SavePrompters();
@@ -770,7 +770,7 @@ internal sealed class Prompter : IDisposable, IPrompter, IVirtualPrompterCreator
                 // Without a matching display area, DisplayAreaInfo.Default is used, and the
                 // prompter is created as a placeholder until a display is attached.
                 var displayAreaInfo = FindDisplayAreaForDevice(device);
-                var prompterDisplay = _prompterDisplayFactory.CreatePhysicalPrompterDisplay(device.GetProductName(), device.PrompterDeviceId.SerialNumber, displayAreaInfo);
+                var prompterDisplay = _prompterDisplayFactory.CreatePhysicalPrompterDisplay(device.GetProductName(), device.PrompterDeviceId.SerialNumber, device.PrompterDeviceType, displayAreaInfo);
                 await CreateAndAddPrompterViewModel(prompterDisplay, device);
                 SavePrompters();
                 if (await CompletePhysicalPrompterCreationAsync(prompterDeviceId, "placeholder creation completed"))
@@ -811,7 +811,7 @@ internal sealed class Prompter : IDisposable, IPrompter, IVirtualPrompterCreator
             device.PrompterDeviceId.SerialNumber,
             displayAreaInfo.SzDevice);
 
-        var prompterDisplay = _prompterDisplayFactory.CreatePhysicalPrompterDisplay(device.GetProductName(), device.PrompterDeviceId.SerialNumber, displayAreaInfo);
+        var prompterDisplay = _prompterDisplayFactory.CreatePhysicalPrompterDisplay(device.GetProductName(), device.PrompterDeviceId.SerialNumber, device.PrompterDeviceType, displayAreaInfo);
         await CreateAndAddPrompterViewModel(prompterDisplay, device);
         SavePrompters();
         // A view model created from an unusable display is not published as attached.
@@ -970,7 +970,7 @@ internal sealed class Prompter : IDisposable, IPrompter, IVirtualPrompterCreator
         var initializationMode = PhysicalPrompterInitializationModeResolver.Resolve(
             existing.Status,
             existing.SupportsDisplayLink,
-            existing.IsIgnoringDeviceDisconnects);
+            existing.IsDisplayLinkUpdateRunning);
 
         _logger.LogDebug(
             "Physical prompter view model for serial {SerialNumber} will use {InitializationMode} attachment mode",
@@ -1055,10 +1055,14 @@ internal sealed class Prompter : IDisposable, IPrompter, IVirtualPrompterCreator
             ?? DisplayAreaInfo.Default;
     }
 
-    private async Task CreateAndAddPrompterViewModel(IPrompterDisplay prompterDisplay, PrompterDeviceInformation deviceInfo)
+    /// <summary>
+    /// The physical view model is initialized when its display attaches, not here.
+    /// </summary>
+    private Task CreateAndAddPrompterViewModel(IPrompterDisplay prompterDisplay, PrompterDeviceInformation deviceInfo)
     {
-        var viewModel = await _prompterViewModelFactory.CreateAsync(prompterDisplay, deviceInfo);
+        var viewModel = _prompterViewModelFactory.CreatePhysical(prompterDisplay, deviceInfo);
         AddPrompterViewModel(viewModel);
+        return Task.CompletedTask;
     }
 
     /// <summary>

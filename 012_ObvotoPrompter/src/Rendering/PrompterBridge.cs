@@ -346,7 +346,9 @@ public enum PrompterScriptCommand
     ClearScript,
     StartTimer,
     StopTimer,
-    ResetTimer
+    ResetTimer,
+    MoveToWordIndex,
+    MoveToTokenIndex
 }
 
 /// <summary>

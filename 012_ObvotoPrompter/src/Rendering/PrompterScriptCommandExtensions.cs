@@ -87,6 +87,8 @@ namespace Obvoto.Prompter.Rendering
                 PrompterScriptCommand.StartTimer => _apiPath + ".startTimer()",
                 PrompterScriptCommand.StopTimer => _apiPath + ".stopTimer()",
                 PrompterScriptCommand.ResetTimer => _apiPath + ".resetTimer()",
+                PrompterScriptCommand.MoveToWordIndex => _apiPath + ".moveToWordIndex({0})",
+                PrompterScriptCommand.MoveToTokenIndex => _apiPath + ".moveToTokenIndex({0})",
                 PrompterScriptCommand.IsAutoScrolling => throw new NotSupportedException(),
                 PrompterScriptCommand.CurrentWordIndex => throw new NotSupportedException(),
                 PrompterScriptCommand.CurrentWordText => throw new NotSupportedException(),
@@ -186,6 +188,8 @@ namespace Obvoto.Prompter.Rendering
                 PrompterScriptCommand.StartTimer => throw new NotSupportedException(),
                 PrompterScriptCommand.StopTimer => throw new NotSupportedException(),
                 PrompterScriptCommand.ResetTimer => throw new NotSupportedException(),
+                PrompterScriptCommand.MoveToWordIndex => throw new NotSupportedException(),
+                PrompterScriptCommand.MoveToTokenIndex => throw new NotSupportedException(),
                 _ => throw new ArgumentOutOfRangeException(nameof(command), command, null),
             };
         }
@@ -272,6 +276,8 @@ namespace Obvoto.Prompter.Rendering
                 PrompterScriptCommand.StartTimer => throw new NotSupportedException(),
                 PrompterScriptCommand.StopTimer => throw new NotSupportedException(),
                 PrompterScriptCommand.ResetTimer => throw new NotSupportedException(),
+                PrompterScriptCommand.MoveToWordIndex => throw new NotSupportedException(),
+                PrompterScriptCommand.MoveToTokenIndex => throw new NotSupportedException(),
                 _ => throw new ArgumentOutOfRangeException(nameof(command), command, null),
             };
         }

@@ -36,6 +36,7 @@ public record PrompterSharedStrings
     /// </summary>
     [JsonPropertyName("paywallPrompterDisconnectedHeadline")] public string PaywallPrompterDisconnectedHeadline { get; init; } = "";
     [JsonPropertyName("paywallPrompterDisconnectedLede")] public string PaywallPrompterDisconnectedLede { get; init; } = "";
+    [JsonPropertyName("paywallPrompterDisconnectedCardLede")] public string PaywallPrompterDisconnectedCardLede { get; init; } = "";
 
     [JsonPropertyName("paywallSubscribeOnMarketplaceButton")] public string PaywallSubscribeOnMarketplaceButton { get; init; } = "";
     [JsonPropertyName("paywallSwitchToNotchButton")] public string PaywallSwitchToNotchButton { get; init; } = "";

@@ -61,6 +61,9 @@ internal sealed class ConnectedChatModel : IDisposable
         }
     }
 
+    /// <summary>Live as the last poll found it, without the force-live demo override.</summary>
+    internal bool IsPolledLive => _rawLiveStatus.IsLive;
+
     internal bool ForceLiveDemoMode
     {
         get => _forceLiveDemoMode;

@@ -137,7 +137,7 @@ internal partial class ObvotoPrompterViewModel : BasePrompterViewModel
             PrompterDeviceInformation info = _deviceModel.DeviceInformation;
             return new StatisticsDevice(
                 new DeviceModelKey((int)info.PrompterDeviceId.VendorId, (int)info.PrompterDeviceId.ProductId),
-                StatisticsDeviceKind.Stand,
+                StatisticsDeviceKind.ObvotoPrompter,
                 info.GetProductName());
         }
     }
@@ -221,7 +221,7 @@ internal partial class ObvotoPrompterViewModel : BasePrompterViewModel
     public bool IsDisplayLinkInstallRequired => Status == PrompterDeviceStatus.MissingDisplayLink;
 
     /// <summary>Gets a value indicating whether the device is still being connected and the display is being waited on.</summary>
-    public bool IsConnecting => Status is PrompterDeviceStatus.Unknown
+    public bool IsConnecting => Status is PrompterDeviceStatus.Uninitialized
         || (IsAwaitingDisplay && IsDisplayExpected);
 
     /// <summary>Gets a value indicating whether no prompter display is available and none was expected.</summary>

@@ -330,7 +330,7 @@ internal sealed partial class VirtualPrompterLicensingViewModel : ObservableObje
         // reports.
         var suspended = IsOnboardingPending || _displaySettings.IsNotchWindowMode;
         var isLocked = !suspended && !_accessGate.IsUnlocked;
-        var lockReason = isLocked ? _accessGate.LockReason : VirtualPrompterLockReason.Unlocked;
+        var lockReason = isLocked ? _accessGate.LockReason : VirtualPrompterLockReason.None;
 
         IsLocked = isLocked;
         LockReason = lockReason;
@@ -353,7 +353,7 @@ internal sealed partial class VirtualPrompterLicensingViewModel : ObservableObje
             !isLocked
                 ? PrompterPaywallState.Hidden
                 : IsCheckingAccess || _runningRechecks > 0
-                    ? PrompterPaywallState.Loading
+                    ? PrompterPaywallState.Checking
                     : ToPaywallState(lockReason);
 
         PaywallPrice = VirtualPrompterPaywallPrice.Format(_localization, _price);

@@ -256,10 +256,10 @@ public partial class ScriptModeViewModel : ObservableObject, IDisposable
     }
 
     public bool IsConstantMode =>
-        EnumViewModel<ScrollingMode>.ValueComparer.Invoke(SelectedScrollingMode, ScrollingMode.Constant);
+        EnumViewModel<ScrollingMode>.ValueComparer(SelectedScrollingMode, ScrollingMode.Constant);
 
     public bool IsVoiceSyncMode =>
-        EnumViewModel<ScrollingMode>.ValueComparer.Invoke(SelectedScrollingMode, ScrollingMode.VoiceSync);
+        EnumViewModel<ScrollingMode>.ValueComparer(SelectedScrollingMode, ScrollingMode.VoiceSync);
 
     public RangeValue<double> ScrollSpeed { get; }
 
@@ -352,7 +352,7 @@ public partial class ScriptModeViewModel : ObservableObject, IDisposable
         // VoiceSyncViewModel exists, so the handlers it calls must cope with it being null. It
         // also saves the mode and queues a stop to the renderer.
         SelectedScrollingMode =
-            ScrollingModes.FirstOrDefault(m => EnumViewModel<ScrollingMode>.ValueComparer.Invoke(m, lastMode)) ??
+            ScrollingModes.FirstOrDefault(m => EnumViewModel<ScrollingMode>.ValueComparer(m, lastMode)) ??
             ScrollingModes.First();
 
         // Must run before the duration is read below.
@@ -373,7 +373,7 @@ public partial class ScriptModeViewModel : ObservableObject, IDisposable
                                    PrompterWheelScrollMode.Smooth;
 
         ScriptAppearanceViewModel = new ScriptAppearanceViewModel(prompterContentController, dispatcherQueueWrapper,
-            settingsService, deviceScopeKey, prompterType, prompterModel, debouncerFactory);
+            settingsService, deviceScopeKey, debouncerFactory);
         ScriptSelectionViewModel = new ScriptSelectionViewModel(scriptLibraryService, scriptLibraryCatalog, prompterEditorLauncher, dispatcherQueueWrapper, prompterContentController,
             settingsService, deviceScopeKey);
         VoiceSyncViewModel = voiceSyncViewModelFactory.Create(deviceScopeKey, prompterContentController);
@@ -505,7 +505,7 @@ public partial class ScriptModeViewModel : ObservableObject, IDisposable
             // ScrollingStopped fires only on a change from scrolling to stopped, not on repeated
             // stopped reports.
             bool wasScrolling = IsScrolling;
-            IsScrolling = e.ScrollPhase != ScrollPhase.Stopped;
+            IsScrolling = e.ScrollPhase != PrompterScrollPhase.Idle;
 
             if (wasScrolling && !IsScrolling)
             {

@@ -2,6 +2,8 @@ using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Wrappers;
+using Obvoto.EGAVDeviceSupport;
+using Obvoto.Prompter.Datatypes.Devices;
 using Obvoto.Prompter.Controller;
 using Obvoto.Prompter.Helpers;
 using Obvoto.Prompter.Services.Editor;
@@ -25,7 +27,6 @@ internal class ScriptModeViewModelFactory : IScriptModeViewModelFactory
     private readonly ISettingsService _settingsService;
     private readonly IDebouncerFactory _debouncerFactory;
     private readonly IVoiceSyncViewModelFactory _voiceSyncViewModelFactory;
-    private readonly IAppCapabilityWrapperFactory _appCapabilityWrapperFactory;
     private readonly ILocalizationManager _localizationManager;
     private readonly ILoggerFactory _loggerFactory;
 
@@ -37,7 +38,6 @@ internal class ScriptModeViewModelFactory : IScriptModeViewModelFactory
         ISettingsService settingsService,
         IDebouncerFactory debouncerFactory,
         IVoiceSyncViewModelFactory voiceSyncViewModelFactory,
-        IAppCapabilityWrapperFactory appCapabilityWrapperFactory,
         ILocalizationManager localizationManager,
         ILoggerFactory loggerFactory)
     {
@@ -48,7 +48,6 @@ internal class ScriptModeViewModelFactory : IScriptModeViewModelFactory
         _settingsService = settingsService;
         _debouncerFactory = debouncerFactory;
         _voiceSyncViewModelFactory = voiceSyncViewModelFactory;
-        _appCapabilityWrapperFactory = appCapabilityWrapperFactory;
         _localizationManager = localizationManager;
         _loggerFactory = loggerFactory;
     }
@@ -57,7 +56,7 @@ internal class ScriptModeViewModelFactory : IScriptModeViewModelFactory
     /// The device scope key keys the per-device settings, so two displays created with different
     /// keys each remember their own last used script.
     /// </summary>
-    public ScriptModeViewModel Create(PrompterContentController prompterContentController, string deviceScopeKey)
+    public ScriptModeViewModel Create(PrompterContentController prompterContentController, string deviceScopeKey, PrompterType prompterType, PROMPTER_DEVICE_TYPE? prompterModel)
         => new(
             prompterContentController,
             _dispatcherQueueWrapper,
@@ -66,9 +65,10 @@ internal class ScriptModeViewModelFactory : IScriptModeViewModelFactory
             _prompterEditorLauncher,
             _settingsService,
             deviceScopeKey,
+            prompterType,
+            prompterModel,
             _debouncerFactory,
             _voiceSyncViewModelFactory,
-            _appCapabilityWrapperFactory,
             _localizationManager,
             _loggerFactory);
 }
