@@ -158,7 +158,7 @@ internal sealed class WizardXlrProAudioRoutingHelper
     {
         // The first software input is reused, whatever its name. The new input is only ever named
         // "System" when none exists.
-        _inputModel = _audioMixer.Inputs.FirstOrDefault(i => i.AudioDeviceType == AudioDeviceType.Software);
+        _inputModel = _audioMixer.Inputs.FirstOrDefault(i => i.AudioDeviceType == AudioDeviceType.WaveSoftwareInputDevice);
 
         if (_inputModel != null)
         {

@@ -23,6 +23,6 @@ internal static class AudioExtensions
 
     public static bool IsHardwareOutputDevice(this AudioDeviceType deviceType)
     {
-        return deviceType is AudioDeviceType.WdmKsNewFormat or AudioDeviceType.WdmKs;
+        return deviceType is AudioDeviceType.WaveHardwareOutputDevice or AudioDeviceType.HardwareOutputDevice;
     }
 }

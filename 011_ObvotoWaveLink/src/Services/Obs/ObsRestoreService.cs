@@ -47,7 +47,7 @@ internal sealed class ObsRestoreService
 
     //Stable/device id are captured at the direction being restored (the slot setting, or the source kind for scene sources).
     AudioEndpointIdentity saved    = new(string.Empty, savedStableId ?? string.Empty, string.Empty, string.Empty,
-                                         savedContainerId ?? string.Empty, savedDeviceName ?? string.Empty, null, AudioDeviceType.None);
+                                         savedContainerId ?? string.Empty, savedDeviceName ?? string.Empty, null, AudioDeviceType.Unknown);
     AudioEndpointMatchTier? tier   = null;
     IMMAudioDeviceModel?    match  = AudioEndpointIdentityMatcher.FindUniqueMatch(
       saved, _audioDeviceManager.GetAllAudioDevices(), AudioEndpointIdentity.From, out tier);

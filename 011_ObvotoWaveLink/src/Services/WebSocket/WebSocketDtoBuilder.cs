@@ -54,12 +54,12 @@ namespace Obvoto.WaveLink.Services.WebSocket
         {
             WaveDeviceType.WaveXLRPro => "waveXLRPro",
             WaveDeviceType.WaveXLRServer => "waveXLRPro",
-            WaveDeviceType.NonWaveDevice => "thirdParty",
+            WaveDeviceType.NoWaveDevice => "thirdParty",
             _ => "commonWave"
         };
 
         private static bool IsVoxaraDevice(ObvotoDeviceViewModel deviceVm) =>
-            deviceVm.WaveDeviceType == WaveDeviceType.VoXara;
+            deviceVm.WaveDeviceType == WaveDeviceType.ElmetecVoxara;
 
         private Gain BuildObvotoGain(ObvotoDeviceViewModel deviceVm, float value)
         {
@@ -723,6 +723,8 @@ namespace Obvoto.WaveLink.Services.WebSocket
             });
         }
 
+        private Task<Effect[]?> MapObvotoEffectsAsync(ObvotoDeviceViewModel deviceVm) => MapEffectsAsync(deviceVm.AudioEffectListViewModel);
+
         private DspEffect[] MapDspEffects(ObvotoDeviceViewModel deviceVm)
         {
             var props = deviceVm.ObvotoDevicePropertiesViewModel;
@@ -736,7 +738,7 @@ namespace Obvoto.WaveLink.Services.WebSocket
                 dspEffects.Add(new DspEffect { Id = "clipguard", Name = _localizationManager.Get("ObvotoDevice_Clipguard_Title"), IsEnabled = props.IsClipguardOn });
 
             if (propsVisibility.ShowLowcutOnOff)
-                dspEffects.Add(new DspEffect { Id = "lowcut", Name = deviceVm.WaveDeviceType.GetLowcutFilterLabel(), IsEnabled = props.IsLowcutOn });
+                dspEffects.Add(new DspEffect { Id = "lowcut", Name = Converters.GetLowcutFilterLabel(deviceVm.WaveDeviceType), IsEnabled = props.IsLowcutOn });
 
             if (propsVisibility.ShowLowcutXLR)
                 dspEffects.Add(new DspEffect { Id = "lowcut", Name = _localizationManager.Get("ObvotoDevice_LowcutXLR_Title"), IsEnabled = props.IsLowcutXlrOn });

@@ -129,7 +129,7 @@ sealed class WebSocketService : IDisposable
 
     public async Task StartAsync()
     {
-        bool useStreamDeckOrigin = _settings.Get<bool>(Settings.LimitWebSocketOrigin);
+        bool useStreamDeckOrigin = _settings.Get<bool>(Configuration.Settings.LimitWebSocketOrigin);
         var options = WebSocketStartOptions.CreateDynamic(useStreamDeckOrigin
             ? WebSocketStartOptions.StreamDeckAllowedOrigin
             : WebSocketStartOptions.AllOriginsAllowed);

@@ -18,7 +18,7 @@ public partial class AudioDeviceViewModel : ObservableObject
     /// <summary>
     /// A new conversion runs on every read, always as a generic device of unknown model.
     /// </summary>
-    public AudioDeviceInfo AudioDeviceInfo => IOAudioDeviceInfo.Convert(AudioDeviceType.Generic, WaveDeviceType.NoWaveDevice);
+    public AudioDeviceInfo AudioDeviceInfo => IOAudioDeviceInfo.Convert(AudioDeviceType.Unknown, WaveDeviceType.NoWaveDevice);
     public IOAudioDeviceInformation IOAudioDeviceInfo { get; }
 
     /// <summary>

@@ -29,7 +29,7 @@ public sealed partial class GenericIODeviceViewModel : ObservableObject, IDispos
 
     public bool IsPresent => _ioDevice.IsPresent;
 
-    public AudioDeviceType DeviceType => _ioDevice.AudioDeviceModel?.DeviceType ?? AudioDeviceType.NotSet;
+    public AudioDeviceType DeviceType => _ioDevice.AudioDeviceModel?.DeviceType ?? AudioDeviceType.Unknown;
     public WaveDeviceType WaveDeviceType => _ioDevice.AudioDeviceModel?.WaveDeviceType ?? WaveDeviceType.NoWaveDevice;
     public AudioLevel AudioLevel => _ioDevice.AudioDeviceModel?.PeakValues ?? default;
 

@@ -7,7 +7,7 @@ public static class InputChannelTypeExtension
 {
     public static InputChannelType ToChannelType(this AudioDeviceInfo audioDeviceInfo)
     {
-        if (audioDeviceInfo.InputDeviceType == AudioDeviceType.Software)
+        if (audioDeviceInfo.InputDeviceType == AudioDeviceType.WaveSoftwareInputDevice)
         {
             return InputChannelType.Software;
         }

@@ -366,7 +366,7 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
             AudioEffectListViewModel = IsObvotoDevice
                                            ? ResolveObvotoAudioEffectListViewModel(obvotoDeviceViewModel)
                                            : audioEffectListViewModel;
-            InputChannelType = audioInputModel.AudioDeviceType == AudioDeviceType.Software ?
+            InputChannelType = audioInputModel.AudioDeviceType == AudioDeviceType.WaveSoftwareInputDevice ?
                                    InputChannelType.Software :
                                    InputChannelType.Hardware;
 
@@ -390,7 +390,7 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
             // combination throws, so an unsupported model never yields a channel.
             InputChannels = audioInputModel.AudioDeviceType switch
             {
-                AudioDeviceType.Software when audioInputModel is IVirtualAudioInputModel virtualInput => new ObservableCollection<IAsyncInputDescription>(
+                AudioDeviceType.WaveSoftwareInputDevice when audioInputModel is IVirtualAudioInputModel virtualInput => new ObservableCollection<IAsyncInputDescription>(
                     virtualInput
                     .AudioSessions
                     .Select(app => CreateAppInputDescription(app, GetAppIconSource(app), _suggestionProvider.GetPriority(app).GetGroupType()))

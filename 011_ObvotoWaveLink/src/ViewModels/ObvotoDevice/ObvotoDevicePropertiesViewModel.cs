@@ -337,7 +337,7 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
                 ? [.. presentationFakeXlrProInputDeviceViewModel.HardwareOutputDeviceModels]
                 : waveDeviceType == WaveDeviceType.WaveXLRPro
                     ? [
-                        .. audioDeviceManager.GetAllAudioDevicesByType(AudioDeviceType.WaveHardwareOutDevice)
+                        .. audioDeviceManager.GetAllAudioDevicesByType(AudioDeviceType.WaveHardwareOutputDevice)
                             .Where(device => device.WaveDeviceType == waveDeviceType)
                     ]
                     : [];

@@ -70,7 +70,7 @@ internal sealed class PluginInfoRequestHandler : IRequestHandler
 
             // The first listed model is selected; with no models reported, selection falls back to
             // StreamDeck rather than staying on a model that is no longer listed.
-            _exportToStreamDeckViewModel.SelectedDeviceType = _exportToStreamDeckViewModel.DeviceTypes.Count > 0 ? _exportToStreamDeckViewModel.DeviceTypes[0] : SdDeviceType.StreamDeck;
+            _exportToStreamDeckViewModel.SelectedDeviceType = _exportToStreamDeckViewModel.DeviceTypes.Count > 0 ? _exportToStreamDeckViewModel.DeviceTypes[0] : SdDeviceType.SD;
         }, Microsoft.UI.Dispatching.DispatcherQueuePriority.Normal);
 
         return request.CreateReply(new SetPluginInfoResponse());

@@ -17,8 +17,8 @@ namespace Obvoto.WaveLink.Views.Onboarding.Device
             // The warning option is picked before the flag is set, so the first visit shows the
             // warning and later visits hide it.
             SetSelfMonitoringLatencyWarningOption(ViewModel.ShownSelfMonitoringLatencyWarning
-                ? global::Obvoto.WaveLink.ViewModels.ObvotoDevice.SelfMonitoringLatencyWarningOption.Hide
-                : global::Obvoto.WaveLink.ViewModels.ObvotoDevice.SelfMonitoringLatencyWarningOption.Show);
+                ? global::Obvoto.WaveLink.ViewModels.ObvotoDevice.SelfMonitoringLatencyWarningOption.ShowNever
+                : global::Obvoto.WaveLink.ViewModels.ObvotoDevice.SelfMonitoringLatencyWarningOption.ShowAlways);
             ViewModel.ShownSelfMonitoringLatencyWarning = true;
         }
 

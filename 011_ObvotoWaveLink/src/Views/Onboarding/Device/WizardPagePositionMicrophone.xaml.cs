@@ -52,7 +52,7 @@ namespace Obvoto.WaveLink.Views.Onboarding.Device
                 // text stays empty.
                 switch (this.ViewModel.WaveDeviceType)
                 {
-                    case WaveDeviceType.Wave33:
+                    case WaveDeviceType.Wave3MK2:
                     case WaveDeviceType.Wave3:
                     case WaveDeviceType.WaveNeo:
                     case WaveDeviceType.Wave1:
@@ -63,7 +63,7 @@ namespace Obvoto.WaveLink.Views.Onboarding.Device
                     case WaveDeviceType.ElmetecVoxara:
                         return LocalizedString.Get("OnboardingWizard_MicrophonePosition_Direction_Title_ElmetecVoxara");
                     case WaveDeviceType.WaveXLR:
-                    case WaveDeviceType.WaveXLRV2:
+                    case WaveDeviceType.WaveXLRMk2Dock:
                     case WaveDeviceType.WaveXLRMk2:
                     case WaveDeviceType.WaveXLRPro:
                     case WaveDeviceType.WaveXLRDock:
@@ -89,7 +89,7 @@ namespace Obvoto.WaveLink.Views.Onboarding.Device
                 switch (this.ViewModel.WaveDeviceType)
                 {
                     case WaveDeviceType.Wave3:
-                    case WaveDeviceType.Wave33:
+                    case WaveDeviceType.Wave3MK2:
                     case WaveDeviceType.Wave1:
                         return LocalizedString.Get("OnboardingWizard_MicrophonePosition_Direction_Decription_Wave13");
                     case WaveDeviceType.WaveNeo:
@@ -97,7 +97,7 @@ namespace Obvoto.WaveLink.Views.Onboarding.Device
                     case WaveDeviceType.ElmetecVoxara:
                         return LocalizedString.Get("OnboardingWizard_MicrophonePosition_Direction_Decription_ElmetecVoxara");
                     case WaveDeviceType.WaveXLR:
-                    case WaveDeviceType.WaveXLRV2:
+                    case WaveDeviceType.WaveXLRMk2Dock:
                     case WaveDeviceType.WaveXLRPro:
                     case WaveDeviceType.WaveXLRDock:
                     case WaveDeviceType.WaveXLRMk2:
@@ -123,13 +123,13 @@ namespace Obvoto.WaveLink.Views.Onboarding.Device
                 switch (this.ViewModel.WaveDeviceType)
                 {
                     case WaveDeviceType.Wave3:
-                    case WaveDeviceType.Wave33:
+                    case WaveDeviceType.Wave3MK2:
                     case WaveDeviceType.Wave1:
                         return "ms-appx:///Assets/WizardMicPositionWave13";
                     case WaveDeviceType.WaveNeo:
                         return "ms-appx:///Assets/WizardMicPositionWaveNeo";
                     case WaveDeviceType.WaveXLR:
-                    case WaveDeviceType.WaveXLRV2:
+                    case WaveDeviceType.WaveXLRMk2Dock:
                     case WaveDeviceType.WaveXLRPro:
                     case WaveDeviceType.WaveXLRDock:
                     case WaveDeviceType.WaveXLRMk2:
