@@ -1,0 +1,85 @@
+using System.IO.Abstractions.TestingHelpers;
+using System.Text.Json.Nodes;
+using Microsoft.Extensions.Logging.Abstractions;
+using NSubstitute;
+using Obvoto.BaseClasses.Core.Settings;
+using Obvoto.BaseClasses.Core.Shortcuts;
+using Obvoto.BaseClasses.WinUI.Localization;
+using Obvoto.BaseClasses.WinUI.Shortcuts;
+using Obvoto.Studio.Common.Services.WebSocket.Devices;
+using Obvoto.Studio.Services.Shortcuts;
+using Windows.System;
+using Xunit;
+
+namespace Obvoto.Tests.Studio;
+
+// T5: shortcuts. The bindings of actions that can run are registered as system hotkeys (the OS hotkey listener is
+// substituted and refuses one), a pressed hotkey runs its action, and a device's published properties become
+// toggle / set / next / step actions that read the current value at press time.
+public class ShortcutTests
+{
+	[Fact]
+	public async Task EnabledBindingsOfRegisteredActions_BecomeHotkeys_AndAPressedHotkeyRunsItsAction()
+	{
+		var manager = new ShortcutManager(new SettingsService(new MockFileSystem(), "/appdata/settings.json", NullLogger<SettingsService>.Instance));
+		var hotkeys = Substitute.For<IGlobalHotkeyListener>();
+		var registered = new List<string>();
+		hotkeys.RegisterHotkeys(Arg.Any<IEnumerable<ShortcutBinding>>()).Returns(call =>
+		{
+			registered.AddRange(call.Arg<IEnumerable<ShortcutBinding>>().Select(binding => binding.ActionId));
+			return ["snapshot"];
+		});
+		var dispatcher = new ActionDispatcher(NullLogger<ActionDispatcher>.Instance);
+		using var shortcuts = new ShortcutService(manager, hotkeys, dispatcher, NullLogger<ShortcutService>.Instance);
+		var ran = new List<string>();
+		shortcuts.RegisterAction(new("record", () => { ran.Add("record"); return Task.CompletedTask; }));
+		shortcuts.RegisterAction(new("snapshot", () => Task.CompletedTask));
+		shortcuts.RegisterAction(new("muted", () => Task.CompletedTask));
+		shortcuts.RegisterAction(new("broken", () => throw new InvalidOperationException("device gone")));
+		manager.Assign("record", new() { Key = VirtualKey.R, Ctrl = true, Enabled = true });
+		manager.Assign("snapshot", new() { Key = VirtualKey.S, Ctrl = true, Enabled = true });
+		manager.Assign("muted", new() { Key = VirtualKey.M, Ctrl = true, Enabled = false });
+		manager.Assign("not-an-action", new() { Key = VirtualKey.N, Ctrl = true, Enabled = true });
+
+		shortcuts.Initialize(0);
+		hotkeys.HotkeyPressed += Raise.Event<EventHandler<string>>(hotkeys, "record");
+
+		Assert.Equal(["record", "snapshot"], registered.Order());
+		Assert.Equal(["snapshot"], shortcuts.FailedActionIds);
+		Assert.Equal(["record"], ran);
+		Assert.False(await dispatcher.DispatchAsync("broken"));
+		Assert.False(await dispatcher.DispatchAsync("not-an-action"));
+	}
+
+	[Fact]
+	public async Task ADevicesProperties_BecomeActions_ThatWorkOnTheValueAtPressTime()
+	{
+		var device = Substitute.For<IWebSocketDevice>();
+		device.GetSupportedProperties().Returns([
+			new() { PropertyId = "isRecording", Name = "Recording", DataType = "bool", Value = null, ReadOnly = false, IsSettable = true },
+			new() { PropertyId = "hudMode", Name = "HUD", DataType = "int", Value = null, ReadOnly = false, IsSettable = true,
+				ValueInfo = WebSocketValueInfo.EnumValues(new(-1, "Unknown"), new(0, "Off"), new(1, "Compact"), new(2, "Full")) },
+			new() { PropertyId = "brightness", Name = "Brightness", DataType = "int", Value = null, ReadOnly = false, IsSettable = true,
+				ValueInfo = WebSocketValueInfo.Range(0, 100) },
+		]);
+		device.GetPropertyAsync("isRecording").Returns(JsonValue.Create(true));
+		device.GetPropertyAsync("hudMode").Returns(JsonValue.Create(2));
+		var actions = new PropertyShortcutActions(Substitute.For<ILocalizationManager>()).For(device);
+
+		await actions.Single(action => action.ActionId == "isRecording.toggle").ExecuteAsync(null);
+		await actions.Single(action => action.ActionId == "hudMode.next").ExecuteAsync(null);
+
+		Assert.Equal(["isRecording.toggle", "hudMode.set.0", "hudMode.set.1", "hudMode.set.2", "hudMode.next"], actions.Select(action => action.ActionId));
+		await device.Received(1).SetPropertyAsync("isRecording", Arg.Is<JsonNode>(value => value.GetValue<bool>() == false));
+		await device.Received(1).SetPropertyAsync("hudMode", Arg.Is<JsonNode>(value => value.GetValue<int>() == 0));
+	}
+
+	[Fact]
+	public void RangeSteps_AreAFifthOfTheSpanInDeviceSteps_StayOnTheDevicesGrid_AndInsideTheRange()
+	{
+		Assert.Equal(54, PropertyShortcutActions.StepRangeValue(50, 1, 0, 100, stepSize: 2, isInteger: false));
+		Assert.Equal(57, PropertyShortcutActions.StepRangeValue(50, 1, 0, 99, stepSize: 3, isInteger: false));
+		Assert.Equal(100, PropertyShortcutActions.StepRangeValue(98, 1, 0, 100, stepSize: 2, isInteger: false));
+		Assert.Equal(4, PropertyShortcutActions.StepRangeValue(3, 1, 0, 10, stepSize: null, isInteger: true));
+	}
+}
