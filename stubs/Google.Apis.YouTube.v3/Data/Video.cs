@@ -1,0 +1,15 @@
+// Stand-in for the package Google.Apis.YouTube.v3 (not served here): YouTube Data API v3 calls that
+// the prompter makes, built on the served Google.Apis client library, which sends the requests.
+// A resource or list response of the API that the callers read, with its JSON names.
+using Google.Apis.Requests;
+using Newtonsoft.Json;
+
+namespace Google.Apis.YouTube.v3.Data;
+
+public class Video : IDirectResponseSchema
+{
+    [JsonProperty("id")] public virtual string? Id { get; set; }
+    [JsonProperty("snippet")] public virtual VideoSnippet? Snippet { get; set; }
+    [JsonProperty("liveStreamingDetails")] public virtual VideoLiveStreamingDetails? LiveStreamingDetails { get; set; }
+    [JsonProperty("etag")] public virtual string? ETag { get; set; }
+}
