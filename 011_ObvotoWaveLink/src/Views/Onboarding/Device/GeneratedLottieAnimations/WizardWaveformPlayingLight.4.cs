@@ -19,39 +19,6 @@ namespace Obvoto.WaveLink.Views.Onboarding.Device.GeneratedLottieAnimations
         sealed partial class WizardWaveformPlayingLight_AnimatedVisual : IAnimatedVisual, IDisposable, IAnimatedVisual2
         {
             /// <summary>
-            /// Shared by every builder below; all paths, geometries, shapes and the effect brush
-            /// come from this one compositor, since composition objects from different compositors
-            /// cannot be combined.
-            /// </summary>
-            private readonly Compositor _c;
-            /// <summary>
-            /// The path and geometry fields are filled lazily by their builder methods and then
-            /// reused, so every caller of one builder gets the same instance.
-            /// </summary>
-            private CompositionPath _path_0;
-            private CompositionPath _path_1;
-            private CompositionPath _path_2;
-            private CompositionPath _path_3;
-            private CompositionPath _path_4;
-            private CompositionPath _path_5;
-            private CompositionPath _path_6;
-            /// <summary>
-            /// _pathGeometry_01 to _pathGeometry_10 start with no path; whatever sets their Path
-            /// later changes the shape of every sprite that shares the geometry.
-            /// </summary>
-            private CompositionPathGeometry _pathGeometry_00;
-            private CompositionPathGeometry _pathGeometry_01;
-            private CompositionPathGeometry _pathGeometry_02;
-            private CompositionPathGeometry _pathGeometry_03;
-            private CompositionPathGeometry _pathGeometry_04;
-            private CompositionPathGeometry _pathGeometry_05;
-            private CompositionPathGeometry _pathGeometry_06;
-            private CompositionPathGeometry _pathGeometry_07;
-            private CompositionPathGeometry _pathGeometry_08;
-            private CompositionPathGeometry _pathGeometry_09;
-            private CompositionPathGeometry _pathGeometry_10;
-
-            /// <summary>
             /// Builds a brush that masks one surface with another. SurfaceBrush_0 feeds
             /// "destination" and SurfaceBrush_1 feeds "source", so the first surface is what stays
             /// visible and the second decides where.
