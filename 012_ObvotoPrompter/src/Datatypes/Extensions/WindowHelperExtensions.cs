@@ -14,6 +14,8 @@ internal static class WindowHelperExtensions
 
     public static Size ToSize(this SizeInt32 size) => new(size.Width, size.Height);
 
+    public static Size ToSize(this Rect rect) => new(rect.Width, rect.Height);
+
     /// <summary>
     /// Convert.ToInt32 rounds halves to even, so 2.5 becomes 2 and 3.5 becomes 4; it throws on
     /// values outside the int range.

@@ -8,6 +8,7 @@ using Obvoto.Prompter.Datatypes.Enums;
 using Obvoto.Prompter.Datatypes.Exceptions;
 using Obvoto.Prompter.Datatypes.Records;
 using Obvoto.Prompter.Models.Chat;
+using Obvoto.Prompter.Models.Chat.Mock;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI;

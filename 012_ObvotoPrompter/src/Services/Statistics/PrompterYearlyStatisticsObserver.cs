@@ -208,7 +208,7 @@ internal sealed class PrompterYearlyStatisticsObserver : IDisposable
     {
         if (e.PropertyName is nameof(BasePrompterViewModel.IsPoweredOn)
                            or nameof(BasePrompterViewModel.ContentMode)
-                           or nameof(BasePrompterViewModel.Status))
+                           or nameof(ObvotoPrompterViewModel.Status))
         {
             using (_lock.EnterScope())
             {

@@ -22,6 +22,14 @@ public sealed partial class ChatPlatformNameConverter : IValueConverter
     if (value is not ChatPlatform chatPlatform)
       return null!;
 
+    return GetName(chatPlatform);
+  }
+
+  /// <summary>
+  /// The localized title of a platform (menus and dialogs that show it outside a binding).
+  /// </summary>
+  public static string GetName(ChatPlatform chatPlatform)
+  {
     // Get the localized name for known platforms
     return chatPlatform switch
     {

@@ -259,7 +259,7 @@ public partial class EditorViewModel : ObservableObject, IDisposable, IPrompterE
 
         // Tabs are closed before removal, so no open document refers to a script that has been
         // removed.
-        await LibraryService.RemoveScript(item.ScriptEntry, removeFileFromDisk: true);
+        await LibraryService.RemoveScript(item.ScriptEntry, deleteFile: true);
     }
 
     internal async Task RemoveScriptAsync(ScriptEntryViewModel item)
@@ -276,7 +276,7 @@ public partial class EditorViewModel : ObservableObject, IDisposable, IPrompterE
         }
 
         // This removes the library entry but keeps the file on disk.
-        await LibraryService.RemoveScript(item.ScriptEntry, removeFileFromDisk: false);
+        await LibraryService.RemoveScript(item.ScriptEntry, deleteFile: false);
     }
 
     [RelayCommand]
@@ -456,7 +456,7 @@ public partial class EditorViewModel : ObservableObject, IDisposable, IPrompterE
         // A closed draft is dropped from the library, but its file stays on disk.
         if (document.IsDraft)
         {
-            await LibraryService.RemoveScript(entry, removeFileFromDisk: false);
+            await LibraryService.RemoveScript(entry, deleteFile: false);
         }
     }
 

@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.WinUI;
 using Obvoto.BaseClasses.WinUI;
 using Obvoto.BaseClasses.WinUI.Extensions;
 using Obvoto.BaseClasses.WinUI.Localization;
@@ -129,7 +130,7 @@ public sealed partial class EditorView : Page, IEditorDialogPresenter
     private void TabView_Loaded(object sender, RoutedEventArgs e)
     {
         // default tabviewitem do not have tooltips, so this is a hacky way of setting them.
-        if (TabView.FindByKey("AddButton") is Button button)
+        if (TabView.FindDescendant<Button>(b => b.Name == "AddButton") is Button button)
         {
             // The add button is found by its template key; if it isn't there, no tooltip is set.
             ToolTipService.SetToolTip(button, LocalizedString.Get("PrompterEditor_TabAddButton_Tooltip"));
@@ -304,7 +305,7 @@ public sealed partial class EditorView : Page, IEditorDialogPresenter
 
         // Only the primary button reloads from disk; any other result keeps the editor content.
         return result == ContentDialogResult.Primary
-            ? ExternalChangeAction.ReloadFromDisk
+            ? ExternalChangeAction.LoadFromDisk
             : ExternalChangeAction.KeepEditorContent;
     }
 

@@ -8,6 +8,12 @@ internal interface IVoiceSyncMatchingService : System.IDisposable
 {
     double Sensitivity { get; set; }
 
+    /// <summary>
+    /// The spoken language (a tag such as "en" or "ja"); it selects the matcher's threshold set
+    /// and language-specific tokenization.
+    /// </summary>
+    string Language { get; set; }
+
     Task SetVisibleTextAsync(PrompterVisibleText visibleText);
 
     Task SetWordsAsync(IList<string> words);

@@ -9,6 +9,11 @@ internal interface ISpeechTranscriptionService : IDisposable
 
     string LoadedModelId { get; }
 
+    /// <summary>
+    /// The language of the loaded model, or null while none is loaded.
+    /// </summary>
+    string? LoadedModelLanguage { get; }
+
     bool IsRunning { get; }
 
     /// <summary>

@@ -34,6 +34,8 @@ internal sealed class SpeechTranscriptionService : ISpeechTranscriptionService, 
 
     public string? LoadedModelId => _model?.ModelId;
 
+    public string? LoadedModelLanguage => _model?.Language;
+
     public bool IsRunning => _isRunning;
 
     public async Task<bool> LoadModelAsync(string modelId)

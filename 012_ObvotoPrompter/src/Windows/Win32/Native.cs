@@ -62,6 +62,8 @@ internal static class Native
 
     internal const uint WM_NCCREATE = 0x0081;
 
+    internal const uint WM_NCDESTROY = 0x0082;
+
     internal const uint USER_DEFAULT_SCREEN_DPI = 96;
 
     /// <inheritdoc cref="RegCloseKey(HKEY)" />

@@ -255,7 +255,7 @@ public sealed partial class DisplayModeViewModel : ObservableObject, IDisposable
         _displayBounds.Clear();
 
         // Mark as the prompter only the display the prompter targets directly; other target types mark none.
-        var prompterDeviceId = _prompterDisplay.Type == PrompterTargetType.Display
+        var prompterDeviceId = _prompterDisplay.Type == PrompterType.PhysicalPrompter
             ? _prompterDisplay.DisplayArea.DisplayDeviceId
             : null;
 

@@ -253,6 +253,41 @@ internal sealed partial class CrosshairOverlayWindow : ICrosshairOverlayWindow
         }
     }
 
+    /// <summary>
+    /// Creates the hidden layered window at the given rect: a topmost tool window (no taskbar
+    /// button) that never takes activation, owned by the current owner, click-through while locked.
+    /// The window procedure finds this instance through the GCHandle passed as the creation
+    /// parameter (WM_NCCREATE), which WM_NCDESTROY frees.
+    /// </summary>
+    private void CreateNativeWindow(RectInt32 windowRect)
+    {
+        _ = _windowClassAtom.Value;
+
+        WINDOW_EX_STYLE exStyle = WINDOW_EX_STYLE.WS_EX_LAYERED
+            | WINDOW_EX_STYLE.WS_EX_TOOLWINDOW
+            | WINDOW_EX_STYLE.WS_EX_TOPMOST
+            | WINDOW_EX_STYLE.WS_EX_NOACTIVATE;
+        if (_isLocked)
+        {
+            exStyle |= WINDOW_EX_STYLE.WS_EX_TRANSPARENT;
+        }
+
+        _gcHandle = GCHandle.Alloc(this);
+        _hwnd = PInvoke.CreateWindowEx(exStyle, _windowClassName, null, WINDOW_STYLE.WS_POPUP,
+            windowRect.X, windowRect.Y, windowRect.Width, windowRect.Height,
+            new HWND(_ownerHwnd), HMENU.Null, GetModuleInstance(), GCHandle.ToIntPtr(_gcHandle));
+
+        if (_hwnd.IsNull)
+        {
+            int error = Marshal.GetLastWin32Error();
+            _gcHandle.Free();
+            throw new InvalidOperationException($"Failed to create the crosshair overlay window (win32 error {error}).");
+        }
+
+        _logger.LogDebug("Crosshair overlay window created at {X},{Y} ({Width}x{Height})",
+            windowRect.X, windowRect.Y, windowRect.Width, windowRect.Height);
+    }
+
     private static unsafe HINSTANCE GetModuleInstance()
     {
         HMODULE moduleHandle = PInvoke.GetModuleHandle(default(PCWSTR));

@@ -507,8 +507,8 @@ public sealed partial class PrompterWindow : WindowBase
             overlapped.IsMinimizable = mode == PrompterWindowMode.Floating;
             overlapped.IsResizable = mode == PrompterWindowMode.Floating;
             overlapped.SetBorderAndTitleBar(
-                bordersVisible: mode == PrompterWindowMode.Floating,
-                titleBarVisible: mode == PrompterWindowMode.Floating);
+                hasBorder: mode == PrompterWindowMode.Floating,
+                hasTitleBar: mode == PrompterWindowMode.Floating);
             // Restore is only called on a visible window, so that configuring a hidden window does
             // not show it.
             if (AppWindow.IsVisible)

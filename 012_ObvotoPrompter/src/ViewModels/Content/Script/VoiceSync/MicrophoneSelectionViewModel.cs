@@ -92,7 +92,7 @@ internal partial class MicrophoneSelectionViewModel : ObservableObject, IDisposa
         this._audioDeviceWatcher.DeviceRemoved += this.OnAudioDeviceRemoved;
         this._audioDeviceWatcher.DefaultDeviceChanged += this.OnDefaultDeviceChanged;
 
-        if (this._audioDeviceWatcher.Status == DeviceWatcherServiceStatus.Active)
+        if (this._audioDeviceWatcher.Status == DeviceWatcherServiceStatus.Watching)
         {
             var defaultDeviceId = this._audioDeviceWatcher.DefaultDeviceId;
 
@@ -116,7 +116,7 @@ internal partial class MicrophoneSelectionViewModel : ObservableObject, IDisposa
 
     private void OnWatcherStatusChanged(object? sender, DeviceWatcherServiceStatus status)
     {
-        if (status != DeviceWatcherServiceStatus.Active)
+        if (status != DeviceWatcherServiceStatus.Watching)
         {
             return;
         }

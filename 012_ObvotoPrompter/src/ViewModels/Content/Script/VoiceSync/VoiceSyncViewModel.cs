@@ -213,6 +213,9 @@ public partial class VoiceSyncViewModel : ObservableObject, IDisposable
 
 	private void OnMicrophoneLevelShownChanged(object? sender, EventArgs e) => OnMicCheckRequestChanged();
 
+	// Installation and error changes of the speech model both feed into the setup state.
+	private void OnModelInstallationStateChanged(object? sender, EventArgs e) => _dispatcher.TryEnqueue(UpdateSetupState);
+
 	private void OnVoiceSyncPermissionChanged(object? sender, EventArgs e)
 	{
 		// The two queued steps run in order: the setup state first, then the mic check, which also

@@ -53,6 +53,12 @@ internal class VoiceSyncViewModelFactory : IVoiceSyncViewModelFactory
         // selections are stored per device.
         MicrophoneSelectionViewModel microphoneSelectionViewModel = microphoneSelectionViewModelFactory.Create(deviceScopeKey);
         SpeechModelViewModel speechModelViewModel = speechModelViewModelFactory.Create(deviceScopeKey);
+        // The level meter measures the same capture stream the transcription uses.
+        MicrophoneLevelViewModel microphoneLevelViewModel = new(
+            microphoneSelectionViewModel,
+            audioCaptureService,
+            dispatcherQueueWrapper,
+            _serviceProvider.GetRequiredService<TimeProvider>());
         // A new permission view model is built for each call; it is not shared between devices.
         VoiceSyncPermissionViewModel microphonePermissionViewModel = new(
             _serviceProvider.GetRequiredService<IAppCapabilityWrapperFactory>(),
@@ -63,6 +69,7 @@ internal class VoiceSyncViewModelFactory : IVoiceSyncViewModelFactory
             speechTranscriptionService,
             matchingService,
             microphoneSelectionViewModel,
+            microphoneLevelViewModel,
             speechModelViewModel,
             microphonePermissionViewModel,
             prompterContentController,
