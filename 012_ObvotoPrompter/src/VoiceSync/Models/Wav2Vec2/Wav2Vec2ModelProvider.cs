@@ -69,7 +69,7 @@ internal sealed class Wav2Vec2ModelProvider : ISpeechTranscriptionModelProvider
 
         // The info file is re-read here; if it is now missing or unreadable, no providers are
         // excluded.
-        string[] unsupportedExecutionProviders = TryReadModelInfo(model.ModelDirectory)?.UnsupportedExecutionProviders ?? [];
+        IReadOnlyList<string> unsupportedExecutionProviders = TryReadModelInfo(model.ModelDirectory)?.UnsupportedExecutionProviders ?? [];
 
         return new Wav2Vec2TranscriptionModel(model.ModelId,
                                               model.DisplayName,

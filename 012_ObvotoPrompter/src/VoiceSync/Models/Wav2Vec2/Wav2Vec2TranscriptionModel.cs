@@ -151,7 +151,7 @@ internal sealed class Wav2Vec2TranscriptionModel(
 
                         // Index 0 is treated as the CTC blank, so vocab.json must map the blank
                         // token to 0.
-                        transcript = CtcDecoder.Decode(logits, timeSteps, vocabSize, _vocab, blankIndex: 0);
+                        transcript = CtcDecoder.Decode(logits, timeSteps, vocabSize, _vocab, blankTokenId: 0);
                     }
                 }
             }

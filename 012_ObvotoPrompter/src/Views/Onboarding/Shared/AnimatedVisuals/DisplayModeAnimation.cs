@@ -859,10 +859,10 @@ namespace Obvoto.Prompter.Views.Onboarding.Shared.AnimatedVisuals
                 // and the fade-in ends at 13.25/30 × 4 s ≈ 1.77 s. The glow peaks at 12% and fades
                 // out by 28/30 × 4 s ≈ 3.73 s.
                 var result = CreateScalarKeyFrameAnimation(0f, 0f, HoldThenStepEasingFunction());
-                _ = result.InsertKeyFrame(11.0f / 30, 0f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(13.25f / 30, 0.12f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(25.75f / 30, 0.12f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(28f / 30, 0f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(11.0f / 30, 0f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(13.25f / 30, 0.12f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(25.75f / 30, 0.12f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(28f / 30, 0f, CubicBezierEasingFunction_0());
                 return result;
             }
 
@@ -872,10 +872,10 @@ namespace Obvoto.Prompter.Views.Onboarding.Shared.AnimatedVisuals
                 // Same timing as the glow, but reaching full alpha: this is the accent outline of
                 // the display lighting up.
                 var result = CreateScalarKeyFrameAnimation(0f, 0f, HoldThenStepEasingFunction());
-                _ = result.InsertKeyFrame(11.0f / 30, 0f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(13.25f / 30, 1f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(25.75f / 30, 1f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(28f / 30, 0f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(11.0f / 30, 0f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(13.25f / 30, 1f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(25.75f / 30, 1f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(28f / 30, 0f, CubicBezierEasingFunction_0());
                 return result;
             }
 
@@ -885,9 +885,9 @@ namespace Obvoto.Prompter.Views.Onboarding.Shared.AnimatedVisuals
                 // The dragged window's fill appears almost at once, by 1.25/30 × 4 s ≈ 0.17 s, at
                 // 16%, and disappears by 29/30 × 4 s ≈ 3.87 s, before the loop restarts.
                 var result = CreateScalarKeyFrameAnimation(0f, 0f, HoldThenStepEasingFunction());
-                _ = result.InsertKeyFrame(1.25f / 30, 0.16f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(26.75f / 30, 0.16f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(29f / 30, 0f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(1.25f / 30, 0.16f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(26.75f / 30, 0.16f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(29f / 30, 0f, CubicBezierEasingFunction_0());
                 return result;
             }
 
@@ -895,9 +895,9 @@ namespace Obvoto.Prompter.Views.Onboarding.Shared.AnimatedVisuals
             private Microsoft.UI.Composition.ScalarKeyFrameAnimation Opacity0ScalarAnimation_0_to_0_3()
             {
                 var result = CreateScalarKeyFrameAnimation(0f, 0f, HoldThenStepEasingFunction());
-                _ = result.InsertKeyFrame(1.25f / 30, 1f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(26.75f / 30, 1f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(29f / 30, 0f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(1.25f / 30, 1f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(26.75f / 30, 1f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(29f / 30, 0f, CubicBezierEasingFunction_0());
                 return result;
             }
 
@@ -907,9 +907,9 @@ namespace Obvoto.Prompter.Views.Onboarding.Shared.AnimatedVisuals
                 // The text lines reach 42% of the accent alpha on the same timing as the window
                 // frame.
                 var result = CreateScalarKeyFrameAnimation(0f, 0f, HoldThenStepEasingFunction());
-                _ = result.InsertKeyFrame(1.25f / 30, 0.42f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(26.75f / 30, 0.42f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(29f / 30, 0f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(1.25f / 30, 0.42f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(26.75f / 30, 0.42f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(29f / 30, 0f, CubicBezierEasingFunction_0());
                 return result;
             }
 
@@ -919,9 +919,9 @@ namespace Obvoto.Prompter.Views.Onboarding.Shared.AnimatedVisuals
                 // The pointer is visible from 1.75/30 × 4 s ≈ 0.23 s until it fades out between
                 // about 3.17 s and 3.43 s.
                 var result = CreateScalarKeyFrameAnimation(0f, 0f, HoldThenStepEasingFunction());
-                _ = result.InsertKeyFrame(1.75f / 30, 1f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(23.75f / 30, 1f, CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(25.75f / 30, 0f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(1.75f / 30, 1f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(23.75f / 30, 1f, CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(25.75f / 30, 0f, CubicBezierEasingFunction_0());
                 return result;
             }
 
@@ -975,10 +975,10 @@ namespace Obvoto.Prompter.Views.Onboarding.Shared.AnimatedVisuals
                 // (320, 74) by 1.7 s and rests there until 29.5/30. It snaps back between 29.5/30
                 // and 29.625/30, so the loop restarts from the first position.
                 var result = CreateVector2KeyFrameAnimation(0f/1.0f, new Vector2(255, 312),  HoldThenStepEasingFunction());
-                _ = result.InsertKeyFrame(5f/30, new Vector2(255, 312),  CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(12.75f/30, new Vector2(320, 74),  CubicBezierEasingFunction_1());
-                _ = result.InsertKeyFrame(29.5f/30, new Vector2(320, 74),  CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(29.625f/30, new Vector2(255, 312),  HoldThenStepEasingFunction());
+                result.InsertKeyFrame(5f/30, new Vector2(255, 312),  CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(12.75f/30, new Vector2(320, 74),  CubicBezierEasingFunction_1());
+                result.InsertKeyFrame(29.5f/30, new Vector2(320, 74),  CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(29.625f/30, new Vector2(255, 312),  HoldThenStepEasingFunction());
                 return result;
             }
 
@@ -989,10 +989,10 @@ namespace Obvoto.Prompter.Views.Onboarding.Shared.AnimatedVisuals
                 // 42) differ from the window's positions by about (13, -37) and (12, -32), so it
                 // appears to hold the window's title area.
                 var result = CreateVector2KeyFrameAnimation(0f/1.0f, new Vector2(268, 275),  HoldThenStepEasingFunction());
-                _ = result.InsertKeyFrame(5f/30, new Vector2(268, 275),  CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(12.75f/30, new Vector2(332, 42),  CubicBezierEasingFunction_1());
-                _ = result.InsertKeyFrame(29.5f/30, new Vector2(332, 42),  CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(29.625f/30, new Vector2(268, 275),  HoldThenStepEasingFunction());
+                result.InsertKeyFrame(5f/30, new Vector2(268, 275),  CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(12.75f/30, new Vector2(332, 42),  CubicBezierEasingFunction_1());
+                result.InsertKeyFrame(29.5f/30, new Vector2(332, 42),  CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(29.625f/30, new Vector2(268, 275),  HoldThenStepEasingFunction());
                 return result;
             }
 
@@ -1003,13 +1003,13 @@ namespace Obvoto.Prompter.Views.Onboarding.Shared.AnimatedVisuals
                 // carried (0.83), overshoots to 0.91 on landing, then settles at 0.88 so it fits
                 // inside the display. It resets to 1 together with the offset snap.
                 var result = CreateVector2KeyFrameAnimation(0f/1.0f, new Vector2(1, 1),  HoldThenStepEasingFunction());
-                _ = result.InsertKeyFrame(4.25f/30, new Vector2(1, 1),  CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(5.25f/30, new Vector2(0.93f, 0.93f),  CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(12f/30, new Vector2(0.83f, 0.83f),  CubicBezierEasingFunction_1());
-                _ = result.InsertKeyFrame(13.75f/30, new Vector2(0.91f, 0.91f),  CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(15.5f/30, new Vector2(0.88f, 0.88f),  CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(29.5f/30, new Vector2(0.88f, 0.88f),  CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(29.625f/30, new Vector2(1, 1),  HoldThenStepEasingFunction());
+                result.InsertKeyFrame(4.25f/30, new Vector2(1, 1),  CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(5.25f/30, new Vector2(0.93f, 0.93f),  CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(12f/30, new Vector2(0.83f, 0.83f),  CubicBezierEasingFunction_1());
+                result.InsertKeyFrame(13.75f/30, new Vector2(0.91f, 0.91f),  CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(15.5f/30, new Vector2(0.88f, 0.88f),  CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(29.5f/30, new Vector2(0.88f, 0.88f),  CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(29.625f/30, new Vector2(1, 1),  HoldThenStepEasingFunction());
                 return result;
             }
 
@@ -1019,9 +1019,9 @@ namespace Obvoto.Prompter.Views.Onboarding.Shared.AnimatedVisuals
                 // Click pulse: the pointer dips to 0.86 scale at 5/30 × 4 s ≈ 0.67 s, just as the
                 // drag starts, and recovers by 0.9 s.
                 var result = CreateVector2KeyFrameAnimation(0f/1.0f, new Vector2(1, 1),  StepThenHoldEasingFunction());
-                _ = result.InsertKeyFrame(3.75f/30, new Vector2(1, 1),  HoldThenStepEasingFunction());
-                _ = result.InsertKeyFrame(5f/30, new Vector2(0.86f, 0.86f),  CubicBezierEasingFunction_0());
-                _ = result.InsertKeyFrame(6.75f/30, new Vector2(1, 1),  CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(3.75f/30, new Vector2(1, 1),  HoldThenStepEasingFunction());
+                result.InsertKeyFrame(5f/30, new Vector2(0.86f, 0.86f),  CubicBezierEasingFunction_0());
+                result.InsertKeyFrame(6.75f/30, new Vector2(1, 1),  CubicBezierEasingFunction_0());
                 return result;
             }
 
