@@ -52,7 +52,7 @@ internal abstract partial class CaptureSettingCategoryViewModel : ObservableObje
 			_settings.Add(setting);
 	}
 
-	internal async Task RestoreDefaultsAsync()
+	internal virtual async Task RestoreDefaultsAsync()
 	{
 		foreach (SettingItemViewModel setting in _settings)
 			await setting.RestoreDefaultsAsync();

@@ -63,8 +63,8 @@ sealed class CameraDevice : IWebSocketDevice
     private IReadOnlyList<FramePresetOptionViewModel>? _framePresetOptions;
     private JsonNode? _lastReportedFramePresetValue;
     private bool _hasReportedFramePresetValue;
-    private CameraDeviceReadiness _readiness = CameraDeviceReadiness.NotReady;
-    private DeviceStatus _reportedStatus = DeviceStatus.NotReady;
+    private CameraDeviceReadiness _readiness = CameraDeviceReadiness.Initializing;
+    private DeviceStatus _reportedStatus = DeviceStatus.Initializing;
     private string? _initializationFailure;
     private int _readinessOperations;
     /// <summary>
@@ -111,7 +111,7 @@ sealed class CameraDevice : IWebSocketDevice
 
         // Construction never opens a camera session. Settings are picked up only if the device is
         // already initialized and its capture page already exists. Otherwise the device stays
-        // NotReady until EnsureReadyAsync runs or IsInitialized changes.
+        // Initializing until EnsureReadyAsync runs or IsInitialized changes.
         _ = InitializeAsync(allowSessionInitialization: false);
     }
 
@@ -123,16 +123,16 @@ sealed class CameraDevice : IWebSocketDevice
     internal CameraDeviceReadiness Readiness => _readiness;
     internal bool IsReady => _readiness == CameraDeviceReadiness.Ready && _videoDevice.IsInitialized;
     /// <summary>
-    /// Permissions take precedence over readiness. A Ready camera still reports PermissionsRequired
+    /// Permissions take precedence over readiness. A Ready camera still reports PermissionRequired
     /// when the app lacks permissions.
     /// </summary>
     public DeviceStatus Status => !_permissions.HasPermissions
-        ? DeviceStatus.PermissionsRequired
+        ? DeviceStatus.PermissionRequired
         : _readiness == CameraDeviceReadiness.Ready && _videoDevice.IsInitialized
             ? DeviceStatus.Ready
             : _readiness == CameraDeviceReadiness.Failed
-                ? DeviceStatus.Failed
-                : DeviceStatus.NotReady;
+                ? DeviceStatus.Error
+                : DeviceStatus.Initializing;
     public IReadOnlyList<DeviceControlCategory> Categories { get; }
 
     public IReadOnlyList<WebSocketPropertyDescriptor> GetSupportedProperties()
@@ -169,7 +169,7 @@ sealed class CameraDevice : IWebSocketDevice
             new(
                 ActionId: "takeSnapshot",
                 DisplayName: _localization.Get("Camera_Action_TakeSnapshot"),
-                InvokeAsync: async _ =>
+                ExecuteAsync: async _ =>
                 {
                     // The existing controller is used if there is one. Otherwise a session is
                     // started with the default capture mode before the snapshot is taken.
@@ -196,7 +196,7 @@ sealed class CameraDevice : IWebSocketDevice
             new(
                 ActionId: "openStorageLocation",
                 DisplayName: _localization.Get("Capture_Action_OpenStorageLocation"),
-                InvokeAsync: async _ =>
+                ExecuteAsync: async _ =>
                 {
                     await _dispatcher.EnqueueAsync(_mainViewModel.Recordings.OpenRecordingsDirectoryAsync);
                     return null;
@@ -214,7 +214,7 @@ sealed class CameraDevice : IWebSocketDevice
             actions.Add(new(
                 ActionId: "triggerAutofocus",
                 DisplayName: _localization.Get("Camera_Action_TriggerAutofocus"),
-                InvokeAsync: async _ =>
+                ExecuteAsync: async _ =>
                 {
                     await _dispatcher.EnqueueAsync(
                         () => autoFocusSetting.TriggerOneTimeAutoFocusCommand.ExecuteAsync(null));
@@ -889,7 +889,7 @@ sealed class CameraDevice : IWebSocketDevice
             {
                 Next = _localization.Get("Camera_Action_ChangeFramePreset")
             },
-            valuesProvider: () => WebSocketValueInfo.EnumValues(GetFramePresetEnumValues()));
+            getValueInfo: () => WebSocketValueInfo.EnumValues(GetFramePresetEnumValues()));
     }
 
     private WebSocketEnumValue[] GetFramePresetEnumValues()
@@ -1112,7 +1112,7 @@ sealed class CameraDevice : IWebSocketDevice
             {
                 Next = _localization.Get("Camera_Action_ToggleOverlay")
             },
-            valuesProvider: () => WebSocketValueInfo.EnumValues(hudModes));
+            getValueInfo: () => WebSocketValueInfo.EnumValues(hudModes));
     }
 
     private void OnSettingsServiceChanged(object? sender, (string Key, string Scope) e)

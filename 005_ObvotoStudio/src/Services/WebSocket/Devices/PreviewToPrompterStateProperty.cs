@@ -47,7 +47,7 @@ internal sealed class PreviewToPrompterStateProperty : IDisposable
                     value),
                 DispatcherQueuePriority.Normal),
             getValueInfo: null,
-            shortcuts: new PropertyShortcutNames
+            shortcutNames: new PropertyShortcutNames
             {
                 Toggle = toggleName
             });

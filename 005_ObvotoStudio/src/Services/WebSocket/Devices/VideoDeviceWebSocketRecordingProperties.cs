@@ -95,7 +95,7 @@ internal static class VideoDeviceWebSocketRecordingProperties
                 propertyId: "usedDiskPercentage",
                 name: localization.Get("Device_Property_UsedDisk"),
                 getValue: () => (int)Math.Round((controller.Controller?.DiskSpace.UsedSpacePercentage ?? 0) * 100),
-                getValueInfo: () => WebSocketValueInfo.Range(minValue: 0, maxValue: 100, stepSize: 1, unit: "%"))
+                getValueInfo: () => WebSocketValueInfo.Range(min: 0, max: 100, stepSize: 1, unit: "%"))
         };
 
         // The set of properties is fixed once it is created, so it is frozen for faster lookups.

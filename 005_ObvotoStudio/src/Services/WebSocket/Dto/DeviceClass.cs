@@ -1,5 +1,5 @@
 using System.Text.Json.Nodes;
-using Obvoto.CameraHub.Common.Reflection;
+using System.ComponentModel.DataAnnotations;
 
 namespace Obvoto.Studio.Services.WebSocket.Dto;
 

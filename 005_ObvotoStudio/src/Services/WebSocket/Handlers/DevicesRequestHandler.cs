@@ -191,7 +191,7 @@ internal sealed class DevicesRequestHandler(
             }
 
             // Counted before the write, so a write that fails still counts.
-            _countControl?.Invoke(device.DeviceClass, ControlActionKind.SetProperty, descriptor.PropertyId);
+            _countControl?.Invoke(device.DeviceClass, ControlActionKind.Property, descriptor.PropertyId);
 
             await device.SetPropertyAsync(request.RequestParams.PropertyId, request.RequestParams.Value);
             return request.CreateReply(new SetPropertyResponse());

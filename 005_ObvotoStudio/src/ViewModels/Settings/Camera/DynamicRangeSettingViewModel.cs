@@ -19,7 +19,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
     /// through the coordinator, which also exposes framerate limits, a note
     /// and undo. With no coordinator the base option behaviour applies.
     /// </summary>
-    internal class DynamicRangeSettingViewModel : CameraOptionSettingViewModel
+    internal partial class DynamicRangeSettingViewModel : CameraOptionSettingViewModel
     {
         private const CAMERA_UVC_PROPERTY_ID Property = CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_XU_VIRT_DYNAMIC_RANGE;
 

@@ -142,7 +142,7 @@ internal partial class FocusPresetsViewModel : CameraEnumSettingViewModel<CAMERA
         ApplyDeviceEnabled(focusProperty.isEnabled);
 
         FocusPresetOptions = EnumViewModel<CAMERA_FOCUS_PRESET>.CreateCollection([
-            CAMERA_FOCUS_PRESET.CAMERA_FOCUS_UNKNOWN
+            CAMERA_FOCUS_PRESET.CAMERA_FOCUS_PRESET_INVALID
         ]);
     }
 

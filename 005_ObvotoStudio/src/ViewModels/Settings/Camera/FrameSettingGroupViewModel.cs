@@ -10,7 +10,6 @@ using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.Studio.Common.Services.Statistics;
 using Obvoto.Studio.Common.Ui;
-using Obvoto.Studio.Common.Utilities;
 using Obvoto.Studio.Models.VideoDevice;
 
 internal partial class FrameSettingGroupViewModel : SettingItemViewModel
@@ -127,7 +126,6 @@ internal partial class FrameSettingGroupViewModel : SettingItemViewModel
         frameGroupVm.FramePresetsVm = await FramePresetsViewModel.TryCreateAsync(
             model,
             dispatcher,
-            yearlyStatistics,
             audioVideoState,
             zoomSettingVm,
             panSettingVm,

@@ -156,7 +156,7 @@ internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
         Obvoto.Studio.Common.Services.WebSocket.Devices.WebSocketValueInfo.Range(
             min: ToWebSocketValue(MinValue),
             max: ToWebSocketValue(MaxValue),
-            step: ToWebSocketValue(StepSize),
+            stepSize: ToWebSocketValue(StepSize),
             unit: WebSocketUnitTag(UiUnit));
 
     // Percentages are exposed as 0..100 rather than the device's tenths-of-percent representation.
@@ -402,6 +402,25 @@ internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
             SliderValue = value;
             SliderPosition = value;
         });
+        OnSliderCoordinatesChanged();
+    }
+
+    /// <summary>
+    /// Hook for subclasses whose values follow the track's bounds or its value-to-position mapping;
+    /// called whenever either changes.
+    /// </summary>
+    protected virtual void OnSliderCoordinatesChanged()
+    {
+    }
+
+    /// <summary>
+    /// Where a raw value falls along the rendered track: 0 at <see cref="SliderMinimum"/>, 1 at
+    /// <see cref="SliderMaximum"/>, clamped to that span.
+    /// </summary>
+    protected double TrackFractionForValue(double value)
+    {
+        double span = SliderMaximum - SliderMinimum;
+        return span > 0 ? Math.Clamp((PositionForSliderValue(value) - SliderMinimum) / span, 0, 1) : 0;
     }
 
     /// <summary>Hook for subclasses that need to react to the accepted slider value.</summary>
@@ -651,6 +670,7 @@ internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
                 SliderDefaultPosition = FindNearestValueIndex(sortedValues, DefaultValue);
                 SliderPosition = FindNearestValueIndex(sortedValues, SliderValue);
             });
+            OnSliderCoordinatesChanged();
         }
         else
         {
@@ -792,7 +812,7 @@ internal abstract partial class SliderSettingViewModel : CameraSettingViewModel
     {
         // A test property bypasses the device query entirely.
         var uiProperty = testProperty ?? await model.Camera_GetUVCPropertyUIAsync(propertyId);
-        var logger = Logger.Log.LoggerFactory.CreateLogger<T>();
+        var logger = Obvoto.BaseClasses.Core.Logger.Log.LoggerFactory.CreateLogger<T>();
         if (uiProperty is not { IsSupported: true })
         {
             logger.LogDebug("{PropertyId} unavailable on {Device}: {Reason}",

@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.EGAVDeviceSupport;
-using Obvoto.Studio.Common.Helpers;
 using Obvoto.Studio.Models.VideoDevice;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;

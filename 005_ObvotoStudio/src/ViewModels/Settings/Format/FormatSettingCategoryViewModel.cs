@@ -26,14 +26,13 @@ internal sealed partial class FormatSettingCategoryViewModel
         Sections =
         [
             new(
-                CaptureSettingSectionKind.Format,
+                CaptureSettingSectionKind.DeviceFormat,
                 Settings,
-                supportsTileToggles: true,
-                emitsTelemetry: true,
+                isExpandable: true,
+                isVisible: true,
                 settingsService: settingsService,
-                preferenceKey: "Format." + deviceId,
-                showCompatibilityBadge: false,
-                RestoreDefaultsCommand),
+                persistenceScope: "Format." + deviceId,
+                restoreDefaultsCommand: RestoreDefaultsCommand),
         ];
     }
 

@@ -10,10 +10,8 @@ using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.Studio.DataTypes;
 using Obvoto.Studio.Models;
 using Obvoto.Studio.Models.VideoDevice;
-using Obvoto.Studio.ViewModels.Flyouts;
 using Obvoto.Studio.ViewModels.Navigation;
 using Obvoto.Studio.ViewModels.Settings;
-using Obvoto.Studio.ViewModels.Settings.Diagnostics;
 
 namespace Obvoto.Studio.ViewModels.Settings.Recording;
 
@@ -53,19 +51,20 @@ internal sealed partial class RecordingSettingCategoryViewModel : CaptureSetting
             new CaptureSettingSectionViewModel(
                 CaptureSettingSectionKind.Video,
                 VideoSettings,
-                showDividers: true,
-                showIcon: true,
+                isExpandable: true,
+                isVisible: true,
                 settingsService,
                 settingsKey,
+                showDivider: true,
                 restoreDefaultsCommand: RestoreVideoDefaultsCommand),
             new CaptureSettingSectionViewModel(
                 CaptureSettingSectionKind.Audio,
                 AudioSettings,
-                showDividers: true,
-                showIcon: _settings.Any(setting => setting is AudioSourceSettingViewModel),
+                isExpandable: true,
+                isVisible: _settings.Any(setting => setting is AudioSourceSettingViewModel),
                 settingsService,
                 settingsKey,
-                isAudioSection: true,
+                showDivider: true,
                 restoreDefaultsCommand: RestoreAudioDefaultsCommand)
         ];
 	}

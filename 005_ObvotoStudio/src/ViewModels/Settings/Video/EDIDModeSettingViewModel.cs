@@ -51,7 +51,7 @@ internal partial class EDIDModeSettingViewModel : SettingItemViewModel
     {
         // FACECAM and FACECAM_MK2 default to continuous auto; every other device defaults to auto
         // once.
-        var defaultMode = Model.Info.DeviceType is EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_FACECAM or EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_FACECAM_MK2
+        var defaultMode = Model.Info.DeviceType is EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_FACECAM or EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_FACECAM_MK2
             ? EGAVDS_EDID_MODE.EGAVDS_EDID_AUTO_CONTINUOUS : EGAVDS_EDID_MODE.EGAVDS_EDID_AUTO_ONCE;
         await Model.SetEDIDModeAsync(defaultMode);
         await UpdateFromModelAsync();
