@@ -95,7 +95,7 @@ namespace Obvoto.WaveLink;
 /// <summary>
 ///     Provides application-specific behavior to supplement the default Application class.
 /// </summary>
-public partial class App : ApplicationBase, Microsoft.UI.Xaml.Markup.IXamlMetadataProvider
+public partial class App : ApplicationBase
 {
     /// <summary>
     /// Minimum gap between two blocked-default-device toasts of the same kind (input or output).
