@@ -25,7 +25,8 @@ internal sealed class AudioSettingCategoryViewModel : CaptureSettingCategoryView
 	}
 
 	/// <summary>
-	/// The audio tiles of a device: the input selection where the device supports it.
+	/// The audio tiles of a device: the input selection and the line-in gain, each where the device
+	/// supports it.
 	/// </summary>
 	public static async Task<(IReadOnlyList<SettingItemViewModel> Settings, AudioInputSettingViewModel? AudioInputSetting)> CreateSettingsAsync(
 		IVideoDeviceModel model,
@@ -33,6 +34,10 @@ internal sealed class AudioSettingCategoryViewModel : CaptureSettingCategoryView
 		IAudioVideoState audioVideoState)
 	{
 		var audioInputSetting = await AudioInputSettingViewModel.TryCreateAsync(model, dispatcher, audioVideoState);
-		return audioInputSetting is null ? ([], null) : ([audioInputSetting], audioInputSetting);
+		var audioGainSetting = await AudioGainSettingViewModel.TryCreateAsync(model, dispatcher, audioVideoState);
+		List<SettingItemViewModel> settings = [];
+		Video.VideoSettingCategoryViewModel.Add(settings, audioInputSetting);
+		Video.VideoSettingCategoryViewModel.Add(settings, audioGainSetting);
+		return (settings, audioInputSetting);
 	}
 }
