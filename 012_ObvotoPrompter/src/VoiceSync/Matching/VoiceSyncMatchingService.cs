@@ -126,13 +126,13 @@ internal sealed partial class VoiceSyncMatchingService : IVoiceSyncMatchingServi
 
         // Lines past the first TALLAREX_DEFAULT_FOCUS_LINE_COUNT go to the engine as reference text;
         // the focus lines themselves only widen the token range below.
-        foreach (var word in _prompterVisibleText.Lines.Skip((int)BririVel.TALLAREX_DEFAULT_FOCUS_LINE_COUNT)
+        foreach (var word in _prompterVisibleText.Lines.Skip((int)global::Obvoto.BririVel.BririVel.TALLAREX_DEFAULT_FOCUS_LINE_COUNT)
                      .Select(line => line.Text))
         {
             referenceTallarexTokenVector.Add(word);
         }
 
-        var visibleLines = _prompterVisibleText.Lines.Take((int)BririVel.TALLAREX_DEFAULT_FOCUS_LINE_COUNT).ToArray();
+        var visibleLines = _prompterVisibleText.Lines.Take((int)global::Obvoto.BririVel.BririVel.TALLAREX_DEFAULT_FOCUS_LINE_COUNT).ToArray();
 
         var firstVisibleIndex = visibleLines.FirstOrDefault()?.FirstWordIndex ?? 0;
         var lastVisibleIndex = visibleLines.LastOrDefault()?.LastWordIndex ?? 0;
@@ -154,13 +154,13 @@ internal sealed partial class VoiceSyncMatchingService : IVoiceSyncMatchingServi
 
         using var semanticCandidates = new tallarex_match_result_string();
         var sw = Stopwatch.StartNew();
-        var result = BririVel.default_matching_tokens_for_language(transcriptionText, searchSetBuilder, _thresholds, VoiceSyncLanguage.ToTag(_language), referenceTallarexTokenVector, semanticCandidates);
+        var result = global::Obvoto.BririVel.BririVel.default_matching_tokens_for_language(transcriptionText, searchSetBuilder, _thresholds, VoiceSyncLanguage.ToTag(_language), referenceTallarexTokenVector, semanticCandidates);
         sw.Stop();
 
         // A native failure is logged and reported as null, the same as having nothing to match.
         if (result != tallarex_result.TALLAREX_RESULT_SUCCESS)
         {
-            _logger.LogWarning("BririVel matching failed: {Result}", BririVel.tallarex_result_string(result));
+            _logger.LogWarning("BririVel matching failed: {Result}", global::Obvoto.BririVel.BririVel.tallarex_result_string(result));
             return null;
         }
 
