@@ -372,7 +372,7 @@ internal sealed partial class MainOutputDeviceView : UserControl
 
 		dialogService.ShowDialog<OutputDevicePriorityDialog>(
 			ownerWindow,
-			setInitialState: d => d.ViewModel = MainOutputDeviceViewModel);
+			initAction: d => d.ViewModel = MainOutputDeviceViewModel);
 	}
 
 	/// <summary>

@@ -55,7 +55,7 @@ namespace Obvoto.WaveLink.Views.MixingTable
         {
             // A null ViewModel falls back to the Name tab. OpenInputDialogAsync then returns
             // without showing anything.
-            await OpenInputDialogAsync(ViewModel?.OpensDialogOnEffectsTab == true ? ChannelTab.SoundEffects : ChannelTab.Name);
+            await OpenInputDialogAsync(ViewModel?.OpensDialogOnEffectsTab == true ? ChannelTab.SoundEffects : ChannelTab.Apps);
         }
 
         async Task OpenChannelEffectsAsync()

@@ -62,7 +62,7 @@ internal sealed partial class NavigationPageSoundboard: Page
   {
     InitializeComponent();
 
-    _log = Logger.Log.LoggerFactory.CreateLogger<NavigationPageSoundboard>();
+    _log = Obvoto.BaseClasses.Core.Logger.Log.LoggerFactory.CreateLogger<NavigationPageSoundboard>();
     // A drag that fails to start is logged and the drag state is reset, so no pad or section stays
     // marked as being dragged.
     _padDragStarter = new PointerDragStarter(ex =>

@@ -1,6 +1,7 @@
 using System.Linq;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Obvoto.BaseClasses.WinUI;
+using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;
 
 namespace Obvoto.WaveLink.Views.Notifications;
@@ -21,9 +22,9 @@ public sealed partial class PluginScanResultDialog
         get
         {
             if (ScanResult is null)
-                return Localization.LocalizedString.Get("PluginScan_Dialog_NoResults_Title");
+                return LocalizedString.Get("PluginScan_Dialog_NoResults_Title");
 
-            return string.Format(Localization.LocalizedString.Get("PluginScan_Dialog_Results_Title"), TotalFound);
+            return string.Format(LocalizedString.Get("PluginScan_Dialog_Results_Title"), TotalFound);
         }
     }
 
@@ -33,9 +34,9 @@ public sealed partial class PluginScanResultDialog
         get
         {
             if (!HasProblemPlugins)
-                return Localization.LocalizedString.Get("PluginScan_Dialog_Results_Body_Compatible");
+                return LocalizedString.Get("PluginScan_Dialog_Results_Body_Compatible");
             
-            return Localization.LocalizedString.Get("PluginScan_Dialog_Results_Body_Mixed");
+            return LocalizedString.Get("PluginScan_Dialog_Results_Body_Mixed");
         }
     }
 
@@ -48,7 +49,7 @@ public sealed partial class PluginScanResultDialog
         : ScanResult.AddedPlugins.Count + CouldntAddNames.Count + BlockedNames.Count;
 
     public string AddedSectionHeader => string.Format(
-        Localization.LocalizedString.Get("PluginScan_Dialog_Results_AddedSection"),
+        LocalizedString.Get("PluginScan_Dialog_Results_AddedSection"),
         ScanResult?.AddedPlugins.Count ?? 0);
 
     /// <summary>
@@ -59,10 +60,10 @@ public sealed partial class PluginScanResultDialog
         ScanResult?.AddedPlugins.Select(p => StripPluginExtension(p.GetDisplayName())).ToList() ?? [];
 
     public string CouldntAddSectionHeader => string.Format(
-        Localization.LocalizedString.Get("PluginScan_Dialog_Results_CouldntAddSection"),
+        LocalizedString.Get("PluginScan_Dialog_Results_CouldntAddSection"),
         CouldntAddNames.Count);
 
-    public string CouldntAddDescription => Localization.LocalizedString.Get("PluginScan_Dialog_Results_CouldntAddDesc");
+    public string CouldntAddDescription => LocalizedString.Get("PluginScan_Dialog_Results_CouldntAddDesc");
 
     /// <summary>
     /// Only the file name is shown, with a .vst3 or .vst2 extension dropped; e.g. a path ending in
@@ -73,10 +74,10 @@ public sealed partial class PluginScanResultDialog
         : ScanResult.IncompatiblePluginFilenames.Select(f => StripPluginExtension(new System.IO.FileInfo(f).Name)).ToList();
 
     public string BlockedSectionHeader => string.Format(
-        Localization.LocalizedString.Get("PluginScan_Dialog_Results_BlockedSection"),
+        LocalizedString.Get("PluginScan_Dialog_Results_BlockedSection"),
         BlockedNames.Count);
 
-    public string BlockedDescription => Localization.LocalizedString.Get("PluginScan_Dialog_Results_BlockedDesc");
+    public string BlockedDescription => LocalizedString.Get("PluginScan_Dialog_Results_BlockedDesc");
 
     /// <summary>
     /// Broken and instrument plug-ins share one blocked section; broken entries come first, and

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Obvoto.WaveLink.Views.Resources;
 
-internal sealed class WaveformGeometryConverter : IValueConverter
+internal sealed partial class WaveformGeometryConverter : IValueConverter
 {
 	public object? Convert(object? value, System.Type targetType, object? parameter, string language)
 	{

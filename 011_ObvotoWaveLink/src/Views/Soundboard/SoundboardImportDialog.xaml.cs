@@ -26,7 +26,7 @@ namespace Obvoto.WaveLink.Views.Soundboard;
 /// </summary>
 public sealed partial class SoundboardImportDialog : ContentDialogEx
 {
-    private readonly ILogger<SoundboardImportDialog> _log = Logger.Log.LoggerFactory.CreateLogger<SoundboardImportDialog>();
+    private readonly ILogger<SoundboardImportDialog> _log = Obvoto.BaseClasses.Core.Logger.Log.LoggerFactory.CreateLogger<SoundboardImportDialog>();
     private SoundImportFileViewModel? _cropFile;
     private Windows.Storage.StorageFile? _cropSource;
     private bool _applyingCrop;
