@@ -17,25 +17,25 @@ internal static class DeviceTypeExtensions
     /// </summary>
     private static readonly FrozenDictionary<EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE, string> _deviceImageNames =
         new Dictionary<EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE, string>() {
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_HD60, "game-capture-hd60-s+" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_X, "game-capture-hd60-x-4k-x" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_NEO, "game-capture-neo" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_X_MK2, "game-capture-hd60-x-4k-x" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_X_MK2_WH, "game-capture-hd60-x-4k-x" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_4K_PRO, "game-capture-4k60-pro" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_HD60_WH, "game-capture-4k60-pro" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_4K_PRO_WH, "game-capture-4k-pro" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_FACE_CAM, "Facecam" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_FACE_CAM_PRO, "FacecamPro" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_FACE_CAM_MK2, "FacecamMK2" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_FACE_CAM_MK2_WH, "FacecamMK2" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_FACE_CAM_NEO, "FacecamNeo" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_FACE_CAM_K4, "Facecam4K" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_4K, "CamLink4K" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_4K_WH, "CamLink4K" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_X_4K, "CamLink4K" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_X_4K_WH, "CamLink4K" },
-            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_4K_MK2, "CamLink4KMK2" }
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_HD60_SPLUS, "game-capture-hd60-s+" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_HD60_X, "game-capture-hd60-x-4k-x" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_GAMECAPTURE_NEO, "game-capture-neo" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_4K_X, "game-capture-hd60-x-4k-x" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_4K_S, "game-capture-hd60-x-4k-x" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_4K60_PRO, "game-capture-4k60-pro" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_4K60_PRO_MK2, "game-capture-4k60-pro" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_4K_PRO, "game-capture-4k-pro" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_FACECAM, "Facecam" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_FACECAM_PRO, "FacecamPro" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_FACECAM_MK2, "FacecamMK2" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_FACECAM_MK2_REV2, "FacecamMK2" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_FACECAM_NEO, "FacecamNeo" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_FACECAM_4K, "Facecam4K" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK_4K, "CamLink4K" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK_4K_REV3, "CamLink4K" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK_4K_REV4, "CamLink4K" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK, "CamLink4K" },
+            { EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK_4K_MK2, "CamLink4KMK2" }
         }.ToFrozenDictionary();
 
     /// <summary>
@@ -44,7 +44,7 @@ internal static class DeviceTypeExtensions
     /// </summary>
     public static string ToNavigationGlyph(
         this EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE deviceType, bool isCameraDevice) =>
-        deviceType == EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_FACE_CAM_NEO ?
+        deviceType == EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_FACECAM_NEO ?
             "\uEBE1" :
                 isCameraDevice ? "\uEBDF" : "\uEC21";
 
@@ -56,12 +56,12 @@ internal static class DeviceTypeExtensions
     /// reports as a Cam Link while IsSupported returns false.
     /// </summary>
     public static bool IsCamLink(this EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE deviceType) =>
-        deviceType is EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_4K or
-        EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_4K_WH or
-        EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO or
-        EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_X_4K or
-        EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_X_4K_WH or
-        EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_4K_MK2;
+        deviceType is EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK_4K or
+        EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK_4K_REV3 or
+        EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK_PRO or
+        EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK_4K_REV4 or
+        EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK or
+        EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK_4K_MK2;
 
     /// <summary>
     /// Unknown device types fall back to the placeholder image instead of failing.
@@ -75,30 +75,30 @@ internal static class DeviceTypeExtensions
     /// </summary>
     private static readonly FrozenDictionary<EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE, CaptureFormat[]> _supportedCaptureFormats =
         new Dictionary<EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE, CaptureFormat[]>() {
-            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_4K_MK2] =
+            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK_4K_MK2] =
             [
                 new CaptureFormat(3840, 2160, 30, VideoSubtype.H264),
                 new CaptureFormat(1920, 1080, 60, VideoSubtype.H264)
             ],
-            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_HD60] =
+            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_HD60_SPLUS] =
             [
                 new CaptureFormat(3840, 2160, 30, VideoSubtype.H264),
                 new CaptureFormat(1920, 1080, 60, VideoSubtype.H264),
                 new CaptureFormat(1920, 1080, 60, VideoSubtype.MJPEG),
             ],
-            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_X] =
+            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_HD60_X] =
             [
                 new CaptureFormat(3840, 2160, 30, VideoSubtype.H264),
                 new CaptureFormat(2560, 1440, 60, VideoSubtype.H264),
                 new CaptureFormat(1920, 1080, 120, VideoSubtype.H264),
                 new CaptureFormat(1920, 1080, 60, VideoSubtype.MJPEG),
             ],
-            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_NEO] =
+            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_GAMECAPTURE_NEO] =
             [
                 new CaptureFormat(3840, 2160, 60, VideoSubtype.H264),
                 new CaptureFormat(1920, 1080, 120, VideoSubtype.H264)
             ],
-            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_X_MK2] =
+            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_4K_X] =
             [
                 new CaptureFormat(3840, 2160, 144, VideoSubtype.H264),
                 new CaptureFormat(2560, 1440, 144, VideoSubtype.H264),
@@ -107,25 +107,25 @@ internal static class DeviceTypeExtensions
                 new CaptureFormat(2560, 1440, 60, VideoSubtype.MJPEG),
                 new CaptureFormat(1920, 1080, 120, VideoSubtype.MJPEG),
             ],
-            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_X_MK2_WH] =
+            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_4K_S] =
             [
                 new CaptureFormat(3840, 2160, 60, VideoSubtype.H264),
                 new CaptureFormat(2560, 1440, 60, VideoSubtype.H264),
                 new CaptureFormat(1920, 1080, 120, VideoSubtype.H264),
                 new CaptureFormat(1920, 1080, 60, VideoSubtype.MJPEG),
             ],
-            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_4K_PRO] =
+            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_4K60_PRO] =
             [
                 new CaptureFormat(3840, 2160, 60, VideoSubtype.H264),
                 new CaptureFormat(2560, 1440, 144, VideoSubtype.H264),
             ],
-            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_PRO_HD60_WH] =
+            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_4K60_PRO_MK2] =
             [
                 new CaptureFormat(3840, 2160, 60, VideoSubtype.H264),
                 new CaptureFormat(2560, 1440, 144, VideoSubtype.H264),
                 new CaptureFormat(2560, 1440, 144, VideoSubtype.MJPEG)
             ],
-            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_DEVICE_TYPE_CAM_LINK_4K_PRO_WH] =
+            [EGAVDeviceSupport.EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_4K_PRO] =
             [
                 new CaptureFormat(3840, 2160, 60, VideoSubtype.H264),
                 new CaptureFormat(2560, 1440, 144, VideoSubtype.H264),

@@ -7,7 +7,6 @@ using Obvoto.BaseClasses.Core.DeviceUpdate;
 using Obvoto.BaseClasses.Core.DriverUpdate;
 using Obvoto.BaseClasses.Core.FirmwareUpdate;
 using Obvoto.BaseClasses.Core.Helper;
-using Obvoto.BaseClasses.Core.Logger.Logging;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Notifications;
@@ -122,8 +121,8 @@ internal sealed class DeviceModelFactory(
     {
       switch (descriptor.Category)
       {
-        case DeviceCategory.Device:
-        case DeviceCategory.Software:
+        case DeviceCategory.Capture:
+        case DeviceCategory.Camera:
           OnDeviceAdded(deviceRegistry, descriptor);
           break;
       }
@@ -154,8 +153,8 @@ internal sealed class DeviceModelFactory(
           OnAudioDeviceAdded(descriptor);
           break;
         }
-      case DeviceCategory.Device:
-      case DeviceCategory.Software:
+      case DeviceCategory.Capture:
+      case DeviceCategory.Camera:
         {
           OnVideoDeviceAdded(descriptor);
           break;
@@ -172,8 +171,8 @@ internal sealed class DeviceModelFactory(
           OnAudioDeviceRemoved(descriptor);
           break;
         }
-      case DeviceCategory.Device:
-      case DeviceCategory.Software:
+      case DeviceCategory.Capture:
+      case DeviceCategory.Camera:
         {
           OnVideoDeviceRemoved(descriptor);
           break;

@@ -15,7 +15,6 @@ using Obvoto.Studio.DataTypes;
 using Obvoto.Studio.Configuration;
 using Obvoto.Studio.Models;
 using Obvoto.Studio.Models.AudioVideoInfo;
-using Obvoto.Studio.Models.Settings.Interfaces;
 using Obvoto.Studio.Models.VideoDevice;
 using Obvoto.Studio.ViewModels;
 using Microsoft.Extensions.Logging;
@@ -335,7 +334,7 @@ internal class EventTrackerService : IEventTrackerService, IDisposable
             // structure's default type.
             if (audioDeviceInfo.Name.ToLower().Contains("microphone"))
             {
-                deviceInfoBasic.mDeviceType = DeviceType.eAudioDevice_Mic;
+                deviceInfoBasic.mDeviceType = DeviceType.Microphone;
             }
 
             deviceInfoBasic.mProductID = audioDeviceInfo.ParentPid;
@@ -492,7 +491,7 @@ internal class EventTrackerService : IEventTrackerService, IDisposable
         {
             EGAVDS_AUDIO_INPUT.EGAVDS_AUDIO_INPUT_INVALID => AudioInput.Invalid,
             EGAVDS_AUDIO_INPUT.EGAVDS_AUDIO_INPUT_ANALOG => AudioInput.Analog,
-            EGAVDS_AUDIO_INPUT.EGAVDS_AUDIO_INPUT_HDMI => AudioInput.Hdmi,
+            EGAVDS_AUDIO_INPUT.EGAVDS_AUDIO_INPUT_HDMI => AudioInput.HDMI,
             _ => AudioInput.Invalid
         };
     }
@@ -514,7 +513,7 @@ internal class EventTrackerService : IEventTrackerService, IDisposable
         return fileNameSuffix switch
         {
             FileNameSuffix.DateAndTime => FileNumbering.DateAndTime,
-            FileNameSuffix.SequentialNumber => FileNumbering.SequentialNumber,
+            FileNameSuffix.SequentialNumber => FileNumbering.IncreasedNumbers,
             _ => FileNumbering.Invalid
         };
     }
@@ -523,12 +522,12 @@ internal class EventTrackerService : IEventTrackerService, IDisposable
     {
         switch (mode)
         {
-            case EGAVDS_EDID_MODE.EGAVDS_EDID_MODE_1080p60:
-                return EDIDInputMode.EDIDInputMode_1080p60;
-            case EGAVDS_EDID_MODE.EGAVDS_EDID_MODE_4K30:
-                return EDIDInputMode.EDIDInputMode_4K30;
-            case EGAVDS_EDID_MODE.EGAVDS_EDID_MODE_4K60:
-                return EDIDInputMode.EDIDInputMode_4K60;
+            case EGAVDS_EDID_MODE.EGAVDS_EDID_MODE_INTERNAL:
+                return EDIDInputMode.Internal;
+            case EGAVDS_EDID_MODE.EGAVDS_EDID_MODE_DISPLAY:
+                return EDIDInputMode.Display;
+            case EGAVDS_EDID_MODE.EGAVDS_EDID_MODE_MIX:
+                return EDIDInputMode.Merged;
         }
 
         // Modes without a mapping are reported as Invalid.
@@ -539,12 +538,12 @@ internal class EventTrackerService : IEventTrackerService, IDisposable
     {
         switch (colorRange)
         {
-            case EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_LIMITED:
-                return HDMIColorRange.HDMIColorRange_Limited;
-            case EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_FULL:
-                return HDMIColorRange.HDMIColorRange_Full;
-            case EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_AUTO:
-                return HDMIColorRange.HDMIColorRange_Auto;
+            case EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_BYPASS:
+                return HDMIColorRange.Bypass;
+            case EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_EXPAND:
+                return HDMIColorRange.Expand;
+            case EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_SHRINK:
+                return HDMIColorRange.Shrink;
             default:
                 return HDMIColorRange.Invalid;
         }
@@ -555,9 +554,9 @@ internal class EventTrackerService : IEventTrackerService, IDisposable
         return videoDeviceInfo.DeviceType switch
         {
             _ when (int)videoDeviceInfo.DeviceType <= 0 => DeviceType.Invalid,
-            _ when videoDeviceInfo.IsCamLink => DeviceType.CameraLinkDevice,
+            _ when videoDeviceInfo.IsCamLink => DeviceType.CamLink,
             _ when !videoDeviceInfo.IsCameraDevice => DeviceType.CaptureDevice,
-            _ => DeviceType.CameraDevice
+            _ => DeviceType.Camera
         };
     }
 
@@ -570,9 +569,9 @@ internal class EventTrackerService : IEventTrackerService, IDisposable
     {
         switch (theme)
         {
-            case ThemePreference.Light: return ColorTheme.ColorTheme_Light;
-            case ThemePreference.Dark: return ColorTheme.ColorTheme_Dark;
-            case ThemePreference.SystemDefault: return ColorTheme.ColorTheme_SystemDefault;
+            case ThemePreference.Light: return ColorTheme.Light;
+            case ThemePreference.Dark: return ColorTheme.Dark;
+            case ThemePreference.SameAsSystem: return ColorTheme.System;
             default: return ColorTheme.Invalid;
         }
     }
@@ -586,9 +585,9 @@ internal class EventTrackerService : IEventTrackerService, IDisposable
     {
         switch (releaseChannel)
         {
-            case Obvoto.BaseClasses.Core.Settings.ReleaseChannel.Production: return ReleaseChannel.ReleaseChannel_Production;
-            case Obvoto.BaseClasses.Core.Settings.ReleaseChannel.Public: return ReleaseChannel.ReleaseChannel_Public;
-            case Obvoto.BaseClasses.Core.Settings.ReleaseChannel.Beta: return ReleaseChannel.ReleaseChannel_Beta;
+            case Obvoto.BaseClasses.Core.Settings.ReleaseChannel.Production: return ReleaseChannel.Stable;
+            case Obvoto.BaseClasses.Core.Settings.ReleaseChannel.Public: return ReleaseChannel.Stable;
+            case Obvoto.BaseClasses.Core.Settings.ReleaseChannel.Beta: return ReleaseChannel.Beta;
             default: return ReleaseChannel.Invalid;
         }
     }

@@ -69,7 +69,7 @@ public bool IsSwapChainSupported => true;
 public PreviewRendererStatus RendererStatus => _rendererStatus;
 public uint VideoWidth => _videoFrameWidth;
 public uint VideoHeight => _videoFrameHeight;
-public (IMediaPlaybackSource Video, IMediaPlaybackSource? Audio) GetMediaSources()
+public (IMediaPlaybackSource VideoSource, IMediaPlaybackSource? AudioSource) GetMediaSources()
 {
 // The monitor is refreshed before the preview starts so the engine works with the current display.
 UpdatePreviewMonitor();

@@ -78,6 +78,7 @@ internal sealed class MediaCaptureEngineService : IMediaCaptureService, System.I
         IFileSystemEx fileSystem,
         ISettingsService settings,
         IKeepScreenActiveService keepScreenActiveService,
+        IDisplayColorChangeMonitor displayColorMonitor,
         ILogger<MediaCaptureEngineService> log)
     {
         _videoDevice = videoDevice;
@@ -102,7 +103,7 @@ internal sealed class MediaCaptureEngineService : IMediaCaptureService, System.I
         _mediaCapture = new MediaCaptureEngine();
         _mediaCapture.Failed += OnMediaCaptureFailed;
 
-        PreviewController = new MediaCaptureEnginePreviewContext(_mediaCapture, _dispatcher, _log);
+        PreviewController = new MediaCaptureEnginePreviewContext(_mediaCapture, _dispatcher, displayColorMonitor, _log);
 
         _settings.Changed += OnSettingsChanged;
     }
@@ -750,7 +751,7 @@ internal sealed class MediaCaptureEngineService : IMediaCaptureService, System.I
     private async Task<string?> CaptureSnapshotAsyncCore(RecordingInfoModel format, IRecordingsModel recordingsModel, IEventTrackerService eventTrackerService, ITaskWrapper task)
     {
         // Without a file to write to, the capture is skipped and no error is recorded.
-        var file = recordingsModel.CreateNewRecordingFile(fileExtension: ".png");
+        var file = recordingsModel.CreateNewRecordingFile(extension: ".png");
         if (file is null)
         {
             return null;
@@ -953,8 +954,8 @@ internal sealed class MediaCaptureEngineService : IMediaCaptureService, System.I
         }
 
         MediaCaptureSourceFormatChangedEventArgs eventArgs = new(
-            NativeFormat: new VideoPreviewInfoModel(args.NativeFormat),
-            OutputFormat: new VideoPreviewInfoModel(args.OutputFormat));
+            nativeFormat: new VideoPreviewInfoModel(args.NativeFormat),
+            outputFormat: new VideoPreviewInfoModel(args.OutputFormat));
 
         _log.LogInformation(
             "Video source format changed: native={NativeFormat}, output={OutputFormat}",

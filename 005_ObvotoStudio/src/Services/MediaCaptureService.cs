@@ -33,7 +33,7 @@ namespace Obvoto.Studio.Services;
 /// device. Status is derived from initialization, recording and last-error state, and all
 /// MediaCapture calls go through the dispatcher.
 /// </summary>
-internal sealed class MediaCaptureService : IMediaCaptureService
+internal sealed class MediaCaptureService : IMediaCaptureService, IPreviewController
 {
     private readonly ILogger<MediaCaptureService> _log;
     private readonly TimeProvider _timeProvider;

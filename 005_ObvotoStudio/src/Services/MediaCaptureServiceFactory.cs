@@ -17,15 +17,17 @@ internal class MediaCaptureServiceFactory : IMediaCaptureServiceFactory
     private readonly IFileSystemEx _fileSystem;
     private readonly ISettingsService _settings;
     private readonly IKeepScreenActiveService _keepScreenActiveService;
+    private readonly IDisplayColorChangeMonitor _displayColorMonitor;
     private readonly Microsoft.Extensions.Logging.ILogger<MediaCaptureEngineService> _log;
 
-    public MediaCaptureServiceFactory(TimeProvider timeProvider, IDispatcherQueueWrapper dispatcherQueue, IFileSystemEx fileSystem, ISettingsService settingsService, IKeepScreenActiveService keepScreenActiveService, Microsoft.Extensions.Logging.ILogger<MediaCaptureEngineService> log)
+    public MediaCaptureServiceFactory(TimeProvider timeProvider, IDispatcherQueueWrapper dispatcherQueue, IFileSystemEx fileSystem, ISettingsService settingsService, IKeepScreenActiveService keepScreenActiveService, IDisplayColorChangeMonitor displayColorMonitor, Microsoft.Extensions.Logging.ILogger<MediaCaptureEngineService> log)
     {
         _timeProvider = timeProvider;
         _dispatcherQueue = dispatcherQueue;
         _fileSystem = fileSystem;
         _settings = settingsService;
         _keepScreenActiveService = keepScreenActiveService;
+        _displayColorMonitor = displayColorMonitor;
         _log = log;
     }
 
@@ -35,6 +37,6 @@ internal class MediaCaptureServiceFactory : IMediaCaptureServiceFactory
     /// </summary>
     public IMediaCaptureService Create(IVideoDeviceModel videoDevice, IAudioDeviceModel audioDevice)
     {
-        return new MediaCaptureEngineService(videoDevice, audioDevice, _timeProvider, _dispatcherQueue, _fileSystem, _settings, _keepScreenActiveService, _log);
+        return new MediaCaptureEngineService(videoDevice, audioDevice, _timeProvider, _dispatcherQueue, _fileSystem, _settings, _keepScreenActiveService, _displayColorMonitor, _log);
     }
 }

@@ -40,7 +40,7 @@ public interface IPreviewController
     /// Gets the current media source.
     /// </summary>
     /// <returns>The media sources currently used by the MediaPlayer.</returns>
-    (IMediaPlaybackSource videoSource, IMediaPlaybackSource audioSource) GetMediaSources();
+    (IMediaPlaybackSource VideoSource, IMediaPlaybackSource? AudioSource) GetMediaSources();
 
     /// <summary>
     /// Gets the current audio source.

@@ -1,4 +1,5 @@
 using Obvoto.BaseClasses.WinUI.Wrappers;
+using Obvoto.Studio.Common.Services;
 using Microsoft.Extensions.Logging;
 using Windows.Devices.Enumeration;
 
@@ -9,4 +10,4 @@ namespace Obvoto.Studio.Services;
 /// and adds or updates video devices as they are discovered on 2 group container IDs, one for webcams and one for microphones.
 /// </summary>
 internal class VideoDeviceWatcherService(ILogger<VideoDeviceWatcherService> log, IDispatcherQueueWrapper dispatcherQueue)
-    : DeviceWatcherServiceBase(DeviceClass.VideoCapture, log, dispatcherQueue, "webcam", "microphone"), IVideoDeviceWatcherService;
+    : DeviceWatcherServiceBase(DeviceClass.VideoCapture, log, dispatcherQueue), IVideoDeviceWatcherService;

@@ -255,7 +255,7 @@ internal sealed partial class AudioSourceSelectionViewModel : ObservableObject, 
 		// Options whose device is gone are removed first; ToList copies the matches so the
 		// collection can be modified while looping.
 		foreach (var option in _sourceOptions
-			.Where(option => option.Kind == AudioSourceKind.AudioDevice && !sourceDeviceIds.Contains(option.AudioDevice.Id))
+			.Where(option => option.Kind == AudioSourceKind.Device && !sourceDeviceIds.Contains(option.AudioDevice.Id))
 			.ToList())
 		{
 			_sourceOptions.Remove(option);
@@ -263,7 +263,7 @@ internal sealed partial class AudioSourceSelectionViewModel : ObservableObject, 
 		}
 
 		var existingDeviceIds = _sourceOptions
-			.Where(option => option.Kind == AudioSourceKind.AudioDevice)
+			.Where(option => option.Kind == AudioSourceKind.Device)
 			.Select(option => option.AudioDevice.Id)
 			.ToHashSet(System.StringComparer.OrdinalIgnoreCase);
 
@@ -301,7 +301,7 @@ internal sealed partial class AudioSourceSelectionViewModel : ObservableObject, 
 
 		// The default group appears only when the default resolves to a real device, and it is
 		// shown under the video device's name.
-		if (defaultOption.Kind == AudioSourceKind.AudioDevice)
+		if (defaultOption.Kind == AudioSourceKind.Device)
 		{
 			var groupName = _localization.Get(DefaultAudioGroupKey);
 			AddGroupedOption(defaultOption, groupName, groupName, _videoDevice!.Name);
@@ -309,7 +309,7 @@ internal sealed partial class AudioSourceSelectionViewModel : ObservableObject, 
 
 		// Every item passes its group name as header; the picker item treats the header as
 		// belonging to the first item of a group.
-		foreach (var option in Options.Where(option => option.Kind == AudioSourceKind.AudioDevice && !ReferenceEquals(option, defaultOption) && !AudioSourceResolver.IsWaveLinkMix(option)))
+		foreach (var option in Options.Where(option => option.Kind == AudioSourceKind.Device && !ReferenceEquals(option, defaultOption) && !AudioSourceResolver.IsWaveLinkMix(option)))
 		{
 			var groupName = _localization.Get(MicrophonesGroupKey);
 			AddGroupedOption(option, groupName, groupName);

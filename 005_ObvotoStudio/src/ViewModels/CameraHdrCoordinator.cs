@@ -114,6 +114,14 @@ internal sealed partial class CameraHdrCoordinator : ICameraHdrCoordinator, IDis
 
     private int HighOptionIndex => IndexOfRawValue(CAMERA_DYNAMIC_RANGE.CAMERA_DYNAMIC_RANGE_HIGH);
 
+    public bool IsSupported => DeviceProperty is { IsSupported: true };
+
+    /// <summary>
+    /// High is paused at the current format, formats may change, and a same-size format that
+    /// offers High exists to switch to.
+    /// </summary>
+    public bool CanUseHdrFramerate => IsHdrPaused && CanChangeFormat && GetHdrFallback(CurrentFormat) is not null;
+
     private bool IsHighRequested => IsSupported && RequestedOptionIndex == HighOptionIndex;
 
     private VideoFormat? CurrentFormat => _info.VideoPreviewInfo?.Format;
@@ -299,7 +307,7 @@ internal sealed partial class CameraHdrCoordinator : ICameraHdrCoordinator, IDis
         }
 
         // While High is pending or paused, an Off reading is held instead of adopted.
-        if (IsHighRequested && IsRawValue(currentOptionIndex, CAMERA_DYNAMIC_RANGE.CAMERA_DYNAMIC_RANGE_OFF) && (_highWriteState is not HighWriteState.None || IsHdrPaused))
+        if (IsHighRequested && IsRawValue(currentOptionIndex, CAMERA_DYNAMIC_RANGE.CAMERA_DYNAMIC_RANGE_STANDARD) && (_highWriteState is not HighWriteState.None || IsHdrPaused))
         {
             if (_highWriteState is HighWriteState.None)
                 _highWriteState = HighWriteState.Waiting;

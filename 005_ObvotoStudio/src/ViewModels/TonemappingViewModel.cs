@@ -53,7 +53,7 @@ internal sealed partial class TonemappingViewModel : ObservableObject
 
         // Restores the persisted override; this assignment also triggers
         // OnSelectedTonemappingModeChanged, which writes it back and starts an apply.
-        SelectedTonemappingMode = _settings.Get<TonemappingMode>(Settings.TonemappingModeOverride);
+        SelectedTonemappingMode = _settings.Get<TonemappingMode>(Configuration.Settings.TonemappingModeOverride);
     }
 
     /// <summary>
@@ -201,11 +201,11 @@ internal sealed partial class TonemappingViewModel : ObservableObject
         // control never stays empty, and nothing is persisted.
         if (!value.HasValue)
         {
-            SelectedTonemappingMode = _settings.Get<TonemappingMode>(Settings.TonemappingModeOverride);
+            SelectedTonemappingMode = _settings.Get<TonemappingMode>(Configuration.Settings.TonemappingModeOverride);
             return;
         }
 
-        _settings.Set(Settings.TonemappingModeOverride, value.Value);
+        _settings.Set(Configuration.Settings.TonemappingModeOverride, value.Value);
         // Fire-and-forget, so exceptions from this apply are not observed here.
         _ = ApplyStateAsync(_recordings.GetIsHdrEnabled(_currentDeviceIdProvider()));
     }

@@ -34,7 +34,7 @@ internal sealed class CaptureEventLogger : ICaptureEventHandler, IDisposable
     {
         switch (eventType)
         {
-            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_DEVICE_CONNECTION_HEALTH_CHANGED:
+            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CONNECTION_STATUS_CHANGED:
                 if (data.boolValue)
                 {
                     _log.LogInformation("EGAVDS connection health changed: OK (handle {Handle})", DescribeHandle(handle));
@@ -46,7 +46,7 @@ internal sealed class CaptureEventLogger : ICaptureEventHandler, IDisposable
 
                 break;
 
-            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_REBIND_USB_PORT_RESULT:
+            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_REBIND_USB_PORT_RESULT:
                 if (data.boolValue)
                 {
                     _log.LogInformation("EGAVDS rebind succeeded, device is usable again (handle {Handle})", DescribeHandle(handle));
@@ -58,21 +58,21 @@ internal sealed class CaptureEventLogger : ICaptureEventHandler, IDisposable
 
                 break;
 
-            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_VIDEO_SCALER_CHANGED:
+            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_VIDEO_SCALER_CHANGED:
                 _log.LogInformation("EGAVDS video scaler changed: {Enabled} (handle {Handle})", data.boolValue ? "enabled" : "disabled", DescribeHandle(handle));
                 break;
 
-            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_SIGNAL_CHANGED:
+            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_SIGNAL_CHANGE:
                 _log.LogInformation("EGAVDS signal change: hasSignal={HasSignal} (handle {Handle})", data.boolValue, DescribeHandle(handle));
                 break;
 
-            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_SIGNAL_STATUS_CHANGED:
-            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_SIGNAL_LOST:
+            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_SIGNAL_GAINED:
+            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_SIGNAL_LOST:
                 _log.LogInformation("EGAVDS {EventType} (handle {Handle})", eventType, DescribeHandle(handle));
                 break;
 
             // This case keeps the event out of the default debug line below.
-            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_GAME_DEVICE_INFO_CHANGED:
+            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_CAPTURE_SPD_INFO_CHANGED:
                 // Deliberately not logged.
                 break;
 

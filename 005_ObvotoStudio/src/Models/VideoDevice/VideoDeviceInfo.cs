@@ -30,7 +30,7 @@ internal record VideoDeviceInfo(
     /// Creates a VideoDeviceInfo from an Obvoto SDK Device plus its native EGAVDS_DEVICE_INFO.
     /// Native values take precedence over the fallback <paramref name="device"/> values.
     /// </summary>
-    public static VideoDeviceInfo Create(Device device, EGAVDS_DEVICE_INFO deviceInfo) => new(
+    public static VideoDeviceInfo Create(Device device, EGAVDS_DEVICE_INFO deviceInfo) => new VideoDeviceInfo(
         Id: device.Id,
         Name: device.Name,
         DeviceType: default,

@@ -814,9 +814,9 @@ internal sealed class PreviewToPrompterService : ObservableObject, IPreviewToPro
 
         _activeSurface?.SetVideoSize(previewController.VideoWidth, previewController.VideoHeight);
 
-        // An Idle renderer has nothing to report. Any other status is applied immediately, because
+        // A stopped renderer has nothing to report. Any other status is applied immediately, because
         // its change event may already have fired before the hook.
-        if (previewController.RendererStatus != PreviewRendererStatus.Idle)
+        if (previewController.RendererStatus != PreviewRendererStatus.Stopped)
         {
             ApplyRendererStatus(previewController.RendererStatus);
         }

@@ -86,7 +86,7 @@ internal sealed class FirmwareUpdateStatistics : IDisposable
             _isUpdating = false;
 
             // Every result ordered at or above Success counts as completed.
-            isCompleted = _model.LastUpdateResult >= FirmwareUpdateResult.Success;
+            isCompleted = _model.LastUpdateResult >= FirmwareUpdateResult.Succeeded;
             disposeSubscription = _isDisposed;
         }
 
@@ -103,8 +103,8 @@ internal sealed class FirmwareUpdateStatistics : IDisposable
     }
 
     /// <summary>
-    /// The range includes Finished, so a run ends only at the next state after it.
+    /// The range includes Finishing, so a run ends only at the next state after it.
     /// </summary>
     private static bool IsUpdateState(FirmwareUpdateState state)
-        => state is >= FirmwareUpdateState.DownloadingLowRateAlgo and <= FirmwareUpdateState.Finished;
+        => state is >= FirmwareUpdateState.Downloading and <= FirmwareUpdateState.Finishing;
 }

@@ -26,7 +26,7 @@ internal static class RecordingAudioClassifier
         // A type pattern never matches null, so a null device also yields no audio source.
         if (audioDevice is not AudioDeviceViewModel)
         {
-            return AudioSource.NoAudioSource;
+            return AudioSource.None;
         }
 
         // The onboard audio check runs before the Wave Link check so it prevails. A null or empty
@@ -34,13 +34,13 @@ internal static class RecordingAudioClassifier
         if (!string.IsNullOrEmpty(videoDeviceParentMatchId) &&
             string.Equals(audioDevice.Model.Info.ParentMatchId, videoDeviceParentMatchId, StringComparison.OrdinalIgnoreCase))
         {
-            return AudioSource.VideoDeviceAudioInput;
+            return AudioSource.Device;
         }
 
         // Any audio that is neither onboard nor a Wave Link mix counts as a Windows audio input.
         return AudioSourceResolver.IsWaveLinkMix(audioDevice)
-            ? AudioSource.WaveLinkMix
-            : AudioSource.WindowsAudioInput;
+            ? AudioSource.WaveLink
+            : AudioSource.Microphone;
     }
 
     /// <summary>
@@ -57,7 +57,7 @@ internal static class RecordingAudioClassifier
     /// </param>
     public static AudioInput GetDeviceAudioInput(AudioSource audioSource,
         bool isAudioInputSelectionSupported, EGAVDS_AUDIO_INPUT audioInputSelection) =>
-        audioSource == AudioSource.VideoDeviceAudioInput && isAudioInputSelectionSupported
+        audioSource == AudioSource.Device && isAudioInputSelectionSupported
             ? EventTrackerService.GetAudioInput(audioInputSelection)
-            : AudioInput.Unknown;
+            : AudioInput.Invalid;
 }

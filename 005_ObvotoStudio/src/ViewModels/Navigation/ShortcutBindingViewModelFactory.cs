@@ -30,7 +30,7 @@ internal sealed class ShortcutBindingViewModelFactory : IShortcutBindingViewMode
     /// With every optional argument left null this builds a blank row; AddShortcut and
     /// RestoreDrafts create rows this way.
     /// </summary>
-    public ShortcutBindingViewModel Create(IShortcutBindingOwner owner, IDeviceControlSurface initialDevice = null, DeviceAction initialAction = null, ShortcutBinding initialBinding = null)
+    public ShortcutBindingViewModel Create(IShortcutBindingOwner owner, IDeviceControlSurface? initialDevice = null, DeviceAction? initialAction = null, ShortcutBinding? initialBinding = null)
     {
         return new ShortcutBindingViewModel(m_ShortcutManager, m_Coordinator, m_TargetInfoStore, m_DisplayFormatter, owner, initialDevice, initialAction, initialBinding);
     }

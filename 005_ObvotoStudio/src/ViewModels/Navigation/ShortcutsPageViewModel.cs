@@ -4,7 +4,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 
 using Obvoto.BaseClasses.Core.Collections;
-using Obvoto.BaseClasses.Core.Events;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Shortcuts;
 using Obvoto.BaseClasses.WinUI.Shortcuts;

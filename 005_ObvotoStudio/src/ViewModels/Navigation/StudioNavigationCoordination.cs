@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.Input;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI.Ui.DeviceOnboarding;
 using Obvoto.BaseClasses.WinUI.Ui.Navigation.Sidebar;
-using Obvoto.MFComponents.VideoInput.Discovery;
 using Obvoto.Prompter.Navigation.Contexts;
 using Obvoto.Prompter.ViewModels.Devices;
 using Obvoto.Prompter.ViewModels.Onboarding;

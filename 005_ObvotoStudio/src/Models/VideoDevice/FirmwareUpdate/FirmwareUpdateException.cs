@@ -10,7 +10,7 @@ internal class FirmwareUpdateException : Exception
     /// <summary>
     /// Reports Unknown; FinishAsync uses this when no final result was resolved.
     /// </summary>
-    public FirmwareUpdateException() : this(EGAVDeviceSupport.FWUpdateStatus.Unknown) { }
+    public FirmwareUpdateException() : this(EGAVDeviceSupport.FWUpdateStatus.Invalid) { }
 
     /// <summary>
     /// The message embeds the status name, e.g. "Firmware update failed (Flashing)".

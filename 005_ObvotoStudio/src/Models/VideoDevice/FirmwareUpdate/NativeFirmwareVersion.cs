@@ -17,7 +17,7 @@ internal readonly record struct NativeFirmwareVersion(long Number, EGAVDSFirmwar
     /// </summary>
     public bool IsValid =>
         this.Number >= 0 &&
-        this.Format != EGAVDSFirmwareVersionFormat.EGAVDSFirmwareVersionFormatInvalid &&
+        this.Format != EGAVDSFirmwareVersionFormat.EGAVDSFirmwareVersionFormat_Invalid &&
         Enum.IsDefined(this.Format);
 
     /// <summary>

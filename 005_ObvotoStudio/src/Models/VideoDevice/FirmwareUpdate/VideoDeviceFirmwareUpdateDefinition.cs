@@ -77,7 +77,7 @@ internal sealed class VideoDeviceFirmwareUpdateDefinition(
 
         if (this._firmwareHandle is null)
         {
-            throw new FirmwareUpdateException(FWUpdateStatus.Unknown, "Firmware handle not available");
+            throw new FirmwareUpdateException(FWUpdateStatus.Invalid, "Firmware handle not available");
         }
 
         // Captured before flashing; FinishAsync passes it with the new version to
@@ -95,7 +95,7 @@ internal sealed class VideoDeviceFirmwareUpdateDefinition(
         this._log.LogInformation("Starting device support firmware update");
         // The native call runs on a worker; progress is seen only through polling. The token only
         // prevents the call from starting.
-        _updateTask = _task.Run(() => _deviceSupport.ExecuteFirmwareUpdate(this._firmwareHandle, Info.Type, firmwareFilePath), cancellationToken);
+        _updateTask = _task.Run(() => _deviceSupport.ExecuteFirmwareUpdate(this._firmwareHandle, (EGAVDSFirmwareType)Info.Type, firmwareFilePath), cancellationToken);
 
         // Poll state until device support actually signals the start of the update.
         bool waiting = true;
@@ -105,7 +105,7 @@ internal sealed class VideoDeviceFirmwareUpdateDefinition(
 
             // The native side has not picked up the update yet. This loop has no limit of its own
             // and ends only on a status change or the token.
-            if (state.Status == FWUpdateStatus.Unknown)
+            if (state.Status == FWUpdateStatus.Invalid)
             {
                 waiting = true;
                 continue;
@@ -113,7 +113,7 @@ internal sealed class VideoDeviceFirmwareUpdateDefinition(
 
             // Relies on enum order: any status from Downloading upward, including later stages,
             // counts as started. Anything else but Unknown aborts.
-            if (state.Status >= FWUpdateStatus.Downloading)
+            if (state.Status >= FWUpdateStatus.Preparing)
             {
                 // Update has started, preparing is done
                 waiting = false;
@@ -135,15 +135,15 @@ internal sealed class VideoDeviceFirmwareUpdateDefinition(
             using EGAVDSFirmwareUpdateState state = await GetStateAsync(cancellationToken);
 
             // Check for completion
-            if (state.Status >= FWUpdateStatus.Downloading && state.Status <= FWUpdateStatus.Downloaded)
+            if (state.Status >= FWUpdateStatus.Preparing && state.Status <= FWUpdateStatus.PreparingDoneWithSuccess)
             {
                 polling = true; // Still downloading, continue polling
             }
-            else if (state.Status == FWUpdateStatus.Flashing)
+            else if (state.Status == FWUpdateStatus.Updating)
             {
                 polling = true; // Still flashing, continue polling
             }
-            else if (state.Status == FWUpdateStatus.Flashed || state.Status >= FWUpdateStatus.Restarting)
+            else if (state.Status == FWUpdateStatus.UpdatingSucceeded || state.Status >= FWUpdateStatus.ReconnectingUSB)
             {
                 polling = false; // Flashing finished, exit loop. Final result is resolved in `FinishAsync`
             }
@@ -171,26 +171,26 @@ internal sealed class VideoDeviceFirmwareUpdateDefinition(
         {
             using EGAVDSFirmwareUpdateState state = await GetStateAsync(cancellationToken);
 
-            if (state.Status is >= FWUpdateStatus.Downloading and <= FWUpdateStatus.Downloaded)
+            if (state.Status is >= FWUpdateStatus.Preparing and <= FWUpdateStatus.PreparingDoneWithSuccess)
             {
                 polling = true;
                 continue;
             }
 
-            if (state.Status is >= FWUpdateStatus.Flashing and <= FWUpdateStatus.Flashed)
+            if (state.Status is >= FWUpdateStatus.Updating and <= FWUpdateStatus.UpdatingSucceeded)
             {
                 // Still in progress, keep polling
                 polling = true;
                 continue;
             }
 
-            if (state.Status is >= FWUpdateStatus.Restarting and <= FWUpdateStatus.Restarted)
+            if (state.Status is >= FWUpdateStatus.ReconnectingUSB and <= FWUpdateStatus.ReconnectingUSBSucceeded)
             {
                 polling = true;
                 continue;
             }
 
-            if (state.Status == FWUpdateStatus.Completed)
+            if (state.Status == FWUpdateStatus.Success)
             {
                 polling = false;
                 // Device will revert to selftest mode after fw update
@@ -198,7 +198,7 @@ internal sealed class VideoDeviceFirmwareUpdateDefinition(
                 continue;
             }
 
-            if (state.Status == FWUpdateStatus.PendingRestart)
+            if (state.Status == FWUpdateStatus.SuccessNeedsUSBReconnect)
             {
                 polling = false;
                 // Required for codepath that resolve to `Restart` or `ColdBoot` status
@@ -255,7 +255,7 @@ internal sealed class VideoDeviceFirmwareUpdateDefinition(
     {
         await _videoDevice.UpdateFirmwareUpdateStatusAsync(false, new CancellationToken(true));
         this._updateTask = null;
-        this._lastUpdateStatus = FWUpdateStatus.Unknown;
+        this._lastUpdateStatus = FWUpdateStatus.Invalid;
         // Clearing the handle leaves this instance unusable for another PrepareAsync.
         this._firmwareHandle = null;
     }

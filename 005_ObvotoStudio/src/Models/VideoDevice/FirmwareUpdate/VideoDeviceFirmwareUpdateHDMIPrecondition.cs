@@ -1,5 +1,4 @@
 using Obvoto.BaseClasses.Core.FirmwareUpdate;
-using Obvoto.Studio.Models.VideoDevice.Input;
 
 namespace Obvoto.Studio.Models.VideoDevice.FirmwareUpdate;
 
@@ -9,7 +8,7 @@ internal class VideoDeviceFirmwareUpdateHDMIPrecondition : IFirmwareUpdatePrecon
 
     #region Overrides
 
-    public PreconditionType Type => PreconditionType.DisconnectCables;
+    public PreconditionType Type => PreconditionType.HDMINotDisconnected;
 
     // For HDMI we dont need to wait for user input as we can poll a property for what we need
     public bool RequiresUserConfirmation => false;

@@ -26,7 +26,7 @@ internal class VideoDeviceFirmwareUpdateHDMIPreconditionFake : IFirmwareUpdatePr
 
     #region Implementations
 
-    public PreconditionType Type => PreconditionType.DisconnectCables;
+    public PreconditionType Type => PreconditionType.HDMINotDisconnected;
     public bool RequiresUserConfirmation => true;
 
     public event EventHandler<bool>? IsMetChanged;

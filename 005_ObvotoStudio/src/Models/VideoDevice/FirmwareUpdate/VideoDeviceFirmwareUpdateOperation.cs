@@ -65,8 +65,8 @@ internal class VideoDeviceFirmwareUpdateOperation : IFirmwareUpdateOperation
         if (_videoDevice.Handle is not null)
         {
             using var nativeInfo = await _videoDevice.ExecuteOnDeviceAsync(
-                (EGAVDS_DEVICE_HANDLE handle) => _videoDevice.FirmwareUpdateHandle is null ? null : _deviceSupport.GetFirmwareInfo(_videoDevice.FirmwareUpdateHandle, type, firmwareFilePath),
-                operationName: nameof(TryAddManualUpdateAsync));
+                (EGAVDS_DEVICE_HANDLE handle) => _videoDevice.FirmwareUpdateHandle is null ? null : _deviceSupport.GetFirmwareInfo(_videoDevice.FirmwareUpdateHandle, (EGAVDSFirmwareType)type, firmwareFilePath),
+                callerMemberName: nameof(TryAddManualUpdateAsync));
 
             if (nativeInfo is null) return false;
             // The definition is built from nativeInfo before the using scope disposes it.
@@ -77,8 +77,8 @@ internal class VideoDeviceFirmwareUpdateOperation : IFirmwareUpdateOperation
         if (_videoDevice.CameraHandle is not null)
         {
             using var nativeInfo = await _videoDevice.ExecuteOnDeviceAsync(
-                (CAMERA_DEVICE_HANDLE handle) => _videoDevice.FirmwareUpdateHandle is null ? null : _deviceSupport.GetFirmwareInfo(_videoDevice.FirmwareUpdateHandle, type, firmwareFilePath),
-                operationName: nameof(TryAddManualUpdateAsync));
+                (CAMERA_DEVICE_HANDLE handle) => _videoDevice.FirmwareUpdateHandle is null ? null : _deviceSupport.GetFirmwareInfo(_videoDevice.FirmwareUpdateHandle, (EGAVDSFirmwareType)type, firmwareFilePath),
+                callerMemberName: nameof(TryAddManualUpdateAsync));
 
             if (nativeInfo is null) return false;
             AddManualUpdate(nativeInfo);
@@ -129,17 +129,17 @@ internal class VideoDeviceFirmwareUpdateOperation : IFirmwareUpdateOperation
         // Current firmware from device handle
         var firmwareInfos = await _videoDevice.ExecuteOnDeviceAsync(
             (EGAVDS_DEVICE_HANDLE handle) => _videoDevice.FirmwareUpdateHandle is null ? new List<EGAVDSFirmwareInfo>() : _deviceSupport.GetInstalledFirmwareInfos(_videoDevice.FirmwareUpdateHandle),
-            operationName: operationName);
+            callerMemberName: operationName);
         NativeFirmwareVersion? mainFirmwareVersion = null;
         foreach (var firmwareInfo in firmwareInfos ?? new List<EGAVDSFirmwareInfo>())
         {
-            if (firmwareInfo.Type == EGAVDSFirmwareType.EGAVDS_FIRMWARE_MAIN)
+            if (firmwareInfo.Type == EGAVDSFirmwareType.EGAVDSFirmwareType_Base)
             {
                 mainFirmwareVersion = NativeFirmwareVersion.FromInfo(firmwareInfo);
             }
 
             var version = VersionExtensions.ParseObvotoVersion(firmwareInfo.FirmwareVersion);
-            _currentFirmwareInfos.Add(new FirmwareInfo(version, firmwareInfo.Type));
+            _currentFirmwareInfos.Add(new FirmwareInfo(version, (FirmwareType)firmwareInfo.Type));
             // The version and type are copied out before the native info is disposed.
             firmwareInfo.Dispose();
         }
@@ -152,13 +152,13 @@ internal class VideoDeviceFirmwareUpdateOperation : IFirmwareUpdateOperation
         // Visible updates from server
         var updateInfos = await _videoDevice.ExecuteOnDeviceAsync(
             (EGAVDS_DEVICE_HANDLE handle) => _videoDevice.FirmwareUpdateHandle is null ? new List<EGAVDSFirmwareInfo>() : _deviceSupport.GetVisibleUpdates(_videoDevice.FirmwareUpdateHandle),
-            operationName: operationName);
+            callerMemberName: operationName);
         updateInfos ??= new List<EGAVDSFirmwareInfo>();
 
         // Hidden updates from server
         var hiddenUpdateInfos = await _videoDevice.ExecuteOnDeviceAsync(
             (EGAVDS_DEVICE_HANDLE handle) => _videoDevice.FirmwareUpdateHandle is null ? new List<EGAVDSFirmwareInfo>() : _deviceSupport.GetHiddenUpdates(_videoDevice.FirmwareUpdateHandle),
-            operationName: operationName);
+            callerMemberName: operationName);
         hiddenUpdateInfos ??= new List<EGAVDSFirmwareInfo>();
 
         // Visible and hidden server updates are handled the same way. Each native info is disposed
@@ -200,7 +200,7 @@ internal class VideoDeviceFirmwareUpdateOperation : IFirmwareUpdateOperation
     {
         // Basic properties
         var version = VersionExtensions.ParseObvotoVersion(firmwareInfo.FirmwareVersion);
-        var type = firmwareInfo.Type;
+        var type = (FirmwareType)firmwareInfo.Type;
         var urgency = GetUrgency(firmwareInfo);
 
         // TimeOut settings (adjusted to make sure there won't be cases of us shutting down things too soon).
@@ -253,8 +253,8 @@ internal class VideoDeviceFirmwareUpdateOperation : IFirmwareUpdateOperation
         // Any importance other than mandatory or recommended is treated as optional.
         return firmwareInfo.Importance switch
         {
-            EGAVDSFirmwareImportance.EGAVDS_FIRMWARE_IMPORTANCE_MANDATORY => FirmwareUpdateUrgency.Mandatory,
-            EGAVDSFirmwareImportance.EGAVDS_FIRMWARE_IMPORTANCE_RECOMMENDED => FirmwareUpdateUrgency.Recommended,
+            EGAVDSFirmwareImportance.EGAVDSFirmwareImportance_Critical => FirmwareUpdateUrgency.Mandatory,
+            EGAVDSFirmwareImportance.EGAVDSFirmwareImportance_Regular => FirmwareUpdateUrgency.Recommended,
             _ => FirmwareUpdateUrgency.Optional
         };
     }
@@ -294,18 +294,18 @@ internal class VideoDeviceFirmwareUpdateOperation : IFirmwareUpdateOperation
         // Current firmware from device handle
         var firmwareInfos = await _videoDevice.ExecuteOnDeviceAsync(
             (CAMERA_DEVICE_HANDLE handle) => _videoDevice.FirmwareUpdateHandle is null ? new List<EGAVDSFirmwareInfo>() : _deviceSupport.GetInstalledFirmwareInfos(_videoDevice.FirmwareUpdateHandle),
-            operationName: operationName);
+            callerMemberName: operationName);
         foreach (var firmwareInfo in firmwareInfos ?? new List<EGAVDSFirmwareInfo>())
         {
             var version = VersionExtensions.ParseObvotoVersion(firmwareInfo.FirmwareVersion);
-            _currentFirmwareInfos.Add(new FirmwareInfo(version, firmwareInfo.Type));
+            _currentFirmwareInfos.Add(new FirmwareInfo(version, (FirmwareType)firmwareInfo.Type));
             firmwareInfo.Dispose();
         }
 
         // Visible/Hidden Updates from server
         var updateInfos = await _videoDevice.ExecuteOnDeviceAsync(
             (CAMERA_DEVICE_HANDLE handle) => _videoDevice.FirmwareUpdateHandle is null ? new List<EGAVDSFirmwareInfo>() : _deviceSupport.GetVisibleUpdates(_videoDevice.FirmwareUpdateHandle).Concat(_deviceSupport.GetHiddenUpdates(_videoDevice.FirmwareUpdateHandle)).ToList(),
-            operationName: operationName);
+            callerMemberName: operationName);
         foreach (var updateInfo in updateInfos ?? new List<EGAVDSFirmwareInfo>())
         {
             var definition = CreateUpdateDefinition(updateInfo, isManualUpdate: false);

@@ -7,7 +7,7 @@ namespace Obvoto.Studio.Models.VideoDevice.FirmwareUpdate
     {
         private readonly VideoDeviceModel _videoDevice;
 
-        public PreconditionType Type => PreconditionType.DeviceIdle;
+        public PreconditionType Type => PreconditionType.StreamingInThirdParty;
         /// <summary>
         /// Met only while the device reports no possible use by another application.
         /// </summary>

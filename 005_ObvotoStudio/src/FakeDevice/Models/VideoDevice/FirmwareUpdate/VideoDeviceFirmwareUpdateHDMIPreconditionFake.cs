@@ -17,7 +17,7 @@ internal class VideoDeviceFirmwareUpdateHDMIPreconditionFake : IFirmwareUpdatePr
         _ = Task.Run(MonitoringLoop);
     }
     
-    public PreconditionType Type => PreconditionType.DeviceHasNoSignal;
+    public PreconditionType Type => PreconditionType.HDMINotDisconnected;
     public bool IsMet { get; private set; }
     public bool RequiresUserConfirmation => true;
     public bool IsConfirmedByUser { get; set; }
