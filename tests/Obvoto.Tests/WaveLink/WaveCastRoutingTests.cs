@@ -1,5 +1,11 @@
+using Microsoft.Extensions.Time.Testing;
 using Obvoto.WaveLink.AppLogic.Datatypes.WaveCast;
+using Obvoto.WaveLink.AppLogic.Models;
+using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
+using Obvoto.WaveLink.AppLogic.Services.WaveCast.Dto;
 using Obvoto.WaveLink.AppLogic.Services.WaveCast.FeedbackLoop;
+using Obvoto.WaveLink.ViewModels.ObvotoDevice;
+using Obvoto.WaveLink.ViewModels.WaveCast;
 using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
@@ -37,5 +43,36 @@ public class WaveCastRoutingTests
 			new WaveCastRoutingView("Desk", [new WaveCastRoutingCell("studio", "monitor")], [new WaveCastInboundBinding("studio", new WaveCastStreamKey("Studio", "stream"))]),
 			new WaveCastRoutingView("Studio", [new WaveCastRoutingCell("mic", "stream")], [new WaveCastInboundBinding("desk", new WaveCastStreamKey("Desk", "monitor"))]),
 		])));
+	}
+
+	// The remote mixer's effects panel: a change is sent to the other computer and shown at once; reports that
+	// still carry the old value don't undo it until the peer echoes it, or 2.5 s have passed.
+	[Fact]
+	public void RemoteEffects_AWriteIsHeldUntilThePeerEchoesIt_OrTheHoldRunsOut()
+	{
+		var clock = new FakeTimeProvider();
+		var pushed = new List<(string Key, double Value)>();
+		var panel = new RemoteChannelEffectsViewModel((parameter, value) => pushed.Add((parameter.Key, value)), clock);
+		RemoteChannelDeviceParameterDto[] Report(double band1, double band2) =>
+			[new() { Name = ChannelEffectParameters.LowCut1.Key, Value = band1 }, new() { Name = ChannelEffectParameters.LowCut2.Key, Value = band2 }];
+		panel.Apply(WaveDeviceType.WaveXLR, Report(1, 0));
+
+		panel.SelectedLowcutXlrValue = panel.LowcutXlrValues.Single(item => item.Value == LowcutXlrValues.Hz120);
+		panel.Apply(WaveDeviceType.WaveXLR, Report(1, 0));
+
+		Assert.Equal([(ChannelEffectParameters.LowCut1.Key, 0d), (ChannelEffectParameters.LowCut2.Key, 1d)], pushed);
+		Assert.Equal(LowcutXlrValues.Hz120, panel.SelectedLowcutXlrValue.Value);
+
+		panel.Apply(WaveDeviceType.WaveXLR, Report(0, 1));
+		panel.IsLowcutXlrOn = false;
+		panel.Apply(WaveDeviceType.WaveXLR, Report(0, 1));
+		Assert.False(panel.IsLowcutXlrOn);
+		clock.Advance(TimeSpan.FromSeconds(2.5));
+		panel.Apply(WaveDeviceType.WaveXLR, Report(0, 1));
+		Assert.True(panel.IsLowcutXlrOn);
+
+		// The peer reported no compressor, so nothing is sent for it.
+		panel.IsCompressorOn = true;
+		Assert.Equal(3, pushed.Count);
 	}
 }
