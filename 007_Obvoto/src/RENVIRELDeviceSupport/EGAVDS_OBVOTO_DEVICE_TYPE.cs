@@ -37,5 +37,9 @@ namespace Obvoto.EGAVDeviceSupport
         /// 31 is not next in order after 25, so code must not assume the model ids are contiguous.
         /// </summary>
         EGAVDS_OBVOTO_DEVICE_TYPE_CAMLINK_4K_REV4 = 31,
+        EGAVDS_OBVOTO_DEVICE_TYPE_CAMERA_CLCAM4KH = 32,
+        EGAVDS_OBVOTO_DEVICE_TYPE_CAMERA_CLCAM4KC = 33,
+        EGAVDS_OBVOTO_DEVICE_TYPE_CAMERA_CLCAM4KH30 = 34,
+        EGAVDS_OBVOTO_DEVICE_TYPE_CAMERA_CLCAM4KA = 35,
     }
 }
