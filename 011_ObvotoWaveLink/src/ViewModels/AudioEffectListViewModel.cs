@@ -299,7 +299,7 @@ public sealed partial class AudioEffectListViewModel : ObservableObject, IDispos
             // discarded instance.
             AudioEffectsList = audioEffectsList;
 
-            audioInputModel.UserAudioPluginConfigurations.CollectionChanged += OnAudioPluginConfigurationChanged;
+            ((System.Collections.Specialized.INotifyCollectionChanged)audioInputModel.UserAudioPluginConfigurations).CollectionChanged += OnAudioPluginConfigurationChanged;
         }
 
         // The same handler serves both collection changes and per-effect state changes, so
@@ -699,7 +699,7 @@ public sealed partial class AudioEffectListViewModel : ObservableObject, IDispos
         _deviceListViewModel.ObvotoDevices.CollectionChanged -= OnObvotoDevicesCollectionChanged;
         _channelBoostService.BoostChanged -= OnChannelBoostChanged;
 
-        _audioInputModel.UserAudioPluginConfigurations.CollectionChanged -= OnAudioPluginConfigurationChanged;
+        ((System.Collections.Specialized.INotifyCollectionChanged)_audioInputModel.UserAudioPluginConfigurations).CollectionChanged -= OnAudioPluginConfigurationChanged;
         foreach (var aevm in AudioEffectsList)
         {
             aevm.EffectStateChanged -= NotifyEffectStateChangedEventHandler;

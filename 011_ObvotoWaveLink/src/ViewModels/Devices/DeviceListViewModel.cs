@@ -200,11 +200,11 @@ public sealed class DeviceListViewModel : IDisposable, IDeviceListViewModel, INa
         // Disabled external inputs stay listed even when absent, so they can still be shown and
         // re-enabled. IsEnabled is observed so the filter is re-evaluated when it changes.
         PresentExternalHardwareInputDevices = new FilteredObservableCollection<GenericInputDeviceViewModel>(GenericInputDevices, item =>
-            item is GenericInputDeviceViewModel d && d.DeviceType == AudioDeviceType.ExternalInput && (d.IsPresent || !d.IsEnabled));
+            item is GenericInputDeviceViewModel d && d.DeviceType == AudioDeviceType.HardwareInputDevice && (d.IsPresent || !d.IsEnabled));
         PresentExternalHardwareInputDevices.SetObservedProperties(nameof(GenericInputDeviceViewModel.IsPresent), nameof(GenericInputDeviceViewModel.DeviceType), nameof(GenericInputDeviceViewModel.IsEnabled));
 
         PresentExternalHardwareOutputDevices = new FilteredObservableCollection<GenericOutputDeviceViewModel>(GenericOutputDevices, item =>
-            item is GenericOutputDeviceViewModel d && d.DeviceType == AudioDeviceType.ExternalOutput && (d.IsPresent || !d.IsEnabled));
+            item is GenericOutputDeviceViewModel d && d.DeviceType == AudioDeviceType.HardwareOutputDevice && (d.IsPresent || !d.IsEnabled));
         PresentExternalHardwareOutputDevices.SetObservedProperties(nameof(GenericOutputDeviceViewModel.IsPresent), nameof(GenericOutputDeviceViewModel.DeviceType), nameof(GenericOutputDeviceViewModel.IsEnabled));
 
         PresentWindowsInputDevices = new FilteredObservableCollection<GenericIODeviceViewModel>(GenericIOEDevices, item =>
@@ -313,11 +313,11 @@ public sealed class DeviceListViewModel : IDisposable, IDeviceListViewModel, INa
     /// </summary>
     private IEnumerable<IAudioInputModel> FilterRelevantObvotoDevices(
         IEnumerable<IObvotoHardwareAudioInputModel> inputs) =>
-        inputs.Where(i => i.HardwareDevice.IsPresent && i.AudioDeviceType == AudioDeviceType.ObvotoInput);
+        inputs.Where(i => i.HardwareDevice.IsPresent && i.AudioDeviceType == AudioDeviceType.WaveHardwareInputDevice);
 
     private IEnumerable<IAudioInputModel> FilterRemovedObvotoCandidates(
         IEnumerable<IObvotoHardwareAudioInputModel> inputs) =>
-        inputs.Where(i => !i.HardwareDevice.IsPresent || i.AudioDeviceType != AudioDeviceType.ObvotoInput);
+        inputs.Where(i => !i.HardwareDevice.IsPresent || i.AudioDeviceType != AudioDeviceType.WaveHardwareInputDevice);
 
     private void AddOrRemoveObvotoDevices(IEnumerable<IObvotoHardwareAudioInputModel> items)
     {
@@ -440,7 +440,7 @@ public sealed class DeviceListViewModel : IDisposable, IDeviceListViewModel, INa
         foreach (var input in inputs)
         {
             // Only absent Obvoto inputs are watched, and each input ID is subscribed at most once.
-            if (input.AudioDeviceType == AudioDeviceType.ObvotoInput &&
+            if (input.AudioDeviceType == AudioDeviceType.WaveHardwareInputDevice &&
                 !input.HardwareDevice.IsPresent &&
                 !_pendingPresenceInputs.Any(p => p.InputId.Id == input.InputId.Id))
             {
@@ -578,10 +578,10 @@ public sealed class DeviceListViewModel : IDisposable, IDeviceListViewModel, INa
         {
             switch (e.action)
             {
-                case DeviceAction.Add:
+                case DeviceAction.Added:
                     AddGenericInputDeviceViewModel(e.inputDevice);
                     break;
-                case DeviceAction.Remove:
+                case DeviceAction.Removed:
                     RemoveGenericInputDeviceViewModel(e.inputDevice.DeviceId);
                     break;
             }
@@ -669,10 +669,10 @@ public sealed class DeviceListViewModel : IDisposable, IDeviceListViewModel, INa
         {
             switch (e.action)
             {
-                case DeviceAction.Add:
+                case DeviceAction.Added:
                     AddOutputDeviceViewModel(e.outputDevice);
                     break;
-                case DeviceAction.Remove:
+                case DeviceAction.Removed:
                     RemoveOutputDeviceViewModel(e.outputDevice.DeviceId);
                     break;
             }
@@ -851,7 +851,7 @@ public sealed class DeviceListViewModel : IDisposable, IDeviceListViewModel, INa
         if (e.NewItems is not null)
         {
             foreach (var outputVm in e.NewItems.OfType<GenericOutputDeviceViewModel>()
-                .Where(d => d.DeviceType == AudioDeviceType.InternalDevice))
+                .Where(d => d.DeviceType == AudioDeviceType.WaveHardwareOutputDevice))
             {
                 RefreshObvotoOutputModelForWaveHardwareOutput(outputVm);
             }
@@ -859,7 +859,7 @@ public sealed class DeviceListViewModel : IDisposable, IDeviceListViewModel, INa
         if (e.OldItems is not null)
         {
             foreach (var outputVm in e.OldItems.OfType<GenericOutputDeviceViewModel>()
-                .Where(d => d.DeviceType == AudioDeviceType.InternalDevice))
+                .Where(d => d.DeviceType == AudioDeviceType.WaveHardwareOutputDevice))
             {
                 RefreshObvotoOutputModelForWaveHardwareOutput(outputVm);
             }

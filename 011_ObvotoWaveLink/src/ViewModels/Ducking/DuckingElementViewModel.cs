@@ -68,14 +68,14 @@ public partial class DuckingElementViewModel : ObservableObject, IDisposable
     {
         switch (e)
         {
-            case DuckingChange.Support:
+            case DuckingChange.DuckingSupportedChanged:
                 _dispatcherQueueWrapper.TryEnqueue(() =>
                 {
                     IsDuckingSupported = _duckingWrapper.IsDuckingSupported;
                 });
                 break;
 
-            case DuckingChange.DuckingAgainstInput:
+            case DuckingChange.DuckingAgainstInputChanged:
                 _dispatcherQueueWrapper.TryEnqueue(() =>
                 {
                     IsDuckingActive = _duckingWrapper.IsDuckingAgainstAnyInput(_inputModel);
@@ -85,7 +85,7 @@ public partial class DuckingElementViewModel : ObservableObject, IDisposable
                 });
                 break;
 
-            case DuckingChange.DuckingEnabled:
+            case DuckingChange.DuckingEnabledChanged:
                 _dispatcherQueueWrapper.TryEnqueue(() =>
                 {
                     IsDuckingEnabled = _duckingWrapper.IsDuckingEnabled(_inputModel, _audioMixModel);

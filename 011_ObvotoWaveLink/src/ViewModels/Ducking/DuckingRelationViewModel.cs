@@ -60,7 +60,7 @@ public partial class DuckingRelationViewModel : ObservableObject, IDisposable
     {
         switch (e)
         {
-            case DuckingChange.DuckingAgainstInput:
+            case DuckingChange.DuckingAgainstInputChanged:
                 IsDucking = AudioMixer.DuckingWrapper.IsDuckingAgainstInput(KeyInput.AudioInputModel, TargetInput.AudioInputModel);
                 break;
         }

@@ -430,7 +430,7 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
 
             if (audioInputModel is IVirtualAudioInputModel virtualAudioInputModel)
             {
-                virtualAudioInputModel.AudioSessions.CollectionChanged += UpdateInputChannels;
+                ((System.Collections.Specialized.INotifyCollectionChanged)virtualAudioInputModel.AudioSessions).CollectionChanged += UpdateInputChannels;
             }
 
             _deviceSupportService.WaveDeviceSettingsUpdated += OnObvotoDeviceSettingsChanged;
@@ -440,7 +440,7 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
             AudioInputModel.LevelMeterUpdated += OnLevelMeterUpdated;
             SubscribeToWindowsAudioEnhancementChanges();
 
-            _audioAppRoutingService.Applications.CollectionChanged += OnAvailableApplicationsChanged;
+            ((System.Collections.Specialized.INotifyCollectionChanged)_audioAppRoutingService.Applications).CollectionChanged += OnAvailableApplicationsChanged;
             _waveCastEngine.PeerDisplayNameChanged += OnWaveCastPeerDisplayNameChanged;
             _feedbackLoopGuard.Changed += OnFeedbackLoopGuardChanged;
 
@@ -574,7 +574,7 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
         {
             if (AudioInputModel is IVirtualAudioInputModel virtualAudioInputModel)
             {
-                virtualAudioInputModel.AudioSessions.CollectionChanged -= UpdateInputChannels;
+                ((System.Collections.Specialized.INotifyCollectionChanged)virtualAudioInputModel.AudioSessions).CollectionChanged -= UpdateInputChannels;
             }
 
             // Every row still in the list is unsubscribed. Rows already removed were unsubscribed
@@ -596,7 +596,7 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
             AudioInputModel.PropertyChanged -= AudioInputModel_PropertyChanged;
             AudioInputModel.LevelMeterUpdated -= OnLevelMeterUpdated;
             _audioLevelNotification.Dispose();
-            _audioAppRoutingService.Applications.CollectionChanged -= OnAvailableApplicationsChanged;
+            ((System.Collections.Specialized.INotifyCollectionChanged)_audioAppRoutingService.Applications).CollectionChanged -= OnAvailableApplicationsChanged;
             if (AudioEffectListViewModel != null)
             {
                 AudioEffectListViewModel.PropertyChanged -= OnEffectStatePropertyChanged;

@@ -167,10 +167,10 @@ public sealed partial class MixingTableOutputMixViewModel : ObservableObject, IO
             ?? throw new InvalidOperationException($"Virtual mix output device not found: {audioMixModel.Device.DeviceId}");
         VirtualMixOutputDevice.IsVirtualMixOutput = true;
         AudioMixModel = audioMixModel;
-        AudioMixModel.OutputDevicesSink.CollectionChanged += UpdateOutputDevices;
+        ((System.Collections.Specialized.INotifyCollectionChanged)AudioMixModel.OutputDevicesSink).CollectionChanged += UpdateOutputDevices;
 
         OutputDevicesToAddFromNoMix = _deviceListViewModel.GetFilteredPresentHardwareOutputDevices(
-            device => ClassifyForThisMix(device) == OutputDeviceMixBucket.Unassigned);
+            device => ClassifyForThisMix(device) == OutputDeviceMixBucket.Available);
         OutputDevicesToAddFromNoMix.CollectionChanged += (_, _) =>
         {
             OnPropertyChanged(nameof(ExistOutputDevicesToAddFromNoMix));
@@ -178,7 +178,7 @@ public sealed partial class MixingTableOutputMixViewModel : ObservableObject, IO
         };
 
         OutputDevicesToAddFromOtherMix = _deviceListViewModel.GetFilteredPresentHardwareOutputDevices(
-            device => ClassifyForThisMix(device) == OutputDeviceMixBucket.OtherMix);
+            device => ClassifyForThisMix(device) == OutputDeviceMixBucket.Transfer);
         OutputDevicesToAddFromOtherMix.CollectionChanged += (_, _) =>
         {
             OnPropertyChanged(nameof(ExistOutputDevicesToAddFromOtherMix));
@@ -278,7 +278,7 @@ public sealed partial class MixingTableOutputMixViewModel : ObservableObject, IO
 
     public void Dispose()
     {
-        AudioMixModel.OutputDevicesSink.CollectionChanged -= UpdateOutputDevices;
+        ((System.Collections.Specialized.INotifyCollectionChanged)AudioMixModel.OutputDevicesSink).CollectionChanged -= UpdateOutputDevices;
         InputChannels.CollectionChanged -= OnInputChannelsCollectionChanged;
         _mainOutputDeviceViewModel.SelectedOutputDeviceChanged -= OnSelectedMainOutputDeviceChanged;
         AudioMixModel.LevelMeterUpdated -= OnLevelMeterUpdated;

@@ -231,7 +231,7 @@ internal sealed partial class SoundImportViewModel : ObservableObject, IDisposab
             }
             catch (Exception e) when (e is IOException or UnauthorizedAccessException)
             {
-                Skipped.Add(new SoundImportSkipped(Path.GetFileName(path), SoundImportRejection.Unreadable));
+                Skipped.Add(new SoundImportSkipped(Path.GetFileName(path), SoundImportRejection.NotAudio));
                 continue;
             }
 
@@ -603,7 +603,7 @@ internal sealed partial class SoundImportViewModel : ObservableObject, IDisposab
                 result = await _peaks.GetPeaksAsync(file.FilePath, decode.Token);
                 // A file the decoder cannot read gets one more try through a WAV conversion before
                 // it is marked unreadable.
-                if (result.Outcome == AudioPeaksOutcome.Failed && _conversion.CanConvert(file.FilePath))
+                if (result.Outcome == AudioPeaksOutcome.Unreadable && _conversion.CanConvert(file.FilePath))
                 {
                     result = await DecodeConvertedAsync(file, decode.Token);
                 }
@@ -649,7 +649,7 @@ internal sealed partial class SoundImportViewModel : ObservableObject, IDisposab
                 file.DurationSeconds = result.Peaks.Duration.TotalSeconds;
                 file.State = SoundImportFileState.Ready;
                 break;
-            case AudioPeaksOutcome.DecodedWithoutWaveform:
+            case AudioPeaksOutcome.TooLong:
                 // Duration is there even though it cannot be drawn - the file is still usable.
                 file.DurationSeconds = result.Duration?.TotalSeconds ?? 0;
                 file.State = SoundImportFileState.Ready;

@@ -1625,8 +1625,8 @@ internal partial class SoundboardViewModel : ObservableObject, IDisposable
     public void ShowNothingToImportToast(int droppedItemCount)
         => ShowToast(new SoundboardToastViewModel(
             droppedItemCount == 1
-                ? SoundboardToastKind.NothingToImport
-                : SoundboardToastKind.NothingToImportList));
+                ? SoundboardToastKind.NotAudioFile
+                : SoundboardToastKind.NoAudioFiles));
 
     public void ShowDownloadFailedToast(string name)
         => ShowToast(new SoundboardToastViewModel(SoundboardToastKind.DownloadFailed, name));

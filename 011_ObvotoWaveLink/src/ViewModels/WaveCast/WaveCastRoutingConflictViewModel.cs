@@ -135,7 +135,7 @@ public sealed partial class WaveCastRoutingConflictViewModel : ObservableObject,
         }
 
         // Open the first unresolved, undecided row; every other expander starts collapsed
-        WaveCastRoutingConflictRowViewModel? firstUnresolved = Rows.FirstOrDefault(r => !r.IsResolved && r.Decision == WaveCastRoutingRowDecision.Undecided);
+        WaveCastRoutingConflictRowViewModel? firstUnresolved = Rows.FirstOrDefault(r => !r.IsResolved && r.Decision == WaveCastRoutingRowDecision.Unresolved);
         if (firstUnresolved != null)
         {
             firstUnresolved.IsExpanded = true;
@@ -198,9 +198,9 @@ public sealed partial class WaveCastRoutingConflictViewModel : ObservableObject,
         WaveCastRoutingBulkChoice choice,
         bool localIsNewer) => choice switch
     {
-        WaveCastRoutingBulkChoice.UseLocal => WaveCastRoutingRowDecision.Local,
-        WaveCastRoutingBulkChoice.UsePeer => WaveCastRoutingRowDecision.Remote,
-        WaveCastRoutingBulkChoice.UseNewest => localIsNewer ? WaveCastRoutingRowDecision.Local : WaveCastRoutingRowDecision.Remote,
+        WaveCastRoutingBulkChoice.UseLocal => WaveCastRoutingRowDecision.KeepLocal,
+        WaveCastRoutingBulkChoice.UsePeer => WaveCastRoutingRowDecision.KeepRemote,
+        WaveCastRoutingBulkChoice.UseNewest => localIsNewer ? WaveCastRoutingRowDecision.KeepLocal : WaveCastRoutingRowDecision.KeepRemote,
         _ => throw new ArgumentOutOfRangeException(nameof(choice), choice, null)
     };
 
@@ -404,7 +404,7 @@ public sealed partial class WaveCastRoutingConflictViewModel : ObservableObject,
     {
         // Apply is enabled only when every row is either resolved or has a decision. With no rows,
         // All returns true, so it is enabled and Apply then does nothing.
-        CanApply = Rows.All(r => r.IsResolved || r.Decision != WaveCastRoutingRowDecision.Undecided);
+        CanApply = Rows.All(r => r.IsResolved || r.Decision != WaveCastRoutingRowDecision.Unresolved);
         // RelayCommand does not watch CanApply, so the button state has to be refreshed
         // explicitly.
         ApplyCommand.NotifyCanExecuteChanged();

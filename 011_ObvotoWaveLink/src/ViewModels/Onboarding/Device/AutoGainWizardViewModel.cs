@@ -43,7 +43,7 @@ public partial class AutoGainWizardViewModel : ObservableObject
     {
         bool? successfullyStarted = ObvotoDeviceViewModelForAutoGain?.ObvotoDevicePropertiesViewModel.StartAutoGainWizard();
         // A null device or a failed start both put the wizard in Error.
-        AutoGainWizardState = successfullyStarted == true ? AutoGainWizardState.AutoGaining : AutoGainWizardState.Error;
+        AutoGainWizardState = successfullyStarted == true ? AutoGainWizardState.InProgress : AutoGainWizardState.Failed;
     }
 
     /// <summary>

@@ -211,11 +211,11 @@ namespace Obvoto.WaveLink.ViewModels.Onboarding.Device
         /// </summary>
         public override bool IsContinueButtonVisible =>
             base.IsContinueButtonVisible
-            && OnboardingWizardMode == OnboardingWizardMode.ShowFullWizard
+            && OnboardingWizardMode == OnboardingWizardMode.Default
             && CurrentPageKey != WizardPageKey.FirmwareUpdate
             && (CurrentPageKey != WizardPageKey.AutoGain || AutoGain.AutoGainWizardState == AutoGainWizardState.Success && AutoGain.ExistsFocusedMicForAutoGain);
 
-        public override bool IsBackButtonVisible => OnboardingWizardMode == OnboardingWizardMode.ShowFullWizard && base.IsBackButtonVisible;
+        public override bool IsBackButtonVisible => OnboardingWizardMode == OnboardingWizardMode.Default && base.IsBackButtonVisible;
 
         /// <summary>
         /// Going back is blocked only while auto gain is running, so the measurement cannot be left
@@ -225,19 +225,19 @@ namespace Obvoto.WaveLink.ViewModels.Onboarding.Device
 
         private bool IsStartAutoGainWizardButtonVisible =>
             CurrentPageKey == WizardPageKey.AutoGain
-            && AutoGain.AutoGainWizardState is AutoGainWizardState.Idle or AutoGainWizardState.Failed;
+            && AutoGain.AutoGainWizardState is AutoGainWizardState.NeverStarted or AutoGainWizardState.Failed;
 
         private bool IsSkipAutoGainWizardButtonVisible =>
-            OnboardingWizardMode == OnboardingWizardMode.ShowFullWizard
+            OnboardingWizardMode == OnboardingWizardMode.Default
             && CurrentPageKey == WizardPageKey.AutoGain
-            && (AutoGain.AutoGainWizardState is AutoGainWizardState.Idle or AutoGainWizardState.Failed || !AutoGain.ExistsFocusedMicForAutoGain);
+            && (AutoGain.AutoGainWizardState is AutoGainWizardState.NeverStarted or AutoGainWizardState.Failed || !AutoGain.ExistsFocusedMicForAutoGain);
 
         /// <summary>
         /// In full mode Cancel only interrupts a running auto gain. In auto-gain-only mode it also
         /// acts as the way out until a successful run exists, and after that Close takes over.
         /// </summary>
         private bool IsCancelAutoGainWizardButtonVisible =>
-            OnboardingWizardMode == OnboardingWizardMode.ShowFullWizard
+            OnboardingWizardMode == OnboardingWizardMode.Default
                 ? CurrentPageKey == WizardPageKey.AutoGain && AutoGain.AutoGainWizardState == AutoGainWizardState.InProgress
                 : AutoGain.AutoGainWizardState != AutoGainWizardState.Success || !AutoGain.ExistsFocusedMicForAutoGain;
 
@@ -276,7 +276,7 @@ namespace Obvoto.WaveLink.ViewModels.Onboarding.Device
         {
             // Only the full wizard saves and changes the audio state, so only that mode restores
             // it in OnBeforeCloseWizard.
-            if (OnboardingWizardMode == OnboardingWizardMode.ShowFullWizard)
+            if (OnboardingWizardMode == OnboardingWizardMode.Default)
             {
                 _audioStateCoordinator.SaveAndSetMixInputsSourceSelectToPostDSP();
                 _audioStateCoordinator.MuteAllOutputMixes();
@@ -285,7 +285,7 @@ namespace Obvoto.WaveLink.ViewModels.Onboarding.Device
 
         protected override void OnBeforeCloseWizard()
         {
-            if (OnboardingWizardMode == OnboardingWizardMode.ShowFullWizard)
+            if (OnboardingWizardMode == OnboardingWizardMode.Default)
             {
                 _audioStateCoordinator.RestoreMixInputsSourceSelect();
                 _audioStateCoordinator.RestoreOutputMixMuteStates();
