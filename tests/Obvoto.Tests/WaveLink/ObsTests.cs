@@ -1,12 +1,84 @@
+using System.Globalization;
+using System.IO.Abstractions.TestingHelpers;
+using System.Text.Json.Nodes;
+using Microsoft.Extensions.Logging.Abstractions;
+using Microsoft.Extensions.Time.Testing;
+using NSubstitute;
+using Obvoto.BaseClasses.WinUI.Localization;
+using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
+using Obvoto.WaveLink.Models.Obs;
 using Obvoto.WaveLink.Services.Obs;
 using Obvoto.WaveLink.Services.Obs.Dto;
 using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W17: OBS audio backups.
+// W17: OBS audio backups: what a restore would change in the running OBS, and when an automatic backup is due.
 public class ObsTests
 {
+    [Fact]
+    public async Task Backup_OfTheRunningObs_IsSavedAndReadBack_AndShowsWhatARestoreWouldChange()
+    {
+        var micVolume = 0.5;
+        var obs = Substitute.For<IObsWebSocketService>();
+        obs.CallAsync<JsonObject>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<CancellationToken>()).Returns(call => (JsonObject?)JsonNode.Parse(call.ArgAt<string>(0) switch
+        {
+            "GetInputList" => """{"inputs":[{"inputName":"Mic/Aux","inputKind":"wasapi_input_capture","inputUuid":"u1"},{"inputName":"Overlay","inputKind":"browser_source"}]}""",
+            "GetSpecialInputs" => """{"desktop1":"","mic1":"Mic/Aux"}""",
+            "GetInputSettings" => """{"inputSettings":{"device_id":"{mic-1}"}}""",
+            "GetInputPropertiesListPropertyItems" => """{"propertyItems":[{"itemName":"Wave XLR","itemValue":"{mic-1}"}]}""",
+            "GetInputVolume" => string.Create(CultureInfo.InvariantCulture, $$"""{"inputVolumeMul":{{micVolume}},"inputVolumeDb":-6}"""),
+            "GetSceneList" => """{"scenes":[]}""",
+            _ => "null",
+        }));
+        var files = new MockFileSystem();
+        files.Directory.CreateDirectory("/backups");
+        var devices = Substitute.For<IAudioDeviceManager>();
+        var data = new ObsDataService(obs, devices, NullLogger<ObsDataService>.Instance);
+        var backups = new ObsBackupService(obs, data, files, new FakeTimeProvider(), NullLogger<ObsBackupService>.Instance);
+        var restore = new ObsRestoreService(obs, devices, Substitute.For<ILocalizationManager>(), NullLogger<ObsRestoreService>.Instance);
+
+        await backups.SaveBackupToPathAsync(await backups.CreateBackupAsync("localhost:4455"), "/backups/show.json");
+        var saved = await backups.LoadBackupFromPathAsync("/backups/show.json");
+        micVolume = 0.25;
+        var (liveSlots, liveMixer, _) = await data.FetchSlotsAndMixerAsync();
+
+        var mic = Assert.Single(saved.Slots, slot => slot.SourceName is not null);
+        Assert.Equal(("mic1", "{mic-1}", "Wave XLR"), (mic.Key, mic.DeviceId, mic.DeviceName));
+        Assert.Equal(6, saved.Slots.Count);
+        Assert.Equal(["Mic/Aux"], saved.Mixer.Select(source => source.Name));
+        Assert.Equal(DiffAction.AlreadySet, restore.ComputeSlotDiff(saved.Slots, liveSlots).Single(slot => slot.Key == "mic1").Action);
+        var volume = Assert.Single(Assert.Single(restore.ComputeMixerDiff(saved.Mixer, liveMixer)).Changes);
+        Assert.Equal(MixerProperty.Volume, volume.Prop);
+    }
+
+    [Fact]
+    public void RestoreDiff_FindsEachSlotsDeviceAndEachSourceByUuidOrName()
+    {
+        var restore = new ObsRestoreService(Substitute.For<IObsWebSocketService>(), Substitute.For<IAudioDeviceManager>(), Substitute.For<ILocalizationManager>(), NullLogger<ObsRestoreService>.Instance);
+        ObsDeviceItem[] devices = [new() { ItemValue = "{mic-1}", ItemName = "Wave XLR" }, new() { ItemValue = "{mic-2}", ItemName = "Headset Microphone (2)" }];
+        ObsSlotResult Slot(string key, string? source, string? deviceId, string? deviceName = null) =>
+            new() { Key = key, SourceName = source, DeviceId = deviceId, DeviceName = deviceName, DeviceList = [.. devices] };
+        ObsMixerSource Source(string name, string? uuid, int volume) => new() { Name = name, Uuid = uuid, VolumePct = volume };
+
+        var slots = restore.ComputeSlotDiff(
+            [Slot("mic", "Mic", "{mic-1}"), Slot("chat", "Chat", "{unplugged}", "Headset Microphone"), Slot("desk", "Desk", "default"), Slot("aux", "Aux", "{mic-1}"), Slot("none", null, null)],
+            [Slot("MIC", "Mic", "{mic-2}"), Slot("chat", "Chat", "{mic-2}"), Slot("desk", "Desk", "default"), Slot("aux", null, null)]);
+        var mixer = restore.ComputeMixerDiff(
+            [Source("Mic", "u1", 80), Source("Music", "u2", 50), Source("Desktop Audio", "u3", 100), Source("Browser", "u4", 100)],
+            [Source("Microphone", "u1", 40), Source("music", null, 50)],
+            specialInputNames: ["Desktop Audio"]);
+
+        Assert.Equal(
+            [(DiffAction.Set, MatchMethod.IdExact, "{mic-1}"), (DiffAction.AlreadySet, MatchMethod.NameFuzzy, "{mic-2}"), (DiffAction.AlreadySet, MatchMethod.IdExact, "default"),
+             (DiffAction.Skip, (MatchMethod?)null, (string?)null), (DiffAction.NoSource, null, null)],
+            slots.Select(slot => (slot.Action, slot.MatchedVia, slot.ResolvedDeviceId)));
+        Assert.Equal(
+            [("Microphone", DiffAction.Set, true), ("music", DiffAction.AlreadySet, true), ("Desktop Audio", DiffAction.Skip, false), ("Browser", DiffAction.Skip, true)],
+            mixer.Select(entry => (entry.Name, entry.Action, entry.IsRecreatable)));
+        Assert.Equal([MixerProperty.Volume], mixer[0].Changes.Select(change => change.Prop));
+    }
+
     [Fact]
     public void AutoBackupChangeKey_IgnoresSceneOrderAndSceneNames_ButNotTheMixer()
     {

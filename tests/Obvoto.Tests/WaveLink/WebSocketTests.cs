@@ -1,11 +1,18 @@
+using System.IO.Abstractions.TestingHelpers;
 using System.Net.WebSockets;
 using System.Text;
 using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging.Abstractions;
 using NSubstitute;
 using Obvoto.BaseClasses.Core.Networking.WebSocket;
 using Obvoto.BaseClasses.Core.Networking.WebSocket.JsonRpc;
+using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI;
+using Obvoto.WaveLink.AppLogic.Models.Soundboard;
+using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
+using Obvoto.WaveLink.AppLogic.Services.Soundboard;
+using Obvoto.WaveLink.Services.WebSocket;
 using Obvoto.WaveLink.Services.WebSocket.Dto;
 using Obvoto.WaveLink.Services.WebSocket.Handlers;
 using Xunit;
@@ -13,7 +20,8 @@ using Xunit;
 namespace Obvoto.Tests.WaveLink;
 
 // W13: Wave Link's request handlers, registered on the shared JSON-RPC server as WebSocketService registers
-// them, answer a plug-in client over a WebSocket on 127.0.0.1.
+// them, answer a plug-in client over a WebSocket on 127.0.0.1; the soundboard's are backed by the real soundboard
+// service (no output input is chosen, so a trigger plays nothing and says why).
 public sealed class WebSocketTests : IAsyncLifetime
 {
     private readonly IJsonRpcServer _server = new ServiceCollection()
@@ -24,6 +32,10 @@ public sealed class WebSocketTests : IAsyncLifetime
         .GetRequiredService<IJsonRpcServer>();
 
     private readonly ClientWebSocket _client = new();
+    private readonly MockFileSystem _files = new();
+    private readonly List<SoundboardTriggerBlockReason> _blocked = [];
+    private SettingsService _settings = null!;
+    private SoundboardService _soundboard = null!;
 
     public async Task InitializeAsync()
     {
@@ -31,11 +43,23 @@ public sealed class WebSocketTests : IAsyncLifetime
         appConfig.ProductAppName.Returns("Wave Link");
         appConfig.ProductName.Returns("Obvoto Wave Link");
         appConfig.ExeVersion.Returns(new Version(3, 1, 0, 2417));
+        _files.AddFile("/sounds/air horn.mp3", new MockFileData([1]));
+        _files.AddFile("/sounds/drum.wav", new MockFileData([1]));
+        _settings = new SettingsService(_files, "/appdata/settings.json", NullLogger<SettingsService>.Instance);
+        _soundboard = new SoundboardService(_settings, Substitute.For<IAudioMixer>(), _files, NullLogger<SoundboardService>.Instance);
+        _soundboard.AddSound("/sounds/air horn.mp3");
+        _soundboard.TriggerBlocked += (_, e) => _blocked.Add(e.Reason);
+
         _server.AddJsonSerializerContexts(DtoSerializerContext.Default);
-        IRequestHandler[] handlers = [new ApplicationInfoRequestHandler(appConfig)];
+        IRequestHandler[] handlers =
+        [
+            new ApplicationInfoRequestHandler(appConfig),
+            new SoundboardRequestHandler(_soundboard, Substitute.For<ISoundArtworkImageProvider>(), TimeProvider.System, NullLogger<SoundboardRequestHandler>.Instance),
+        ];
         foreach (var handler in handlers)
         {
             handler.RegisterHandlers(_server);
+            handler.SetNotificationCallback((method, notification) => _server.SendNotificationAsync(method, notification));
         }
 
         Assert.True(await _server.StartAsync(WebSocketStartOptions.CreateDynamic(WebSocketStartOptions.AllOriginsAllowed)));
@@ -52,6 +76,8 @@ public sealed class WebSocketTests : IAsyncLifetime
         _client.Dispose();
         await _server.StopAsync();
         _server.Dispose();
+        _soundboard.Dispose();
+        _settings.Dispose();
     }
 
     [Fact]
@@ -68,9 +94,32 @@ public sealed class WebSocketTests : IAsyncLifetime
         Assert.Equal(-32601, unknown.GetProperty("error").GetProperty("code").GetInt32());
     }
 
+    [Fact]
+    public async Task Client_ListsAndTriggersSounds_AndHearsWhenTheBoardChanges()
+    {
+        var sound = Assert.Single((await SendAsync("""{"jsonrpc":"2.0","id":1,"method":"getSounds"}""")).GetProperty("result").GetProperty("sounds").EnumerateArray());
+        var id = sound.GetProperty("id").GetString();
+        var triggered = await SendAsync($$$"""{"jsonrpc":"2.0","id":2,"method":"triggerSound","params":{"id":"{{{id}}}"}}""");
+        var unknown = await SendAsync("""{"jsonrpc":"2.0","id":3,"method":"triggerSound","params":{"id":"no-such-sound"}}""");
+        _soundboard.AddSound("/sounds/drum.wav");
+        var changed = await ReceiveAsync();
+
+        Assert.Equal("air horn", sound.GetProperty("friendlyName").GetString());
+        Assert.True(triggered.TryGetProperty("result", out _));
+        Assert.Equal([SoundboardTriggerBlockReason.NoOutputTarget], _blocked);
+        Assert.Equal(-32602, unknown.GetProperty("error").GetProperty("code").GetInt32());
+        Assert.Equal("soundsChanged", changed.GetProperty("method").GetString());
+        Assert.Equal(["air horn", "drum"], changed.GetProperty("params").GetProperty("sounds").EnumerateArray().Select(s => s.GetProperty("friendlyName").GetString()));
+    }
+
     private async Task<JsonElement> SendAsync(string message)
     {
         await _client.SendAsync(Encoding.UTF8.GetBytes(message), WebSocketMessageType.Text, true, CancellationToken.None);
+        return await ReceiveAsync();
+    }
+
+    private async Task<JsonElement> ReceiveAsync()
+    {
         using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(10));
         var text = new MemoryStream();
         var buffer = new byte[4096];
