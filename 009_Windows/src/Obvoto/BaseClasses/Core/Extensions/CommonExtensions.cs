@@ -13,10 +13,6 @@ namespace Obvoto.BaseClasses.Core.Extensions;
 /// </summary>
 public static class CommonExtensions
 {
-    /// <summary>The version as the programs show it (major.minor.build), or an empty string.</summary>
-    public static string ToObvotoString(this Version? version) =>
-        version is null ? string.Empty : version.ToString(version.Build < 0 ? 2 : 3);
-
     /// <summary>
     /// The USB product id (the hex after "PID_") in a device instance id such as
     /// USB\VID_0FD9&amp;PID_0078\5&amp;2A..., or <paramref name="defaultValue"/> when there is none.

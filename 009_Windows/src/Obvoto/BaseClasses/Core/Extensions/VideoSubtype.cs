@@ -35,6 +35,15 @@ public enum VideoSubtype
 
 	Y416,
 
+	/// <summary>A camera's own preview stream type (MF subtype "Preview").</summary>
+	Preview,
+
+	/// <summary>The short name of <see cref="Preview"/> some cameras report.</summary>
+	Prev,
+
+	/// <summary>Media Foundation's other name for <see cref="I420"/>.</summary>
+	IYUV = I420,
+
 	/// <summary>The name Studio's capture formats use for <see cref="MJPG"/>.</summary>
 	MJPEG = MJPG,
 
