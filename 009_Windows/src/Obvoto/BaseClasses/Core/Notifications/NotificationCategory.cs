@@ -26,5 +26,9 @@ public enum NotificationCategory
     /// <summary>Productivity content (e.g. a finished marketplace download).</summary>
     Productivity,
     /// <summary>Same as <see cref="General"/>.</summary>
-    Info = General
+    Info = General,
+    /// <summary>Voice-sync model downloads and updates.</summary>
+    VoiceSync = Productivity + 1,
+    /// <summary>A failed operation the user should know of (e.g. a failed download).</summary>
+    Error
 }
