@@ -3,8 +3,11 @@ using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.Extensions.Time.Testing;
 using NSubstitute;
 using Obvoto.BaseClasses.Core.Settings;
+using Obvoto.BaseClasses.Core.WindowsShell;
+using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.WaveLink.AppLogic.Settings;
 using Obvoto.WaveLink.Services.Settings;
+using Obvoto.WaveLink.ViewModels.Settings;
 using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
@@ -34,24 +37,27 @@ public sealed class SettingsBackupTests : IDisposable
     public void Dispose() => _settings.Dispose();
 
     [Fact]
-    public void ManualBackup_IsListedPreviewedAndRestored_AfterASnapshotOfTheCurrentSettings()
+    public void BackupPage_CreatesPreviewsAndRestoresABackup_AfterASnapshotOfTheCurrentSettings()
     {
         var restart = Substitute.For<IAppRestartService>();
         var restore = new SettingsRestoreService(SettingsPath, _settings, _files, _clock, restart, NullLogger<SettingsRestoreService>.Instance);
+        var page = new BackupRestoreSettingsViewModel(restore, Substitute.For<ILocalizationManager>(), _clock, Substitute.For<ILauncherWrapper>());
 
-        var backup = restore.CreateManualBackup()!;
+        page.CreateBackupCommand.Execute(null);
+        var backup = Assert.Single(page.Backups);
         _settings.Set(AppLogicSettings.InputSettings, []);
         _clock.Advance(TimeSpan.FromMinutes(1));
-        var preview = restore.ComputeRestorePreview(backup);
-        var outcome = restore.RestoreAndRestart(backup);
+        page.StartRestorePreview(backup.FilePath, "before the show");
+        page.ApplyRestore();
 
-        Assert.Equal(new SettingsRestorePreview(0, 2, 1, 1, 1, 1, 1, 1), preview);
-        // The restart stand-in returns, which the service reports as a restart that did not happen.
-        Assert.Equal(SettingsRestoreOutcome.RestartFailed, outcome);
+        Assert.Equal(
+            [(RestorePreviewCategory.Devices, 1, 1), (RestorePreviewCategory.Channels, 0, 2), (RestorePreviewCategory.Mixes, 1, 1), (RestorePreviewCategory.Sounds, 1, 1)],
+            page.PreviewRows.Select(row => (row.Category, row.Current, row.Backup)));
         restart.Received(1).Restart();
-        Assert.Equal(2, restore.ComputeRestorePreview(backup)!.CurrentInputCount);
-        var listed = restore.GetBackups();
-        Assert.Equal([(false, 0), (true, 2)], listed.Select(b => (b.IsManual, b.InputCount)));
+        // The restart stand-in returns, which the page reports as a restart that did not happen.
+        Assert.True(page.HasRestoreError);
+        Assert.Equal(2, restore.ComputeRestorePreview(backup.FilePath)!.CurrentInputCount);
+        Assert.Equal([(false, 0), (true, 2)], restore.GetBackups().Select(b => (b.IsManual, b.InputCount)));
     }
 
     [Fact]
