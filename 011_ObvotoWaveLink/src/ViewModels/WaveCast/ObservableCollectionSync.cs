@@ -50,7 +50,7 @@ internal static class ObservableCollectionSync {
     /// that outlive the collection.
     /// </param>
     public static void Sync<TVm, TDto>(
-        ObservableCollection<TVm> target,
+        this ObservableCollection<TVm> target,
         IReadOnlyList<TDto> source,
         Func<TVm, string> vmId,
         Func<TDto, string> dtoId,
