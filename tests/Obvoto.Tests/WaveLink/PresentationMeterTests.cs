@@ -1,14 +1,59 @@
+using System.IO.Abstractions.TestingHelpers;
+using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.Extensions.Time.Testing;
+using NSubstitute;
+using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.WaveLink.AppLogic.Datatypes;
+using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInputMix;
+using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
+using Obvoto.WaveLink.AppLogic.Services.Mocks;
 using Obvoto.WaveLink.AppLogic.Services.Mocks.MeterPatterns;
 using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W24: presentation mode drives every fake meter from its pattern; levels stay in range and a
-// muted channel is silent.
+// W24: presentation mode, switched through its setting, drives every fake meter from its pattern; levels stay
+// in range, a muted channel is silent, and a mix shows the loudest channel routed into it.
 public class PresentationMeterTests
 {
+	[Fact]
+	public void PresentationMode_SimulatesMetersOnlyWhileOn_AndAMixShowsItsLoudestRoutedChannel()
+	{
+		using var settings = new SettingsService(new MockFileSystem(), "/appdata/settings.json", NullLogger<SettingsService>.Instance);
+		var mixer = Substitute.For<IAudioMixer>();
+		// Ids are made once: each AudioInputId.New/AudioMixId.New is a new identity.
+		var stream = AudioMixId.New("stream");
+		AudioInputId mic = AudioInputId.New("mic"), game = AudioInputId.New("game"), music = AudioInputId.New("music");
+		IAudioInputMixModel[] routes = [Route(mic, stream, volume: 0.5f), Route(game, stream, volume: 1f, isMuted: true), Route(music, stream, volume: 1f, isActive: false)];
+		mixer.InputMixes.Returns(routes);
+		using var mode = new PresentationMode(new Lazy<IAudioMixer>(mixer), settings, new FakeTimeProvider(), new Random(2));
+		Assert.False(mode.SimulatesLevelMeters);
+
+		mode.SetIsInPresentationMode(true);
+		mode.SetMeterPattern("mic", PresentationMeterPattern.Music);
+		foreach (var input in new[] { mic, game, music })
+		{
+			mode.ReportLevel(input, new AudioLevel(0.8f, 0.6f));
+		}
+
+		Assert.True(mode.SimulatesLevelMeters);
+		Assert.Equal(new AudioLevel(0.4f, 0.3f), mode.GetAudioLevel(stream));
+		using var afterRestart = new PresentationMode(new Lazy<IAudioMixer>(mixer), settings, new FakeTimeProvider(), new Random(2));
+		Assert.True(afterRestart.IsInPresentationMode);
+		Assert.Equal(PresentationMeterPattern.Music, afterRestart.MeterPatternAssignments["mic"]);
+	}
+
+	private static IAudioInputMixModel Route(AudioInputId input, AudioMixId mix, float volume, bool isMuted = false, bool isActive = true)
+	{
+		var route = Substitute.For<IAudioInputMixModel>();
+		route.AudioInputId.Returns(input);
+		route.AudioMixId.Returns(mix);
+		route.Volume.Returns(volume);
+		route.IsMuted.Returns(isMuted);
+		route.IsActive.Returns(isActive);
+		return route;
+	}
+
 	[Theory]
 	[InlineData(PresentationMeterPattern.Random)]
 	[InlineData(PresentationMeterPattern.Speech)]
