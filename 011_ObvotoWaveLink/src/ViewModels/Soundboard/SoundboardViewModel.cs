@@ -812,7 +812,7 @@ internal partial class SoundboardViewModel : ObservableObject, IDisposable
             }
             : new SoundboardChannelOptionViewModel(
                 SoundboardChannelOptionKind.Soundboard, dedicated.Id, dedicated.Name,
-                FindChannel(dedicated.Id), isSelectable: true)
+                FindChannel(dedicated.Id), isEnabled: true)
             {
                 ShowDescription = true
             });
@@ -826,7 +826,7 @@ internal partial class SoundboardViewModel : ObservableObject, IDisposable
 
             IntroOptions.Add(new SoundboardChannelOptionViewModel(
                 SoundboardChannelOptionKind.Existing, target.Id, target.Name,
-                FindChannel(target.Id), isSelectable: true));
+                FindChannel(target.Id), isEnabled: true));
         }
 
         IntroOptions.Add(new SoundboardChannelOptionViewModel(
@@ -867,13 +867,13 @@ internal partial class SoundboardViewModel : ObservableObject, IDisposable
 
         OutputChannels.Add(new SoundboardChannelOptionViewModel(
             SoundboardChannelOptionKind.MixesChannelsHeader, null,
-            string.Empty, null, isSelectable: true));
+            string.Empty, null, isEnabled: true));
 
         foreach (SoundboardOutputTarget target in _soundboardService.GetOutputTargets())
         {
             var option = new SoundboardChannelOptionViewModel(
                 SoundboardChannelOptionKind.Existing, target.Id, target.Name,
-                FindChannel(target.Id), isSelectable: true)
+                FindChannel(target.Id), isEnabled: true)
             {
                 IsSelected = target.Id == current
             };
@@ -883,7 +883,7 @@ internal partial class SoundboardViewModel : ObservableObject, IDisposable
         if (CanCreateChannel)
         {
             OutputChannels.Add(new SoundboardChannelOptionViewModel(
-                SoundboardChannelOptionKind.AddNew, null, string.Empty, null, isSelectable: true));
+                SoundboardChannelOptionKind.AddNew, null, string.Empty, null, isEnabled: true));
         }
 
         CurrentOutputChannel = OutputChannels.FirstOrDefault(o => o.IsSelected);
@@ -965,9 +965,9 @@ internal partial class SoundboardViewModel : ObservableObject, IDisposable
     /// </summary>
     private void CreateChannel(string name, SoundboardToastKind toastKind = SoundboardToastKind.ChannelAdded)
     {
-        SoundboardOutputTarget? target
+        string? inputId
             = _soundboardService.CreateAndRouteOutputInput(name, AllMixIds());
-        if (target is null)
+        if (inputId is null)
         {
             return;
         }
@@ -1161,7 +1161,7 @@ internal partial class SoundboardViewModel : ObservableObject, IDisposable
             if (section.IsCollapsed)
             {
                 ShowToast(new SoundboardToastViewModel(SoundboardToastKind.ShufflePlaying, pad.Label,
-                    CategoryName: section.Name));
+                    detail: section.Name));
             }
 
             return;
@@ -1415,7 +1415,7 @@ internal partial class SoundboardViewModel : ObservableObject, IDisposable
         }
 
         ShowToast(new SoundboardToastViewModel(SoundboardToastKind.Relinked, pad.Label,
-            CategoryName: Path.GetFileName(filePath)));
+            detail: Path.GetFileName(filePath)));
         return true;
     }
 
@@ -1504,10 +1504,10 @@ internal partial class SoundboardViewModel : ObservableObject, IDisposable
         SoundboardToastViewModel toast = pads.Count == 1
             ? new SoundboardToastViewModel(SoundboardToastKind.SoundDeleted, pads[0].Label, 1,
                 () => RestoreDeleted(deleted),
-                Committed: commit)
-            : new SoundboardToastViewModel(SoundboardToastKind.SoundsDeleted, Count: pads.Count,
-                Undo: () => RestoreDeleted(deleted),
-                Committed: commit);
+                committed: commit)
+            : new SoundboardToastViewModel(SoundboardToastKind.SoundsDeleted, count: pads.Count,
+                undo: () => RestoreDeleted(deleted),
+                committed: commit);
         ShowToast(toast);
     }
 
@@ -1618,7 +1618,7 @@ internal partial class SoundboardViewModel : ObservableObject, IDisposable
         if (imported.Count > 1)
         {
             ShowToast(new SoundboardToastViewModel(
-                SoundboardToastKind.SoundsImported, Count: imported.Count));
+                SoundboardToastKind.SoundsImported, count: imported.Count));
         }
     }
 
