@@ -1,14 +1,64 @@
+using System.IO.Abstractions.TestingHelpers;
 using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.Extensions.Time.Testing;
+using NSubstitute;
+using Obvoto.BaseClasses.Core.Settings;
+using Obvoto.WaveLink.AppLogic.Models;
+using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
+using Obvoto.WaveLink.AppLogic.Models.IODevices;
+using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
+using Obvoto.WaveLink.AppLogic.Services.ChannelBoost;
 using Obvoto.WaveLink.AppLogic.Services.Configuration;
+using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
+using Obvoto.WaveLink.AppLogic.Services.HardwareMixingObserver;
+using Obvoto.WaveLink.AppLogic.Settings;
 using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W15: changes to the saved state are debounced into one save; a steady stream of changes still
-// saves within two seconds, and nothing is saved before Start or after Stop.
+// W15: changes to the saved state are debounced into one save of the mixer's configuration; a steady stream of
+// changes still saves within two seconds, and nothing is saved before the configuration is loaded, after Stop,
+// or while a device is in firmware recovery.
 public class ConfigurationSaveSchedulerTests
 {
+	[Fact]
+	public void Configuration_SavesTheMixerOnceAfterABurst_ButNotBeforeLoadOrDuringFirmwareRecovery()
+	{
+		var clock = new FakeTimeProvider();
+		var mixName = "Stream";
+		using var settings = new SettingsService(new MockFileSystem(), "/appdata/settings.json", NullLogger<SettingsService>.Instance);
+		var mixer = Substitute.For<IAudioMixer>();
+		mixer.Mixes.Returns([Substitute.For<IAudioMixModel>()]);
+		mixer.GetMixConfiguration().Returns(_ => [("stream", new MixSettings { Id = "stream", DeviceId = "stream", Name = mixName, OutputDevices = [] })]);
+		mixer.GetInputConfiguration().Returns([]);
+		var inputSelection = Substitute.For<IHwMixerInputSelectionService>();
+		inputSelection.ResolveOverflow(default!, default).ReturnsForAnyArgs((IReadOnlySet<string>?)null);
+		var boosts = Substitute.For<IChannelBoostService>();
+		boosts.GetAllStates().Returns(new Dictionary<string, ChannelBoostState>());
+		var deviceSupport = Substitute.For<IDeviceSupportService>();
+		deviceSupport.GetDeviceParameterConfiguration(default!).ReturnsForAnyArgs([]);
+		var scheduler = new ConfigurationSaveScheduler([mixer], clock, NullLogger<ConfigurationSaveScheduler>.Instance);
+		using var configuration = new Obvoto.WaveLink.AppLogic.Services.Configuration.Configuration(mixer, Substitute.For<IAudioDeviceManager>(), Substitute.For<IIODeviceManager>(),
+			deviceSupport, boosts, Substitute.For<IAudioEngine>(), Substitute.For<IHardwareMixingObserverService>(), inputSelection, scheduler, settings, clock,
+			NullLogger<Obvoto.WaveLink.AppLogic.Services.Configuration.Configuration>.Instance);
+		string? Saved() => settings.Get(AppLogicSettings.MixSettings).GetValueOrDefault("stream")?.Name;
+
+		configuration.Save();
+		Assert.Null(Saved());
+
+		configuration.Load();
+		mixer.PersistedStateChanged += Raise.Event();
+		mixer.PersistedStateChanged += Raise.Event();
+		clock.Advance(TimeSpan.FromMilliseconds(500));
+		Assert.Equal("Stream", Saved());
+
+		deviceSupport.DfuDeviceConnectionChanged += Raise.Event<EventHandler<bool>>(deviceSupport, true);
+		mixName = "Renamed";
+		mixer.PersistedStateChanged += Raise.Event();
+		clock.Advance(TimeSpan.FromSeconds(5));
+		Assert.Equal("Stream", Saved());
+	}
+
 	[Fact]
 	public void ChangesInABurst_GiveOneSave()
 	{
