@@ -1,0 +1,118 @@
+using System.Net.WebSockets;
+using System.Text;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using Obvoto.BaseClasses.Core.Networking.WebSocket;
+using Obvoto.BaseClasses.Core.Networking.WebSocket.JsonRpc;
+using Obvoto.Studio.Common.Services.Devices;
+using Obvoto.Studio.Common.Services.WebSocket.Devices;
+using Obvoto.Studio.Services.WebSocket.Dto;
+using Obvoto.Studio.Services.WebSocket.Handlers;
+using Xunit;
+
+namespace Obvoto.Tests.Studio;
+
+// T13: plug-in clients reach Studio's devices through the JSON-RPC server on 127.0.0.1, wired as Studio's WebSocket
+// service wires the devices handler: getDevices lists the control surfaces, getProperty and setProperty read and
+// write a property, a subscribed property's changes are pushed, and an unknown device or property, a read-only one or
+// a device that isn't ready is refused with its error. The device's control surface is substituted.
+public sealed class WebSocketDevicesTests : IAsyncLifetime
+{
+	private readonly IJsonRpcServer _server = new ServiceCollection().AddLogging()
+		.AddSingleton<IWebSocketServer, WebSocketServer>().AddSingleton<IJsonRpcServer, JsonRpcServer>()
+		.BuildServiceProvider().GetRequiredService<IJsonRpcServer>();
+	private readonly IWebSocketDevice _prompter = Substitute.For<IWebSocketDevice>();
+	private readonly DevicesRequestHandler _handler;
+	private readonly ClientWebSocket _client = new();
+
+	public WebSocketDevicesTests()
+	{
+		_prompter.DeviceClass.Returns("prompter");
+		_prompter.DeviceId.Returns("prompter-1");
+		_prompter.Name.Returns("Prompter");
+		_prompter.Status.Returns(DeviceStatus.Ready);
+		_prompter.GetSupportedProperties().Returns([
+			new() { PropertyId = "brightness", Name = "Brightness", DataType = "int", Value = 40, ReadOnly = false, IsSettable = true, ValueInfo = WebSocketValueInfo.Range(0, 100) },
+			new() { PropertyId = "serialNumber", Name = "Serial number", DataType = "string", Value = "A1", ReadOnly = true },
+		]);
+		_prompter.GetPropertyAsync("brightness").Returns(JsonValue.Create(40));
+		var prompters = Substitute.For<IDeviceControlSurfaceProvider>();
+		prompters.DeviceClass.Returns("prompter");
+		prompters.GetSurfaces().Returns([_prompter]);
+		_handler = new DevicesRequestHandler([prompters]);
+	}
+
+	public async Task InitializeAsync()
+	{
+		_server.AddJsonSerializerContexts(DtoSerializerContext.Default);
+		_handler.SetNotificationCallback((method, parameters) => _ = _server.SendNotificationAsync(method, parameters));
+		_handler.RegisterHandlers(_server);
+		Assert.True(await _server.StartAsync(WebSocketStartOptions.CreateDynamic(WebSocketStartOptions.AllOriginsAllowed)));
+		await _handler.StartAsync();
+		await _client.ConnectAsync(new Uri($"ws://127.0.0.1:{_server.ListeningPort}/"), CancellationToken.None);
+	}
+
+	public async Task DisposeAsync()
+	{
+		_client.Dispose();
+		await _handler.StopAsync();
+		await _server.StopAsync();
+		_server.Dispose();
+	}
+
+	private async Task<JsonElement> CallAsync(string method, string parameters = "{}")
+	{
+		await _client.SendAsync(Encoding.UTF8.GetBytes($$"""{"jsonrpc":"2.0","id":1,"method":"{{method}}","params":{{parameters}}}"""), WebSocketMessageType.Text, true, CancellationToken.None);
+		return await ReceiveAsync();
+	}
+
+	private async Task<JsonElement> ReceiveAsync()
+	{
+		using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(10));
+		var text = new MemoryStream();
+		var buffer = new byte[4096];
+		WebSocketReceiveResult result;
+		do
+		{
+			result = await _client.ReceiveAsync(buffer, timeout.Token);
+			text.Write(buffer, 0, result.Count);
+		}
+		while (!result.EndOfMessage);
+		return JsonDocument.Parse(text.ToArray()).RootElement;
+	}
+
+	private static int ErrorCode(JsonElement answer) => answer.GetProperty("error").GetProperty("code").GetInt32();
+
+	[Fact]
+	public async Task AClient_ListsTheDevices_ReadsAndWritesAProperty_AndHearsTheChangesItSubscribedTo()
+	{
+		var devices = await CallAsync("getDevices");
+		var brightness = await CallAsync("getProperty", """{"deviceId":"prompter-1","propertyId":"brightness"}""");
+		var set = await CallAsync("setProperty", """{"deviceId":"prompter-1","propertyId":"brightness","value":55}""");
+		await CallAsync("setSubscription", """{"propertyChanged":{"deviceId":"prompter-1","propertyId":"brightness","isEnabled":true}}""");
+		_prompter.PropertyChanged += Raise.EventWith(_prompter, new WebSocketPropertyChangedEventArgs { PropertyId = "serialNumber", Value = "B2" });
+		_prompter.PropertyChanged += Raise.EventWith(_prompter, new WebSocketPropertyChangedEventArgs { PropertyId = "brightness", Value = 55 });
+		var changed = await ReceiveAsync();
+
+		Assert.Equal("prompter-1", Assert.Single(devices.GetProperty("result").GetProperty("devices").EnumerateArray()).GetProperty("deviceId").GetString());
+		Assert.Equal(40, brightness.GetProperty("result").GetProperty("value").GetInt32());
+		Assert.True(set.TryGetProperty("result", out _));
+		await _prompter.Received(1).SetPropertyAsync("brightness", Arg.Is<JsonNode>(value => value.GetValue<int>() == 55));
+		Assert.Equal("propertyChanged", changed.GetProperty("method").GetString());
+		Assert.Equal("brightness", changed.GetProperty("params").GetProperty("propertyId").GetString());
+	}
+
+	[Fact]
+	public async Task UnknownDevicesAndProperties_ReadOnlyPropertiesAndDevicesNotReady_AreRefused()
+	{
+		Assert.Equal(-32602, ErrorCode(await CallAsync("getProperty", """{"deviceId":"camera-9","propertyId":"brightness"}""")));
+		Assert.Equal(-32602, ErrorCode(await CallAsync("setProperty", """{"deviceId":"prompter-1","propertyId":"contrast","value":1}""")));
+		Assert.Equal(-32602, ErrorCode(await CallAsync("setProperty", """{"deviceId":"prompter-1","propertyId":"serialNumber","value":"X"}""")));
+		_prompter.Status.Returns(DeviceStatus.Initializing);
+		Assert.Equal(-32000, ErrorCode(await CallAsync("setProperty", """{"deviceId":"prompter-1","propertyId":"brightness","value":1}""")));
+
+		await _prompter.DidNotReceive().SetPropertyAsync(Arg.Any<string>(), Arg.Any<JsonNode>());
+	}
+}
