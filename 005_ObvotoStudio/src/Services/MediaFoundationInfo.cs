@@ -16,8 +16,8 @@ internal class MediaFoundationInfo : IMediaFoundationInfo
     /// Order sets preference, earliest first; "Preview" and "Prev" lead the list and are also
     /// listed in SpecialSubtypes.
     /// </summary>
-    public IReadOnlyList<VideoSubtype> SubtypePreference { get; } = ["Preview", "Prev", "IYUV", "I420", "NV12"];
-    public IReadOnlyList<VideoSubtype> SpecialSubtypes { get; } = ["Preview", "Prev"];
+    public IReadOnlyList<VideoSubtype> SubtypePreference { get; } = [VideoSubtype.Preview, VideoSubtype.Prev, VideoSubtype.IYUV, VideoSubtype.I420, VideoSubtype.NV12];
+    public IReadOnlyList<VideoSubtype> SpecialSubtypes { get; } = [VideoSubtype.Preview, VideoSubtype.Prev];
 
     public bool IsEncodingFormatSupported(EncodingFormat encodingFormat)
     {

@@ -48,7 +48,7 @@ sealed class NotificationCenterTestNotifications
         feed.AddAppNotification(new NotificationFeedItem
         {
             Id = Guid.NewGuid(),
-            Category = NotificationCategory.App,
+            Category = NotificationCategory.General,
             Title = "Test: open settings",
             Body = "The link below opens the recording settings.",
             PublishTime = timeProvider.GetUtcNow(),
@@ -72,7 +72,7 @@ sealed class NotificationCenterTestNotifications
     {
         public DeviceUpdateNotification UpdateNotification { get; } = new("Game Capture 4K X", "Firmware 1.2.3 is available.", "Update now");
 
-        public NotificationCategory UpdateNotificationCategory => NotificationCategory.Firmware;
+        public NotificationCategory UpdateNotificationCategory => NotificationCategory.FirmwareUpdate;
 
         /// <summary>
         /// The update action and the property change event do nothing, so the offer never changes

@@ -104,7 +104,7 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
     public partial IPreviewController? PreviewController { get; private set; }
 
     [ObservableProperty]
-    public partial MediaPlayerStatus MediaPlayerStatus { get; private set; }
+    public partial MediaPlayerStatus MediaPlayerStatus { get; set; }
 
     /// <summary>
     /// Set while the page (re)builds the session; the status shows loading meanwhile.

@@ -1,6 +1,7 @@
 using System.Collections.Frozen;
 using Obvoto.BaseClasses.Core.Shortcuts;
 using Obvoto.Studio.Common.Services.Shortcuts;
+using Obvoto.Prompter.Datatypes.Devices;
 using Microsoft.Extensions.Logging;
 
 namespace Obvoto.Studio.Services.Shortcuts;

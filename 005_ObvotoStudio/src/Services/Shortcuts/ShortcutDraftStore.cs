@@ -6,7 +6,7 @@ namespace Obvoto.Studio.Services.Shortcuts;
 /// <summary>
 /// Record equality lets MigrateDrafts compare the old and migrated lists with SequenceEqual.
 /// </summary>
-internal sealed record ShortcutDraft(string DeviceClass, string DeviceId, string ActionId, ShortcutBinding Shortcut);
+internal sealed record ShortcutDraft(string DeviceClass, string DeviceId, string ActionId, ShortcutBinding? Shortcut);
 
 internal sealed class ShortcutDraftStore : IShortcutDraftStore
 {

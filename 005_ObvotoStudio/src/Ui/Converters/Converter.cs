@@ -107,7 +107,7 @@ internal static class Converter
         // without a rate.
         if (videoFormat.Height == videoFormat.Resolution.ToHeight())
         {
-            return videoFormat.Framerate == 0
+            return videoFormat.Framerate.Numerator == 0
                 ? videoFormat.Resolution.GetLocalization(localization)
                 : string.Format(videoFormat.Resolution.GetLocalization("Format", localization),
                     framerateText);
@@ -221,7 +221,7 @@ internal static class Converter
         }
 
         // The rounded estimate is formatted without decimals.
-        var mediaBitrateValue = AudioVideoInfo.RecordingQualityBitrateLookup.RoundEstimatedMegabytesPerMinute(bitrateValue);
+        var mediaBitrateValue = Models.AudioVideoInfo.RecordingQualityBitrateLookup.RoundEstimatedMegabytesPerMinute(bitrateValue);
         return LocalizedString.GetFormatted("Main_DeviceSettings_RecordingBitrateValue", mediaBitrateValue.ToString("0"));
     }
 
@@ -230,7 +230,7 @@ internal static class Converter
         // Any other value throws, so each new InputDevice member needs an arm here.
         return device switch
         {
-            InputDevice.Camera or InputDevice.Microphone => "\uEC23",
+            InputDevice.XBox or InputDevice.PlayStation => "\uEC23",
             InputDevice.Generic => "\uEC42",
             _ => throw new ArgumentOutOfRangeException(nameof(device), device, null)
         };

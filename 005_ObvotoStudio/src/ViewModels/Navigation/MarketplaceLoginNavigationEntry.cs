@@ -38,7 +38,7 @@ internal sealed class MarketplaceLoginNavigationEntry : SidebarNavigationEntry, 
                     OnPropertyChanged(nameof(SignedInVisibility));
                     OnPropertyChanged(nameof(SignedOutVisibility));
                     break;
-                case nameof(MarketplaceViewModel.UserFullName):
+                case nameof(MarketplaceViewModel.UserName):
                     Title = ComputeTitle();
                     break;
                 case nameof(MarketplaceViewModel.UserInitials):
@@ -81,7 +81,7 @@ internal sealed class MarketplaceLoginNavigationEntry : SidebarNavigationEntry, 
         }
         if (_marketplaceViewModel.IsLoggedIn)
         {
-            return !string.IsNullOrWhiteSpace(_marketplaceViewModel.UserFullName) ? _marketplaceViewModel.UserFullName : _localizationManager.Get("NavigationBar_MarketplaceAccount");
+            return !string.IsNullOrWhiteSpace(_marketplaceViewModel.UserName) ? _marketplaceViewModel.UserName : _localizationManager.Get("NavigationBar_MarketplaceAccount");
         }
         return _localizationManager.Get("NavigationBar_MarketplaceAccount");
     }

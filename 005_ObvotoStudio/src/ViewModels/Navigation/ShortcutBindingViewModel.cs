@@ -276,6 +276,7 @@ internal sealed partial class ShortcutBindingViewModel : ObservableObject
             // changed shortcut) and drop any assignment this row had.
             AssignmentError = null;
             UnassignCurrent();
+            _owner.OnAssignmentSettled();
             return;
         }
 
@@ -325,7 +326,18 @@ internal sealed partial class ShortcutBindingViewModel : ObservableObject
         // Runs on success and failure alike so the owner re-registers hotkeys and reports failures
         // back through ReportHotkeyRegistration.
         _owner.RefreshHotkeys();
+        _owner.OnAssignmentSettled();
     }
+
+    /// <summary>
+    /// Whether the last assignment failed because another binding holds the action or the keys;
+    /// the owner retries such rows once an assignment settles.
+    /// </summary>
+    internal bool IsBlockedByOtherBinding => AssignmentError?.Kind is ShortcutAssignmentErrorKind.Duplicate
+        or ShortcutAssignmentErrorKind.Conflict or ShortcutAssignmentErrorKind.ConflictUnknown;
+
+    /// <summary>Tries the assignment again with the row's current selection.</summary>
+    internal void RetryAssignment() => ApplyAssignment();
 
     private void UnassignCurrent()
     {
@@ -358,14 +370,14 @@ internal sealed partial class ShortcutBindingViewModel : ObservableObject
         // rather than naming a blank device or action.
         if (conflictActionId != null && _coordinator.TryDescribeAction(conflictActionId, out string? otherDeviceName, out string? otherActionName))
         {
-            return new ShortcutAssignmentError(ShortcutAssignmentErrorKind.Conflict, OtherDeviceName: otherDeviceName, OtherActionName: otherActionName);
+            return new ShortcutAssignmentError(ShortcutAssignmentErrorKind.Conflict, ConflictingDeviceName: otherDeviceName, ConflictingActionName: otherActionName);
         }
 
         return new ShortcutAssignmentError(ShortcutAssignmentErrorKind.ConflictUnknown);
     }
 
     /// <summary>Display string of the captured shortcut, produced by the display formatter.</summary>
-    public string ShortcutDisplayText => _displayFormatter.Format(CapturedShortcut);
+    public string ShortcutDisplayText => _displayFormatter.Format(CapturedShortcut.GetValueOrDefault());
 
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(HasSelectedDevice), nameof(DeviceSortKey), nameof(MissingParts))]

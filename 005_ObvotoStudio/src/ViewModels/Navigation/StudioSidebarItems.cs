@@ -18,7 +18,7 @@ internal static class StudioSidebarItems
     /// </summary>
     public static SidebarLayoutDefinition Definition { get; } = new(
     [
-        new(Devices, editable: false) { DynamicItems = new SidebarDynamicItemsDefinition(editable: false) },
-        new(Tools, editable: true) { DynamicItems = new SidebarDynamicItemsDefinition(editable: true) }
+        new(Devices, IsHideable: false) { DynamicItems = new SidebarDynamicItemsDefinition(IsHideable: false) },
+        new(Tools, IsHideable: true) { DynamicItems = new SidebarDynamicItemsDefinition(IsHideable: true) }
     ]);
 }
