@@ -51,8 +51,7 @@ public class MarketplaceInstallTests
 			["/downloads/other.obvotoinstall"] = new(Guid.NewGuid().ToString()),
 			["/downloads/large.obvotoinstall"] = new(Variant + new string(' ', 2000)),
 		});
-		var configuration = new EntitlementConfiguration { Products = { ["prompter.virtual"] = null! } };
-		var handler = new MarketplaceInstallHandler(configuration, products, entitlements, upgrades, marketplace, null!, prompters, files, NullLogger<MarketplaceInstallHandler>.Instance);
+		var handler = new MarketplaceInstallHandler(StudioEntitlementServiceCollectionExtensions.CreateConfiguration(), products, entitlements, upgrades, marketplace, null!, prompters, files, NullLogger<MarketplaceInstallHandler>.Instance);
 
 		Assert.False(await handler.TryHandleFileAsync("/downloads/large.obvotoinstall"));
 		Assert.False(await handler.TryHandleFileAsync("/downloads/other.obvotoinstall"));
