@@ -133,10 +133,7 @@ namespace XamlFirstPass
 				members.AppendLine("\t\tprivate " + bindings + " Bindings;");
 			}
 			var names = new HashSet<string>();
-			foreach (var element in rootElement.Elements())
-			{
-				AddNamedFields(element, type, compilation, members, names);
-			}
+			AddNamedFields(rootElement, type, compilation, members, names);
 			if (members.Length == 0 && type.BaseType?.SpecialType != SpecialType.System_Object)
 			{
 				return null;
