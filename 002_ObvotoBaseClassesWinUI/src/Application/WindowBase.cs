@@ -1,8 +1,10 @@
+using System.Runtime.InteropServices;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml;
 using Obvoto.BaseClasses.WinUI.DataTypes;
 using Obvoto.BaseClasses.WinUI.Theme;
+using Obvoto.BaseClasses.WinUI.Ui.TitleBar;
 using Windows.Graphics;
 using Windows.Win32;
 using Windows.Win32.Foundation;
@@ -21,6 +23,8 @@ public abstract partial class WindowBase : Window, IWindowBase
     private const uint WM_NCLBUTTONDBLCLK = 0x00A3;
     private const uint WM_NCDESTROY = 0x0082;
     private const uint WM_DISPLAYCHANGE = 0x007E;
+    private const uint SC_CLOSE = 0xF060;
+    private const uint MF_GRAYED = 0x0001;
 
     // Kept in a field so the delegate lives as long as the window uses it.
     private readonly SUBCLASSPROC _subclassProc;
@@ -28,6 +32,7 @@ public abstract partial class WindowBase : Window, IWindowBase
     private string? _icon;
     private SizeInt32? _minSize;
     private SizeInt32? _maxSize;
+    private bool _isCloseButtonEnabled = true;
     private static readonly List<WindowBase> _openWindows = [];
 
     protected WindowBase(IAppThemeWatcher appThemeWatcher)
@@ -114,6 +119,28 @@ public abstract partial class WindowBase : Window, IWindowBase
     /// <summary>Whether a double click on the title bar maximizes the window.</summary>
     public bool CanDoubleClickToMaximize { get; set; } = true;
 
+    /// <summary>
+    /// Whether the user can close the window: false greys out the caption's close button and the system menu's Close.
+    /// </summary>
+    public bool IsCloseButtonEnabled
+    {
+        get => _isCloseButtonEnabled;
+        set
+        {
+            _isCloseButtonEnabled = value;
+            EnableMenuItem(GetSystemMenu(Hwnd, false), SC_CLOSE, value ? 0 : MF_GRAYED);
+        }
+    }
+
+    /// <summary>The handler that puts content into this window's title bar, if one does.</summary>
+    internal CustomTitleBarHandler? TitleBarHandler { get; set; }
+
+    /// <summary>
+    /// Recomputes the custom title bar's drag and clickable regions now, e.g. after an element in it changed its
+    /// width without the title bar changing size.
+    /// </summary>
+    public void UpdateTitleBarDragRegions() => TitleBarHandler?.UpdateLayout();
+
     /// <summary>The key under which the window's placement is kept.</summary>
     protected virtual string PlacementPersistenceKey => GetType().Name;
 
@@ -169,4 +196,10 @@ public abstract partial class WindowBase : Window, IWindowBase
             PresenterKindChanged?.Invoke(this, _presenterKind);
         }
     }
+
+    [DllImport("user32.dll")]
+    private static extern nint GetSystemMenu(nint hWnd, [MarshalAs(UnmanagedType.Bool)] bool bRevert);
+
+    [DllImport("user32.dll")]
+    private static extern int EnableMenuItem(nint hMenu, uint uIDEnableItem, uint uEnable);
 }

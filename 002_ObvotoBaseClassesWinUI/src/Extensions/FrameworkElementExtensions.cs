@@ -14,4 +14,7 @@ public static class FrameworkElementExtensions
         element.RequestedTheme = theme == ElementTheme.Dark ? ElementTheme.Light : ElementTheme.Dark;
         element.RequestedTheme = theme;
     }
+
+    /// <summary>Whether the element has the focus and got it from the keyboard (not from a pointer or from code).</summary>
+    public static bool HasKeyboardFocus(this UIElement element) => element.FocusState == FocusState.Keyboard;
 }

@@ -1,25 +1,19 @@
+using Microsoft.UI;
 using Microsoft.UI.Xaml;
-using Microsoft.UI.Xaml.Input;
-using Microsoft.UI.Xaml.Media;
+using Windows.Win32.Foundation;
 
 namespace Obvoto.BaseClasses.WinUI.Extensions;
 
 public static class UIElementExtensions
 {
-    /// <summary>Whether the keyboard focus is on the element or on an element inside it.</summary>
-    public static bool HasKeyboardFocus(this UIElement element)
+    /// <summary>The handle of the window that shows the element; null while the element is in no window.</summary>
+    public static HWND? GetParentWindow(this UIElement element)
     {
-        if (element.XamlRoot is null)
+        if (element.XamlRoot?.ContentIslandEnvironment is not { } environment)
         {
-            return false;
+            return null;
         }
-        for (var focused = FocusManager.GetFocusedElement(element.XamlRoot) as DependencyObject; focused is not null; focused = VisualTreeHelper.GetParent(focused))
-        {
-            if (ReferenceEquals(focused, element))
-            {
-                return true;
-            }
-        }
-        return false;
+        var hwnd = Win32Interop.GetWindowFromWindowId(environment.AppWindowId);
+        return hwnd == 0 ? null : new HWND(hwnd);
     }
 }

@@ -12,6 +12,9 @@ public sealed class WebView2RestrictSettings
 {
     /// <summary>When true, the page first navigated to is the only one: later navigations are cancelled.</summary>
     public bool OnlyAllowFirstNavigation { get; init; }
+
+    /// <summary>When true, the page keeps the browser's own context menus (cut, copy, paste...); they are off otherwise.</summary>
+    public bool AreDefaultContextMenusEnabled { get; init; }
 }
 
 public static class WebView2Extensions
@@ -21,17 +24,21 @@ public static class WebView2Extensions
     /// </summary>
     public static void Restrict(this WebView2 webView, WebView2RestrictSettings settings)
     {
-        if (!settings.OnlyAllowFirstNavigation)
-        {
-            return;
-        }
         var hasNavigated = false;
-        void Apply(CoreWebView2 core) => core.NavigationStarting += (_, args) =>
+        void Apply(CoreWebView2 core)
         {
-            // The first navigation loads the page itself; everything after it is refused.
-            args.Cancel = hasNavigated;
-            hasNavigated = true;
-        };
+            core.Settings.AreDefaultContextMenusEnabled = settings.AreDefaultContextMenusEnabled;
+            if (!settings.OnlyAllowFirstNavigation)
+            {
+                return;
+            }
+            core.NavigationStarting += (_, args) =>
+            {
+                // The first navigation loads the page itself; everything after it is refused.
+                args.Cancel = hasNavigated;
+                hasNavigated = true;
+            };
+        }
         if (webView.CoreWebView2 is { } core)
         {
             Apply(core);

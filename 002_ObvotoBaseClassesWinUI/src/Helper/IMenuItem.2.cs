@@ -35,3 +35,10 @@ public interface IMenuItem : IMenuItemBase
     ICommand? Command { get; }
     object? CommandParameter { get; }
 }
+
+/// <summary>
+/// A line between groups of menu entries; it has no text and can't be clicked.
+/// </summary>
+public interface IMenuItemSeparator : IMenuItemBase
+{
+}

@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 using CommunityToolkit.Mvvm.ComponentModel;
-using Obvoto.BaseClasses.WinUI.Localization;
+using Obvoto.BaseClasses.WinUI.Extensions;
 
 namespace Obvoto.BaseClasses.WinUI.Ui;
 
@@ -21,10 +21,7 @@ public partial class EnumViewModel<T> : ObservableObject, IEquatable<EnumViewMod
     public string Name => Value.ToString();
 
     /// <summary>The value's name as shown to the user.</summary>
-    public string DisplayName =>
-        LocalizedString.Manager.TryGet($"{typeof(T).Name}_{Value}", out var translation) && !string.IsNullOrEmpty(translation)
-            ? translation
-            : Name;
+    public string DisplayName => Value.GetLocalization();
 
     /// <summary>One item per value of <typeparamref name="T"/>, in declaration order, leaving out <paramref name="excluded"/>.</summary>
     public static ObservableCollection<EnumViewModel<T>> CreateCollection(IEnumerable<T>? excluded = null)

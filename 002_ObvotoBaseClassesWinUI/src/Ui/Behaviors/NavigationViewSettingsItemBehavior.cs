@@ -7,7 +7,7 @@ namespace Obvoto.BaseClasses.WinUI.Ui.Behaviors;
 
 /// <summary>
 /// Dresses a navigation view's settings item: a blue dot (an info badge) while <see cref="IsBlueDotVisible"/>,
-/// e.g. while an update waits, and an automation id.
+/// e.g. while an update waits, an automation id, and whether invoking it selects it.
 /// </summary>
 public sealed partial class NavigationViewSettingsItemBehavior : Behavior<NavigationView>
 {
@@ -17,6 +17,9 @@ public sealed partial class NavigationViewSettingsItemBehavior : Behavior<Naviga
     public bool IsBlueDotVisible { get => (bool)GetValue(IsBlueDotVisibleProperty); set => SetValue(IsBlueDotVisibleProperty, value); }
 
     public string AutomationId { get; set; } = "NavigationView_SettingsItem";
+
+    /// <summary>Whether invoking the settings item selects it; false when it opens something (a dialog) instead of a page.</summary>
+    public bool SelectsOnInvoked { get; set; } = true;
 
     protected override void OnAttached()
     {
@@ -40,6 +43,7 @@ public sealed partial class NavigationViewSettingsItemBehavior : Behavior<Naviga
             return;
         }
         AutomationProperties.SetAutomationId(item, AutomationId);
+        item.SelectsOnInvoked = SelectsOnInvoked;
         item.InfoBadge = IsBlueDotVisible ? new InfoBadge() : null;
     }
 }

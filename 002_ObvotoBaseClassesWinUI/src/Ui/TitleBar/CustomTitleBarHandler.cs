@@ -20,6 +20,7 @@ public sealed class CustomTitleBarHandler : IDisposable
         _window = window;
         _window.ExtendsContentIntoTitleBar = true;
         _window.Activated += OnWindowActivated;
+        _window.TitleBarHandler = this;
     }
 
     public void Setup(IHasCustomTitleBar titleBar)
@@ -37,10 +38,21 @@ public sealed class CustomTitleBarHandler : IDisposable
         UpdateLayout();
     }
 
+    /// <summary>Takes the current title bar content off the window; <see cref="Setup"/> can put one on again.</summary>
+    public void Reset()
+    {
+        Detach();
+        _window.SetTitleBar(null);
+    }
+
     public void Dispose()
     {
         Detach();
         _window.Activated -= OnWindowActivated;
+        if (_window.TitleBarHandler == this)
+        {
+            _window.TitleBarHandler = null;
+        }
     }
 
     private void Detach()
@@ -62,7 +74,8 @@ public sealed class CustomTitleBarHandler : IDisposable
 
     private void OnLayoutChanged(object sender, RoutedEventArgs e) => UpdateLayout();
 
-    private void UpdateLayout()
+    /// <summary>Recomputes the caption button columns and the clickable regions of the title bar now.</summary>
+    internal void UpdateLayout()
     {
         if (_titleBar is null || _window.AppWindow is null)
         {

@@ -1,7 +1,7 @@
 namespace Obvoto.BaseClasses.WinUI.Ui.Resources.Converters;
 
 /// <summary>
-/// The speaker glyph (Segoe Fluent Icons) for a volume (0..100) and its mute state: crossed out while muted, else
+/// The speaker glyph (Segoe Fluent Icons) for a volume (0..1) and its mute state: crossed out while muted, else
 /// with as many waves as the volume is loud.
 /// </summary>
 public static class MuteIconConverter
@@ -17,8 +17,8 @@ public static class MuteIconConverter
         : volume switch
         {
             <= 0 => Volume0,
-            < 100f / 3 => Volume1,
-            < 200f / 3 => Volume2,
+            < 1f / 3 => Volume1,
+            < 2f / 3 => Volume2,
             _ => Volume3,
         };
 }

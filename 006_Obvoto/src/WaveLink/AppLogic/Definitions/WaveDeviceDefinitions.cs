@@ -285,6 +285,11 @@ public static class WaveDeviceDefinitions
         StartAutoGainWizardXLR2 = 0x03,
         SyncStandaloneParameters = 0x04,
         CancelAutoGainWizard = 0x06,
+
+        // Other names of the triggers above, as the Wave Link view models call them.
+        REQUEST_AUTO_GAIN_SETUP_TRIGGER = StartAutoGainWizard,
+        REQUEST_AUTO_GAIN_SETUP_TRIGGER_XPBACK_LINEIN = StartAutoGainWizardXLR2,
+        REQUEST_AUTO_GAIN_CANCEL_TRIGGER = CancelAutoGainWizard,
     };
 
     public enum AutoGainWizardResult
@@ -296,6 +301,9 @@ public static class WaveDeviceDefinitions
         InProgress = 0x04,
         CrestTooLow = 0x05,
         Cancelled = 0x06,
+
+        // Appended for the result the Wave Link view models tell apart: a quiet signal that doesn't end the run.
+        QuietWarning = 0x07,
     }
 
     public enum XLRPhantomMuteState
@@ -303,6 +311,12 @@ public static class WaveDeviceDefinitions
         Unmuted = 0x00,
         MutedWillUnmute = 0x01,
         MutedWontUmute = 0x02,
+
+        // Appended for the state the Wave Link view models show while the mic is being muted.
+        WaitingForMicMuteConfirmation = 0x03,
+
+        // Another name of a state above, as the Wave Link view models call it.
+        Idle = Unmuted,
     }
 
     /// <summary>

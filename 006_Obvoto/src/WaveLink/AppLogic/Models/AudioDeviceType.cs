@@ -15,5 +15,9 @@ public enum AudioDeviceType
     WaveSoftwareOutputDevice,
     WaveHardwareOutputDevice,
     HardwareOutputDevice,
-    WaveDVDevice
+    WaveDVDevice,
+
+    // Appended for the kinds the WebSocket handlers leave out of their device lists.
+    AppStatic,
+    VoiceMeeter
 }

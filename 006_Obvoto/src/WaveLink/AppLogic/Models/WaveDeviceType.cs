@@ -33,7 +33,10 @@ public enum WaveDeviceType
     WaveGo,
     ElmetecVoxara,
     Display,
-    Virtual
+    Virtual,
+
+    // Appended: reported to plug-ins like the XLR Pro.
+    WaveXLRServer
 }
 
 /// <summary>
@@ -47,5 +50,8 @@ public enum XLRProSubType
     LineIn,
     USBAux,
     XLRPro2,
-    XLRPro2FW2
+    XLRPro2FW2,
+
+    // Another name of a sub type above, as the Wave Link views call it.
+    UsbAux = USBAux,
 }

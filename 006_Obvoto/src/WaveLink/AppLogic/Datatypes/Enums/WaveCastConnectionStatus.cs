@@ -26,5 +26,22 @@ public enum WaveCastConnectionStatus
     Disconnecting = 15,
     ConnectionApprovalRequired = 16,
     AwaitingRemoteApproval = 17,
-    ConnectionBlocked = 18
+    ConnectionBlocked = 18,
+
+    // Other names of the statuses above, as the Wave Link views call them.
+    Identifying = ValidationPending,
+    Identified = ValidationComplete,
+    Linked = InvitationSent,
+    Paired = InvitationReceived,
+    Configured = Accepted,
+    WatchingStart = ModeNegotiating,
+    WatchingEnd = ModeNegotiated,
+    HellosSent = DataExchange,
+    IconsExchanged = IconExchange,
+    Finishing = Establishing,
+    Connected = Established,
+    TimedOut = Failed,
+    Disconnected = Disconnecting,
+    AwaitingApproval = ConnectionApprovalRequired,
+    ApprovalReceived = AwaitingRemoteApproval,
 }

@@ -60,5 +60,21 @@ public enum WaveCastLicenseState
     /// </summary>
     Offline,
 
-    Pending
+    Pending,
+
+    // Appended for the names the Wave Link views use; the engine reports none of them yet.
+    Expired,
+    BlackListed,
+    UpgradeRequired,
+    OfflineGraceExpired,
+    ConnectionBroken,
+
+    // Other names of the states above, as the Wave Link views call them.
+    Invalid = InvalidSerialKey,
+    InvalidKey = InvalidSerialKey,
+    MaxDevices = MaxDevicesReached,
+    TooManyUsers = MaxDevicesReached,
+    NetworkUnreachable = NetworkError,
+    StoredInvalid = StoredLicenseInvalid,
+    OfflineGracePeriod = Offline,
 }

@@ -20,5 +20,17 @@ public enum WaveCastPeerValidationStatus
     NeitherPeerLicensed = 10,
     VariantMismatch = 11,
     PeerBlocked = 12,
-    PeerBlockedUs = 13
+    PeerBlockedUs = 13,
+
+    // Appended for the names the Wave Link views use; WaveCast sends neither yet.
+    Rejected = 14,
+    Expired = 15,
+
+    // Other names of the results above, as the Wave Link views call them.
+    Ok = ReadyForConnect,
+    Error = PeerInvalid,
+    Lost = RemoteRemoved,
+    Unreachable = ValidationTimedOut,
+    Denied = PeerBlocked,
+    DeniedByRemote = PeerBlockedUs,
 }
