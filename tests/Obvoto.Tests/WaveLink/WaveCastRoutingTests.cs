@@ -1,7 +1,21 @@
+using System.Collections.ObjectModel;
+using System.IO.Abstractions.TestingHelpers;
+using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.Extensions.Time.Testing;
+using NSubstitute;
+using Obvoto.BaseClasses.Core.Settings;
+using Obvoto.WaveLink.AppLogic.Datatypes;
 using Obvoto.WaveLink.AppLogic.Datatypes.WaveCast;
 using Obvoto.WaveLink.AppLogic.Models;
+using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
+using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInputMix;
+using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
+using Obvoto.WaveLink.AppLogic.Models.IODevices;
+using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
+using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
+using Obvoto.WaveLink.AppLogic.Services.WaveCast;
+using Obvoto.WaveLink.AppLogic.Settings;
 using Obvoto.WaveLink.AppLogic.Services.WaveCast.Dto;
 using Obvoto.WaveLink.AppLogic.Services.WaveCast.FeedbackLoop;
 using Obvoto.WaveLink.ViewModels.ObvotoDevice;
@@ -74,5 +88,72 @@ public class WaveCastRoutingTests
 		// The peer reported no compressor, so nothing is sent for it.
 		panel.IsCompressorOn = true;
 		Assert.Equal(3, pushed.Count);
+	}
+
+	// What the other computer is sent of this one's mixer: mixes and channels in the saved order (others after
+	// them), hidden channels left out, and each channel with the mixes it plays in.
+	[Fact]
+	public void Snapshot_ListsMixesAndChannelsInTheSavedOrder_WithTheMixesEachChannelPlaysIn()
+	{
+		using var settings = new SettingsService(new MockFileSystem(), "/appdata/settings.json", NullLogger<SettingsService>.Instance);
+		settings.Set(AppLogicSettings.SortedMixList, ["chat", "stream"]);
+		settings.Set(AppLogicSettings.SortedInputList, ["music", "mic"]);
+		var chatIcon = Guid.NewGuid();
+		settings.Set(AppLogicSettings.MixIcons, new Dictionary<string, Guid> { ["chat"] = chatIcon });
+		var iconDefaults = Substitute.For<IMixIconDefaultsProvider>();
+		var streamIcon = Guid.NewGuid();
+		iconDefaults.GetDefaultMixIconId("stream").Returns(streamIcon);
+		IAudioMixModel stream = Mix("stream"), chat = Mix("chat");
+		IAudioInputModel mic = Channel("mic"), effects = Channel("effects", hidden: true), music = Channel("music"), game = Channel("game");
+		IAudioInputMixModel[] links = [Link(mic, stream, 0.5f, active: true), Link(mic, chat, 1f, active: false), Link(music, chat, 1f, active: true)];
+		var mixer = Substitute.For<IAudioMixer>();
+		mixer.Mixes.Returns([stream, chat]);
+		mixer.Inputs.Returns([mic, effects, music, game]);
+		mixer.InputMixes.Returns(links);
+
+		var snapshot = MixerSnapshotBuilder.Build(mixer, settings, iconDefaults, Substitute.For<IWaveCastEngine>(), Substitute.For<IDeviceSupportService>());
+
+		Assert.Equal([("chat", 0, chatIcon), ("stream", 1, streamIcon)], snapshot.Mixes.Select(m => (m.Id, m.Index, m.IconId)));
+		Assert.Equal([("music", 0), ("mic", 1), ("game", 2)], snapshot.Channels.Select(c => (c.Id, c.Index)));
+		Assert.Equal([("stream", 0.5f)], snapshot.Channels[1].MixConfigs.Select(m => (m.MixId, m.Volume)));
+		Assert.Equal(["chat"], snapshot.Channels[0].MixConfigs.Select(m => m.MixId));
+		Assert.Empty(snapshot.Channels[2].MixConfigs);
+	}
+
+	private static IAudioMixModel Mix(string id)
+	{
+		var mixId = AudioMixId.New(id);
+		var device = Substitute.For<IOutputDevice>();
+		var mix = Substitute.For<IAudioMixModel>();
+		mix.AudioMixId.Returns(mixId);
+		mix.Name.Returns(id);
+		mix.Device.Returns(device);
+		mix.OutputDevicesSink.Returns(new ReadOnlyObservableCollection<IOutputDevice>([]));
+		return mix;
+	}
+
+	private static IAudioInputModel Channel(string id, bool hidden = false)
+	{
+		var inputId = AudioInputId.New(id);
+		var input = Substitute.For<IVirtualAudioInputModel>();
+		input.InputId.Returns(inputId);
+		input.Name.Returns(id);
+		input.IsHiddenFromMixes.Returns(hidden);
+		input.AllAudioPluginConfigurations.Returns([]);
+		input.AudioSessions.Returns(new ReadOnlyObservableCollection<AudioAppModel>([]));
+		return input;
+	}
+
+	private static IAudioInputMixModel Link(IAudioInputModel input, IAudioMixModel mix, float volume, bool active)
+	{
+		// Read before configuring: a substitute's call inside Returns would be taken for the configured one.
+		var inputId = input.InputId;
+		var mixId = mix.AudioMixId;
+		var link = Substitute.For<IAudioInputMixModel>();
+		link.AudioInputId.Returns(inputId);
+		link.AudioMixId.Returns(mixId);
+		link.Volume.Returns(volume);
+		link.IsActive.Returns(active);
+		return link;
 	}
 }
