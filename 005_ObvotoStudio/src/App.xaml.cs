@@ -9,12 +9,14 @@ using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI;
 using Obvoto.BaseClasses.WinUI.Notifications;
 using Obvoto.BaseClasses.WinUI.Shortcuts;
+using Obvoto.BaseClasses.WinUI.Ui.Navigation.Sidebar;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.EGAVDeviceSupport;
 using Obvoto.MFComponents.Logging;
 using Obvoto.MFComponents.MediaCapture;
 using Obvoto.Prompter;
 using Obvoto.Prompter.Navigation;
+using Obvoto.Studio.Common.Navigation;
 using Obvoto.Studio.Common.Services;
 using Obvoto.Studio.Common.Services.Devices;
 using Obvoto.Studio.Common.Services.Devices.PreviewToPrompter;
@@ -92,6 +94,7 @@ public partial class App : ApplicationBase
     private MarketplaceDownloadNotificationHandler? _marketplaceDownloadNotificationHandler;
     private SoftwareUpdateNotificationHandler? _softwareUpdateNotificationHandler;
     private IPrompter? _prompterService;
+    private BuildExpirationLockCoordinator? _buildExpirationLockCoordinator;
     
     // Cancels the Notification Center feed's CMS polling loop at shutdown.
     private readonly CancellationTokenSource _notificationCenterCts = new();
@@ -387,6 +390,11 @@ public partial class App : ApplicationBase
     {
         StartupTimeline.Mark("App initialization started");
 
+        // An expired time-limited build shows its dialog and exits here, before any window;
+        // otherwise the expiration is watched while the app runs.
+        _buildExpirationLockCoordinator = Services.GetRequiredService<BuildExpirationLockCoordinator>();
+        await _buildExpirationLockCoordinator.EnforceAsync(Exit);
+
         // ReSharper disable ConsiderUsingConfigureAwait
         _log?.LogDebug("Initializing device support");
         
@@ -594,6 +602,11 @@ public partial class App : ApplicationBase
         services.AddSingleton<IDeviceRegistry, DeviceRegistry>();
         services.AddSingleton<IAudioInterfaceFactory, AudioInterfaceFactory>();
         services.AddSingleton<IMediaCaptureServiceFactory, MediaCaptureServiceFactory>();
+        // The capture previews follow the HDR state of the display they are shown on.
+        services.AddSingleton<IDisplayColorChangeMonitor>(sp => new DisplayColorChangeMonitor(
+            displayId => new DisplayColorSource(displayId),
+            sp.GetRequiredService<IDispatcherQueueWrapper>(),
+            sp.GetRequiredService<ILogger<DisplayColorChangeMonitor>>()));
         services.AddSingleton<IKeepScreenActiveService, KeepScreenActiveService>();
         services.AddSingleton<WebSocketService>();
         services.AddSingleton<Obvoto.Studio.Services.DataMasterEventStore>();
@@ -668,6 +681,9 @@ public partial class App : ApplicationBase
         services.AddSingleton<ICaptureDeviceNavigationParameterFactory, CaptureDeviceNavigationParameterFactory>();
         services.AddSingleton<IStudioNavigationRequestFactory, StudioNavigationRequestFactory>();
         services.AddSingleton<IStudioNavigationLoadCoordinator, StudioNavigationLoadCoordinator>();
+        // The sidebar's sections and items, and the user's layout of them, for StudioNavigationViewModel.
+        services.AddSidebarCustomization(StudioSidebarItems.Definition);
+        services.AddSingleton<ISidebarItemCatalog, StudioSidebarItemCatalog>();
 
         // ── Recordings ────────────────────────────────────────────────────────
         services.AddTransient<RecordingsViewModel>();
@@ -689,6 +705,13 @@ public partial class App : ApplicationBase
         services.AddTransient<PreviewOnPrompterScreenViewModel>();
         services.AddTransient<RecordingWindowCloseDialog>();
         services.AddTransient<ResetToFactoryDefaultsDialog>();
+
+        // ── Build expiration (time-limited builds) ───────────────────────────
+        services.AddSingleton<IServerTimeProvider, HttpDateHeaderServerTimeProvider>();
+        services.AddSingleton<IBuildExpirationService, BuildExpirationService>();
+        services.AddSingleton<BuildExpirationLockCoordinator>();
+        services.AddTransient<BetaExpiredViewModel>();
+        services.AddTransient<BetaExpiredContentDialog>();
 
         // ── Notification Center ──────────────────────────────────────────────
         // AppNotificationWrapper wraps the OS-level Microsoft.Windows.AppNotificationManager;
@@ -839,6 +862,8 @@ public partial class App : ApplicationBase
 
         // Dispose the AppNotificationBridge
         _appNotificationBridge?.Dispose();
+
+        _buildExpirationLockCoordinator?.Dispose();
 
         try
         {

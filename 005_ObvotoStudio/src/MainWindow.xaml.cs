@@ -33,11 +33,29 @@ public sealed partial class MainWindow : WindowBase
         _customTitleBarHandler.Setup(MainViewContent);
 
         AppWindow.Destroying += OnDestroying;
+        AppWindow.Changed += OnAppWindowChanged;
+    }
+
+    /// <summary>Raised when the window enters or leaves full screen (or another presenter).</summary>
+    public event EventHandler<AppWindowPresenterKind>? PresenterKindChanged;
+
+    public void SetIsFullscreen(bool isFullscreen) =>
+        AppWindow.SetPresenter(isFullscreen ? AppWindowPresenterKind.FullScreen : AppWindowPresenterKind.Default);
+
+    public void ToggleFullscreen() => SetIsFullscreen(AppWindow.Presenter.Kind != AppWindowPresenterKind.FullScreen);
+
+    private void OnAppWindowChanged(AppWindow sender, AppWindowChangedEventArgs args)
+    {
+        if (args.DidPresenterChange)
+        {
+            PresenterKindChanged?.Invoke(this, sender.Presenter.Kind);
+        }
     }
 
     private void OnDestroying(AppWindow sender, object args)
     {
         AppWindow.Destroying -= OnDestroying;
+        AppWindow.Changed -= OnAppWindowChanged;
         _customTitleBarHandler.Dispose();
     }
 }

@@ -28,8 +28,8 @@ internal interface IBuildExpirationService
     /// Checks expiration and records suspicious clock behavior before the main window shows.
     /// </summary>
     /// <returns>
-    /// <c>true</c> if the caller may continue with the normal main-window launch path;
-    /// <c>false</c> if the caller must not show the main window.
+    /// <c>true</c> when the build has expired and the caller must not show the main window;
+    /// <c>false</c> if the caller may continue with the normal main-window launch path.
     /// </returns>
     bool CheckAndRecord();
 

@@ -15,19 +15,19 @@ public sealed partial class LibraryButton : Button
     public static readonly DependencyProperty RecordingProperty = DependencyProperty.Register(
         nameof(Recording),
         typeof(RecordingItemViewModel),
-        typeof(RecordButton),
+        typeof(LibraryButton),
         new PropertyMetadata(null, OnRecordingChanged));
 
     public static readonly DependencyProperty BackgroundImageProperty = DependencyProperty.Register(
         nameof(BackgroundImage),
         typeof(BitmapImage),
-        typeof(RecordButton),
+        typeof(LibraryButton),
         new PropertyMetadata(new BitmapImage()));
 
     public static readonly DependencyProperty HasBackgroundImageProperty = DependencyProperty.Register(
         nameof(HasBackgroundImage),
         typeof(bool),
-        typeof(RecordButton),
+        typeof(LibraryButton),
         new PropertyMetadata(false));
 
 

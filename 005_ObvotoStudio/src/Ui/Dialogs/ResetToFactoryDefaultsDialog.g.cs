@@ -10,7 +10,6 @@
 namespace Obvoto.Studio.Ui.Dialogs
 {
     [global::WinRT.WinRTRuntimeClassNameAttribute("Microsoft.UI.Xaml.IUIElementOverrides")]
-    [global::WinRT.WinRTExposedTypeAttribute(typeof(global::WinRT.Obvoto_StudioVtableClasses.Obvoto_Studio_Ui_LibraryButtonWinRTTypeDetails))]
     internal sealed class ResetToFactoryDefaultsDialog: global::Obvoto.BaseClasses.WinUI.Ui.Controls.ContentDialogEx, global::Microsoft.UI.Xaml.Markup.IComponentConnector
     {
 

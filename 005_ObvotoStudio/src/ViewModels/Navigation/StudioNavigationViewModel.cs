@@ -34,12 +34,12 @@ internal sealed class StudioNavigationViewModel
     : SidebarNavigationViewModel
 {
     private static readonly SidebarNavigationOptions NavigationOptions =
-        new(CompactPaneLength: 40,
-            OpenPaneLength: 200,
-            SelectionIndicatorWidth: 220,
-            new SidebarCompositionOptions(InterSectionSeparatorCount: 6,
-                                           GalleryIdleDebounceMilliseconds: 200,
-                                           InterSectionSeparatorGalleryCatchUpPollCount: 3));
+        new(DesiredSelectionMaxRetries: 40,
+            DesiredSelectionMaxTotalTicks: 200,
+            AwaitingDesiredSelectionSafetyTicks: 220,
+            new SidebarCompositionOptions(SettleTicks: 6,
+                                           MaxBusyTicks: 200,
+                                           MaxSelectionMoves: 3));
 
     private readonly ILogger<StudioNavigationViewModel> _log;
     private readonly ISettingsService _settings;
@@ -443,7 +443,7 @@ internal sealed class StudioNavigationViewModel
         _sections.Add(sectionId, navigationEntry, LayoutKeyOf(navigationEntry));
 
         UpdateConnectDeviceEntry();
-        RequestComposition();
+        RequestComposition(nameof(AddEntry));
         SidebarItemsChanged?.Invoke(this, EventArgs.Empty);
 
         // Selection is decided only after the entry is in the sections, because IsShownByLayout
@@ -499,7 +499,7 @@ internal sealed class StudioNavigationViewModel
             _sections.Remove(entry);
 
             UpdateConnectDeviceEntry();
-            RequestComposition();
+            RequestComposition(nameof(RemoveDevice));
             SidebarItemsChanged?.Invoke(this, EventArgs.Empty);
         }
     }
@@ -579,7 +579,7 @@ internal sealed class StudioNavigationViewModel
         SidebarItemsChanged?.Invoke(this, EventArgs.Empty);
 
         UpdateConnectDeviceEntry();
-        RequestComposition();
+        RequestComposition(nameof(AddCaptureDevice));
         ApplyInitialSelection(entry, isDevice: true);
 
         return entry.Id;
@@ -615,7 +615,7 @@ internal sealed class StudioNavigationViewModel
         UpdateConnectDeviceEntry();
 
         // Composition is requested even when the placeholder did not change.
-        RequestComposition();
+        RequestComposition(nameof(SelectConnectDeviceIfNoDevices));
 
         if (!HasAnyDevice())
         {

@@ -66,7 +66,7 @@ public sealed partial class MainWindowTopBar
     {
         InitializeComponent();
         // The OneWay binding picks this up; a later set from the host replaces it.
-        Title = Common.AppendBranchName("Studio");
+        Title = Obvoto.BaseClasses.Core.Common.AppendBranchName("Studio");
     }
 
     #endregion

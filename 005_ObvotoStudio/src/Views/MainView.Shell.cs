@@ -1,0 +1,132 @@
+using CommunityToolkit.Mvvm.Input;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using Microsoft.UI.Windowing;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Obvoto.BaseClasses.WinUI.Ui.Navigation;
+using Obvoto.BaseClasses.WinUI.Ui.Navigation.Sidebar;
+using Obvoto.BaseClasses.WinUI.Ui.TitleBar;
+using Obvoto.Studio.ViewModels;
+using Obvoto.Studio.ViewModels.Navigation;
+using Obvoto.Studio.Views.TopBar;
+
+namespace Obvoto.Studio.Views;
+
+/// <summary>
+/// The main view's shell: the title bar above the sidebar, the frame that shows the page of the
+/// committed sidebar target (the sidebar's selection is only a request; the navigation view model
+/// commits it), and the settings command the device pages open their settings with.
+/// </summary>
+public sealed partial class MainView
+{
+    private readonly ILogger<MainView> _log = App.Current.Services.GetRequiredService<ILogger<MainView>>();
+    private readonly IStudioNavigationLoadCoordinator _navigationLoadCoordinator =
+        App.Current.Services.GetRequiredService<IStudioNavigationLoadCoordinator>();
+    private readonly MainWindowTopBar _topBar = new();
+    private MainViewFullscreenCoordinator? _fullscreen;
+    private NavigateToPageSafeHelper? _navigateToPageSafeHelper;
+    private IAsyncRelayCommand<string>? _openSettingsCommand;
+    private object? _lastNavigatedTarget;
+    private StudioNavigationRequest? _shownRequest;
+
+    internal MainViewModel ViewModel { get; } = App.Current.Services.GetRequiredService<MainViewModel>();
+
+    internal IDeviceSessionRegistry DeviceSessionRegistry { get; } = App.Current.Services.GetRequiredService<IDeviceSessionRegistry>();
+
+    /// <summary>
+    /// Opens the device settings pane of the shown device page; the parameter names the settings
+    /// category the page asked for.
+    /// </summary>
+    public IAsyncRelayCommand<string> OpenSettingsCommand => _openSettingsCommand ??= new AsyncRelayCommand<string>(OpenSettingsAsync);
+
+    public FrameworkElement CustomTitleBar => _topBar;
+
+    /// <summary>Only content that is set, right first.</summary>
+    public IReadOnlyList<FrameworkElement> InteractiveTitleBarElements =>
+        new[] { _topBar.RightContent, _topBar.LeftContent }.OfType<FrameworkElement>().ToArray();
+
+    public ColumnDefinition LeftTitleBarPaddingElement => _topBar.LeftPaddingColumn;
+
+    public ColumnDefinition RightTitleBarPaddingElement => _topBar.RightPaddingColumn;
+
+    public TitleBarHeightOption PreferredTitleBarHeightOption => TitleBarHeightOption.Standard;
+
+    public void OnWindowActivated(WindowActivationState state) =>
+        _topBar.GoToWindowActivatedState(state != WindowActivationState.Deactivated);
+
+    private void InitializeTitleBar()
+    {
+        // The title bar takes the top row of the page's grid, the sidebar and its pages the rest;
+        // in full screen the content frame moves out of the sidebar into that second row.
+        var root = (Grid)Content;
+        root.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+        root.RowDefinitions.Add(new RowDefinition());
+        Grid.SetRow(NavigationView, 1);
+        root.Children.Insert(0, _topBar);
+
+        _fullscreen = new MainViewFullscreenCoordinator(this, root, NavigationView, new Frame(), DeviceSessionRegistry, NavigationView.UpdateLayout);
+        _navigateToPageSafeHelper = new NavigateToPageSafeHelper(_fullscreen.ContentFrame);
+
+        NavigationView.SelectionChanged += OnNavigationViewSelectionChanged;
+        ViewModel.NavigationViewModel.NavigationTargetCommitted += OnNavigationTargetCommitted;
+        // A target committed before the view was loaded is shown once the view is there.
+        Loaded += (_, _) =>
+        {
+            if (App.Current.MainWindow is { } mainWindow)
+            {
+                mainWindow.PresenterKindChanged += (_, presenterKind) => _fullscreen.ApplyPresenterKind(presenterKind);
+            }
+
+            LoadCommittedTarget();
+        };
+    }
+
+    /// <summary>
+    /// The selection is reported to the navigation view model, which decides whether it becomes
+    /// the committed target; the view navigates only for committed targets.
+    /// </summary>
+    private void OnNavigationViewSelectionChanged(NavigationView sender, NavigationViewSelectionChangedEventArgs args)
+    {
+        if (args.SelectedItem is SidebarSelectableItem selectedItem)
+        {
+            ViewModel.NavigationViewModel.RequestUserSelection(selectedItem);
+        }
+    }
+
+    private void OnNavigationTargetCommitted(object? sender, EventArgs e) => LoadCommittedTarget();
+
+    private void LoadCommittedTarget()
+    {
+        if (_navigateToPageSafeHelper is null)
+        {
+            return;
+        }
+
+        StudioNavigationLoadPlan plan = _navigationLoadCoordinator.CreateLoadPlan(
+            ViewModel.NavigationViewModel, _lastNavigatedTarget!, request => request == _shownRequest, OpenSettingsCommand);
+        if (plan.Target is null)
+        {
+            return;
+        }
+
+        _lastNavigatedTarget = plan.Target;
+        if (plan.NavigationResolution.RedirectEntry is { } redirectEntry)
+        {
+            _log.LogDebug("Navigation target redirected to {Entry}", redirectEntry.Title);
+            ViewModel.NavigationViewModel.RequestUserSelection(redirectEntry);
+        }
+        else if (plan.NavigationResolution.Request is { } request)
+        {
+            _shownRequest = request;
+            _navigateToPageSafeHelper.NavigateToPageSafe(request.PageType, request.Parameter);
+        }
+    }
+
+    private Task OpenSettingsAsync(string? category)
+    {
+        _log.LogDebug("Opening the device settings ({Category})", category ?? "default category");
+        ViewModel.IsDeviceSettingsPaneOpen = true;
+        return Task.CompletedTask;
+    }
+}
