@@ -19,5 +19,9 @@ public enum AudioDeviceType
 
     // Appended for the kinds the WebSocket handlers leave out of their device lists.
     AppStatic,
-    VoiceMeeter
+    VoiceMeeter,
+
+    // Appended for the input kinds the mixing table tells apart (no effect list, not supported).
+    Virtual,
+    Mobile
 }

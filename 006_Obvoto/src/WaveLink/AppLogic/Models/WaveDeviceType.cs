@@ -36,7 +36,19 @@ public enum WaveDeviceType
     Virtual,
 
     // Appended: reported to plug-ins like the XLR Pro.
-    WaveXLRServer
+    WaveXLRServer,
+
+    // Appended for the kinds the Wave Link view models tell apart; no device detection reports them yet.
+    SoftwareOutput,
+    OsMixer,
+    Container,
+    Sample,
+    VirtualHeadphoneDevice,
+    WAVE_7HD,
+    WAVE_7HD_2,
+    NEKKO,
+    WaveLink4,
+    WaveLinkXLR
 }
 
 /// <summary>
@@ -50,8 +62,5 @@ public enum XLRProSubType
     LineIn,
     USBAux,
     XLRPro2,
-    XLRPro2FW2,
-
-    // Another name of a sub type above, as the Wave Link views call it.
-    UsbAux = USBAux,
+    XLRPro2FW2
 }

@@ -17,6 +17,9 @@ public interface IPresentationMode : IDisposable
     IReadOnlyDictionary<string, PresentationMeterPattern> MeterPatternAssignments { get; }
     event EventHandler? MeterPatternsChanged;
     void SetIsInPresentationMode(bool value);
+    void SetShowInactiveAppsAsActive(bool value);
+    void SetHideReleaseChannelBadge(bool value);
+    void SetSimulateLevelMeters(bool value);
     bool SimulateLevelMeters { get; }
     bool SimulatesLevelMeters { get; }
     event EventHandler? SimulatesLevelMetersChanged;

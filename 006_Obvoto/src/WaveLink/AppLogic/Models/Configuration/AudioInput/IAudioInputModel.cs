@@ -6,7 +6,7 @@ using System.Collections.ObjectModel;
 
 namespace Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 
-public interface IAudioInputModel : IIOAudioDevice
+public interface IAudioInputModel : IIOAudioDevice, INotifyUpdated
 {
     AudioInputId InputId { get; }
 

@@ -396,6 +396,9 @@ namespace Obvoto.WaveLink.AppLogic.Services {
         ScanningPluginProgress,
         LoadingConfiguration,
         StartingServices,
+        // Appended for the steps the Wave Link start-up shows: loading in general, and the driver and permission screens.
+        Loading,
+        HandlingActionItems,
     }
 }
 
