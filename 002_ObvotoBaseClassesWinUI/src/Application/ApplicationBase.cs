@@ -84,6 +84,12 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
 
     IWindowBase? IApplicationBase.MainWindow => MainWindow;
 
+    /// <summary>The application's windows that are open, oldest first.</summary>
+    public IReadOnlyList<WindowBase> OpenWindows => WindowBase.OpenWindows;
+
+    /// <summary>Creates a window of the type the program registered, as the main window is created.</summary>
+    public T CreateWindow<T>() where T : WindowBase => Services.GetRequiredService<T>();
+
     /// <summary>Shows the main window and brings it to the front, creating it again if it was closed.</summary>
     public void ShowMainWindow()
     {

@@ -116,6 +116,12 @@ public abstract partial class WindowBase : Window, IWindowBase
         }
     }
 
+    /// <summary>
+    /// Shows the window where it was when it last closed (its constructor has put it there, maximized if it was)
+    /// and brings it to the front.
+    /// </summary>
+    public void ActivateWithPlacement() => Activate();
+
     /// <summary>Whether a double click on the title bar maximizes the window.</summary>
     public bool CanDoubleClickToMaximize { get; set; } = true;
 
