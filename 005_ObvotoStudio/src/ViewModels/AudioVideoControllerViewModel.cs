@@ -490,6 +490,9 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
         _yearlyStatistics.RecordingEnded(CreateRecordingStatistics());
     }
 
+    /// <summary>Raised when a snapshot was taken and saved.</summary>
+    public event EventHandler? SnapshotCaptured;
+
     [RelayCommand]
     private async Task CaptureSnapshotAsync()
     {
@@ -506,6 +509,7 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
             {
                 _yearlyStatistics.ScreenshotTaken();
                 _recordingsModel.UpdateRecordings();
+                SnapshotCaptured?.Invoke(this, EventArgs.Empty);
             }
         }
         finally
@@ -535,7 +539,15 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
         _sessionLock.Dispose();
     }
 
-    private bool IsPreviewRequested => _settings.Get(AppSettings.IsPreviewRequested.WithScope(VideoDevice.Id));
+    /// <summary>
+    /// Whether the user wants the preview shown for this device; setting it starts or stops the
+    /// preview.
+    /// </summary>
+    public bool IsPreviewRequested
+    {
+        get => _settings.Get(AppSettings.IsPreviewRequested.WithScope(VideoDevice.Id));
+        set => _ = SetIsPreviewRequestedAsync(value);
+    }
 
     private async Task StopMediaSessionCoreAsync()
     {

@@ -1,3 +1,6 @@
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Data;
+
 namespace Obvoto.Studio.Ui.Converters;
 
 /// <summary>

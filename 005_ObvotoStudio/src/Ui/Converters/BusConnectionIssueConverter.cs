@@ -1,3 +1,5 @@
+using Microsoft.UI.Xaml.Controls;
+
 namespace Obvoto.Studio.Ui.Converters;
 
 using Obvoto.BaseClasses.WinUI.Localization;
@@ -33,11 +35,11 @@ internal static class BusConnectionIssueConverter
     /// Resolves the InfoBar severity for an issue notification.
     /// </summary>
     public static InfoBarSeverity Severity(BusConnectionIssue? issue)
-        => issue is null ? InfoBarSeverity.Informational : NotificationSeverityConverter.Convert(issue.Notification.Severity);
+        => issue is null ? InfoBarSeverity.Informational : NotificationSeverityConverter.Convert(issue.Notification.Icon);
 
     /// <summary>
     /// Resolves the InfoBar icon source for an issue notification.
     /// </summary>
     public static FontIconSource? IconSource(BusConnectionIssue? issue)
-        => issue is null ? null : CommonIconSourceConverter.Convert(issue.Notification.Severity);
+        => issue is null ? null : CommonIconSourceConverter.Convert(issue.Notification.Icon);
 }

@@ -1,3 +1,5 @@
+using Microsoft.UI.Xaml;
+
 namespace Obvoto.Studio.Ui.Converters;
 
 using Studio.ViewModels.Hud;

@@ -1,3 +1,7 @@
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Data;
+
 namespace Obvoto.Studio.Ui.Converters;
 
 using Studio.ViewModels.Settings.Camera;
