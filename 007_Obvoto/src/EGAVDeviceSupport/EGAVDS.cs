@@ -561,6 +561,21 @@ public class EGAVDS {
     return (EGAVDSResult)EGAVDSPINVOKE.GetEDIDMode(EGAVDS_DEVICE_HANDLE.getCPtr(inDeviceHandle), ref outMode);
   }
 
+  /// <summary>
+  /// Whether the device's EDID offers a VRR switch, so its VRR mode can be read and set.
+  /// </summary>
+  public static bool RequiresVRRSwitch(EGAVDS_DEVICE_HANDLE inDeviceHandle) {
+    return EGAVDSPINVOKE.RequiresVRRSwitch(EGAVDS_DEVICE_HANDLE.getCPtr(inDeviceHandle));
+  }
+
+  public static EGAVDSResult GetEDIDVRRMode(EGAVDS_DEVICE_HANDLE inDeviceHandle, ref EGAVDS_EDID_VRR_MODE outMode) {
+    return (EGAVDSResult)EGAVDSPINVOKE.GetEDIDVRRMode(EGAVDS_DEVICE_HANDLE.getCPtr(inDeviceHandle), ref outMode);
+  }
+
+  public static EGAVDSResult SetEDIDVRRMode(EGAVDS_DEVICE_HANDLE inDeviceHandle, EGAVDS_EDID_VRR_MODE inMode) {
+    return (EGAVDSResult)EGAVDSPINVOKE.SetEDIDVRRMode(EGAVDS_DEVICE_HANDLE.getCPtr(inDeviceHandle), (int)inMode);
+  }
+
   public static EGAVDSResult GetEDIDModeDefault(EGAVDS_DEVICE_HANDLE inDeviceHandle, ref EGAVDS_EDID_MODE outMode) {
     return (EGAVDSResult)EGAVDSPINVOKE.GetEDIDModeDefault(EGAVDS_DEVICE_HANDLE.getCPtr(inDeviceHandle), ref outMode);
   }

@@ -1680,6 +1680,8 @@ class EGAVDSPINVOKE {
   public static extern int GetEDID(HandleRef jarg1, HandleRef jarg2);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_GetEDIDMode___")]
   public static extern int GetEDIDMode(HandleRef jarg1, ref EGAVDS_EDID_MODE jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_GetEDIDVRRMode___")]
+  public static extern int GetEDIDVRRMode(HandleRef jarg1, ref EGAVDS_EDID_VRR_MODE jarg2);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_GetEDIDModeDefault___")]
   public static extern int GetEDIDModeDefault(HandleRef jarg1, ref EGAVDS_EDID_MODE jarg2);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_GetFirmwareInfo___")]
@@ -2133,6 +2135,8 @@ class EGAVDSPINVOKE {
   public static extern int SetEDID(HandleRef jarg1, string jarg2);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_SetEDIDMode___")]
   public static extern int SetEDIDMode(HandleRef jarg1, int jarg2);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_SetEDIDVRRMode___")]
+  public static extern int SetEDIDVRRMode(HandleRef jarg1, int jarg2);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_SetForceUSBSpeed10G___")]
   public static extern int SetForceUSBSpeed10G(HandleRef jarg1, [MarshalAs(UnmanagedType.U1)] bool jarg2);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_SetHDRTonemappingEnabled___")]
@@ -2184,6 +2188,9 @@ class EGAVDSPINVOKE {
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_SupportsEDIDMode___")]
   [return: MarshalAs(UnmanagedType.U1)]
   public static extern bool SupportsEDIDMode(HandleRef jarg1);
+  [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_RequiresVRRSwitch___")]
+  [return: MarshalAs(UnmanagedType.U1)]
+  public static extern bool RequiresVRRSwitch(HandleRef jarg1);
   [DllImport(DllName, EntryPoint = "CSharp_ObvotofEGAVDeviceSupport_SupportsForceUSBSpeed10GSetting___")]
   [return: MarshalAs(UnmanagedType.U1)]
   public static extern bool SupportsForceUSBSpeed10GSetting(HandleRef jarg1);

@@ -317,6 +317,15 @@ public partial class DeviceSupportService : IDeviceSupportService, IDisposable
 
     public EGAVDSResult SetEDIDMode(EGAVDS_DEVICE_HANDLE inHandle, EGAVDS_EDID_MODE mode) => RunWithResult(() => EGAVDS.SetEDIDMode(inHandle, mode));
 
+    public bool RequiresVRRSwitch(EGAVDS_DEVICE_HANDLE inHandle) => RunWithStruct(() => EGAVDS.RequiresVRRSwitch(inHandle));
+
+    public EGAVDSResult GetEDIDVRRMode(EGAVDS_DEVICE_HANDLE inHandle, out EGAVDS_EDID_VRR_MODE vrrMode)
+    {
+        return RunWithGetResult(value => (EGAVDS.GetEDIDVRRMode(inHandle, ref value), value), out vrrMode, EGAVDS_EDID_VRR_MODE.EGAVDS_EDID_VRR_MODE_AUTO);
+    }
+
+    public EGAVDSResult SetEDIDVRRMode(EGAVDS_DEVICE_HANDLE inHandle, EGAVDS_EDID_VRR_MODE mode) => RunWithResult(() => EGAVDS.SetEDIDVRRMode(inHandle, mode));
+
     public EGAVDSResult SetEDID(EGAVDS_DEVICE_HANDLE inHandle, string filePath) => RunWithResult(() => EGAVDS.SetEDID(inHandle, filePath));
     
     public bool SupportsAudioInputSelection(EGAVDS_DEVICE_HANDLE inHandle) => RunWithStruct(() => EGAVDS.SupportsAudioInputSelection(inHandle));

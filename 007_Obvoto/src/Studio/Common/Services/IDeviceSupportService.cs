@@ -122,6 +122,9 @@ public interface IDeviceSupportService
     EGAVDSResult SetVideoScalerEnabled(EGAVDS_DEVICE_HANDLE inHandle, bool enable);
     bool SupportsAudioInputSelection(EGAVDS_DEVICE_HANDLE inHandle);
     bool SupportsEDIDMode(EGAVDS_DEVICE_HANDLE inHandle);
+    bool RequiresVRRSwitch(EGAVDS_DEVICE_HANDLE inHandle);
+    EGAVDSResult GetEDIDVRRMode(EGAVDS_DEVICE_HANDLE inHandle, out EGAVDS_EDID_VRR_MODE vrrMode);
+    EGAVDSResult SetEDIDVRRMode(EGAVDS_DEVICE_HANDLE inHandle, EGAVDS_EDID_VRR_MODE mode);
     bool SupportsHDRTonemapping(EGAVDS_DEVICE_HANDLE inHandle);
     bool SupportsLineInAudioGainControl(EGAVDS_DEVICE_HANDLE inHandle);
     /// <summary>
