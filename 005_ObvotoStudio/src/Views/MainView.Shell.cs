@@ -1,15 +1,22 @@
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
+using Microsoft.UI.Input;
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Obvoto.BaseClasses.WinUI.Localization;
+using Obvoto.BaseClasses.WinUI.Ui;
 using Obvoto.BaseClasses.WinUI.Ui.Navigation;
 using Obvoto.BaseClasses.WinUI.Ui.Navigation.Sidebar;
 using Obvoto.BaseClasses.WinUI.Ui.TitleBar;
 using Obvoto.Studio.ViewModels;
 using Obvoto.Studio.ViewModels.Navigation;
+using Obvoto.BaseClasses.WinUI.Views;
+using Obvoto.Prompter.Views.Settings;
 using Obvoto.Studio.Views.TopBar;
+using Windows.System;
+using Windows.UI.Core;
 
 namespace Obvoto.Studio.Views;
 
@@ -34,10 +41,7 @@ public sealed partial class MainView
 
     internal IDeviceSessionRegistry DeviceSessionRegistry { get; } = App.Current.Services.GetRequiredService<IDeviceSessionRegistry>();
 
-    /// <summary>
-    /// Opens the device settings pane of the shown device page; the parameter names the settings
-    /// category the page asked for.
-    /// </summary>
+    /// <summary>Opens the settings dialog; the parameter names the tab to show.</summary>
     public IAsyncRelayCommand<string> OpenSettingsCommand => _openSettingsCommand ??= new AsyncRelayCommand<string>(OpenSettingsAsync);
 
     public FrameworkElement CustomTitleBar => _topBar;
@@ -123,10 +127,39 @@ public sealed partial class MainView
         }
     }
 
-    private Task OpenSettingsAsync(string? category)
+    /// <summary>
+    /// Opens the settings dialog with Studio's tabs beside the frame's general ones, at the tab
+    /// named by <paramref name="viewParameter"/> when given. As in Wave Link, holding Ctrl and
+    /// Shift adds the alpha settings and the prompter's developer tabs.
+    /// </summary>
+    private async Task OpenSettingsAsync(string? viewParameter)
     {
-        _log.LogDebug("Opening the device settings ({Category})", category ?? "default category");
-        ViewModel.IsDeviceSettingsPaneOpen = true;
-        return Task.CompletedTask;
+        if (App.Current.MainWindow is not { } mainWindow)
+        {
+            return;
+        }
+
+        bool isCtrlPressed = InputKeyboardSource.GetKeyStateForCurrentThread(VirtualKey.Control).HasFlag(CoreVirtualKeyStates.Down);
+        bool isShiftPressed = InputKeyboardSource.GetKeyStateForCurrentThread(VirtualKey.Shift).HasFlag(CoreVirtualKeyStates.Down);
+
+        await App.Current.Services.GetRequiredService<IDialogService>().ShowDialogAsync<SettingsView>(mainWindow, settingsView =>
+        {
+            settingsView.AddSettingsTab("Recording", LocalizedString.Get("Settings_RecordingCategory"), typeof(RecordingSettingsView), "\uE7C8", null);
+            settingsView.AddSettingsTab("DevicePreferences", LocalizedString.Get("Settings_DevicePreferencesCategory"), typeof(DevicePreferencesView), "\uE772", null);
+            settingsView.AddSettingsTab("VoiceSyncStorage", LocalizedString.Get("Settings_VoiceSyncStorageCategory"), typeof(VoiceSyncStorageSettingsView), "\uEDA2", null);
+
+            if (isCtrlPressed && isShiftPressed)
+            {
+                settingsView.IncludeAlphaSettings();
+                settingsView.AddSettingsTab("VoiceSyncTuning", "Voice sync tuning", typeof(VoiceSyncTuningSettingsView), "\uE9E9", null);
+                settingsView.AddSettingsTab("ChatDemo", "Chat demo", typeof(ChatDemoSettingsView), "\uE8BD", null);
+            }
+
+            // The selection is set after all tabs are added, so the named tab exists.
+            if (viewParameter is not null)
+            {
+                settingsView.SelectedView = viewParameter;
+            }
+        });
     }
 }

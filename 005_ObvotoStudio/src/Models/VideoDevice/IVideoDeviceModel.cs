@@ -286,6 +286,21 @@ internal partial interface IVideoDeviceModel : IDisposable
     /// </summary>
     Task<EGAVDS_EDID_MODE> GetEDIDModeAsync();
 
+    /// <summary>Whether the device's EDID offers a VRR switch.</summary>
+    Task<bool> RequiresVRRSwitchAsync();
+
+    /// <summary>Current VRR mode of the device's EDID.</summary>
+    Task<EGAVDS_EDID_VRR_MODE> GetEDIDVRRModeAsync();
+
+    /// <summary>Sets the VRR mode of the device's EDID; false when the device refused it.</summary>
+    Task<bool> SetEDIDVRRModeAsync(EGAVDS_EDID_VRR_MODE vrrMode);
+
+    /// <summary>
+    /// Holds back camera property change events until the returned handle is disposed, e.g.
+    /// while several properties are written at once.
+    /// </summary>
+    IDisposable DeferCameraPropertyChanged();
+
     /// <summary>
     /// Whether hardware HDR tonemapping is currently on in the device.
     /// </summary>

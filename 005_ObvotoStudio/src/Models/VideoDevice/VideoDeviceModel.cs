@@ -2012,6 +2012,32 @@ namespace Obvoto.Studio.Models.VideoDevice
             }).ConfigureAwait(false);
         }
 
+        public async Task<bool> RequiresVRRSwitchAsync()
+        {
+            if (Handle is null)
+                return false;
+
+            return await _task.Run(() => _deviceSupport.RequiresVRRSwitch(Handle)).ConfigureAwait(false);
+        }
+
+        public async Task<EGAVDS_EDID_VRR_MODE> GetEDIDVRRModeAsync()
+        {
+            return await ExecuteOnDeviceAsync(handle =>
+            {
+                _deviceSupport.GetEDIDVRRMode(handle, out var vrrMode);
+                return vrrMode;
+            }).ConfigureAwait(false);
+        }
+
+        public async Task<bool> SetEDIDVRRModeAsync(EGAVDS_EDID_VRR_MODE vrrMode)
+        {
+            return await ExecuteOnDeviceAsync(handle =>
+            {
+                _log.LogInformation("Setting EDID VRR mode to {VrrMode}", vrrMode);
+                return _deviceSupport.SetEDIDVRRMode(handle, vrrMode).IsSuccess();
+            }).ConfigureAwait(false);
+        }
+
         public async Task<bool> SetEDIDModeAsync(EGAVDS_EDID_MODE edidMode)
         {
             return await ExecuteOnDeviceAsync(handle =>
