@@ -9,5 +9,7 @@ namespace Obvoto.EGAVDeviceSupport
         EGAVDS_EDID_MODE_INTERNAL = 0,
         EGAVDS_EDID_MODE_DISPLAY = 1,
         EGAVDS_EDID_MODE_MIX = 2,
+        EGAVDS_EDID_AUTO_ONCE = 3,
+        EGAVDS_EDID_AUTO_CONTINUOUS = 4,
     }
 }
