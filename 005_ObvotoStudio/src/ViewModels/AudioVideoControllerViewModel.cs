@@ -31,7 +31,7 @@ namespace Obvoto.Studio.ViewModels;
 /// session scope; events of the capture service and the models arrive on other threads and are
 /// marshalled through the dispatcher.
 /// </summary>
-internal sealed partial class AudioVideoControllerViewModel : ObservableObject, IAudioVideoState, IAsyncUninitializable, IDisposable
+internal sealed partial class AudioVideoControllerViewModel : ObservableObject, ICameraFormatState, IAsyncUninitializable, IDisposable
 {
     private readonly IMediaCaptureServiceFactory _mediaCaptureServiceFactory;
     private readonly IRecordingsModel _recordingsModel;
@@ -121,7 +121,7 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
     public partial bool IsPreviewOnPrompter { get; set; }
 
     [ObservableProperty]
-    [NotifyPropertyChangedFor(nameof(Status), nameof(IsStreamingWithSignal), nameof(IsInUseByOtherAppBadgeVisible), nameof(LastErrorDetails))]
+    [NotifyPropertyChangedFor(nameof(Status), nameof(IsStreamingWithSignal), nameof(IsInUseByOtherAppBadgeVisible), nameof(LastErrorDetails), nameof(IsVideoInUseByOtherApp))]
     public partial AudioVideoStatus DeviceStatus { get; private set; } = AudioVideoStatus.Loading;
 
     [ObservableProperty]
@@ -160,7 +160,13 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
     /// True while another app controls the device, so it, not Studio, chose the video format.
     /// </summary>
     [ObservableProperty]
+    [NotifyPropertyChangedFor(nameof(IsVideoInUseByOtherApp))]
     public partial bool IsVideoFormatSetByOtherApp { get; private set; }
+
+    /// <summary>
+    /// True while another app holds the device or sets its format, so Studio cannot change it.
+    /// </summary>
+    public bool IsVideoInUseByOtherApp => DeviceStatus == AudioVideoStatus.InUseByOtherApp || IsVideoFormatSetByOtherApp;
 
     /// <summary>
     /// The badge over the preview shows while another app also streams from the device.
@@ -330,6 +336,22 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
     /// <summary>
     /// Turns the device's preview on or off; off ends the session, on builds a recording one.
     /// </summary>
+    /// <summary>
+    /// Brings the session back to the capture mode the user asked for: a recording session while
+    /// the preview is requested, none otherwise (e.g. after a recording started remotely ended).
+    /// </summary>
+    public async Task RestoreRequestedMediaCaptureModeAsync()
+    {
+        if (IsPreviewRequested)
+        {
+            await EnsureMediaSessionInitializedAsync(AudioDevice, MediaCaptureMode.Recording);
+        }
+        else
+        {
+            await StopMediaSessionAsync();
+        }
+    }
+
     public async Task SetIsPreviewRequestedAsync(bool isPreviewRequested)
     {
         _settings.Set(AppSettings.IsPreviewRequested.WithScope(VideoDevice.Id), isPreviewRequested);
@@ -494,7 +516,7 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
     public event EventHandler? SnapshotCaptured;
 
     [RelayCommand]
-    private async Task CaptureSnapshotAsync()
+    internal async Task CaptureSnapshotAsync()
     {
         if (_mediaCapture is not { IsInitialized: true } mediaCapture || IsTakingScreenshot)
         {

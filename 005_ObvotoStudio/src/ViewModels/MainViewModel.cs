@@ -1,3 +1,4 @@
+using Obvoto.Studio.Common.Services.Statistics;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using CommunityToolkit.Mvvm.ComponentModel;
@@ -205,6 +206,7 @@ internal sealed partial class MainViewModel : ObservableObject, IPreviewSourceCa
             _services.GetRequiredService<IAppCapabilityMonitor>(),
             _settings,
             _services.GetRequiredService<ILocalizationManager>(),
+            _services.GetRequiredService<IYearlyStatisticsRecorder>(),
             _services.GetRequiredService<ILogger<CameraHudUpdater>>(),
             _services.GetService<IPreviewToPrompterService>(),
             _services.GetService<IInfoScreenViewTracker>());

@@ -1,3 +1,4 @@
+using Obvoto.Studio.ViewModels;
 using System;
 using Obvoto.EGAVDeviceSupport;
 using Obvoto.EventTracking;

@@ -1,3 +1,4 @@
+using Obvoto.Studio.Common.Services.Statistics;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using CommunityToolkit.Mvvm.ComponentModel;
@@ -43,6 +44,7 @@ internal sealed partial class CaptureDevicePageViewModel : ObservableObject, IDi
     private readonly IAppCapabilityMonitor _permissionMonitor;
     private readonly ISettingsService _settings;
     private readonly ILocalizationManager _localization;
+    private readonly IYearlyStatisticsRecorder _yearlyStatistics;
     private readonly IInfoScreenViewTracker? _infoScreenViews;
     private readonly AsyncMutex _refreshSettingsLock = new();
     private Task _uninitializeTask = Task.CompletedTask;
@@ -67,6 +69,7 @@ internal sealed partial class CaptureDevicePageViewModel : ObservableObject, IDi
         IAppCapabilityMonitor permissionMonitor,
         ISettingsService settings,
         ILocalizationManager localization,
+        IYearlyStatisticsRecorder yearlyStatistics,
         ILogger<CameraHudUpdater> cameraHudUpdaterLog,
         IPreviewToPrompterService? previewToPrompter = null,
         IInfoScreenViewTracker? infoScreenViews = null)
@@ -79,6 +82,7 @@ internal sealed partial class CaptureDevicePageViewModel : ObservableObject, IDi
         _permissionMonitor = permissionMonitor;
         _settings = settings;
         _localization = localization;
+        _yearlyStatistics = yearlyStatistics;
         SelectedVideoDevice = selectedVideoDevice;
         SelectedAudioDevice = selectedAudioDevice;
         AudioVideoController = audioVideoController;
@@ -554,7 +558,7 @@ internal sealed partial class CaptureDevicePageViewModel : ObservableObject, IDi
         if (CameraDeviceInfoSettingGroupVm is null)
         {
             CameraDeviceInfoSettingGroupVm = await CameraDeviceInfoSettingGroupViewModel.CreateSettingsAsync(
-                SelectedVideoDevice.Model, SelectedVideoDevice.Dispatcher, AudioVideoController, _localization);
+                SelectedVideoDevice.Model, SelectedVideoDevice.Dispatcher, _yearlyStatistics, AudioVideoController, _localization);
         }
 
         // Fast path: categories are already loaded and none still loading, so only the audio input
@@ -626,6 +630,7 @@ internal sealed partial class CaptureDevicePageViewModel : ObservableObject, IDi
             : DynamicRangeSettingViewModel.TryCreateAsync(
                 SelectedVideoDevice.Model,
                 SelectedVideoDevice.Dispatcher,
+                _yearlyStatistics,
                 AudioVideoController,
                 _localization);
 

@@ -121,7 +121,11 @@ internal sealed partial class VideoDeviceViewModel : DeviceViewModel, IDisposabl
 
         _settings.Set(Configuration.Settings.DeviceName.WithScope(Model.Info.SettingsKey), normalized);
         Name = normalized;
+        NameChanged?.Invoke(this, EventArgs.Empty);
     }
+
+    /// <summary>Raised when the user renamed the device.</summary>
+    public event EventHandler? NameChanged;
 
     public Task DismissColdBootPendingAsync() => Model.DismissColdBootPendingAsync();
 
