@@ -15,4 +15,10 @@ public static class StudioCommonSettings
     /// </summary>
     public static ScopedSetting<Dictionary<string, bool>?> ExpandedSections { get; }
         = new(UiCategory, nameof(ExpandedSections), defaultValue: null, CommonSettingsJsonContext.Default.DictionaryStringBoolean);
+
+    /// <summary>
+    /// Whether the device settings pane is open; it starts open.
+    /// </summary>
+    public static Setting<bool> IsDeviceSettingsPaneOpen { get; }
+        = new(UiCategory, nameof(IsDeviceSettingsPaneOpen), defaultValue: true, CommonSettingsJsonContext.Default.Boolean);
 }
