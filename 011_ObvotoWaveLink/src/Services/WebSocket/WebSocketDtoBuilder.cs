@@ -543,7 +543,7 @@ namespace Obvoto.WaveLink.Services.WebSocket
                 _ => throw new InvalidEnumArgumentException()
             };
 
-            App[]? apps = null;
+            Dto.App[]? apps = null;
             // Only software channels carry app lists. For hardware channels, Apps stays null even
             // when includeApps is true.
             if (includeApps && channelType == ChannelType.Software)
@@ -592,12 +592,12 @@ namespace Obvoto.WaveLink.Services.WebSocket
             });
         }
 
-        public App[] BuildChannelApps(MixingTableInputChannelViewModel channelVm)
+        public Dto.App[] BuildChannelApps(MixingTableInputChannelViewModel channelVm)
         {
             // App entries use the input's name as both id and display name, so two inputs with the
             // same name produce duplicate ids.
             return channelVm.InputChannels
-                .Select(i => new App
+                .Select(i => new Dto.App
                 {
                     Id = i.Name,
                     Name = i.Name

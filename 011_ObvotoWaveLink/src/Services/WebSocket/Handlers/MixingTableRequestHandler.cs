@@ -624,7 +624,7 @@ internal sealed class MixingTableRequestHandler : IRequestHandler
         // The requested app is appended because the freshly built config may not list it yet.
         // DistinctBy keeps the first entry per id, so an app that is already listed keeps its own
         // name. If Apps is null, it stays null.
-        var apps = channelConfig.Apps?.Append(new App { Id = prm.AppId, Name = prm.AppId })
+        var apps = channelConfig.Apps?.Append(new Dto.App { Id = prm.AppId, Name = prm.AppId })
             .DistinctBy(a => a.Id)
             .ToArray();
 
