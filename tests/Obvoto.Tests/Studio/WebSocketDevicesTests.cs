@@ -1,30 +1,40 @@
+using System.IO.Abstractions.TestingHelpers;
 using System.Net.WebSockets;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging.Abstractions;
 using NSubstitute;
 using Obvoto.BaseClasses.Core.Networking.WebSocket;
 using Obvoto.BaseClasses.Core.Networking.WebSocket.JsonRpc;
+using Obvoto.BaseClasses.Core.Settings;
+using Obvoto.BaseClasses.WinUI;
+using Obvoto.EventTracking;
+using Obvoto.Studio.Common.Services;
 using Obvoto.Studio.Common.Services.Devices;
+using Obvoto.Studio.Common.Services.Statistics;
 using Obvoto.Studio.Common.Services.WebSocket.Devices;
-using Obvoto.Studio.Services.WebSocket.Dto;
-using Obvoto.Studio.Services.WebSocket.Handlers;
+using Obvoto.Studio.Configuration;
+using Obvoto.Studio.Services.Tracking;
+using Obvoto.Studio.Services.WebSocket;
 using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T13: plug-in clients reach Studio's devices through the JSON-RPC server on 127.0.0.1, wired as Studio's WebSocket
-// service wires the devices handler: getDevices lists the control surfaces, getProperty and setProperty read and
-// write a property, a subscribed property's changes are pushed, and an unknown device or property, a read-only one or
-// a device that isn't ready is refused with its error. The device's control surface is substituted.
+// T13: plug-in clients reach Studio's devices through its WebSocket service, the JSON-RPC server on 127.0.0.1 (the
+// origin limit turned off in the settings): getDevices lists the control surfaces, getProperty and setProperty read
+// and write a property, counted as a Stream Deck control, a subscribed property's changes are pushed, and an unknown
+// device or property, a read-only one or a device that isn't ready is refused with its error. The device's control
+// surface is substituted.
 public sealed class WebSocketDevicesTests : IAsyncLifetime
 {
 	private readonly IJsonRpcServer _server = new ServiceCollection().AddLogging()
 		.AddSingleton<IWebSocketServer, WebSocketServer>().AddSingleton<IJsonRpcServer, JsonRpcServer>()
 		.BuildServiceProvider().GetRequiredService<IJsonRpcServer>();
 	private readonly IWebSocketDevice _prompter = Substitute.For<IWebSocketDevice>();
-	private readonly DevicesRequestHandler _handler;
+	private readonly IControlActionCounter _controls = Substitute.For<IControlActionCounter>();
+	private readonly WebSocketService _service;
 	private readonly ClientWebSocket _client = new();
 
 	public WebSocketDevicesTests()
@@ -41,25 +51,23 @@ public sealed class WebSocketDevicesTests : IAsyncLifetime
 		var prompters = Substitute.For<IDeviceControlSurfaceProvider>();
 		prompters.DeviceClass.Returns("prompter");
 		prompters.GetSurfaces().Returns([_prompter]);
-		_handler = new DevicesRequestHandler([prompters]);
+		var settings = new SettingsService(new MockFileSystem(), "/appdata/settings.json", NullLogger<SettingsService>.Instance);
+		settings.Set(Settings.LimitWebSocketOrigin, false);
+		_service = new WebSocketService(_server, settings, Substitute.For<IApplicationConfiguration>(), [prompters], _controls,
+			Substitute.For<IEventTrackerService>(), Substitute.For<IYearlyStatisticsRecorder>(), NullLogger<WebSocketService>.Instance);
 	}
 
 	public async Task InitializeAsync()
 	{
-		_server.AddJsonSerializerContexts(DtoSerializerContext.Default);
-		_handler.SetNotificationCallback((method, parameters) => _ = _server.SendNotificationAsync(method, parameters));
-		_handler.RegisterHandlers(_server);
-		Assert.True(await _server.StartAsync(WebSocketStartOptions.CreateDynamic(WebSocketStartOptions.AllOriginsAllowed)));
-		await _handler.StartAsync();
+		await _service.StartAsync();
 		await _client.ConnectAsync(new Uri($"ws://127.0.0.1:{_server.ListeningPort}/"), CancellationToken.None);
 	}
 
 	public async Task DisposeAsync()
 	{
 		_client.Dispose();
-		await _handler.StopAsync();
-		await _server.StopAsync();
-		_server.Dispose();
+		await _service.StopAsync();
+		_service.Dispose();
 	}
 
 	private async Task<JsonElement> CallAsync(string method, string parameters = "{}")
@@ -100,6 +108,7 @@ public sealed class WebSocketDevicesTests : IAsyncLifetime
 		Assert.Equal(40, brightness.GetProperty("result").GetProperty("value").GetInt32());
 		Assert.True(set.TryGetProperty("result", out _));
 		await _prompter.Received(1).SetPropertyAsync("brightness", Arg.Is<JsonNode>(value => value.GetValue<int>() == 55));
+		_controls.Received(1).Count(ControlSource.StreamDeck, "prompter", ControlActionKind.Property, "brightness");
 		Assert.Equal("propertyChanged", changed.GetProperty("method").GetString());
 		Assert.Equal("brightness", changed.GetProperty("params").GetProperty("propertyId").GetString());
 	}
