@@ -49,7 +49,7 @@ internal sealed partial class MainWindow : WindowBase
         AppFrame.SourcePageType == typeof(DriverAndPermissionsView);
 
     protected override string PlacementPersistenceKey { get; } = "MainWindow";
-    protected override SizeInt32? StartupSize { get; } = new(width: 1200, height: 800);
+    protected override SizeInt32? StartupSize { get; } = new(1200, 800);
 
     private readonly CustomTitleBarHandler _customTitleBarHandler;
     private readonly IWindowNavigationService _navigationService;
@@ -94,7 +94,7 @@ internal sealed partial class MainWindow : WindowBase
         SetupTitleBarForCurrentAppFrameContent();
         AppFrame.Navigated += OnAppFrameNavigated;
 
-        MinSize = new SizeInt32(width: 830, height: 500);
+        MinSize = new SizeInt32(830, 500);
 
         // Kick off the silent update check after the window is up and the Dispatcher is spinning.
         var updateViewModel = App.Current.Services.GetRequiredService<UpdateViewModel>();

@@ -74,6 +74,8 @@ public interface IPrompter : IDisposable
 
         services.AddTransient<Obvoto.Prompter.ViewModels.Devices.IVirtualPrompterLicensingViewModelFactory, Obvoto.Prompter.ViewModels.Devices.VirtualPrompterLicensingViewModelFactory>();
         services.AddTransient<Obvoto.Prompter.ViewModels.Devices.IPrompterViewModelFactory, Obvoto.Prompter.ViewModels.Devices.PrompterViewModelFactory>();
+        // Each physical prompter gets its own DisplayLink driver update view model from the view model factory.
+        services.AddTransient<Obvoto.BaseClasses.WinUI.DriverUpdate.DriverUpdateViewModel>();
         services.AddTransient<Controller.IPrompterWindowFactory, Controller.PrompterWindowFactory>();
         services.AddTransient<IVoiceSyncViewModelFactory, VoiceSyncViewModelFactory>();
         services.AddTransient<IMicrophoneSelectionViewModelFactory, MicrophoneSelectionViewModelFactory>();

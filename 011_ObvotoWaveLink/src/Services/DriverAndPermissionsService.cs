@@ -6,6 +6,7 @@ using Obvoto.BaseClasses.Core.DriverUpdate;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.WaveLink.AppLogic.Services.DriverUpdate;
+using Obvoto.WaveLink.AppLogic.Services.Permissions.Impl;
 using Obvoto.WaveLink.AppLogic.Services.WaveCast;
 using Obvoto.WaveLink.ViewModels.DriverAndPermissions;
 using Microsoft.Extensions.Logging;
@@ -56,8 +57,8 @@ internal class DriverAndPermissionsService : IDisposable
     /// </summary>
     public bool HasMicAccessActionItems => new[]
     {
-        ActionItems.RequestGlobalMicAccess,
-        ActionItems.RequestWaveLinkMicAccess
+        ViewModels.DriverAndPermissions.ActionItems.RequestGlobalMicAccess,
+        ViewModels.DriverAndPermissions.ActionItems.RequestWaveLinkMicAccess
     }.Any(_actionItems.Contains);
     public bool IsDriverInstalled => _driverUpdateService.IsDriverInstalled;
     public bool IsGlobalMicrophoneAccessEnabled => _appCapabilityWrapper.SystemWidePermissionGranted;
@@ -133,9 +134,9 @@ internal class DriverAndPermissionsService : IDisposable
     {
         DriverUpdateResult result = await this._driverUpdateService.InstallDriverSilentlyAsync().ConfigureAwait(true);
 
-        // Only InstallTriggered refreshes the list; any other result leaves the current action
+        // Only Success refreshes the list; any other result leaves the current action
         // items and raises no event.
-        if (result == DriverUpdateResult.InstallTriggered) // driver installed trigger, can try again
+        if (result == DriverUpdateResult.Success) // driver installed trigger, can try again
         {
             this.UpdateActionItems(); // update immediately so UI drives off installed: true
             this.ActionItemsChanged?.Invoke(this, EventArgs.Empty);
@@ -148,11 +149,11 @@ internal class DriverAndPermissionsService : IDisposable
     {
         return actionItem switch
         {
-            ActionItems.InstallDriver => this.IsDriverInstalled,
-            ActionItems.RequestGlobalMicAccess => this.IsGlobalMicrophoneAccessEnabled,
-            ActionItems.RequestWaveLinkMicAccess => this.IsWaveLinkMicrophoneAccessEnabled,
-            ActionItems.RequestLocationAccess => this._permissionMonitor?.Snapshot.WifiGranted ?? false,
-            ActionItems.Finished => false,
+            ViewModels.DriverAndPermissions.ActionItems.InstallDriver => this.IsDriverInstalled,
+            ViewModels.DriverAndPermissions.ActionItems.RequestGlobalMicAccess => this.IsGlobalMicrophoneAccessEnabled,
+            ViewModels.DriverAndPermissions.ActionItems.RequestWaveLinkMicAccess => this.IsWaveLinkMicrophoneAccessEnabled,
+            ViewModels.DriverAndPermissions.ActionItems.RequestLocationAccess => this._permissionMonitor?.Snapshot.WifiGranted ?? false,
+            ViewModels.DriverAndPermissions.ActionItems.Finished => false,
             _ => throw new NotImplementedException($"Unknown config action {actionItem}"),
         };
     }
@@ -165,7 +166,7 @@ internal class DriverAndPermissionsService : IDisposable
     {
         this._actionItems.Clear();
         this._actionItems.AddRange(Enum.GetValues<ActionItems>());
-        this._actionItems.Remove(ActionItems.Finished);
+        this._actionItems.Remove(ViewModels.DriverAndPermissions.ActionItems.Finished);
         this._actionItems.RemoveAll(actionItem => this.IsActionItemDone(actionItem));
     }
 

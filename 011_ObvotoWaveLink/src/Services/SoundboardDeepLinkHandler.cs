@@ -101,9 +101,6 @@ internal sealed class SoundboardDeepLinkHandler
                 return;
             }
 
-            // Reached only once the source has passed the allowed-list check.
-            _importLauncher.Value.NoteHandled();
-
             // A null result means the sound could not be fetched and was already logged. Nothing
             // is shown and no navigation happens.
             var sound = await DownloadAsync(request);
@@ -117,7 +114,9 @@ internal sealed class SoundboardDeepLinkHandler
             await WaitForMainViewAsync();
 
             _navigation.Value.SelectSoundboardItem();
-            _soundboard.Value.ImportDeepLinkSound(sound.Name, sound.FilePath, sound.ImagePath, sound.ImageSourceName);
+            // The import dialog takes the sound (or the dialog already open does); reached only once
+            // the source has passed the allowed-list check.
+            await _importLauncher.Value.AddDownloadedAsync(sound);
         }
         catch (Exception e)
         {

@@ -30,7 +30,7 @@ public partial class AudioDeviceViewModel : ObservableObject
         get
         {
             var mainOutputDeviceViewModel = ApplicationBase.Current.Services.GetRequiredService<MainOutputDeviceViewModel>();
-            return mainOutputDeviceViewModel.SelectedOutputDevice is not null && mainOutputDeviceViewModel.SelectedOutputDevice.Id == Id;
+            return mainOutputDeviceViewModel.SelectedOutputDevice is not null && mainOutputDeviceViewModel.SelectedOutputDevice.DeviceId == Id;
         }
     }
 

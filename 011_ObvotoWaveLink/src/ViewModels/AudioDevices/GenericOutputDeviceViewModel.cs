@@ -34,7 +34,7 @@ public sealed partial class GenericOutputDeviceViewModel : ObservableObject, IOu
 
     public bool IsPresentationFakeDevice => PresentationFakeDeviceIdentity.IsFakeEndpointId(DeviceId);
 
-    public WaveDeviceType WaveDeviceType => _outputDevice.AudioDeviceModel?.WaveDeviceType ?? WaveDeviceType.SimpleAudioDevice;
+    public WaveDeviceType WaveDeviceType => _outputDevice.AudioDeviceModel?.WaveDeviceType ?? WaveDeviceType.NoWaveDevice;
 
     public AudioLevel AudioLevel
     {

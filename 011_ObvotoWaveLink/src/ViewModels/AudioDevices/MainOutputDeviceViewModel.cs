@@ -86,7 +86,7 @@ public sealed partial class MainOutputDeviceViewModel : ObservableObject, IMonit
             CustomSort = Comparer<GenericOutputDeviceViewModel>.Create(
                 (x, y) => string.Compare(x.FriendlyName, y.FriendlyName, StringComparison.CurrentCulture))
         };
-        OutputDevicesView.SetObservedSortProperties(nameof(OutputDeviceViewModel.FriendlyName));
+        OutputDevicesView.SetObservedSortProperties(nameof(GenericOutputDeviceViewModel.FriendlyName));
 
         // The backing field was set directly, so the partial change handler never ran. Its flag
         // and mixer side effects are applied here by hand.
@@ -314,7 +314,7 @@ public sealed partial class MainOutputDeviceViewModel : ObservableObject, IMonit
             entry.InstancePath,
             entry.ContainerId,
             entry.EndpointName,
-            DeviceName: null,
+            FriendlyName: null,
             entry.AudioDeviceType);
     }
 

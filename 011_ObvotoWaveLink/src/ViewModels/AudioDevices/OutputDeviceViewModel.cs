@@ -13,7 +13,7 @@ public partial class OutputDeviceViewModel : ObservableObject
 	private readonly IDispatcherQueueWrapper _dispatcherQueueWrapper;
 	public readonly IOutputDevice OutputDevice;
 
-	public string Id => OutputDevice.Id;
+	public string Id => OutputDevice.DeviceId;
 
 	[ObservableProperty]
 	private string _name;

@@ -89,9 +89,9 @@ public sealed class DeviceListViewModel : IDisposable, IDeviceListViewModel, INa
         // list gives NoneConnected.
         if (presentDevices.All(d => !d.IsXLRPro))
             return XLRProConnectionState.NoneConnected;
-        // INVALID is excluded so that AllConnected needs only the real subtypes, each matched by
-        // at least one present device.
-        if (Enum.GetValues<XLRProSubType>().Except([XLRProSubType.INVALID])
+        // None and the XLR Pro 2 unit types are excluded so that AllConnected needs only the four
+        // sub-devices, each matched by at least one present device.
+        if (Enum.GetValues<XLRProSubType>().Except([XLRProSubType.None, XLRProSubType.XLRPro2, XLRProSubType.XLRPro2FW2])
                 .All(subType => presentDevices.Any(d => d.XLRProSubType == subType)))
             return XLRProConnectionState.AllConnected;
         return XLRProConnectionState.SomeConnected;

@@ -395,7 +395,7 @@ namespace Obvoto.WaveLink.ViewModels.DriverAndPermissions
 
             // Other results refresh nothing here and depend on the service raising
             // ActionItemsChanged.
-            if (updateResult == DriverUpdateResult.ShouldIndicateRestart)
+            if (updateResult == DriverUpdateResult.SuccessRebootNeeded)
             {
                 await UpdateUIAsync(bringToFront: true);
             }

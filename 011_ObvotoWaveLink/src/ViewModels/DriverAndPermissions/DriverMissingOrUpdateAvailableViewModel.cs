@@ -227,14 +227,14 @@ internal partial class DriverMissingOrUpdateAvailableViewModel : ObservableObjec
             // failure path.
             App.Current?.ShowMainWindow();
 
-            if (result == DriverUpdateResult.SuccessRestartRequired)
+            if (result == DriverUpdateResult.SuccessRebootNeeded)
             {
                 _log.LogWarning("Driver install succeeded but requires a system restart to take full effect");
             }
 
             // UpToDate counts as success only if the driver is now actually installed; otherwise
             // it falls through to the error path.
-            if (result is DriverUpdateResult.Success or DriverUpdateResult.SuccessRestartRequired ||
+            if (result is DriverUpdateResult.Success or DriverUpdateResult.SuccessRebootNeeded ||
                 (result == DriverUpdateResult.UpToDate && _driverUpdateService.IsDriverInstalled))
             {
                 _log.LogInformation("Driver install/update completed successfully: {Result} (WL-1985)", result);
@@ -266,7 +266,7 @@ internal partial class DriverMissingOrUpdateAvailableViewModel : ObservableObjec
                 _errorDescriptionOverride = _localizationManager.GetFormatted("Driver_Issue_WithCode", _localizationManager.Get("Driver_Issue_Generic"), cachedSetupFxResult.ExitCode);
                 OnPropertyChanged(nameof(ErrorDescription));
             }
-            else if (result is DriverUpdateResult.UpToDate or DriverUpdateResult.DownloadFailed or DriverUpdateResult.ProcessStartFailed)
+            else if (result is DriverUpdateResult.UpToDate or DriverUpdateResult.Error)
             {
                 _log.LogInformation("Showing download/start-failure help text; no TlSetupFx result recorded for result {Result} (WL-1985)", result);
                 _errorDescriptionOverride = _localizationManager.Get("Driver_Issue_DownloadOrStartFailed");

@@ -225,7 +225,7 @@ public sealed class DoubleMonitoringWarningHelper : IDisposable
 
     private void OnOutputMixVolumeChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(MixingTableOutputDeviceViewModel.Volume))
+        if (e.PropertyName == nameof(GenericOutputDeviceViewModel.Volume))
         {
             EvaluateAllDevices();
         }
@@ -318,7 +318,7 @@ public sealed class DoubleMonitoringWarningHelper : IDisposable
     {
         // ReSharper disable once MergeIntoPattern
         return inputChannel.AudioInputModel is IWaveHardwareAudioInputModel hardwareInput
-               && hardwareInput.WaveDeviceType != WaveDeviceType.XLR_Pro
+               && hardwareInput.WaveDeviceType != WaveDeviceType.WaveXLRPro
                && (uint)hardwareInput.WaveDeviceType != 0;
     }
 

@@ -8,7 +8,7 @@ public static class InputGroupTypeExtensions
     /// Priorities 50 and 75 share a group; any priority not listed, including negatives, counts as
     /// installed.
     /// </summary>
-    public static InputGroupType GetGroupType(int priority)
+    public static InputGroupType GetGroupType(this int priority)
     {
         switch (priority)
         {

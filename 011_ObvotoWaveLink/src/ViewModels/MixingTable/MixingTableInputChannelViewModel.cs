@@ -148,7 +148,7 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
             {
                 // A new fallback is created on every call without a device view model. The earlier
                 // one is released by the check below.
-                resolved = _audioEffectListViewModelFactory.New(AudioInputModel);
+                resolved = _audioEffectListViewModelFactory.New(AudioInputModel, null);
                 _ownedFallbackAudioEffectListViewModel = resolved;
             }
 
@@ -172,8 +172,8 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
         public bool IsPresentObvotoDevice => IsObvotoDevice && Presence.AllInputsPresent;
 
         public bool ShowSampleRecorder => IsObvotoDevice &&
-                                          ObvotoDeviceViewModel?.XLRProSubType != XLRProSubType.Premium
-                                          && ObvotoDeviceViewModel?.XLRProSubType != XLRProSubType.Pro;
+                                          ObvotoDeviceViewModel?.XLRProSubType != XLRProSubType.XLRPro2
+                                          && ObvotoDeviceViewModel?.XLRProSubType != XLRProSubType.XLRPro2FW2;
 
         public SampleRecorderViewModel SampleRecorderViewModel => ObvotoDeviceViewModel?.SampleRecorderViewModel;
 
@@ -395,11 +395,11 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
                     .AudioSessions
                     .Select(app => CreateAppInputDescription(app, GetAppIconSource(app), _suggestionProvider.GetPriority(app).GetGroupType()))
                     .ToList()),
-                AudioDeviceType.Hardware when audioInputModel is IWaveHardwareAudioInputModel hardwareInput =>
+                AudioDeviceType.WaveHardwareInputDevice when audioInputModel is IWaveHardwareAudioInputModel hardwareInput =>
                     CreateHardwareInputDescriptions(hardwareInput, deviceSupportService, dispatcherQueue),
-                AudioDeviceType.Hardware when audioInputModel is IWaveXLRProAudioInputModel xlrProInput =>
+                AudioDeviceType.WaveHardwareInputDevice when audioInputModel is IWaveXLRProAudioInputModel xlrProInput =>
                     CreateXLRProInputDescriptions(xlrProInput, deviceSupportService, dispatcherQueue),
-                AudioDeviceType.ExternalHardware when audioInputModel is IExternalHardwareAudioInputModel external =>
+                AudioDeviceType.HardwareInputDevice when audioInputModel is IExternalHardwareAudioInputModel external =>
                     CreateExternalHardwareInputDescriptions(external, dispatcherQueue),
 
                 _ => throw new InputChannelCreationFailedException($"Input channel was neither and (Wave)HardwareInputDevice nor an WaveSoftwareInputDevice of type IVirtualAudioInputModel")
@@ -1003,7 +1003,7 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
             // The WaveGo microphone reads mute from its Windows device model and follows
             // MuteChanged events. Other devices read the stored device setting once here and are
             // updated later through settings events.
-            if (hardwareInput.WaveDeviceType == WaveDeviceType.WaveGoMicrophoneInput)
+            if (hardwareInput.WaveDeviceType == WaveDeviceType.WaveGo)
             {
                 _waveGoWdmInputDeviceModel = hardwareInput.HardwareDevice.AudioDeviceModel;
                 if (_waveGoWdmInputDeviceModel != null)
@@ -1162,13 +1162,13 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
             // sees for that device kind.
             if (WaveDeviceType == WaveDeviceType.SoftwareOutput)
             {
-                left = InputChannelVolume.ApplyVolumeScaling(VolumeScalingCurve.SoftwareMixer) * e.Left;
-                right = InputChannelVolume.ApplyVolumeScaling(VolumeScalingCurve.SoftwareMixer) * e.Right;
+                left = AudioMixUtility.ApplyVolumeScaling(InputChannelVolume, VolumeScalingCurve.SoftwareMixer) * e.Left;
+                right = AudioMixUtility.ApplyVolumeScaling(InputChannelVolume, VolumeScalingCurve.SoftwareMixer) * e.Right;
             }
             else
             {
-                left = InputChannelVolume.ApplyVolumeScaling(VolumeScalingCurve.WDM) * e.Left;
-                right = InputChannelVolume.ApplyVolumeScaling(VolumeScalingCurve.WDM) * e.Right;
+                left = AudioMixUtility.ApplyVolumeScaling(InputChannelVolume, VolumeScalingCurve.WDM) * e.Left;
+                right = AudioMixUtility.ApplyVolumeScaling(InputChannelVolume, VolumeScalingCurve.WDM) * e.Right;
             }
 
             var next = new AudioLevel(left, right);

@@ -124,7 +124,7 @@ internal class MixingTableInputChannelViewModelFactory : IMixingTableInputChanne
         {
             AudioDeviceType.Virtual => null,
             AudioDeviceType.Mobile => throw new NotSupportedException(),
-            AudioDeviceType.Hardware or AudioDeviceType.App => audioEffectListViewModelFactory.New(audioInputModel, obvotoDevice),
+            AudioDeviceType.WaveHardwareInputDevice or AudioDeviceType.HardwareInputDevice or AudioDeviceType.WaveSoftwareInputDevice => audioEffectListViewModelFactory.New(audioInputModel, obvotoDevice),
             _ => null
         };
 
@@ -215,7 +215,7 @@ internal class MixingTableInputChannelViewModelFactory : IMixingTableInputChanne
         
         // App and other descriptions use the default app icon; only EmptyInputDescription carries
         // its own icon.
-        var iconDescription = IconDefinitions.DefaultAppInputIcon;
+        IIconDescription iconDescription = IconDefinitions.DefaultAppInputIcon;
         if (inputDescription is EmptyInputDescription empty)
         {
             iconDescription = empty.IconDescription;

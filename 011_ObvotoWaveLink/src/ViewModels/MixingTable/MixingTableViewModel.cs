@@ -761,6 +761,17 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 			: InputGroupType.WaveLinkFeatures)];
 	}
 
+	/// <summary>
+	/// The hardware inputs that can still get a channel; the capacity leaves out devices already
+	/// bound to a visible channel and external devices once their slots are taken.
+	/// </summary>
+	private ICollection<IAsyncInputDescription> GetAllHardwareInputs()
+	{
+		return _inputChannelCapacity.GetAddableHardwareInputs()
+			.Select(device => new AudioDeviceDescription(AudioDeviceInfo.New(device), device.FriendlyName))
+			.ToList<IAsyncInputDescription>();
+	}
+
 	private ICollection<IAsyncInputDescription> GetAllWaveCastInputs()
 	{
 		if (!CanAddVirtualInputs())

@@ -183,8 +183,7 @@ internal sealed class DeviceNavigationItemsController
 
                 // Re-subscribe to sub-item events (for collapse/cleanup)
                 realizedParent.SubscribeToSubItemEvents();
-            },
-            null);
+            });
     }
 
     /// <summary>
@@ -223,7 +222,7 @@ internal sealed class DeviceNavigationItemsController
         {
             // Any device with an XLR Pro sub-type removes the single XLR Pro parent item, not a
             // per-device item. At most one such parent is ever expected.
-            if (obvotoDevice.XLRProSubType == XLRProSubDeviceType.None)
+            if (obvotoDevice.XLRProSubType == XLRProSubType.None)
             {
                 var obvotoDeviceNavItem = NavigationItems
                     .FirstOrDefault(navItem => navItem is NavigationItemObvotoDeviceViewModel navElgDev && navElgDev.ObvotoDevice == obvotoDevice);

@@ -867,7 +867,7 @@ internal partial class NavigationViewModel : ObservableObject, IDisposable
         // Any HUD-class device present renames the devices header.
         bool overrideHud = items
             .OfType<NavigationItemObvotoDeviceViewModel>()
-            .Any(n => n.ObvotoDevice.WaveDeviceType == WaveLink.AppLogic.Models.WaveDeviceType.ElmetecHud);
+            .Any(n => n.ObvotoDevice.WaveDeviceType == WaveLink.AppLogic.Models.WaveDeviceType.ElmetecVoxara);
         _navigationItemHeaderYourDevices.Name = overrideHud
             ? _localizationManager.Get("NavigationBar_ElmetecDevices")
             : _localizationManager.Get("NavigationBar_ObvotoDevices");

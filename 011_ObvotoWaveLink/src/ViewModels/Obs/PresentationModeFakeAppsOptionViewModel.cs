@@ -3,10 +3,11 @@ using CommunityToolkit.Mvvm.Input;
 using Obvoto.WaveLink.AppLogic.Services.Mocks;
 using Obvoto.WaveLink.Helpers;
 using Obvoto.WaveLink.Services;
+using Obvoto.WaveLink.ViewModels.WaveCast;
 using System.CodeDom.Compiler;
 using System.Collections.ObjectModel;
 
-namespace Obvoto.WaveLink.ViewModels.Obs;
+namespace Obvoto.WaveLink.ViewModels.Settings;
 
 internal sealed partial class PresentationModeFakeAppsOptionViewModel : PresentationModeOptionViewModel, IDisposable
 {
@@ -114,7 +115,7 @@ internal sealed partial class PresentationModeFakeAppsOptionViewModel : Presenta
     {
         // Rows are matched by Id: existing rows are updated in place, new ones are created with
         // this view model as parent.
-        ObservableCollectionSync.Apply(FakeApps, _store.FakeApps,
+        ObservableCollectionSync.Sync(FakeApps, _store.FakeApps,
             row => row.Id, fakeApp => fakeApp.Id,
             fakeApp => new PresentationModeFakeAppRowViewModel(fakeApp, this),
             (row, fakeApp) => row.Apply(fakeApp));

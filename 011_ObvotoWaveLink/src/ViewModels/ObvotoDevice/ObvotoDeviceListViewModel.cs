@@ -112,12 +112,12 @@ internal sealed class ObvotoDeviceListViewModel : IDisposable
     {
         // This filter and FilterRemovedCandidates are exact opposites, so any input matches
         // exactly one of them.
-        return inputs.Where(i => i.HardwareDevice.IsPresent && i.AudioDeviceType == AppLogic.Models.AudioDeviceType.Microphone);
+        return inputs.Where(i => i.HardwareDevice.IsPresent && i.AudioDeviceType == AppLogic.Models.AudioDeviceType.WaveHardwareInputDevice);
     }
 
     private IEnumerable<IAudioInputModel> FilterRemovedCandidates(IEnumerable<IHardwareAudioInputModel> inputs)
     {
-        return inputs.Where(i => !i.HardwareDevice.IsPresent || i.AudioDeviceType != AppLogic.Models.AudioDeviceType.Microphone);
+        return inputs.Where(i => !i.HardwareDevice.IsPresent || i.AudioDeviceType != AppLogic.Models.AudioDeviceType.WaveHardwareInputDevice);
     }
 
     /// <summary>

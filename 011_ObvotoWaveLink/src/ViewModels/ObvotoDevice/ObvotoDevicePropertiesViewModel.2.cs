@@ -260,7 +260,7 @@ namespace Obvoto.WaveLink.ViewModels.ObvotoDevice
 			_autoGainWizardTriggerSource = AutoGainWizardTriggerSource.Software;
 			// Only the back unit of the XLR Pro needs the line-in variant of the trigger. Every
 			// other device and sub-type sends the normal request.
-			var triggerEvent = WaveDeviceType == WaveDeviceType.WaveXLRPro && _xlrProSubType == XLRProSubType.XLRPROBACK
+			var triggerEvent = WaveDeviceType == WaveDeviceType.WaveXLRPro && _xlrProSubType == XLRProSubType.Mic2
 				? DeviceSettingParameterTriggerEvent.REQUEST_AUTO_GAIN_SETUP_TRIGGER_XPBACK_LINEIN
 				: DeviceSettingParameterTriggerEvent.REQUEST_AUTO_GAIN_SETUP_TRIGGER;
 

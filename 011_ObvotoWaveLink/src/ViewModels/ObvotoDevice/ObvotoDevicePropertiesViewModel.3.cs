@@ -73,11 +73,11 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
         {
             IsOutputUSBOutGainLockOn = eventValue as bool? ?? GetDeviceProperty<bool>(deviceSettingParameter);
         }
-        else if (deviceSettingParameter == DeviceSettingParameters.Input.Gain && _xlrProSubType != XLRProSubType.XLRMVSubtypeID)
+        else if (deviceSettingParameter == DeviceSettingParameters.Input.Gain && _xlrProSubType != XLRProSubType.XLRPro2)
         {
             Gain = eventValue as float? ?? GetDeviceProperty<float>(deviceSettingParameter);
         }
-        else if (deviceSettingParameter == DeviceSettingParameters.Input.InputVolume && _xlrProSubType == XLRProSubType.XLRMVSubtypeID)
+        else if (deviceSettingParameter == DeviceSettingParameters.Input.InputVolume && _xlrProSubType == XLRProSubType.XLRPro2)
         {
             Gain = eventValue as float? ?? GetDeviceProperty<float>(deviceSettingParameter);
         }

@@ -24,9 +24,10 @@ namespace Obvoto.WaveLink.ViewModels.ObvotoDevice
 
         #region Device Properties and Methods
 
-        private T GetDeviceProperty<T>(DeviceSettingParameter<T> deviceSettingParameter) where T : struct
+        // UpdatePropertyFromDevice passes the untyped parameter it has matched against a typed one.
+        private T GetDeviceProperty<T>(DeviceSettingParameter deviceSettingParameter) where T : struct
         {
-            return _deviceSupportService.GetDeviceSettingsParameterByInputId(ObvotoDeviceID, deviceSettingParameter);
+            return _deviceSupportService.GetDeviceSettingsParameterByInputId(ObvotoDeviceID, (DeviceSettingParameter<T>)deviceSettingParameter);
         }
 
         // Writes a device property, unless the change is currently being applied from the device
@@ -188,8 +189,8 @@ namespace Obvoto.WaveLink.ViewModels.ObvotoDevice
 
             // Both bands are written as one pair from the encoding. Writing only one would leave
             // the device in a combination the encoding did not produce.
-            SetDevicePropertySafe(Input.IsLowCut1On, lowCut1On);
-            SetDevicePropertySafe(Input.IsLowCut2On, lowCut2On);
+            SetDevicePropertySafe(DeviceSettingParameters.Input.IsLowCut1On, lowCut1On);
+            SetDevicePropertySafe(DeviceSettingParameters.Input.IsLowCut2On, lowCut2On);
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
     {
         // Only the Pro subtype of the XLR unit takes the slider as input volume; every other
         // device gets it as gain.
-        if (WaveDeviceType == WaveDeviceType.WaveLinkXLR && _xlrProSubType == XLRProSubType.Pro)
+        if (WaveDeviceType == WaveDeviceType.WaveLinkXLR && _xlrProSubType == XLRProSubType.XLRPro2)
         {
             SetDevicePropertySafe(DeviceSettingParameters.Input.InputVolume, value);
         }
@@ -197,14 +197,14 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
 
     partial void OnIsLowcutXlrOnChanged(bool value)
     {
-        // With no selected cutoff, High is used.
-        SetLowcutXlrForDevice(value, SelectedLowcutXlrValue?.Value ?? LowcutXlrValues.High);
+        // With no selected cutoff, the higher one (120 Hz) is used.
+        SetLowcutXlrForDevice(value, SelectedLowcutXlrValue?.Value ?? Obvoto.WaveLink.ViewModels.ObvotoDevice.LowcutXlrValues.Hz120);
     }
 
     partial void OnSelectedLowcutXlrValueChanged(EnumViewModel<LowcutXlrValues> value)
     {
-        // A null selection falls back to High, both for the device and for the stored setting.
-        var lowcutXlrValue = value?.Value ?? LowcutXlrValues.High;
+        // A null selection falls back to 120 Hz, both for the device and for the stored setting.
+        var lowcutXlrValue = value?.Value ?? Obvoto.WaveLink.ViewModels.ObvotoDevice.LowcutXlrValues.Hz120;
         // The cutoff is sent only while the filter is on, but it is remembered either way so the
         // last choice comes back next time.
         if (IsLowcutXlrOn)

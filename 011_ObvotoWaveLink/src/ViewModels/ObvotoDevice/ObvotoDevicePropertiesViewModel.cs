@@ -52,9 +52,9 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
 
     /// <summary>
     /// Tracks the last UI change timestamps per device setting parameter.
-    /// Maps parameter -> list of (timestamp, uiValue) pairs.
+    /// Maps parameter -> list of (Timestamp, Value) pairs.
     /// </summary>
-    private readonly Dictionary<DeviceSettingParameter, List<(long timestamp, object uiValue)>>
+    private readonly Dictionary<DeviceSettingParameter, List<(long Timestamp, object Value)>>
         _lastUIChangeTimestamps = new();
 
     private readonly DeviceSettingParameter<bool> _micDetectionParameter;
@@ -316,12 +316,12 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
         _xlrProSubType = WaveDeviceDefinitions.GetXLRProSubTypeFromInputId(obvotoDeviceInputModel.InputId);
         // Only the XLR2 subtype selects the XLR2 parameters. Every other subtype, including a
         // non-XLR Pro input, falls back to the XLR1 parameter.
-        _micDetectionParameter = _xlrProSubType is XLRProSubType.XLR2
+        _micDetectionParameter = _xlrProSubType is XLRProSubType.Mic2
             ? DeviceSettingParameters.Connection.IsXLR2DetectionOff
             : DeviceSettingParameters.Connection.IsXLR1DetectionOff;
         // The same XLR2-or-XLR1 rule as the detection parameter applies here, so both parameters
         // always refer to the same channel.
-        _phantomMuteStateParameter = _xlrProSubType is XLRProSubType.XLR2
+        _phantomMuteStateParameter = _xlrProSubType is XLRProSubType.Mic2
             ? DeviceSettingParameters.Input.XLR2PhantomMuteState
             : DeviceSettingParameters.Input.XLR1PhantomMuteState;
 

@@ -102,7 +102,7 @@ public class ObvotoDevicePropertiesVisibilityViewModel : ObservableObject, IDisp
     /// <summary>
     /// True only for the two sub types with a single output, which hide the clip guard options.
     /// </summary>
-    private bool IsObvotoXlrProAndDoesNotSupportDSP => _xlrProSubType == XLRProSubType.OneInOneOut || _xlrProSubType == XLRProSubType.TwoInOneOut;
+    private bool IsObvotoXlrProAndDoesNotSupportDSP => _xlrProSubType == XLRProSubType.XLRPro2 || _xlrProSubType == XLRProSubType.XLRPro2FW2;
 
     public bool ShowHardwareEffectsSection => _channelEffectCapabilities.ShowHardwareEffectsSection;
 
@@ -126,11 +126,11 @@ public class ObvotoDevicePropertiesVisibilityViewModel : ObservableObject, IDisp
     public bool ShowInlineBoostCompatibility => ((IsObvotoWaveXlrMk2 || IsObvotoXlrMk2Dock)
                                                  && _supportedParameters.Contains(DeviceSettingParameters.Connection.IsXLR1DetectionOff))
                                                 || (IsObvotoXlrPro
-                                                    && _xlrProSubType == XLRProSubType.OneInTwoOut
+                                                    && _xlrProSubType == XLRProSubType.Mic1
                                                     && _supportedParameters.Contains(
                                                         DeviceSettingParameters.Connection.IsXLR1DetectionOff))
                                                 || (IsObvotoXlrPro
-                                                    && _xlrProSubType == XLRProSubType.TwoInTwoOut
+                                                    && _xlrProSubType == XLRProSubType.Mic2
                                                     && _supportedParameters.Contains(
                                                         DeviceSettingParameters.Connection.IsXLR2DetectionOff));
 

@@ -129,7 +129,7 @@ public sealed partial class ObvotoDeviceViewModel : DeviceViewModel, IDisposable
     public XLRProSubType XLRProSubType { get; init; }
 
     public bool IsXLRPro => XLRProSubType != XLRProSubType.None;
-    public bool IsXLRProUSBAux => XLRProSubType == XLRProSubType.UsbAux;
+    public bool IsXLRProUSBAux => XLRProSubType == XLRProSubType.USBAux;
     public bool IsLegacyDevice => WaveDeviceType.IsLegacyDevice();
     public bool ShowGainAsPercentage => WaveDeviceType == WaveDeviceType.Container;
     /// <summary>

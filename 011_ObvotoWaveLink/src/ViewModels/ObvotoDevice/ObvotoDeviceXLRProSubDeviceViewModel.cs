@@ -23,9 +23,9 @@ public class ObvotoDeviceXLRProSubDeviceViewModel : ObservableObject
             // the generic device image.
             var imagePath = ObvotoDeviceViewModel.XLRProSubType switch
             {
-                XLRProSubType.HybridMic or XLRProSubType.USBMic => "ms-appx:///Assets/ObvotoWaveXlrProMic12.png",
+                XLRProSubType.Mic1 or XLRProSubType.Mic2 => "ms-appx:///Assets/ObvotoWaveXlrProMic12.png",
                 XLRProSubType.LineIn => "ms-appx:///Assets/ObvotoWaveXlrProLineIn.png",
-                XLRProSubType.UsbAux => "ms-appx:///Assets/ObvotoWaveXlrProUsbAux.png",
+                XLRProSubType.USBAux => "ms-appx:///Assets/ObvotoWaveXlrProUsbAux.png",
                 _ => "ms-appx:///Assets/ObvotoWaveXlrPro.png"
             };
             return imagePath;

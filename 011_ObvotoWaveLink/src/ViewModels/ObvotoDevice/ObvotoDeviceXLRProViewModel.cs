@@ -159,7 +159,7 @@ public partial class ObvotoDeviceXLRProViewModel : DeviceViewModel, IDisposable
         for (int i = 0; i < subTypes.Length; i++)
         {
             var subType = subTypes[i];
-            if (subType is XLRProSubType.MainDevice)
+            if (subType is XLRProSubType.None)
             {
                 continue;
             } // NO MAIN DEVICE: skip

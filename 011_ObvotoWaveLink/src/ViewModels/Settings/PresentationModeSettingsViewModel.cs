@@ -2,6 +2,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Obvoto.WaveLink.AppLogic.Services.Mocks;
 using Obvoto.WaveLink.AppLogic.Services.Mocks.MeterPatterns;
 using Obvoto.WaveLink.Helpers;
+using Obvoto.WaveLink.Services;
 using Obvoto.WaveLink.ViewModels.MixingTable;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
@@ -18,6 +19,33 @@ namespace Obvoto.WaveLink.ViewModels.Settings;
 internal sealed class PresentationModeSettingsViewModel : IDisposable
 {
     public IReadOnlyList<PresentationModeOptionViewModel> Options { get; }
+
+    /// <summary>
+    /// The rows in the order the tab lists them: the switch itself, one toggle per
+    /// PresentationModeToggle, the meter patterns of the channels, the fake apps and the fake devices.
+    /// </summary>
+    public PresentationModeSettingsViewModel(
+        IPresentationMode presentationMode,
+        IReadOnlyList<IMixingTableInputChannelViewModel> channels,
+        IPresentationFakeAppStore fakeAppStore,
+        IPresentationFakeAppIcons fakeAppIcons,
+        IPresentationFakeAppCatalog fakeAppCatalog,
+        IPresentationFakeDeviceStore fakeDeviceStore)
+    {
+        Options =
+        [
+            new PresentationModeEnabledOptionViewModel(presentationMode),
+            new PresentationModeToggleOptionViewModel(PresentationModeToggle.SimulateLevelMeters,
+                () => presentationMode.SimulateLevelMeters, presentationMode.SetSimulateLevelMeters),
+            new PresentationModeToggleOptionViewModel(PresentationModeToggle.ShowInactiveAppsAsActive,
+                () => presentationMode.ShowInactiveAppsAsActive, presentationMode.SetShowInactiveAppsAsActive),
+            new PresentationModeToggleOptionViewModel(PresentationModeToggle.HideReleaseChannelBadge,
+                () => presentationMode.HideReleaseChannelBadge, presentationMode.SetHideReleaseChannelBadge),
+            new PresentationModeMeterPatternsOptionViewModel(presentationMode, channels),
+            new PresentationModeFakeAppsOptionViewModel(fakeAppStore, fakeAppIcons, fakeAppCatalog),
+            new PresentationModeFakeDevicesOptionViewModel(fakeDeviceStore),
+        ];
+    }
 
     public void Dispose()
     {

@@ -7,6 +7,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.WaveLink.AppLogic.Datatypes.Enums;
+using Obvoto.WaveLink.AppLogic.Services.Permissions.Impl;
 using Obvoto.WaveLink.AppLogic.Services.WaveCast;
 using Obvoto.WaveLink.Helpers;
 using Obvoto.WaveLink.UI;

@@ -61,6 +61,22 @@ public sealed partial class RemoteMixerChannelViewModel : ObservableObject, IInp
     [ObservableProperty]
     private string? _waveCastSourceMixId;
 
+    /// <summary>
+    /// A channel row of a remote mixer; its state arrives through <see cref="ApplyDto"/>, its
+    /// changes go out through the parent.
+    /// </summary>
+    public RemoteMixerChannelViewModel(RemoteMixerViewModel parent)
+    {
+        _parent = parent;
+        _id = string.Empty;
+        _name = string.Empty;
+        _inputChannelVolume = new DirtyTrackedValue<float>(1f, DirtyTrackedValue.FloatTolerance(0.001f));
+        _isMuted = new DirtyTrackedValue<bool>(false);
+        Processes = [];
+        InputChannels = [];
+        Effects = new RemoteChannelEffectsViewModel(PushEffectParameter);
+    }
+
     public ObservableCollection<RemoteProcessRowViewModel> Processes { get; }
 
     public ObservableCollection<IAsyncInputDescription> InputChannels { get; }
@@ -71,7 +87,7 @@ public sealed partial class RemoteMixerChannelViewModel : ObservableObject, IInp
     public System.Collections.Generic.ICollection<IAsyncInputDescription> Inputs => RemoteInputCatalog.Inputs(
         System.Array.Empty<RemoteAudioDeviceDto>(), _parent.AvailableProcesses, _parent.GetRoutedProcessIds(Id),
         _parent.AvailableWaveCastPeerMixes, _parent.LocalizationManager, _parent.FileSystem,
-        excludedDeviceId: Id, blockedPeerMixIds: _parent.GetBlockedPeerMixIds(Id));
+        owningChannelId: Id, blockedPeerMixIds: _parent.GetBlockedPeerMixIds(Id));
 
     /// <summary>
     /// The WaveCast mixes that are already routed elsewhere, shown in their own container of the picker.
@@ -87,7 +103,7 @@ public sealed partial class RemoteMixerChannelViewModel : ObservableObject, IInp
     IAsyncRelayCommand IAsyncInputAggregator.OpenNoAppsFoundCommand
     {
         get;
-    }
+    } = new AsyncRelayCommand(() => System.Threading.Tasks.Task.CompletedTask);
 
     /// <summary>
     /// A remote channel has no local install list, so refreshing completes immediately.

@@ -227,13 +227,13 @@ public sealed partial class RemoteMixerViewModel :
 			AvailableWaveCastPeerMixes,
 			LocalizationManager,
 			FileSystem,
-			peerCapabilities: _peerCapabilities);
+			capabilities: _peerCapabilities);
 
 	public System.Collections.Generic.ICollection<IAsyncInputDescription> RoutedInputs =>
 		RemoteInputCatalog.RoutedInputs(
 			AvailableWaveCastPeerMixes,
 			LocalizationManager,
-			peerCapabilities: _peerCapabilities);
+			capabilities: _peerCapabilities);
 
 	/// <summary>
 	/// An explicit false from the peer hides the empty channel choices; a null capabilities value
@@ -609,7 +609,7 @@ public sealed partial class RemoteMixerViewModel :
 			PeerMixSyncKey,
 			PeerMixSyncKey,
 			m => m,
-			updateExisting: null!);
+			updater: null!);
 
 		// Order matters here: mixes and channels must be synced first so that _channelLookup and
 		// the mix list are current before RebuildElements builds each mix's elements from them.

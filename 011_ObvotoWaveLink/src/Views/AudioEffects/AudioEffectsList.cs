@@ -316,7 +316,7 @@ public sealed partial class AudioEffectsList
         var localizationManager = App.Current.Services.GetRequiredService<Obvoto.BaseClasses.WinUI.Localization.ILocalizationManager>();
         // The behavior is built to react only to the voice focus trigger. The warning helper may
         // be null when the view model has no device view model.
-        var behavior = new Obvoto.WaveLink.Views.Resources.Behaviors.ToggleSwitchSelfMonitoringLatencyWarningBehavior(TeachingTip, AudioEffectListViewModel.ObvotoDeviceViewModel?.ShouldShowSelfMonitoringLatencyWarningHelper, new Obvoto.WaveLink.ViewModels.ObvotoDevice.SelfMonitoringLatencyWarningTrigger[] { Obvoto.WaveLink.ViewModels.ObvotoDevice.SelfMonitoringLatencyWarningTrigger.IsVoiceFocusOn }, localizationManager);
+        var behavior = new Obvoto.WaveLink.Views.Resources.Behaviors.ToggleSwitchSelfMonitoringLatencyWarningBehavior(TeachingTip, AudioEffectListViewModel.ObvotoDeviceViewModel?.ShouldShowSelfMonitoringLatencyWarningHelper, new Obvoto.WaveLink.ViewModels.ObvotoDevice.SelfMonitoringLatencyWarningTrigger[] { Obvoto.WaveLink.ViewModels.ObvotoDevice.SelfMonitoringLatencyWarningTrigger.IsVoiceFocusOn }, localizationManager, null);
         Microsoft.Xaml.Interactivity.Interaction.GetBehaviors(VoiceFocusControl.ToggleSwitch).Add(behavior);
       }
     }

@@ -115,7 +115,7 @@ internal static class NavigationItemContextResolver
         return subDeviceViewModel.ObvotoDeviceViewModel.XLRProSubType switch
         {
             XLRProSubType.Mic1 or XLRProSubType.Mic2 => new NavigationContext(typeof(NavigationPageObvotoDeviceXLRProMic12), subDeviceViewModel), 
-            XLRProSubType.Line1 or XLRProSubType.Line2 => new NavigationContext(typeof(NavigationPageObvotoDeviceXLRProLineInUSBAux), subDeviceViewModel), 
+            XLRProSubType.LineIn or XLRProSubType.USBAux => new NavigationContext(typeof(NavigationPageObvotoDeviceXLRProLineInUSBAux), subDeviceViewModel), 
             _ => null, 
         };
     }

@@ -32,8 +32,8 @@ internal sealed class OnboardingWizardLauncher
         // The XLR Pro wizard always uses this fixed device type and the white variant, not values
         // read from the device view model.
         WizardDeviceConfiguration config = new WizardDeviceConfiguration(
-            WaveDeviceType.OBVOTO_WAVE_XLR_PRO_0F2B,
-            HardwareColorVariant.WHITE
+            WaveDeviceType.WaveXLRPro,
+            HardwareColorVariant.White
         );
         WizardViewModel viewModel = wizardViewModelFactory.Create(config, device, mode);
         viewModel.WizardClosedOrSkippedHandler = closedOrSkippedHandler;
@@ -43,8 +43,8 @@ internal sealed class OnboardingWizardLauncher
     public WizardViewModel CreateForXLRProSubDevice(ObvotoDeviceXLRProViewModel parentDevice, ObvotoDeviceViewModel autoGainTargetDevice, OnboardingWizardMode mode, EventHandler closedOrSkippedHandler)
     {
         WizardDeviceConfiguration config = new WizardDeviceConfiguration(
-            WaveDeviceType.OBVOTO_WAVE_XLR_PRO_0F2B,
-            HardwareColorVariant.WHITE
+            WaveDeviceType.WaveXLRPro,
+            HardwareColorVariant.White
         );
         WizardViewModel viewModel = wizardViewModelFactory.Create(config, parentDevice, mode);
 

@@ -14,14 +14,14 @@ internal class ListViewItemEx : Microsoft.UI.Xaml.Controls.ListViewItem
         name: "IsHovered",
         propertyType: typeof(bool),
         ownerType: typeof(ListViewItemEx),
-        defaultMetadata: new PropertyMetadata(defaultValue: false)
+        typeMetadata: new PropertyMetadata(defaultValue: false)
     );
 
     public static readonly DependencyProperty IsFocusedProperty = DependencyProperty.Register(
         name: "IsFocused",
         propertyType: typeof(bool),
         ownerType: typeof(ListViewItemEx),
-        defaultMetadata: new PropertyMetadata(defaultValue: false)
+        typeMetadata: new PropertyMetadata(defaultValue: false)
     );
 
     public ListViewItemEx()

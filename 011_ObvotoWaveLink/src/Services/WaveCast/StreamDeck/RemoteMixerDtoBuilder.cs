@@ -100,7 +100,7 @@ internal sealed class RemoteMixerDtoBuilder
             Level = parts.HasFlag(RemoteChannelParts.Level) ? channel.InputChannelVolume : null,
             IsMuted = parts.HasFlag(RemoteChannelParts.Muted) ? channel.IsMuted : null,
             Apps = parts.HasFlag(RemoteChannelParts.Apps) && channelType == ChannelType.Software
-                ? channel.InputChannels.Select(input => new App { Id = input.Name, Name = input.Name }).ToArray()
+                ? channel.InputChannels.Select(input => new WebSocket.Dto.App { Id = input.Name, Name = input.Name }).ToArray()
                 : null,
             Effects = parts.HasFlag(RemoteChannelParts.Effects) ? BuildEffects(channel.Effects) : null,
         };

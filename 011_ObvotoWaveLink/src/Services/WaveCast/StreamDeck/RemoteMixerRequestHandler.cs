@@ -288,7 +288,7 @@ internal sealed class RemoteMixerRequestHandler
         }
     }
 
-    private (GetRemoteMixersResponse Response, List<(ChannelConfig Config, ChannelImageSource? Source)> Images)
+    private (GetRemoteMixersResponse Response, List<(ChannelConfig Config, ChannelImageSource Source)> Images)
         CaptureRemoteMixers()
     {
         if (_tracker.RemoteMixer is not { } remoteMixer || _tracker.ExposedComputerName is not { } computerName)
@@ -311,7 +311,7 @@ internal sealed class RemoteMixerRequestHandler
         return (response, images);
     }
 
-    private async Task FillImagesAsync(List<(ChannelConfig Config, ChannelImageSource? Source)> images)
+    private async Task FillImagesAsync(List<(ChannelConfig Config, ChannelImageSource Source)> images)
     {
         foreach (var (config, source) in images)
         {

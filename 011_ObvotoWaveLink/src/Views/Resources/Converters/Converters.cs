@@ -80,7 +80,7 @@ public static class Converters
     /// The phantom-power sub-type takes precedence over the mute state: it always shows its own
     /// glyph, whether muted or not.
     /// </summary>
-    public static string ToMicrophoneIconGlyph(bool isMuted, XLRProSubType xlrProSubType) => xlrProSubType == XLRProSubType.XLRProWithPhantomPower ? "\uF066" : isMuted ? "\uEE70" : "\uEE6C";
+    public static string ToMicrophoneIconGlyph(bool isMuted, XLRProSubType xlrProSubType) => xlrProSubType == XLRProSubType.XLRPro2FW2 ? "\uF066" : isMuted ? "\uEE70" : "\uEE6C";
 
     public static string GetLowcutFilterLabel(WaveDeviceType waveDeviceType)
         => LocalizedString.Get(GetLowcutFilterLabelKey(waveDeviceType));
