@@ -46,6 +46,13 @@ public static class Common
         return informationalVersion.Contains("-beta", StringComparison.OrdinalIgnoreCase) ? ReleaseChannel.Beta : ReleaseChannel.Stable;
     }
 
+    /// <summary>The product name as the title bar shows it: a pre-release build appends its channel ("Studio Beta").</summary>
+    public static string AppendBranchName(string productName)
+    {
+        var channel = GetBuildReleaseChannel();
+        return channel == ReleaseChannel.Stable ? productName : $"{productName} {channel}";
+    }
+
     /// <summary>
     /// An id of this computer that stays the same across runs: Windows' machine GUID, or the
     /// computer name where that cannot be read.

@@ -41,6 +41,18 @@ public sealed record AppInfo
     /// <summary>An icon to show when the application's own cannot be read.</summary>
     public string? FallbackDisplayIcon { get => _fallbackDisplayIcon; init => _fallbackDisplayIcon = value; }
 
+    /// <summary>Whether a process of this application's process name runs; false for an app known by no process name.</summary>
+    public bool IsRunning
+    {
+        get
+        {
+            if (string.IsNullOrEmpty(ProcessName)) return false;
+            var processes = Process.GetProcessesByName(ProcessName);
+            foreach (var process in processes) process.Dispose();
+            return processes.Length > 0;
+        }
+    }
+
     public static AppInfo FromDisplayName(string displayName) => new(displayName);
 
     public static AppInfo FromAumid(string aumid) => new(aumid) { Aumid = aumid };
