@@ -461,9 +461,10 @@ namespace Obvoto.WaveCast.ViewModels
 
             dispatcherQueue.TryEnqueue(() =>
             {
-                if (add && !OutputDevices.Contains(device))
+                if (add)
                 {
-                    OutputDevices.Add(device);
+                    // The model passes repeated adds on; a device already listed stays.
+                    if (!OutputDevices.Contains(device)) OutputDevices.Add(device);
                 }
                 else
                 {
@@ -491,9 +492,10 @@ namespace Obvoto.WaveCast.ViewModels
 
             dispatcherQueue.TryEnqueue(() =>
             {
-                if (add && !InputDevices.Contains(device))
+                if (add)
                 {
-                    InputDevices.Add(device);
+                    // The model passes repeated adds on; a device already listed stays.
+                    if (!InputDevices.Contains(device)) InputDevices.Add(device);
                 }
                 else
                 {
