@@ -17,7 +17,7 @@ public class RecordingItemModel
       [".jpg"] = RecordingType.Snapshot,
       [".png"] = RecordingType.Snapshot,
       [".mp4"] = RecordingType.Video,
-   }.ToFrozenDictionary();
+   }.ToFrozenDictionary(StringComparer.OrdinalIgnoreCase);
 
    private readonly IFileInfo _fileInfo;
    private readonly IThumbnailProvider _thumbnailProvider;

@@ -74,7 +74,7 @@ internal sealed class BuildExpirationService : IBuildExpirationService
         bool isExpired;
         using (_lock.EnterScope())
         {
-            if (utcNow < _latestTrustedUtcNow - _clockSkewTolerance)
+            if (utcNow + _clockSkewTolerance < _latestTrustedUtcNow)
             {
                 _log.LogWarning("The {Source} reads {Now:O}, earlier than the {Latest:O} seen before; the later time counts",
                     source, utcNow, _latestTrustedUtcNow);

@@ -9,6 +9,8 @@ using Obvoto.EGAVDeviceSupport;
 using Obvoto.Prompter.Datatypes.Devices;
 using Obvoto.Prompter.Datatypes.Enums;
 using Obvoto.Prompter.Services.Devices;
+using CommunityToolkit.Mvvm.Input;
+using Obvoto.Prompter.ViewModels;
 using Obvoto.Prompter.ViewModels.Content.Chat;
 using Obvoto.Prompter.ViewModels.Content.Script;
 using Obvoto.Prompter.ViewModels.Content.Script.VoiceSync;
@@ -98,8 +100,8 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
         VirtualPrompterViewModel => "PROMPTER",
         _ => ObvotoViewModel?.DeviceModel.DeviceInformation.PrompterDeviceType switch
         {
-            PROMPTER_DEVICE_TYPE.PROMPTER => "PROMPTER",
-            PROMPTER_DEVICE_TYPE.PROMPTER_XL => "PROMPTER_XL",
+            PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER => "PROMPTER",
+            PROMPTER_DEVICE_TYPE.PROMPTER_DEVICE_TYPE_PROMPTER_XL => "PROMPTER_XL",
             _ => "PROMPTER"
         }
     };
@@ -107,12 +109,12 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
     public string Name => _viewModel.Name;
 
     /// <summary>
-    /// A virtual prompter still waiting for onboarding reports Offline; every other device is
-    /// Online.
+    /// A virtual prompter still waiting for onboarding reports SetupRequired; every other device is
+    /// Ready.
     /// </summary>
     public DeviceStatus Status => _viewModel is VirtualPrompterViewModel { IsOnboardingRequired: true }
-        ? DeviceStatus.Offline
-        : DeviceStatus.Online;
+        ? DeviceStatus.SetupRequired
+        : DeviceStatus.Ready;
 
     public IReadOnlyList<DeviceControlCategory> Categories { get; }
 
@@ -157,8 +159,8 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
             properties["isEnabled"] = new WebSocketProperty<bool>(
                 "isEnabled",
                 _localization.Get("PrompterSettings_Power"),
-                () => virtualPrompterViewModel.IsPrompterOn,
-                value => _dispatcher.EnqueueAsync(() => virtualPrompterViewModel.IsPrompterOn = value),
+                () => virtualPrompterViewModel.IsPoweredOn,
+                value => _dispatcher.EnqueueAsync(() => virtualPrompterViewModel.IsPoweredOn = value),
                 shortcutNames: PowerShortcutNames);
         }
         else if (ObvotoViewModel is { } obvotoViewModel)
@@ -166,8 +168,8 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
             properties["isEnabled"] = new WebSocketProperty<bool>(
                 "isEnabled",
                 _localization.Get("PrompterSettings_Power"),
-                () => obvotoViewModel.IsPowerOn,
-                value => _dispatcher.EnqueueAsync(() => obvotoViewModel.IsPowerOn = value),
+                () => obvotoViewModel.IsPoweredOn,
+                value => _dispatcher.EnqueueAsync(() => obvotoViewModel.IsPoweredOn = value),
                 shortcutNames: PowerShortcutNames);
             properties["brightness"] = new WebSocketProperty<double>(
                 "brightness",
@@ -494,7 +496,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
             case nameof(BasePrompterViewModel.ContentMode):
                 RaisePropertyChanged("contentMode");
                 break;
-            case nameof(VirtualPrompterViewModel.IsPrompterOn) when _viewModel is VirtualPrompterViewModel:
+            case nameof(VirtualPrompterViewModel.IsPoweredOn) when _viewModel is VirtualPrompterViewModel:
                 RaisePropertyChanged("isEnabled");
                 break;
             case nameof(VirtualPrompterViewModel.IsOnboardingRequired) when _viewModel is VirtualPrompterViewModel:
@@ -613,7 +615,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
     {
         switch (e.PropertyName)
         {
-            case nameof(ObvotoPrompterViewModel.IsPowerOn):
+            case nameof(ObvotoPrompterViewModel.IsPoweredOn):
                 RaisePropertyChanged("isEnabled");
                 break;
             case nameof(ObvotoPrompterViewModel.Brightness):
@@ -652,7 +654,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
 
     private void OnScrollSpeedPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(ScrollSpeedViewModel.Value))
+        if (e.PropertyName == nameof(RangeValue<double>.Value))
         {
             RaisePropertyChanged("scrollSpeed");
         }
@@ -660,7 +662,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
 
     private void OnBrightnessPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(BrightnessViewModel.Value))
+        if (e.PropertyName == nameof(RangeValue<double>.Value))
         {
             RaisePropertyChanged("brightness");
         }
@@ -668,7 +670,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
 
     private void OnContrastPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(ContrastViewModel.Value))
+        if (e.PropertyName == nameof(RangeValue<double>.Value))
         {
             RaisePropertyChanged("contrast");
         }
@@ -684,7 +686,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
 
     private void OnLoadModelCommandPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(IObservableAsyncCommand.IsRunning))
+        if (e.PropertyName == nameof(IAsyncRelayCommand.IsRunning))
         {
             RaisePropertyChanged("voiceSyncStatus");
         }
@@ -835,16 +837,16 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
     private int GetVoiceSyncStatusValue()
     {
         VoiceSyncViewModel voiceSync = ScriptMode.VoiceSyncViewModel;
-        // Order matters within Ready: a loaded model reports 2 even while the load command is
+        // Order matters within Installed: a loaded model reports 2 even while the load command is
         // still marked running. Only an unloaded model reports 5 while loading, and 4 once idle.
         // States not listed fall back to 1.
         return voiceSync.SetupState switch
         {
-            VoiceSyncSetupState.RequestingPermission => 0,
-            VoiceSyncSetupState.SetupRequired => 1,
-            VoiceSyncSetupState.Ready when voiceSync.IsModelLoaded => 2,
-            VoiceSyncSetupState.Ready when voiceSync.LoadModelCommand.IsRunning => 5,
-            VoiceSyncSetupState.Ready => 4,
+            VoiceSyncSetupState.Permission => 0,
+            VoiceSyncSetupState.Setup => 1,
+            VoiceSyncSetupState.Installed when voiceSync.IsModelLoaded => 2,
+            VoiceSyncSetupState.Installed when voiceSync.LoadModelCommand.IsRunning => 5,
+            VoiceSyncSetupState.Installed => 4,
             VoiceSyncSetupState.Error => 3,
             _ => 1
         };
