@@ -18,35 +18,6 @@ namespace Obvoto.WaveLink.Views.Navigation;
 /// <summary>Drives the soundboard pad grid and its drag and drop.</summary>
 internal sealed partial class NavigationPageSoundboard
 {
-    private void OnImportClick(object sender, RoutedEventArgs e)
-        => _ = ImportSoundsAsync();
-
-    /// <summary>Exports the soundboard, through a save dialog only when it cannot all fit beside the app.</summary>
-    private async void OnExportClick(object sender, RoutedEventArgs e)
-    {
-        // The default path is tried only when the app folder is writable. Because of the short
-        // circuit, SelectDefaultExportPath never runs otherwise.
-        if (_io.AppPathIsWritable && _io.SelectDefaultExportPath())
-        {
-            _io.ExecuteExport();
-            return;
-        }
-
-        var picker = new FileSavePicker
-        {
-            SuggestedFileName = LocalizedString.Get("Soundboard_Export_SuggestedFileName"),
-            SuggestedStartLocation = PickerLocationId.DocumentsLibrary
-        };
-        picker.FileTypeChoices.Add(LocalizedString.Get("Soundboard_Export_FileTypeChoice"), [".zip"]);
-        InitializeWithWindow.Initialize(picker, WindowHelper.GetWindowHandle());
-        // A cancelled dialog returns null, and then nothing is exported.
-        var file = await picker.PickSaveFileAsync();
-        if (file != null)
-        {
-            _io.ExecuteExport(file.Path);
-        }
-    }
-
     /// <summary>Shows a pad's delete corner while the pointer is anywhere over it.</summary>
     private void OnPadPointerEntered(object sender, PointerRoutedEventArgs e)
     {

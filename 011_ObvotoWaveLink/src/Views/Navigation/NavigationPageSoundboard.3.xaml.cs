@@ -96,7 +96,7 @@ internal sealed partial class NavigationPageSoundboard : Page
         }
 
         var paths = await ReadDroppedPathsAsync(e);
-        QueueImport(paths);
+        QueueImport(paths, null);
     }
 
     private void OnHotkeyRecordClick(object sender, RoutedEventArgs e)
@@ -311,8 +311,8 @@ internal sealed partial class NavigationPageSoundboard : Page
         var snapped = pad.SnapFadeSeconds(e.NewValue);
         if (Math.Abs(snapped - pad.FadeOutSeconds) > 0.001)
         {
-            // Fade-out edits pass resyncFadeIn, which fade-in edits do not.
-            ViewModel.UpdatePadFadeSeconds(pad, pad.FadeInSeconds, snapped, resyncFadeIn: true);
+            // Fade-out edits pass keepFadeOut, which fade-in edits do not.
+            ViewModel.UpdatePadFadeSeconds(pad, pad.FadeInSeconds, snapped, keepFadeOut: true);
         }
         else if (sender is RangeBase range)
         {

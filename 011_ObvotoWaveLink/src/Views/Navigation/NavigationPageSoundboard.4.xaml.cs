@@ -11,7 +11,7 @@ using Microsoft.UI.Xaml.Markup;
 
 namespace Obvoto.WaveLink.Views.Navigation;
 
-internal sealed partial class NavigationPageSoundboard : Page, IComponentConnector
+internal sealed partial class NavigationPageSoundboard : Page
 {
 		internal static Visibility ShortcutLineVisibility(string hotkeyDisplay, bool isFileMissing) => isFileMissing || string.IsNullOrEmpty(hotkeyDisplay) ? Visibility.Collapsed : Visibility.Visible;
 
@@ -27,7 +27,7 @@ internal sealed partial class NavigationPageSoundboard : Page, IComponentConnect
 
 		internal static string ChannelOptionHeader(SoundboardChannelOptionKind kind) => kind switch
 		{
-			SoundboardChannelOptionKind.Header => LocalizedString.Get("Soundboard_Settings_MixesChannelsHeader"),
+			SoundboardChannelOptionKind.MixesChannelsHeader => LocalizedString.Get("Soundboard_Settings_MixesChannelsHeader"),
 			_ => string.Empty
 		};
 
@@ -104,7 +104,7 @@ internal sealed partial class NavigationPageSoundboard : Page, IComponentConnect
 
 		// Without a duration the text stays empty.
 		internal static string FileDurationText(bool hasDuration, double durationSeconds) => hasDuration
-			? SoundboardTimeFormat.Format(durationSeconds, isRemaining: false)
+			? SoundboardTimeFormat.Format(durationSeconds)
 			: string.Empty;
 
 		internal static string ImageButtonText(bool hasImage) => LocalizedString.Get(

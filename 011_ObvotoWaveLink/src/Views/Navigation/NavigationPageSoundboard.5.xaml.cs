@@ -58,7 +58,7 @@ namespace Obvoto.WaveLink.Views.Navigation
 
             var checkmark = new FontIcon
             {
-                Glyph = global::Obvoto.Icons.ObvotoIcons.Checkmark_Outlined,
+                Glyph = global::Obvoto.Icons.ObvotoIcons.Checkmark_Outlined_M,
                 Visibility = option.IsSelected ? Visibility.Visible : Visibility.Collapsed
             };
             Grid.SetColumn(checkmark, 0);
@@ -79,7 +79,7 @@ namespace Obvoto.WaveLink.Views.Navigation
             var iconHost = new Grid();
             iconHost.Children.Add(new FontIcon
             {
-                Glyph = global::Obvoto.Icons.ObvotoIcons.Add_Outlined,
+                Glyph = global::Obvoto.Icons.ObvotoIcons.Add_Outlined_M,
                 Visibility = VisibleWhenFalse(option.HasChannelIcon)
             });
             iconHost.Children.Add(new InputChannelIcon

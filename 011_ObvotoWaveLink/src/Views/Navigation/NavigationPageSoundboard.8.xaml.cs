@@ -115,7 +115,7 @@ internal sealed partial class NavigationPageSoundboard : Page
             if (all || propertyName == nameof(SoundboardSectionViewModel.CanShuffle))
             {
                 _shuffleButton.IsEnabled = _section.CanShuffle;
-                ToolTipService.SetToolTip(_shuffleButton, ShuffleTooltip(_section.CanShuffle));
+                ToolTipService.SetToolTip(_shuffleButton, ShuffleTooltip(_section.Name, _section.IsUncategorised, _section.IsAllSounds, _section.CanShuffle));
                 AutomationProperties.SetHelpText(_shuffleButton, ShuffleHelpText(_section.CanShuffle));
             }
 
