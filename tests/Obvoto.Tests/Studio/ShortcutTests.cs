@@ -8,6 +8,7 @@ using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Shortcuts;
 using Obvoto.Studio.Common.Services.WebSocket.Devices;
 using Obvoto.Studio.Services.Shortcuts;
+using Obvoto.Tests.Shared;
 using Windows.System;
 using Xunit;
 
@@ -15,7 +16,8 @@ namespace Obvoto.Tests.Studio;
 
 // T5: shortcuts. The bindings of actions that can run are registered as system hotkeys (the OS hotkey listener is
 // substituted and refuses one), a pressed hotkey runs its action, and a device's published properties become
-// toggle / set / next / step actions that read the current value at press time.
+// toggle / set / next / step actions that read the current value at press time. At start, shortcuts saved under the
+// older per-device action ids move to the property actions that replaced them.
 public class ShortcutTests
 {
 	[Fact]
@@ -81,5 +83,32 @@ public class ShortcutTests
 		Assert.Equal(57, PropertyShortcutActions.StepRangeValue(50, 1, 0, 99, stepSize: 3, isInteger: false));
 		Assert.Equal(100, PropertyShortcutActions.StepRangeValue(98, 1, 0, 100, stepSize: 2, isInteger: false));
 		Assert.Equal(4, PropertyShortcutActions.StepRangeValue(3, 1, 0, 10, stepSize: null, isInteger: true));
+	}
+
+	[Fact]
+	public void SavedShortcutsOfOldActions_MoveToTheirPropertyActions_UnlessTheNewActionHasOneAlready()
+	{
+		var fileSystem = new MockFileSystem();
+		var drafts = new ShortcutDraftStore();
+		using (var settings = SettingsTests.Open(fileSystem))
+		{
+			var manager = new ShortcutManager(settings);
+			manager.Assign("prompter:SN1|playPause", new() { Key = VirtualKey.P, Ctrl = true, Enabled = true });
+			manager.Assign("camera:SN2|toggleOverlay", new() { Key = VirtualKey.H, Ctrl = true, Enabled = true });
+			manager.Assign("camera:SN2|hudMode.next", new() { Key = VirtualKey.J, Ctrl = true, Enabled = true });
+			manager.Assign("capture:SN3|snapshot", new() { Key = VirtualKey.S, Ctrl = true, Enabled = true });
+			var targets = new ShortcutTargetInfoStore(settings);
+			targets.Remember("prompter:SN1|playPause", ShortcutTargetInfo.Fallback("prompter", "SN1", "playPause"));
+			drafts.Save([new("camera", "SN2", "changeFramePreset", null), new("camera", "SN2", "snapshot", null)]);
+
+			Assert.True(new ShortcutActionIdMigration(manager, targets, drafts, NullLogger<ShortcutActionIdMigration>.Instance).Run());
+		}
+
+		using var restarted = SettingsTests.Open(fileSystem);
+		var bindings = new ShortcutManager(restarted).Bindings;
+		Assert.Equal(["camera:SN2|hudMode.next", "capture:SN3|snapshot", "prompter:SN1|isScriptPlaying.toggle"], bindings.Keys.Order());
+		Assert.Equal((VirtualKey.P, VirtualKey.J), (bindings["prompter:SN1|isScriptPlaying.toggle"].Key, bindings["camera:SN2|hudMode.next"].Key));
+		Assert.Equal("isScriptPlaying.toggle", new ShortcutTargetInfoStore(restarted).TryGet("prompter:SN1|isScriptPlaying.toggle")?.ActionId);
+		Assert.Equal(["framePreset.next", "snapshot"], drafts.Drafts.Select(draft => draft.ActionId));
 	}
 }
