@@ -3,7 +3,6 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Media;
-using Obvoto.BaseClasses.WinUI.Converters;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.Studio.Common.Ui;
 using Windows.Foundation;
