@@ -17,7 +17,8 @@ namespace Obvoto.Tests.Studio;
 // T5: shortcuts. The bindings of actions that can run are registered as system hotkeys (the OS hotkey listener is
 // substituted and refuses one), a pressed hotkey runs its action, and a device's published properties become
 // toggle / set / next / step actions that read the current value at press time. At start, shortcuts saved under the
-// older per-device action ids move to the property actions that replaced them.
+// older per-device action ids move to the property actions that replaced them. A virtual prompter that goes away is
+// remembered for the next one added; when another goes away instead, the first one's shortcuts are discarded.
 public class ShortcutTests
 {
 	[Fact]
@@ -110,5 +111,28 @@ public class ShortcutTests
 		Assert.Equal((VirtualKey.P, VirtualKey.J), (bindings["prompter:SN1|isScriptPlaying.toggle"].Key, bindings["camera:SN2|hudMode.next"].Key));
 		Assert.Equal("isScriptPlaying.toggle", new ShortcutTargetInfoStore(restarted).TryGet("prompter:SN1|isScriptPlaying.toggle")?.ActionId);
 		Assert.Equal(["framePreset.next", "snapshot"], drafts.Drafts.Select(draft => draft.ActionId));
+	}
+
+	[Fact]
+	public void ADisconnectedVirtualPrompter_IsReclaimedOnce_AndLosesItsShortcutsWhenAnotherDisconnects()
+	{
+		using var settings = SettingsTests.Open(new MockFileSystem());
+		var manager = new ShortcutManager(settings);
+		manager.Assign("prompter:V1|isScriptPlaying.toggle", new() { Key = VirtualKey.Number1, Ctrl = true, Enabled = true });
+		manager.Assign("camera:V1|isRecording.toggle", new() { Key = VirtualKey.Number2, Ctrl = true, Enabled = true });
+		manager.Assign("prompter:V2|isScriptPlaying.toggle", new() { Key = VirtualKey.Number3, Ctrl = true, Enabled = true });
+		var targets = new ShortcutTargetInfoStore(settings);
+		targets.Remember("prompter:V1|isScriptPlaying.toggle", ShortcutTargetInfo.Fallback("prompter", "V1", "isScriptPlaying.toggle"));
+		var reconnect = new VirtualPrompterReconnectService(settings, manager, targets, NullLogger<VirtualPrompterReconnectService>.Instance);
+
+		reconnect.OnVirtualPrompterDisconnected("V1");
+		reconnect.OnVirtualPrompterDisconnected("V1");
+		Assert.Equal(3, manager.Bindings.Count);
+		reconnect.OnVirtualPrompterDisconnected("V2");
+
+		Assert.Equal(["camera:V1|isRecording.toggle", "prompter:V2|isScriptPlaying.toggle"], manager.Bindings.Keys.Order());
+		Assert.Null(targets.TryGet("prompter:V1|isScriptPlaying.toggle"));
+		Assert.Equal("V2", reconnect.TryReclaimDisconnectedId());
+		Assert.Null(reconnect.TryReclaimDisconnectedId());
 	}
 }
