@@ -515,24 +515,29 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
     /// <summary>Raised when a snapshot was taken and saved.</summary>
     public event EventHandler? SnapshotCaptured;
 
+    /// <summary>Takes and saves a snapshot; returns the saved file's name, or null when none was taken.</summary>
     [RelayCommand]
-    internal async Task CaptureSnapshotAsync()
+    internal async Task<string?> CaptureSnapshotAsync()
     {
         if (_mediaCapture is not { IsInitialized: true } mediaCapture || IsTakingScreenshot)
         {
-            return;
+            return null;
         }
 
         IsTakingScreenshot = true;
         try
         {
             if (await mediaCapture.CaptureSnapshotAsync(Info.Model.RecordingInfo) is { } snapshot
-                && await mediaCapture.SaveSnapshotAsync(snapshot, _recordingsModel.CreateNewRecordingFile(".png")))
+                && _recordingsModel.CreateNewRecordingFile(".png") is { } file
+                && await mediaCapture.SaveSnapshotAsync(snapshot, file))
             {
                 _yearlyStatistics.ScreenshotTaken();
                 _recordingsModel.UpdateRecordings();
                 SnapshotCaptured?.Invoke(this, EventArgs.Empty);
+                return file.Name;
             }
+
+            return null;
         }
         finally
         {
