@@ -834,6 +834,7 @@ public partial class App : ApplicationBase
 
         // WebSocket
         services.AddSingleton<WebSocketService>();
+        services.AddSingleton<Lazy<WebSocketService>>(sp => new Lazy<WebSocketService>(() => sp.GetRequiredService<WebSocketService>()));
 
         // XLR Pro 
         services.AddSingleton<XLRProSoftwareHardwareMixerTransitionHelper>();

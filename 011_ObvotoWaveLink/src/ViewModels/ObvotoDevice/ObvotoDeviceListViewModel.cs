@@ -1,5 +1,7 @@
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Wrapper;
+using Obvoto.BaseClasses.WinUI;
+using Obvoto.BaseClasses.WinUI.DriverUpdate;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Notifications;
 using Obvoto.BaseClasses.WinUI.Wrappers;
@@ -34,7 +36,9 @@ internal sealed class ObvotoDeviceListViewModel : IDisposable
     private readonly ITaskWrapper _taskWrapper;
     private readonly ILocalizationManager _localizationManager;
     private readonly ISettingsService _settingsService;
+    private readonly IApplicationConfiguration _applicationConfiguration;
     private readonly NotificationCenterViewModel _notificationCenterViewModel;
+    private readonly DriverUpdateViewModel _driverUpdateViewModel;
     private bool _isDisposed;
 
     public ObvotoDeviceListViewModel(
@@ -49,7 +53,9 @@ internal sealed class ObvotoDeviceListViewModel : IDisposable
         ITaskWrapper taskWrapper,
         ILocalizationManager localizationManager,
         ISettingsService settingsService,
-        NotificationCenterViewModel notificationCenterViewModel)
+        IApplicationConfiguration applicationConfiguration,
+        NotificationCenterViewModel notificationCenterViewModel,
+        DriverUpdateViewModel driverUpdateViewModel)
     {
         _audioMixer = audioMixer;
         _obvotoDevicePropertiesViewModelFactory = obvotoDevicePropertiesViewModelFactory;
@@ -62,7 +68,9 @@ internal sealed class ObvotoDeviceListViewModel : IDisposable
         _taskWrapper = taskWrapper;
         _localizationManager = localizationManager;
         _settingsService = settingsService;
+        _applicationConfiguration = applicationConfiguration;
         _notificationCenterViewModel = notificationCenterViewModel;
+        _driverUpdateViewModel = driverUpdateViewModel;
 
         // The handler is subscribed before the first load so that changes made after the initial
         // snapshot are not missed.
@@ -220,7 +228,9 @@ internal sealed class ObvotoDeviceListViewModel : IDisposable
             _taskWrapper,
             _localizationManager,
             _settingsService,
-            _notificationCenterViewModel);
+            _applicationConfiguration,
+            _notificationCenterViewModel,
+            _driverUpdateViewModel);
         return viewModel;
     }
 
