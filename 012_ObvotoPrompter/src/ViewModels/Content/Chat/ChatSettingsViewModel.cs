@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using Obvoto.BaseClasses.Core.Collections;
 using Obvoto.BaseClasses.Core.WindowsShell;
 using Obvoto.BaseClasses.WinUI;
 using Obvoto.BaseClasses.WinUI.Wrappers;
@@ -85,6 +86,11 @@ public partial class ChatSettingsViewModel : ObservableObject, IDisposable
 
     public ObservableCollection<ChatConnectionViewModel> ConnectedChats { get; } = [];
 
+    // Per-platform views over ConnectedChats, which ChatControl binds to choose between sign-in and list.
+    public FilteredObservableCollection<ChatConnectionViewModel> TwitchConnections { get; }
+    public FilteredObservableCollection<ChatConnectionViewModel> YouTubeConnections { get; }
+    public FilteredObservableCollection<ChatConnectionViewModel> KickConnections { get; }
+
     internal event EventHandler<ChatConnectionViewModel>? ChatMessageForwarded;
     internal event EventHandler? LiveStatusChanged;
 
@@ -97,6 +103,9 @@ public partial class ChatSettingsViewModel : ObservableObject, IDisposable
         _eventTrackerService = eventTrackerService;
         _launcher = launcher;
         _logger = logger;
+        TwitchConnections = new FilteredObservableCollection<ChatConnectionViewModel>(ConnectedChats, c => c.ChatModel.Platform == ChatPlatform.Twitch);
+        YouTubeConnections = new FilteredObservableCollection<ChatConnectionViewModel>(ConnectedChats, c => c.ChatModel.Platform == ChatPlatform.YouTube);
+        KickConnections = new FilteredObservableCollection<ChatConnectionViewModel>(ConnectedChats, c => c.ChatModel.Platform == ChatPlatform.Kick);
 
         // Subscribed before seeding, so the existing chats also get their PropertyChanged hook and
         // HasChannels.
