@@ -581,6 +581,7 @@ public partial class App : ApplicationBase
 
         // ── Core services ────────────────────────────────────────────────────
         services.AddTransient<MainWindow>();
+        services.AddSingleton<IFileSystemEx, FileSystemEx>();
         services.AddSingleton<IBackgroundUpdateCheckTaskProvider, BackgroundUpdateCheckTaskProvider>();
         services.AddSingleton<NativeEventDispatcher>();
         // One NativeEventDispatcher instance backs the prompter, camera, capture and native
@@ -756,6 +757,7 @@ public partial class App : ApplicationBase
 
         services.AddSingleton<MarketplaceDownloadNotificationHandler>();
 
+        services.AddSingleton<DeviceUpdateNotificationHandler>();
         services.AddTransient<NotificationCenterTestNotifications>();
     }
 
