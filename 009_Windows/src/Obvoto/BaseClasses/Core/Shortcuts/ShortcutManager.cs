@@ -57,13 +57,17 @@ public sealed class ShortcutManager : IShortcutManager
             }
 
             _bindings[actionId] = binding;
-            return true;
         }
+
+        // Every change is saved at once; the callers never call Save after one.
+        Save();
+        return true;
     }
 
     public void Unassign(string actionId)
     {
         lock (_lock) _bindings.Remove(actionId);
+        Save();
     }
 
     public void ResetOne(string actionId)
@@ -80,6 +84,8 @@ public sealed class ShortcutManager : IShortcutManager
                 _bindings.Remove(actionId);
             }
         }
+
+        Save();
     }
 
     public void ResetAll()
@@ -89,6 +95,8 @@ public sealed class ShortcutManager : IShortcutManager
             _bindings.Clear();
             foreach (var (id, binding) in _defaults) _bindings[id] = binding;
         }
+
+        Save();
     }
 
     public string? GetConflict(ShortcutBinding binding)
