@@ -112,7 +112,7 @@ public class SoundboardTests
 	}
 
 	[Fact]
-	public void Waveform_KeepsEachBucketsPeakNormalizedToTheLoudest()
+	public void Waveform_KeepsEachBucketsPeakNormalizedToTheLoudest_FromTheDecodedSamples()
 	{
 		short[] samples = [100, -8000, 50, 16000, -200, 300, 0, -4000];
 
@@ -120,6 +120,13 @@ public class SoundboardTests
 
 		Assert.Equal([0.5f, 1f, 0.01875f, 0.25f], peaks);
 		Assert.All(WaveformPeaks.FromPcm16([], bucketCount: 3), peak => Assert.Equal(0f, peak));
+
+		// The decoded WAV's samples are found past any other chunk (an odd one carries a pad byte), cut to what is there.
+		byte[] wav = [.. "RIFF"u8, 0, 0, 0, 0, .. "WAVE"u8, .. "LIST"u8, 3, 0, 0, 0, 1, 2, 3, 0, .. "data"u8, 0xE8, 3, 0, 0, 0x00, 0x80, 0x10, 0x00];
+		Assert.True(WaveformPeaks.TryFindDataChunk(wav, out var start, out var length));
+		Assert.Equal((32, 4), (start, length));
+		Assert.Equal([-32768, 16], WaveformPeaks.ToPcm16(wav.AsSpan(start, length)));
+		Assert.False(WaveformPeaks.TryFindDataChunk(wav.AsSpan(0, 30), out _, out _));
 	}
 
 	[Fact]
