@@ -46,9 +46,10 @@ public class RecordingsWatcherTests
 		Assert.True(watcher.EnableRaisingEvents);
 
 		Delete(watcher, "Clip.mp4");
+		Delete(watcher, "Clip.MP4");
 		Rename(watcher, "Snapshot.png", "Snapshot.bak");
 
-		_recordings.Received(2).RefreshRecordings();
+		_recordings.Received(3).RefreshRecordings();
 	}
 
 	[Fact]
