@@ -163,6 +163,7 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         services.AddSingleton<IInstalledApplications, InstalledApplications>();
         services.AddSingleton<IWindowWatcher, WindowWatcher>();
         services.AddSingleton<IZipFileHelper, ZipFileHelper>();
+        services.AddSingleton<IPackageManagerWrapper, PackageManagerWrapper>();
         services.AddSingleton<IThumbnailProvider, ThumbnailProvider>();
         services.AddSingleton<IRegionalSettingsProvider, WindowsRegionalSettingsProvider>();
         // The application's shared HTTP client.
