@@ -112,6 +112,23 @@ public sealed class WebSocketTests : IAsyncLifetime
         Assert.Equal(["air horn", "drum"], changed.GetProperty("params").GetProperty("sounds").EnumerateArray().Select(s => s.GetProperty("friendlyName").GetString()));
     }
 
+    [Fact]
+    public async Task Client_HearsARenamedAndMovedSoundFieldByField_AndANewCategory()
+    {
+        var id = Assert.Single(_soundboard.GetSounds()).Id;
+        _soundboard.SetPadLabel(Guid.Parse(id), "Horn");
+        var renamed = (await ReceiveAsync()).GetProperty("params");
+        var category = _soundboard.AddCategory("Intro");
+        var categories = await ReceiveAsync();
+        _soundboard.MovePads([Guid.Parse(id)], category, 0);
+        var moved = (await ReceiveAsync()).GetProperty("params");
+
+        Assert.Equal((id, "Horn", false), (renamed.GetProperty("id").GetString(), renamed.GetProperty("friendlyName").GetString(), renamed.TryGetProperty("categoryId", out _)));
+        Assert.Equal("soundCategoriesChanged", categories.GetProperty("method").GetString());
+        Assert.Equal("Intro", Assert.Single(categories.GetProperty("params").GetProperty("categories").EnumerateArray()).GetProperty("name").GetString());
+        Assert.Equal((category.ToString(), false), (moved.GetProperty("categoryId").GetString(), moved.TryGetProperty("friendlyName", out _)));
+    }
+
     private async Task<JsonElement> SendAsync(string message)
     {
         await _client.SendAsync(Encoding.UTF8.GetBytes(message), WebSocketMessageType.Text, true, CancellationToken.None);
