@@ -892,6 +892,7 @@ public partial class App : ApplicationBase
 
         // ObvotoDevice
         services.AddTransient<IObvotoDevicePropertiesViewModelFactory, ObvotoDevicePropertiesViewModelFactory>();
+        services.AddTransient<ObvotoDeviceSettingsViewModel>();
 
         services.AddTransient<ISampleRecorderViewModelFactory, SampleRecorderViewModelFactory>();
         services.AddTransient<IWizardViewModelFactory, WizardViewModelFactory>();

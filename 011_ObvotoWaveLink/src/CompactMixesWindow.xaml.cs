@@ -33,6 +33,7 @@ public partial class CompactMixesWindow : WindowBase
         _settingsService =
             App.Current.Services.GetRequiredService<ISettingsService>();
         InitializeComponent();
+        ContentFrame.Navigate(typeof(Views.MixingTable.CompactMixesPage));
 
         AppWindow.Destroying += OnDestroying;
 
@@ -77,8 +78,8 @@ public partial class CompactMixesWindow : WindowBase
     }
 
     /// <summary>
-    /// Any state other than LoadingOverlay hides the overlay; this window never navigates its own
-    /// frame.
+    /// Any state other than LoadingOverlay hides the overlay; navigation states never change the
+    /// page in its frame.
     /// </summary>
     private void ApplyNavigationState(AppNavigationState state)
     {

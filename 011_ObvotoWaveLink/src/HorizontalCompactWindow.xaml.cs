@@ -29,6 +29,7 @@ public partial class HorizontalCompactWindow : WindowBase
         _settingsService =
             App.Current.Services.GetRequiredService<ISettingsService>();
         InitializeComponent();
+        ContentFrame.Navigate(typeof(Views.MixingTable.HorizontalCompactMixesPage));
 
         AppWindow.Destroying += OnDestroying;
 
