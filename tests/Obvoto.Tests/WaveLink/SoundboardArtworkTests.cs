@@ -3,14 +3,13 @@ using Microsoft.Extensions.Logging.Abstractions;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.WaveLink.AppLogic.Models.Soundboard;
 using Obvoto.WaveLink.AppLogic.Services.Soundboard;
+using Obvoto.WaveLink.ViewModels.Soundboard;
 using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W8: a pad's artwork is an image cropped to a square that stays inside the image, or an emoji from the picker, whose
-// recently used row keeps the last sixteen picks, newest first, across starts.
-// Waiting (requests-006.md): the picker's search over the bundled emoji list; the list (Resources/Soundboard/emoji.tsv)
-// is not in the build, so EmojiCatalog.GetEntriesAsync fails.
+// W8: a pad's artwork is an image cropped to a square that stays inside the image, or an emoji from the picker, which
+// searches the bundled list by the start of each word and keeps the last sixteen picks, newest first, across starts.
 public class SoundboardArtworkTests
 {
 	[Fact]
@@ -29,6 +28,29 @@ public class SoundboardArtworkTests
 		Assert.Equal(CropHandle.Top, CropGeometry.HitTest(start, 200, 1, 5));
 		Assert.Equal(CropHandle.Inside, CropGeometry.HitTest(start, 200, 150, 5));
 		Assert.Equal(CropHandle.None, CropGeometry.HitTest(start, 10, 10, 5));
+	}
+
+	[Fact]
+	public async Task EmojiPicker_MatchesEveryQueryWordByItsStart_AndAPickOpensTheRecentTab()
+	{
+		using var settings = new SettingsService(new MockFileSystem(), "/appdata/settings.json", NullLogger<SettingsService>.Instance);
+		var picker = new EmojiPickerViewModel(new EmojiCatalog(settings));
+		picker.Attach();
+		await picker.LoadAsync();
+		Assert.False(picker.Tabs.Any(tab => tab.IsRecent));
+
+		picker.SearchText = "face JOY";
+		Assert.Equal(["😂"], picker.Sections.Single().Items.Select(item => item.Emoji));
+		picker.SearchText = "mic";
+		Assert.Equal(["🎤"], picker.Sections.Single().Items.Select(item => item.Emoji));
+		picker.SearchText = "ace";
+		Assert.True(picker.IsSearching && picker.HasNoResults);
+
+		picker.Pick("🎤");
+		picker.ActivateTab(picker.Tabs[0]);
+		Assert.True(picker.Tabs[0].IsRecent && picker.Tabs[0].IsActive);
+		Assert.Equal(["🎤"], picker.SectionFor(picker.Tabs[0]).Items.Select(item => item.Emoji));
+		Assert.Equal(10, picker.Sections.Count);
 	}
 
 	[Fact]
