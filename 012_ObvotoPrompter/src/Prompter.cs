@@ -240,18 +240,18 @@ internal sealed partial class Prompter : IDisposable, IPrompter, IVirtualPrompte
 
         switch (eventType)
         {
-            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_PROMPTER_DISPLAY_CHANGED:
+            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_PROMPTER_DISPLAY_CHANGED:
                 _ = OnPrompterDisplayChangedAsync(PrompterDeviceId.Create(data.prompterDeviceId));
                 break;
-            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_DEVICE_DISAPPEARED:
+            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_PROMPTER_USB_DEVICE_REMOVED:
                 // Only logged: the prompter keeps its entry.
                 logger.LogInformation("Prompter {SerialNumber} is absent, removal deferred", PrompterDeviceId.Create(data.prompterDeviceId).SerialNumber);
                 break;
 
-            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_DEVICE_APPEARED:
+            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_PROMPTER_USB_DEVICE_ADDED:
                 logger.LogInformation("Prompter {SerialNumber} is back on the bus", PrompterDeviceId.Create(data.prompterDeviceId).SerialNumber);
                 break;
-            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_USB_READY:
+            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_PROMPTER_USB_READY:
             {
                 // The device is ready for use again; refresh its display state.
                 var readyDeviceId = PrompterDeviceId.Create(data.prompterDeviceId);
@@ -259,7 +259,7 @@ internal sealed partial class Prompter : IDisposable, IPrompter, IVirtualPrompte
                 _ = OnPrompterDisplayChangedAsync(readyDeviceId);
                 break;
             }
-            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_REBIND_DEVICE_FAILED:
+            case EGAVDS_EVENT_TYPE.EGAVDS_EVENT_TYPE_PROMPTER_REBIND_DEVICE_FAILED:
             {
                 // Rebinding failed: treat the display as lost and re-apply the current state.
                 var failedDeviceId = PrompterDeviceId.Create(data.prompterDeviceId);
@@ -484,6 +484,26 @@ internal sealed partial class Prompter : IDisposable, IPrompter, IVirtualPrompte
         return _navigatonEntryMap.TryGetValue(vp.Id, out var guid) ? guid : (Guid?)null;
     }
 
+    /// <summary>
+    /// Runs on the UI queue. Surfaces an existing virtual prompter, selecting the first one unless
+    /// one is already selected; false when there is none to show.
+    /// </summary>
+    private bool HandleVirtualPrompterDisplayRequest()
+    {
+        var navigationIds = _prompterViewModel.OfType<VirtualPrompterViewModel>().Select(GetNavbarEntry).OfType<Guid>().ToList();
+        if (navigationIds.Count == 0)
+        {
+            return false;
+        }
+
+        if (!navigationIds.Any(navigationInterface.IsSelected))
+        {
+            navigationInterface.SelectEntry(navigationIds[0]);
+        }
+
+        return true;
+    }
+
     private void OnVirtualPrompterRemoveRequested(object? sender, EventArgs e)
     {
         if (sender is not VirtualPrompterViewModel viewModel)
@@ -582,7 +602,7 @@ internal sealed partial class Prompter : IDisposable, IPrompter, IVirtualPrompte
         _prompterViewModel.Remove(viewModel);
         _editorViewModel?.NotifyAvailablePrompters(_prompterViewModel);
         // The registry is keyed by serial number.
-        prompterDeviceRegistry.Remove(viewModel.SerialNumber);
+        prompterDeviceRegistry.Remove(viewModel.SerialNumber, permanent: isVirtual);
 
         if (isVirtual)
         {
