@@ -688,6 +688,7 @@ public partial class App : ApplicationBase
 
         // ── Recordings ────────────────────────────────────────────────────────
         services.AddTransient<RecordingsViewModel>();
+        services.AddTransient<FlashbackViewModel>();
 
         // ── Info screens ──────────────────────────────────────────────────────
         services.AddTransient<LoadingScreenViewModel>();
