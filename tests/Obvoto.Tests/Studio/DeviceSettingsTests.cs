@@ -1,16 +1,24 @@
+using System.IO.Abstractions.TestingHelpers;
 using Microsoft.UI.Dispatching;
 using NSubstitute;
+using Obvoto.BaseClasses.Core.Globalization;
+using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.EGAVDeviceSupport;
+using Obvoto.Studio.Common.Services.Statistics;
+using Obvoto.Studio.Models.EDID;
 using Obvoto.Studio.Models.VideoDevice;
 using Obvoto.Studio.ViewModels;
+using Obvoto.Studio.ViewModels.Settings;
 using Obvoto.Studio.ViewModels.Settings.Video;
+using Obvoto.Tests.Shared;
 using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
 // T3: a device setting is offered only when the device supports it, shows what the device reports without writing it
-// back, writes the user's choice, and returns to the device's value when the device refuses. The device model (over
+// back, writes the user's choice, and returns to the device's value when the device refuses. A capture card's video
+// settings fill the page's video section, whose "restore defaults" puts each back to the device default. The device model (over
 // the native device library) and the dispatcher are substituted; the dispatcher runs what it is given at once.
 public class DeviceSettingsTests
 {
@@ -39,5 +47,28 @@ public class DeviceSettingsTests
 		await _device.Received(1).SetColorRangeAsync(EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_SHRINK);
 		await _device.DidNotReceive().SetColorRangeAsync(EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_BYPASS);
 		Assert.Equal(EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_EXPAND, colorRange.SelectedColorRange!.Value);
+	}
+
+	[Fact]
+	public async Task ACaptureCardsVideoSettings_FillTheVideoSection_AndRestoreToTheirDefaults()
+	{
+		_device.Info.Returns(new VideoDeviceInfo("card-1", "Game Capture 4K X", EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_4K_X, "SN1", "", 0, 0, default, "", ""));
+		_device.IsColorRangeSupportedAsync().Returns(true);
+		_device.IsEDIDModeSupportedAsync().Returns(true);
+		_device.GetEDIDModeAsync().Returns(EGAVDS_EDID_MODE.EGAVDS_EDID_MODE_DISPLAY);
+		_device.GetDefaultEDIDAsync().Returns(EDIDRecord.Empty());
+		_device.GetCustomEDIDListAsync().Returns(new List<EDIDRecord>());
+		var settings = SettingsTests.Open(new MockFileSystem());
+		var video = await VideoSettingCategoryViewModel.CreateSettingsAsync(_device, _dispatcher, Substitute.For<IEDIDModelFactory>(), Substitute.For<IYearlyStatisticsRecorder>(),
+			Substitute.For<IAudioVideoState>(), settings, Substitute.For<ILocalizationManager>(), Substitute.For<IRegionalSettingsProvider>());
+		using var page = new DeviceSettingCategoryViewModel(supportsAudioSettings: false, settings, "card-1");
+
+		page.SetVideoSettings(video);
+		await page.RestoreVideoDefaultsCommand.ExecuteAsync(null);
+
+		Assert.Equal([typeof(ColorRangeSettingViewModel), typeof(EDIDModeSettingViewModel), typeof(CustomEDIDSettingViewModel)], video.Select(setting => setting.GetType()));
+		Assert.Equal([CaptureSettingSectionKind.Video], page.VisibleSections.Select(section => section.Kind));
+		await _device.Received(1).SetColorRangeAsync(EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_BYPASS);
+		await _device.Received(1).SetEDIDModeAsync(EGAVDS_EDID_MODE.EGAVDS_EDID_AUTO_ONCE);
 	}
 }
