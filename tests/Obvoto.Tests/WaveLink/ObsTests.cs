@@ -3,9 +3,16 @@ using System.IO.Abstractions.TestingHelpers;
 using System.Text.Json.Nodes;
 using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.Extensions.Time.Testing;
+using Microsoft.UI.Dispatching;
 using NSubstitute;
+using Obvoto.BaseClasses.Core.Settings;
+using Obvoto.BaseClasses.Core.Update;
 using Obvoto.BaseClasses.WinUI.Localization;
+using Obvoto.BaseClasses.WinUI.Ui;
+using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
+using Obvoto.WaveLink.Configuration;
+using Obvoto.WaveLink.Services;
 using Obvoto.WaveLink.Models.Obs;
 using Obvoto.WaveLink.Services.Obs;
 using Obvoto.WaveLink.Services.Obs.Dto;
@@ -13,7 +20,8 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W17: OBS audio backups: what a restore would change in the running OBS, and when an automatic backup is due.
+// W17: OBS audio backups: what a restore would change in the running OBS, and when an automatic backup is due; the
+// update guard that holds an update breaking OBS control until OBS is backed up.
 public class ObsTests
 {
     [Fact]
@@ -90,6 +98,47 @@ public class ObsTests
         Assert.NotEqual(ObsAutoBackupService.ComputeChangeKey(saved), ObsAutoBackupService.ComputeChangeKey(Backup(volume: 60, saved.Mixer[0].Scenes!.ToArray())));
         // The backup itself keeps its scenes as they were.
         Assert.Equal(["BRB", "Live"], renamedAndReordered.Mixer[0].Scenes!.Select(scene => scene.Name));
+    }
+
+    // An update that doesn't break OBS control, or one the user chose not to guard, installs at once; turning automatic
+    // install on asks again. After an update, a restore stamp for another version than the running one is dropped.
+    [Fact]
+    public async Task UpdateGuard_PassesUpdatesThatNeedNoObsBackup_AndDropsAStaleRestoreStamp()
+    {
+        using var settings = new SettingsService(new MockFileSystem(), "/appdata/settings.json", NullLogger<SettingsService>.Instance);
+        var feed = new UpdateCheckAtLaunchTests.Feed();
+        var dialogs = Substitute.For<IDialogService>();
+        var update = UpdateCheckAtLaunchTests.Create(feed, settings, dialogs);
+        var obs = Substitute.For<IObsWebSocketService>();
+        var detection = Substitute.For<IObsDetectionService>();
+        detection.Detect().Returns(new ObsDetectionResult(new ObsInstallInfo(true, new Version(31, 0), true), true, null));
+        var files = new MockFileSystem();
+        var clock = new FakeTimeProvider();
+        var localization = Substitute.For<ILocalizationManager>();
+        var backups = new ObsBackupService(obs, new ObsDataService(obs, Substitute.For<IAudioDeviceManager>(), NullLogger<ObsDataService>.Instance), files, clock, NullLogger<ObsBackupService>.Instance);
+        var dispatcher = Substitute.For<IDispatcherQueueWrapper>();
+        dispatcher.HasThreadAccess.Returns(true);
+        var navigation = new WindowNavigationService(dispatcher);
+        navigation.SetDesiredState(AppNavigationState.Main);
+        using var guard = new ObsBreakingUpdateGuardService(update, obs, detection,
+            new ObsAutoBackupService(obs, backups, settings, localization, files, clock, NullLogger<ObsAutoBackupService>.Instance),
+            new ObsBackupListService(localization, files, clock, NullLogger<ObsBackupListService>.Instance), settings, dialogs, navigation,
+            NullLogger<ObsBreakingUpdateGuardService>.Instance);
+
+        feed.Body = """{"version":"3.1.0","downloadUrl":"http://updates.test/wavelink.msix"}""";
+        await update.CheckForUpdateAsync(UpdateCheckType.ManualCheck);
+        Assert.True(await update.PreInstallCheckAsync!());
+        settings.Set(WaveLinkSettings.ObsBreakingUpdateOptOut, true);
+        feed.Body = """{"version":"3.1.0","downloadUrl":"http://updates.test/wavelink.msix","isBreakingObsUpdate":true}""";
+        await update.CheckForUpdateAsync(UpdateCheckType.ManualCheck);
+        Assert.True(await update.PreInstallCheckAsync!());
+        update.AutomaticallyInstallUpdates = true;
+        Assert.False(settings.Get(WaveLinkSettings.ObsBreakingUpdateOptOut));
+
+        settings.Set(WaveLinkSettings.ObsPendingRestoreExpectedVersion, "3.1.0");
+        update.AcknowledgeUpdateReleaseNotesCommand.Execute(null);
+        Assert.Equal("", settings.Get(WaveLinkSettings.ObsPendingRestoreExpectedVersion));
+        Assert.Empty(dialogs.ReceivedCalls());
     }
 
     private static ObsBackupFile Backup(int volume, params ObsSceneRef[] scenes) => new()

@@ -22,15 +22,9 @@ public class UpdateCheckAtLaunchTests
 	public async Task LaunchCheck_OffersANewerVersion_AndStaysQuietOtherwise()
 	{
 		var feed = new Feed();
-		var urls = Substitute.For<IUpdateUrlProvider>();
-		urls.UpdateUri.Returns(new Uri("http://updates.test/wavelink/stable/update.json"));
 		using var settings = new SettingsService(new MockFileSystem(), "/appdata/settings.json", NullLogger<SettingsService>.Instance);
-		var manager = new UpdateManager(urls, settings, NullLogger<UpdateManager>.Instance, new HttpClient(feed), new Version(3, 0, 0));
-		var dispatcher = Substitute.For<IDispatcherQueueWrapper>();
-		dispatcher.EnqueueAsync(Arg.Any<Func<Task>>(), Arg.Any<DispatcherQueuePriority>()).Returns(call => call.Arg<Func<Task>>()());
 		var dialogs = Substitute.For<IDialogService>();
-		var update = new UpdateViewModel(manager, settings, Substitute.For<IApplicationConfiguration>(), Substitute.For<IApplicationBase>(),
-			dialogs, dispatcher, NullLogger<UpdateViewModel>.Instance);
+		var update = Create(feed, settings, dialogs);
 		var offers = 0;
 		update.IsAvailableDialogRequested += (_, _) => offers++;
 
@@ -46,7 +40,24 @@ public class UpdateCheckAtLaunchTests
 		Assert.Empty(dialogs.ReceivedCalls());
 	}
 
-	private sealed class Feed : HttpMessageHandler
+	// UpdateViewModel and UpdateManager as the frame registers them, the manager reading the feed from the handler.
+	internal static UpdateViewModel Create(HttpMessageHandler feed, ISettingsService settings, IDialogService dialogs)
+	{
+		var urls = Substitute.For<IUpdateUrlProvider>();
+		urls.UpdateUri.Returns(new Uri("http://updates.test/wavelink/stable/update.json"));
+		var manager = new UpdateManager(urls, settings, NullLogger<UpdateManager>.Instance, new HttpClient(feed), new Version(3, 0, 0));
+		var dispatcher = Substitute.For<IDispatcherQueueWrapper>();
+		dispatcher.EnqueueAsync(Arg.Any<Func<Task>>(), Arg.Any<DispatcherQueuePriority>()).Returns(call => call.Arg<Func<Task>>()());
+		dispatcher.TryEnqueue(Arg.Any<DispatcherQueueHandler>()).Returns(call =>
+		{
+			call.Arg<DispatcherQueueHandler>()();
+			return true;
+		});
+		return new UpdateViewModel(manager, settings, Substitute.For<IApplicationConfiguration>(), Substitute.For<IApplicationBase>(),
+			dialogs, dispatcher, NullLogger<UpdateViewModel>.Instance);
+	}
+
+	internal sealed class Feed : HttpMessageHandler
 	{
 		public string Body { get; set; } = "";
 
