@@ -18,7 +18,8 @@ namespace Obvoto.Tests.Studio;
 // substituted and refuses one), a pressed hotkey runs its action, and a device's published properties become
 // toggle / set / next / step actions that read the current value at press time. At start, shortcuts saved under the
 // older per-device action ids move to the property actions that replaced them. A virtual prompter that goes away is
-// remembered for the next one added; when another goes away instead, the first one's shortcuts are discarded.
+// remembered for the next one added; when another goes away instead, the first one's shortcuts are discarded, also
+// after a restart.
 public class ShortcutTests
 {
 	[Fact]
@@ -116,7 +117,8 @@ public class ShortcutTests
 	[Fact]
 	public void ADisconnectedVirtualPrompter_IsReclaimedOnce_AndLosesItsShortcutsWhenAnotherDisconnects()
 	{
-		using var settings = SettingsTests.Open(new MockFileSystem());
+		var fileSystem = new MockFileSystem();
+		using var settings = SettingsTests.Open(fileSystem);
 		var manager = new ShortcutManager(settings);
 		manager.Assign("prompter:V1|isScriptPlaying.toggle", new() { Key = VirtualKey.Number1, Ctrl = true, Enabled = true });
 		manager.Assign("camera:V1|isRecording.toggle", new() { Key = VirtualKey.Number2, Ctrl = true, Enabled = true });
@@ -134,5 +136,7 @@ public class ShortcutTests
 		Assert.Null(targets.TryGet("prompter:V1|isScriptPlaying.toggle"));
 		Assert.Equal("V2", reconnect.TryReclaimDisconnectedId());
 		Assert.Null(reconnect.TryReclaimDisconnectedId());
+		using var restarted = SettingsTests.Open(fileSystem);
+		Assert.Equal(manager.Bindings.Keys.Order(), new ShortcutManager(restarted).Bindings.Keys.Order());
 	}
 }
