@@ -10,6 +10,7 @@ using Obvoto.BaseClasses.WinUI.Ui.Navigation.Sidebar;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.BaseClasses.Core.WindowsShell;
 using Obvoto.Prompter.ViewModels.Onboarding;
+using Obvoto.Studio.Common.Navigation;
 using Obvoto.Studio.Common.Services;
 using Obvoto.Studio.Configuration;
 using Obvoto.Studio.ViewModels;
@@ -23,7 +24,7 @@ using Xunit;
 namespace Obvoto.Tests.Studio;
 
 // T1: Studio's sidebar as App registers it (its layout, StudioNavigationViewModel, the request factory that MainView asks
-// for the page of the selected entry). With no device the Devices section holds the "connect a device" entry, which leads
+// for the page of the selected entry, the navigation interface the prompter adds its pages through). With no device the Devices section holds the "connect a device" entry, which leads
 // to the no-device page; a device takes its place and is selected, unless a selection saved from the last run waits for
 // its own device, and then the first device is chosen once enumeration is over. A prompter opens its onboarding wizard
 // until it is onboarded, unless it first waits for the DisplayLink driver. The UI dispatcher is a queue the test
@@ -57,6 +58,7 @@ public class NavigationTests
 			.AddSidebarCustomization(StudioSidebarItems.Definition)
 			.AddSingleton<StudioNavigationViewModel>()
 			.AddSingleton<IStudioNavigationRequestFactory, StudioNavigationRequestFactory>()
+			.AddSingleton<INavigationInterface, NavigationInterface>()
 			.BuildServiceProvider();
 	}
 
@@ -93,13 +95,14 @@ public class NavigationTests
 		var request = _services.GetRequiredService<IStudioNavigationRequestFactory>().Resolve(navigation.SelectedNavigationItem, null!).Request;
 		Assert.Equal(typeof(NoDevicePage), request?.PageType);
 
-		var camera = Device("Facecam");
-		navigation.AddDeviceEntry(camera);
+		// A prompter adds its page as Prompter.InitializeAsync does, through the navigation interface.
+		var prompters = _services.GetRequiredService<INavigationInterface>();
+		var prompter = prompters.AddDevice(new NavigationData("Prompter", new MockedPrompterDeviceNavigationContext()));
 		RunUi();
-		Assert.Same(camera, navigation.SelectedNavigationItem);
+		Assert.True(prompters.IsSelected(prompter));
 		Assert.DoesNotContain(navigation.NavigationItems, IsConnectDevice);
 
-		navigation.RemoveDevice(camera.Id);
+		prompters.RemoveEntry(prompter);
 		RunUi();
 		Assert.Contains(navigation.NavigationItems, IsConnectDevice);
 	}
