@@ -23,12 +23,12 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T1: Studio's sidebar as App registers it (its layout, StudioNavigationViewModel, the request factory that MainView asks
-// for the page of the selected entry, the navigation interface the prompter adds its pages through). With no device the Devices section holds the "connect a device" entry, which leads
-// to the no-device page; a device takes its place and is selected, unless a selection saved from the last run waits for
-// its own device, and then the first device is chosen once enumeration is over. A prompter opens its onboarding wizard
-// until it is onboarded, unless it first waits for the DisplayLink driver. The UI dispatcher is a queue the test
-// runs; the marketplace and the device sessions are substituted.
+// T1: Studio's sidebar as App registers it (its layout, StudioNavigationViewModel, the request factory that MainView
+// asks for the page of the selected entry, the navigation interface the prompter adds its pages through). With no device
+// the Devices section holds the "connect a device" entry, which leads to the no-device page; a device takes its place and
+// is selected, unless a selection saved from the last run waits for its own device, and then the first device is chosen
+// once enumeration is over. A prompter opens its onboarding wizard until it is onboarded, unless it first waits for the
+// DisplayLink driver. The UI dispatcher is a queue the test runs; the marketplace and the device sessions are substituted.
 public class NavigationTests
 {
 	private readonly Queue<DispatcherQueueHandler> _ui = new();
