@@ -216,6 +216,42 @@ internal sealed partial class AudioVideoControllerViewModel : ObservableObject, 
         }
     }
 
+    /// <summary>Whether the preview is drawn on a swap chain rather than by a media player (the main view's debug flyout).</summary>
+    public bool UseSwapChainPreview
+    {
+        get => _settings.Get(AppSettings.UseSwapChainPreview);
+        set
+        {
+            if (value != UseSwapChainPreview)
+            {
+                _settings.Set(AppSettings.UseSwapChainPreview, value);
+                OnPropertyChanged();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Whether the camera is opened in shared mode where the device supports it; the capture
+    /// engine reads the same setting when it opens the next session.
+    /// </summary>
+    public bool UseSharedMode
+    {
+        get => _settings.Get(AppSettings.UseCameraSharedMode);
+        set
+        {
+            if (value != UseSharedMode)
+            {
+                _settings.Set(AppSettings.UseCameraSharedMode, value);
+                OnPropertyChanged();
+            }
+        }
+    }
+
+    public bool IsSharedModeToggleEnabled => VideoDevice.Model.IsSharedModeSupported;
+
+    /// <summary>Whether the device is updating or reconfiguring, when its formats and modes can't be changed.</summary>
+    public bool IsBusy => VideoDevice.Model.IsBusy;
+
     /// <summary>
     /// The preview volume of this device (0 to 1); a device without its own value follows the
     /// master volume.
