@@ -380,6 +380,7 @@ public partial class ScriptModeViewModel : ObservableObject, IDisposable
         OverlaysViewModel = new OverlaysViewModel(settingsService, deviceScopeKey, prompterContentController, dispatcherQueueWrapper);
 
         VoiceSyncViewModel.RequestStop += OnVoiceSyncStopRequest;
+        VoiceSyncViewModel.RequestConstantMode += OnConstantModeRequest;
         ScriptSelectionViewModel.PropertyChanging += OnScriptChanging;
         _prompterContentController.ApiReady += OnApiReady;
         _prompterContentController.AtStartChanged += OnAtStartChanged;
@@ -410,6 +411,9 @@ public partial class ScriptModeViewModel : ObservableObject, IDisposable
         ScrollingSection.IsExpanded = true;
         VoiceSyncSettingsRequested?.Invoke(this, EventArgs.Empty);
     }
+
+    private void OnConstantModeRequest(object? sender, EventArgs e) =>
+        SelectedScrollingMode = ScrollingModes.FirstOrDefault(m => EnumViewModel<ScrollingMode>.ValueComparer(m, ScrollingMode.Constant)) ?? ScrollingModes[0];
 
     private void OnVoiceSyncStopRequest(object? sender, EventArgs e) =>
         _dispatcher.TryEnqueue(() => _ = StopVoiceSyncFromCaptureFailureAsync());
@@ -1178,6 +1182,7 @@ public partial class ScriptModeViewModel : ObservableObject, IDisposable
         // Children are disposed only after their events are unsubscribed.
         ScriptSelectionViewModel.PropertyChanging -= OnScriptChanging;
         VoiceSyncViewModel.RequestStop -= OnVoiceSyncStopRequest;
+        VoiceSyncViewModel.RequestConstantMode -= OnConstantModeRequest;
         OverlaysViewModel.Dispose();
         ScriptAppearanceViewModel.Dispose();
         ScriptSelectionViewModel.Dispose();

@@ -132,6 +132,9 @@ public partial class VoiceSyncViewModel : ObservableObject, IDisposable
 	/// <summary>Raised when the running session should stop on its own (for example after a microphone was unplugged).</summary>
 	internal event EventHandler? RequestStop;
 
+	/// <summary>Raised when the setup or permission view asks to leave voice sync for constant scrolling.</summary>
+	internal event EventHandler? RequestConstantMode;
+
 	public RangeValue<double> Sensitivity { get; }
 
 	// Writes the applied value through to the shared device setting.
@@ -195,6 +198,8 @@ public partial class VoiceSyncViewModel : ObservableObject, IDisposable
 		SpeechModel = speechModel;
 		VoiceSyncPermission = voiceSyncPermission;
 		VoiceSyncPermission.PermissionStatusChanged += OnVoiceSyncPermissionChanged;
+		VoiceSyncPermission.SwitchToConstantRequested += OnSwitchToConstantRequested;
+		SpeechModel.SwitchToConstantRequested += OnSwitchToConstantRequested;
 		SpeechModel.ModelInstallationStateChanged += OnModelInstallationStateChanged;
 		SpeechModel.ErrorStateChanged += OnModelInstallationStateChanged;
 		SpeechModel.PropertyChanged += OnSpeechModelPropertyChanged;
@@ -215,6 +220,8 @@ public partial class VoiceSyncViewModel : ObservableObject, IDisposable
 
 	// Installation and error changes of the speech model both feed into the setup state.
 	private void OnModelInstallationStateChanged(object? sender, EventArgs e) => _dispatcher.TryEnqueue(UpdateSetupState);
+
+	private void OnSwitchToConstantRequested(object? sender, EventArgs e) => RequestConstantMode?.Invoke(this, e);
 
 	private void OnVoiceSyncPermissionChanged(object? sender, EventArgs e)
 	{
@@ -927,6 +934,8 @@ public partial class VoiceSyncViewModel : ObservableObject, IDisposable
 		MicrophoneSelection.Dispose();
 
 		VoiceSyncPermission.PermissionStatusChanged -= OnVoiceSyncPermissionChanged;
+		VoiceSyncPermission.SwitchToConstantRequested -= OnSwitchToConstantRequested;
+		SpeechModel.SwitchToConstantRequested -= OnSwitchToConstantRequested;
 		SpeechModel.ModelInstallationStateChanged -= OnModelInstallationStateChanged;
 		SpeechModel.ErrorStateChanged -= OnModelInstallationStateChanged;
 		SpeechModel.PropertyChanged -= OnSpeechModelPropertyChanged;
