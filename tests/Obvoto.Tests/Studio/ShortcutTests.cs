@@ -2,6 +2,10 @@ using System.IO.Abstractions.TestingHelpers;
 using System.Text.Json.Nodes;
 using Microsoft.Extensions.Logging.Abstractions;
 using NSubstitute;
+using Obvoto.BaseClasses.WinUI.Wrappers;
+using Obvoto.EventTracking;
+using Obvoto.Studio.Common.Services.Devices;
+using Obvoto.Studio.Services.Tracking;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.Core.Shortcuts;
 using Obvoto.BaseClasses.WinUI.Localization;
@@ -16,7 +20,8 @@ namespace Obvoto.Tests.Studio;
 
 // T5: shortcuts. The bindings of actions that can run are registered as system hotkeys (the OS hotkey listener is
 // substituted and refuses one), a pressed hotkey runs its action, and a device's published properties become
-// toggle / set / next / step actions that read the current value at press time. At start, shortcuts saved under the
+// toggle / set / next / step actions that read the current value at press time; the hotkey of such an action works the
+// device, counts as a shortcut control, and goes with the device when it is removed for good. At start, shortcuts saved under the
 // older per-device action ids move to the property actions that replaced them. A virtual prompter that goes away is
 // remembered for the next one added; when another goes away instead, the first one's shortcuts are discarded, also
 // after a restart.
@@ -138,5 +143,48 @@ public class ShortcutTests
 		Assert.Null(reconnect.TryReclaimDisconnectedId());
 		using var restarted = SettingsTests.Open(fileSystem);
 		Assert.Equal(manager.Bindings.Keys.Order(), new ShortcutManager(restarted).Bindings.Keys.Order());
+	}
+
+	[Fact]
+	public async Task ADevicesActionHotkey_WorksTheDevice_CountsAsAShortcut_AndGoesWithTheDevice()
+	{
+		using var settings = SettingsTests.Open(new MockFileSystem());
+		var manager = new ShortcutManager(settings);
+		var hotkeys = Substitute.For<IGlobalHotkeyListener>();
+		hotkeys.RegisterHotkeys(default!).ReturnsForAnyArgs([]);
+		var actions = new ActionDispatcher(NullLogger<ActionDispatcher>.Instance);
+		using var shortcuts = new ShortcutService(manager, hotkeys, actions, NullLogger<ShortcutService>.Instance);
+		var prompter = Substitute.For<IWebSocketDevice>();
+		prompter.DeviceClass.Returns("prompter");
+		prompter.DeviceId.Returns("SN1");
+		prompter.Name.Returns("Desk prompter");
+		prompter.GetActions().Returns([]);
+		prompter.Categories.Returns([]);
+		prompter.GetSupportedProperties().Returns([new() { PropertyId = "isEnabled", Name = "On", DataType = "bool", Value = null, ReadOnly = false, IsSettable = true }]);
+		prompter.GetPropertyAsync("isEnabled").Returns(JsonValue.Create(false));
+		var prompters = Substitute.For<IDeviceControlSurfaceProvider>();
+		prompters.GetSurfaces().Returns([prompter]);
+		var dispatcher = Substitute.For<IDispatcherQueueWrapper>();
+		dispatcher.TryEnqueue(Arg.Do<Microsoft.UI.Dispatching.DispatcherQueueHandler>(callback => callback())).Returns(true);
+		dispatcher.EnqueueAsync(Arg.Any<Func<Task>>(), Arg.Any<Microsoft.UI.Dispatching.DispatcherQueuePriority>()).Returns(call => call.Arg<Func<Task>>()());
+		var controls = Substitute.For<IControlActionCounter>();
+		var targets = new ShortcutTargetInfoStore(settings);
+		using var devices = new DeviceShortcutCoordinator([prompters], actions, manager, shortcuts, targets,
+			new PropertyShortcutActions(Substitute.For<ILocalizationManager>()), dispatcher, controls, NullLogger<DeviceShortcutCoordinator>.Instance);
+		const string power = "prompter:SN1|isEnabled.toggle";
+		manager.Assign(power, new() { Key = VirtualKey.F9, Enabled = true });
+
+		shortcuts.Initialize(0);
+		devices.Initialize();
+		hotkeys.HotkeyPressed += Raise.Event<EventHandler<string>>(hotkeys, power);
+
+		hotkeys.Received().RegisterHotkeys(Arg.Is<IEnumerable<ShortcutBinding>>(bindings => bindings.Any(binding => binding.ActionId == power)));
+		await prompter.Received(1).SetPropertyAsync("isEnabled", Arg.Is<JsonNode>(value => value.GetValue<bool>()));
+		controls.Received(1).Count(ControlSource.Shortcut, "prompter", ControlActionKind.Action, "isEnabled.toggle");
+		Assert.Equal("Desk prompter", targets.TryGet(power)?.DeviceName);
+
+		prompters.SurfacePermanentlyRemoved += Raise.EventWith(prompters, new DeviceRemovedEventArgs("prompter", "SN1"));
+		Assert.Empty(manager.Bindings);
+		Assert.Null(targets.TryGet(power));
 	}
 }
