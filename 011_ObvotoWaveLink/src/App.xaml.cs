@@ -909,6 +909,7 @@ public partial class App : ApplicationBase
 
         // Soundboard
         services.AddSingleton<SoundboardViewModel, SoundboardViewModel>();
+        services.AddSingleton<IFileSystemEx, FileSystemEx>();
         services.AddSingleton<IAudioPeaksService, AudioPeaksService>();
         services.AddSingleton<IGlobalHotkeyListener, GlobalHotkeyListener>();
         services.AddSingleton<SoundboardHotkeyManager, SoundboardHotkeyManager>();
