@@ -73,6 +73,7 @@ public sealed partial class MainView
         _navigateToPageSafeHelper = new NavigateToPageSafeHelper(_fullscreen.ContentFrame);
 
         NavigationView.SelectionChanged += OnNavigationViewSelectionChanged;
+        NavigationView.ItemInvoked += OnNavigationViewItemInvoked;
         ViewModel.NavigationViewModel.NavigationTargetCommitted += OnNavigationTargetCommitted;
         // A target committed before the view was loaded is shown once the view is there.
         Loaded += (_, _) =>
@@ -95,6 +96,15 @@ public sealed partial class MainView
         if (args.SelectedItem is SidebarSelectableItem selectedItem)
         {
             ViewModel.NavigationViewModel.RequestUserSelection(selectedItem);
+        }
+    }
+
+    /// <summary>The sidebar's settings item opens the settings dialog, as in Wave Link, instead of a page.</summary>
+    private async void OnNavigationViewItemInvoked(NavigationView sender, NavigationViewItemInvokedEventArgs args)
+    {
+        if (args.IsSettingsInvoked)
+        {
+            await OpenSettingsCommand.ExecuteAsync(null);
         }
     }
 
