@@ -2,8 +2,10 @@ using System.Collections.ObjectModel;
 using System.IO.Abstractions.TestingHelpers;
 using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.Extensions.Time.Testing;
+using Microsoft.UI.Dispatching;
 using NSubstitute;
 using Obvoto.BaseClasses.Core.Settings;
+using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.WaveLink.AppLogic.Datatypes;
 using Obvoto.WaveLink.AppLogic.Datatypes.WaveCast;
 using Obvoto.WaveLink.AppLogic.Models;
@@ -13,11 +15,14 @@ using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
 using Obvoto.WaveLink.AppLogic.Models.IODevices;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
+using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;
+using Obvoto.WaveLink.AppLogic.Services.ChannelBoost;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 using Obvoto.WaveLink.AppLogic.Services.WaveCast;
 using Obvoto.WaveLink.AppLogic.Settings;
 using Obvoto.WaveLink.AppLogic.Services.WaveCast.Dto;
 using Obvoto.WaveLink.AppLogic.Services.WaveCast.FeedbackLoop;
+using Obvoto.WaveLink.Services.WaveCast;
 using Obvoto.WaveLink.ViewModels.ObvotoDevice;
 using Obvoto.WaveLink.ViewModels.WaveCast;
 using Xunit;
@@ -61,6 +66,38 @@ public class WaveCastRoutingTests
 
 	// The remote mixer's effects panel: a change is sent to the other computer and shown at once; reports that
 	// still carry the old value don't undo it until the peer echoes it, or 2.5 s have passed.
+	// Commands from the other computer's mixer run on the UI thread with the outgoing config push held, and mark the
+	// config for one push afterwards; the viewer routing commands are left to the routing reconciler and push nothing.
+	// Waiting (requests-011.md): the routing handshake's commands (WaveCastRoutingOffer/Resolve/Session) are not
+	// accounted for, so Assert.Equal(Enum.GetValues<RemoteMixerCommandType>(), handler.CoveredCommandTypes.Order()) fails.
+	[Fact]
+	public void RemoteCommands_RunWithTheConfigPushHeld_AndViewerRoutingIsLeftToTheReconciler()
+	{
+		var sync = Substitute.For<IRemoteMixerSyncService>();
+		var dispatcher = Substitute.For<IDispatcherQueueWrapper>();
+		dispatcher.TryEnqueue(Arg.Any<DispatcherQueueHandler>()).Returns(call =>
+		{
+			call.Arg<DispatcherQueueHandler>()();
+			return true;
+		});
+		// The mixing table isn't reached: a rename naming no mix changes nothing.
+		using var handler = new RemoteMixerCommandHandler(sync, null!, dispatcher, Substitute.For<IDeviceSupportService>(),
+			Substitute.For<IAudioPluginHostService>(), Substitute.For<IChannelBoostService>(), NullLogger<RemoteMixerCommandHandler>.Instance);
+		handler.Build();
+		void Receive(RemoteMixerCommandType type) =>
+			sync.RemoteMixerCommandReceived += Raise.Event<EventHandler<RemoteMixerCommandDto>>(sync, new RemoteMixerCommandDto { CommandType = type, Name = "Stream" });
+
+		Receive(RemoteMixerCommandType.AttachViewerToSource);
+		Assert.Empty(sync.ReceivedCalls().Where(call => call.GetMethodInfo().Name != "add_RemoteMixerCommandReceived"));
+		Receive(RemoteMixerCommandType.RenameMix);
+		Received.InOrder(() =>
+		{
+			sync.SuppressConfigPush();
+			sync.ResumeConfigPush();
+			sync.ForceConfigDirty();
+		});
+	}
+
 	[Fact]
 	public void RemoteEffects_AWriteIsHeldUntilThePeerEchoesIt_OrTheHoldRunsOut()
 	{
