@@ -25,8 +25,9 @@ namespace Obvoto.Tests.Studio;
 // T13: plug-in clients reach Studio's devices through its WebSocket service, the JSON-RPC server on 127.0.0.1 (the
 // origin limit turned off in the settings): getDevices lists the control surfaces, getProperty and setProperty read
 // and write a property, counted as a Stream Deck control, a subscribed property's changes are pushed, and an unknown
-// device or property, a read-only one or a device that isn't ready is refused with its error. The device's control
-// surface is substituted.
+// device or property, a read-only one or a device that isn't ready is refused with its error. Actions run with their
+// parameters, and only properties and categories that have defaults are reset. The device's control surface is
+// substituted.
 public sealed class WebSocketDevicesTests : IAsyncLifetime
 {
 	private readonly IJsonRpcServer _server = new ServiceCollection().AddLogging()
@@ -123,5 +124,33 @@ public sealed class WebSocketDevicesTests : IAsyncLifetime
 		Assert.Equal(-32000, ErrorCode(await CallAsync("setProperty", """{"deviceId":"prompter-1","propertyId":"brightness","value":1}""")));
 
 		await _prompter.DidNotReceive().SetPropertyAsync(Arg.Any<string>(), Arg.Any<JsonNode>());
+	}
+
+	[Fact]
+	public async Task Actions_RunWithTheirParameters_AndOnlyPropertiesAndCategoriesWithDefaults_AreReset()
+	{
+		_prompter.Categories.Returns([new DeviceControlCategory("deviceInfo", "Device") { CanReset = true }, new DeviceControlCategory("scrolling", "Scrolling")]);
+		_prompter.GetSupportedProperties().Returns([
+			new() { PropertyId = "brightness", Name = "Brightness", DataType = "int", Value = 40, ReadOnly = false, IsSettable = true, CanReset = true, CategoryId = "deviceInfo" },
+			new() { PropertyId = "scrollSpeed", Name = "Speed", DataType = "int", Value = 3, ReadOnly = false, IsSettable = true, CategoryId = "scrolling" },
+		]);
+		_prompter.GetActions().Returns([new DeviceAction("startCountdown", "Countdown", _ => Task.FromResult<JsonNode?>(null), ParamsInfo: "seconds")]);
+		_prompter.InvokeActionAsync("startCountdown", Arg.Any<JsonObject>()).Returns(call => JsonValue.Create(call.Arg<JsonObject>()["seconds"]!.GetValue<int>() * 1000));
+
+		var countdown = await CallAsync("invokeAction", """{"deviceId":"prompter-1","actionId":"startCountdown","params":{"seconds":3}}""");
+		var unknownAction = await CallAsync("invokeAction", """{"deviceId":"prompter-1","actionId":"eject"}""");
+		await CallAsync("resetProperty", """{"deviceId":"prompter-1","propertyId":"brightness"}""");
+		var noDefault = await CallAsync("resetProperty", """{"deviceId":"prompter-1","propertyId":"scrollSpeed"}""");
+		await CallAsync("resetCategory", """{"deviceId":"prompter-1","categoryId":"deviceInfo"}""");
+		var noDefaults = await CallAsync("resetCategory", """{"deviceId":"prompter-1","categoryId":"scrolling"}""");
+
+		Assert.Equal(3000, countdown.GetProperty("result").GetProperty("value").GetInt32());
+		Assert.Equal([-32602, -32602, -32602], new[] { unknownAction, noDefault, noDefaults }.Select(ErrorCode));
+		await _prompter.Received(1).ResetPropertyAsync("brightness");
+		await _prompter.Received(1).ResetCategoryAsync("deviceInfo");
+		await _prompter.DidNotReceive().ResetCategoryAsync("scrolling");
+		_controls.Received(1).Count(ControlSource.StreamDeck, "prompter", ControlActionKind.Action, "startCountdown");
+		_controls.Received(1).Count(ControlSource.StreamDeck, "prompter", ControlActionKind.Action, "brightness.reset");
+		_controls.Received(1).Count(ControlSource.StreamDeck, "prompter", ControlActionKind.Action, "deviceInfo.resetCategory");
 	}
 }
