@@ -10,6 +10,7 @@ using Obvoto.BaseClasses.WinUI.Ui;
 using Obvoto.BaseClasses.WinUI.Ui.Navigation;
 using Obvoto.BaseClasses.WinUI.Ui.Navigation.Sidebar;
 using Obvoto.BaseClasses.WinUI.Ui.TitleBar;
+using Obvoto.Studio.Ui.Navigation;
 using Obvoto.Studio.ViewModels;
 using Obvoto.Studio.ViewModels.Navigation;
 using Obvoto.BaseClasses.WinUI.Views;
@@ -72,6 +73,7 @@ public sealed partial class MainView
         _fullscreen = new MainViewFullscreenCoordinator(this, root, NavigationView, new Frame(), DeviceSessionRegistry, NavigationView.UpdateLayout);
         _navigateToPageSafeHelper = new NavigateToPageSafeHelper(_fullscreen.ContentFrame);
 
+        NavigationView.MenuItemTemplateSelector = CreateSidebarTemplateSelector();
         NavigationView.SelectionChanged += OnNavigationViewSelectionChanged;
         NavigationView.ItemInvoked += OnNavigationViewItemInvoked;
         ViewModel.NavigationViewModel.NavigationTargetCommitted += OnNavigationTargetCommitted;
@@ -86,6 +88,20 @@ public sealed partial class MainView
             LoadCommittedTarget();
         };
     }
+
+    /// <summary>
+    /// The sidebar's templates, chosen by each entry's navigation context: the capture device entry
+    /// and the marketplace entries have their own, other entries, headers and separators the plain ones.
+    /// </summary>
+    private StudioNavigationTemplateSelector CreateSidebarTemplateSelector() => new()
+    {
+        ItemTemplate = (DataTemplate)Resources["SidebarEntryTemplate"],
+        HeaderTemplate = (DataTemplate)Resources["SidebarHeaderTemplate"],
+        SeparatorTemplate = (DataTemplate)Resources["SidebarSeparatorTemplate"],
+        CaptureDeviceItemTemplate = (DataTemplate)Resources["CaptureDeviceMenuItem"],
+        MarketplaceLaunchItemTemplate = CreateMarketplaceEntryTemplate(),
+        MarketplaceLoginItemTemplate = CreateMarketplaceLoginEntryTemplate(),
+    };
 
     /// <summary>
     /// The selection is reported to the navigation view model, which decides whether it becomes
