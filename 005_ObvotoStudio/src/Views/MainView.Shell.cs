@@ -13,6 +13,8 @@ using Obvoto.BaseClasses.WinUI.Ui.TitleBar;
 using Obvoto.Studio.Ui.Navigation;
 using Obvoto.Studio.ViewModels;
 using Obvoto.Studio.ViewModels.Navigation;
+using Obvoto.Studio.ViewModels.Navigation.Contexts;
+using Obvoto.Studio.ViewModels.Marketplace;
 using Obvoto.BaseClasses.WinUI.Views;
 using Obvoto.Prompter.Views.Settings;
 using Obvoto.Studio.Views.TopBar;
@@ -115,12 +117,31 @@ public sealed partial class MainView
         }
     }
 
-    /// <summary>The sidebar's settings item opens the settings dialog, as in Wave Link, instead of a page.</summary>
+    /// <summary>
+    /// The sidebar's items that open no page: the settings item opens the settings dialog, as in
+    /// Wave Link; the marketplace entry opens the marketplace website; the account entry signs in
+    /// while signed out and otherwise shows its account menu.
+    /// </summary>
     private async void OnNavigationViewItemInvoked(NavigationView sender, NavigationViewItemInvokedEventArgs args)
     {
         if (args.IsSettingsInvoked)
         {
             await OpenSettingsCommand.ExecuteAsync(null);
+        }
+        else if (args.InvokedItemContainer?.DataContext is MarketplaceLoginNavigationEntry accountEntry)
+        {
+            if (accountEntry.MarketplaceViewModel.IsLoggedIn)
+            {
+                args.InvokedItemContainer.ContextFlyout?.ShowAt(args.InvokedItemContainer);
+            }
+            else
+            {
+                await accountEntry.SignInCommand.ExecuteAsync(null);
+            }
+        }
+        else if (args.InvokedItemContainer?.DataContext is SidebarNavigationEntry { Context: MarketplaceLaunchNavigationContext })
+        {
+            await App.Current.Services.GetRequiredService<MarketplaceViewModel>().LaunchMarketplaceAsync();
         }
     }
 

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
+using CommunityToolkit.Mvvm.Input;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Ui.Navigation.Sidebar;
 using Obvoto.Studio.ViewModels.Marketplace;
@@ -25,6 +26,10 @@ internal sealed class MarketplaceLoginNavigationEntry : SidebarNavigationEntry, 
         _localizationManager = localizationManager;
 
         Context = new Contexts.MarketplaceLoginNavigationContext();
+        ManageAccountCommand = new AsyncRelayCommand(marketplaceViewModel.ManageAccountAsync);
+        SignOutCommand = new AsyncRelayCommand(marketplaceViewModel.SignOutAsync);
+        SignInCommand = new AsyncRelayCommand(marketplaceViewModel.SignInAsync);
+        CreateAccountCommand = new AsyncRelayCommand(marketplaceViewModel.CreateAccountAsync);
         // Computed once here because the handler below only reacts to later changes.
         Title = ComputeTitle();
 
@@ -85,6 +90,12 @@ internal sealed class MarketplaceLoginNavigationEntry : SidebarNavigationEntry, 
         }
         return _localizationManager.Get("NavigationBar_MarketplaceAccount");
     }
+
+    /// <summary>The account menu's actions (MainView's account entry template): manage account and sign out while signed in, sign in and create an account while signed out.</summary>
+    public IAsyncRelayCommand ManageAccountCommand { get; }
+    public IAsyncRelayCommand SignOutCommand { get; }
+    public IAsyncRelayCommand SignInCommand { get; }
+    public IAsyncRelayCommand CreateAccountCommand { get; }
 
     public bool IsSigningIn => _marketplaceViewModel.IsSignInInProgress;
     public MarketplaceViewModel MarketplaceViewModel => _marketplaceViewModel;
