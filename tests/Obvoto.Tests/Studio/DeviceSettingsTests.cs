@@ -9,7 +9,9 @@ using Obvoto.Studio.Common.Services.Statistics;
 using Obvoto.Studio.Models.EDID;
 using Obvoto.Studio.Models.VideoDevice;
 using Obvoto.Studio.ViewModels;
+using Obvoto.Studio.Common.Services;
 using Obvoto.Studio.ViewModels.Settings;
+using Obvoto.Studio.ViewModels.Settings.Camera;
 using Obvoto.Studio.ViewModels.Settings.Video;
 using Obvoto.Tests.Shared;
 using Xunit;
@@ -18,7 +20,9 @@ namespace Obvoto.Tests.Studio;
 
 // T3: a device setting is offered only when the device supports it, shows what the device reports without writing it
 // back, writes the user's choice, and returns to the device's value when the device refuses. A capture card's video
-// settings fill the page's video section, whose "restore defaults" puts each back to the device default. The device model (over
+// settings fill the page's video section, whose "restore defaults" puts each back to the device default. A camera's
+// framing presets follow its slots: choosing one moves the camera (a refused choice keeps the last one), a preset the
+// framing has drifted from can be saved again, and names are trimmed to 32 characters. The device model (over
 // the native device library) and the dispatcher are substituted; the dispatcher runs what it is given at once.
 public class DeviceSettingsTests
 {
@@ -70,5 +74,39 @@ public class DeviceSettingsTests
 		Assert.Equal([CaptureSettingSectionKind.Video], page.VisibleSections.Select(section => section.Kind));
 		await _device.Received(1).SetColorRangeAsync(EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_BYPASS);
 		await _device.Received(1).SetEDIDModeAsync(EGAVDS_EDID_MODE.EGAVDS_EDID_AUTO_ONCE);
+	}
+
+	[Fact]
+	public async Task FramingPresets_MoveTheCamera_CanBeSavedAgainOnceTheFramingDrifts_AndKeepShortNames()
+	{
+		CameraUiProperty Slider(CAMERA_UVC_PROPERTY_ID id, double value, double min, double max, double step) =>
+			new(id, true, CAMERA_UI_UNIT.CAMERA_UI_UNIT_NONE, value, min, max, min, [], [], stepSize: step);
+		_device.Camera_GetUVCPropertyUIAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_ZOOM).Returns(Slider(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_ZOOM, 2, 1, 4, 0.1));
+		_device.Camera_GetUVCPropertyUIAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_PAN).Returns(Slider(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_PAN, 5, -10, 10, 1));
+		_device.Camera_GetUVCPropertyUIAsync(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_TILT).Returns(Slider(CAMERA_UVC_PROPERTY_ID.CAMERA_UVC_PROP_CT_TILT, 0, -10, 10, 1));
+		_device.Camera_HasFramePresetsAsync().Returns(true);
+		_device.Camera_GetFramePresetAsync(Arg.Any<int>()).Returns(call => new CameraFramePreset(call.Arg<int>(), true, 1, 0, 0, ""));
+		_device.Camera_GetFramePresetAsync(0).Returns(new CameraFramePreset(0, true, 2, 5, 0, "Desk"));
+		_device.Camera_GetSelectedFramePresetIndexAsync().Returns(-1);
+		_device.Camera_GetFramePresetIndexFromPTZAsync().Returns(0);
+		_device.Camera_SetFramePresetAsync(1).Returns(true);
+		_device.Camera_SaveFramePresetAsync(1).Returns(true);
+		_device.Camera_SetFramePresetNameAsync(Arg.Any<int>(), Arg.Any<string>()).Returns(true);
+		var framing = (await FrameSettingGroupViewModel.TryCreateAsync(_device, _dispatcher, Substitute.For<IYearlyStatisticsRecorder>(), Substitute.For<IAudioVideoState>(),
+			SettingsTests.Open(new MockFileSystem()), Substitute.For<ILocalizationManager>()))!;
+		var presets = framing.FramePresetsVm!;
+		Assert.Equal((0, "Desk", false), (presets.SelectedIndex, presets.Presets[0].Name, presets.IsDirty));
+
+		Assert.True(await presets.SelectPresetAsync(1));
+		Assert.False(await presets.SelectPresetAsync(2));
+		Assert.Equal(1, presets.SelectedIndex);
+		Assert.True(presets.IsDirty);
+		_device.Camera_GetFramePresetAsync(1).Returns(new CameraFramePreset(1, true, 2, 5, 0, ""));
+		await presets.SavePresetCommand.ExecuteAsync(null);
+		Assert.False(presets.IsDirty);
+
+		await presets.RenameSelectedPresetCommand.ExecuteAsync("  Wide shot of the whole studio and the desk  ");
+		await _device.Received(1).Camera_SetFramePresetNameAsync(1, "Wide shot of the whole studio an");
+		Assert.Equal("Wide shot of the whole studio an", presets.Presets[1].Name);
 	}
 }
