@@ -1,17 +1,23 @@
 using System.IO.Abstractions;
+using System.IO.Abstractions.TestingHelpers;
 using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.UI.Dispatching;
 using NSubstitute;
+using Obvoto.BaseClasses.Core.Wrapper;
+using Obvoto.BaseClasses.Core.WindowsShell;
 using Obvoto.BaseClasses.WinUI.Wrappers;
+using Obvoto.Studio.Configuration;
 using Obvoto.Studio.Models;
 using Obvoto.Studio.Services;
+using Obvoto.Tests.Shared;
 using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
 // T16: a recording deleted or renamed outside Studio refreshes the recordings list, through the dispatcher's
 // debounce; other files, and a folder that doesn't exist yet, are left alone. The file system's watcher and the
-// dispatcher are WinUI/OS services and are substituted: the dispatcher runs what it is given at once.
+// dispatcher are WinUI/OS services and are substituted: the dispatcher runs what it is given at once. The list, refreshed
+// over an in-memory disk, holds the newest finished recording (an empty file is a cancelled one) and drops deleted ones.
 public class RecordingsWatcherTests
 {
 	private readonly IRecordingsModel _recordings = Substitute.For<IRecordingsModel>();
@@ -73,5 +79,30 @@ public class RecordingsWatcherTests
 		_recordings.DidNotReceive().RefreshRecordings();
 		Assert.Equal(["/videos", "/videos/new"], _watchers.Keys);
 		Assert.False(_watchers["/videos/new"].EnableRaisingEvents);
+	}
+
+	[Fact]
+	public void TheList_TakesTheNewestFinishedRecording_AndDropsADeletedOne()
+	{
+		var disk = new MockFileSystem();
+		var start = new DateTimeOffset(2026, 5, 1, 12, 0, 0, TimeSpan.Zero);
+		disk.AddFile("/videos/Interview.mp4", new MockFileData("video") { CreationTime = start });
+		disk.AddFile("/videos/Outro.MP4", new MockFileData("video") { CreationTime = start.AddMinutes(1) });
+		disk.AddFile("/videos/Cancelled.mp4", new MockFileData("") { CreationTime = start.AddMinutes(2) });
+		disk.AddFile("/videos/notes.txt", new MockFileData("text") { CreationTime = start.AddMinutes(3) });
+		var files = Substitute.For<IFileSystemEx>();
+		files.File.Returns(disk.File);
+		files.Directory.Returns(disk.Directory);
+		files.DirectoryInfo.Returns(disk.DirectoryInfo);
+		var settings = SettingsTests.Open(disk);
+		settings.Set(Settings.RecordingsDirectory, "/videos");
+		var recordings = new RecordingsModel(settings, TimeProvider.System, Substitute.For<ILauncherWrapper>(), files, Substitute.For<IEnvironmentWrapper>(),
+			Substitute.For<IThumbnailProvider>(), Substitute.For<IMediaFoundationInfo>(), NullLogger<RecordingsModel>.Instance);
+
+		recordings.UpdateRecordings();
+		Assert.Equal(["Outro.MP4"], recordings.Recordings.Select(recording => recording.FileName));
+		disk.File.Delete("/videos/Outro.MP4");
+		recordings.RefreshRecordings();
+		Assert.Equal(["Interview.mp4"], recordings.Recordings.Select(recording => recording.FileName));
 	}
 }
