@@ -39,6 +39,9 @@ public class RemoteMixerCommandHandler : IRemoteMixerCommandHandler, IDisposable
         RemoteMixerCommandType.AttachViewerToSource,
         RemoteMixerCommandType.DetachViewerFromSource,
         RemoteMixerCommandType.RemoveViewer,
+        RemoteMixerCommandType.WaveCastRoutingOffer,
+        RemoteMixerCommandType.WaveCastRoutingResolve,
+        RemoteMixerCommandType.WaveCastRoutingSession,
     ];
 
     /// <summary>
