@@ -67,11 +67,10 @@ public class WaveCastRoutingTests
 	// The remote mixer's effects panel: a change is sent to the other computer and shown at once; reports that
 	// still carry the old value don't undo it until the peer echoes it, or 2.5 s have passed.
 	// Commands from the other computer's mixer run on the UI thread with the outgoing config push held, and mark the
-	// config for one push afterwards; the viewer routing commands are left to the routing reconciler and push nothing.
-	// Waiting (requests-011.md): the routing handshake's commands (WaveCastRoutingOffer/Resolve/Session) are not
-	// accounted for, so Assert.Equal(Enum.GetValues<RemoteMixerCommandType>(), handler.CoveredCommandTypes.Order()) fails.
+	// config for one push afterwards; every command type is accounted for, and the routing commands are left to the
+	// routing reconciler and push nothing.
 	[Fact]
-	public void RemoteCommands_RunWithTheConfigPushHeld_AndViewerRoutingIsLeftToTheReconciler()
+	public void RemoteCommands_RunWithTheConfigPushHeld_AndRoutingIsLeftToTheReconciler()
 	{
 		var sync = Substitute.For<IRemoteMixerSyncService>();
 		var dispatcher = Substitute.For<IDispatcherQueueWrapper>();
@@ -84,10 +83,12 @@ public class WaveCastRoutingTests
 		using var handler = new RemoteMixerCommandHandler(sync, null!, dispatcher, Substitute.For<IDeviceSupportService>(),
 			Substitute.For<IAudioPluginHostService>(), Substitute.For<IChannelBoostService>(), NullLogger<RemoteMixerCommandHandler>.Instance);
 		handler.Build();
+		Assert.Equal(Enum.GetValues<RemoteMixerCommandType>(), handler.CoveredCommandTypes.Order());
 		void Receive(RemoteMixerCommandType type) =>
 			sync.RemoteMixerCommandReceived += Raise.Event<EventHandler<RemoteMixerCommandDto>>(sync, new RemoteMixerCommandDto { CommandType = type, Name = "Stream" });
 
 		Receive(RemoteMixerCommandType.AttachViewerToSource);
+		Receive(RemoteMixerCommandType.WaveCastRoutingOffer);
 		Assert.Empty(sync.ReceivedCalls().Where(call => call.GetMethodInfo().Name != "add_RemoteMixerCommandReceived"));
 		Receive(RemoteMixerCommandType.RenameMix);
 		Received.InOrder(() =>
