@@ -105,7 +105,7 @@ public sealed class EngineCallbackTests : IDisposable
     }
 
     [Fact]
-    public void C3_StreamingListsLocalDevicesAndRemoteApps_AndTakesTheOtherSidesChoiceWithoutSendingItBack()
+    public void C3_StreamingListsLocalDevicesAndRemoteApps_TakesTheOtherSidesChoiceWithoutSendingItBack_AndDropsRemovedDevices()
     {
         var devices = Get<DeviceViewModel>();
         var processes = Get<ProcessViewModel>();
@@ -124,6 +124,14 @@ public sealed class EngineCallbackTests : IDisposable
         Assert.Equal(5, devices.SelectedOutput.DeviceID);
         Assert.Equal([40u], processes.ProcessList.Select(process => process.ProcessID));
         Assert.Equal(40u, processes.SelectedProcess?.ProcessID);
+
+        // A repeated add keeps the device listed; its removal takes it off, though the view has named it meanwhile.
+        Send(DelegateMessage.OutputDeviceAddedLocal, Device(5, "Speakers", AudioDeviceType.Output));
+        Assert.Equal(["Speakers"], devices.OutputDevices.Select(device => device.DeviceName));
+        Send(DelegateMessage.OutputDeviceRemovedLocal, Device(5, "Speakers", AudioDeviceType.Output));
+        Send(DelegateMessage.InputDeviceRemovedLocal, Device(7, "Microphone", AudioDeviceType.Input));
+        Assert.Empty(devices.OutputDevices);
+        Assert.Empty(devices.InputDevices);
     }
 
     [Fact]
