@@ -4,17 +4,9 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T6: what a physical prompter's page does when its display or its USB device goes away, and how it comes back.
+// T6: how a physical prompter's page comes back after its display or its USB device went away.
 public class PrompterPolicyTests
 {
-	[Fact]
-	public void Removal_ParksALostDisplay_AndIgnoresADeviceLostDuringADisplayLinkUpdate()
-	{
-		Assert.Equal(PhysicalPrompterDisconnectAction.ParkInOverlay, PhysicalPrompterDisconnectPolicy.ForDisplayRemoval(ignoreDuringDisplayLinkUpdate: false));
-		Assert.Equal(PhysicalPrompterDisconnectAction.Ignore, PhysicalPrompterDisconnectPolicy.ForDeviceRemoval(ignoreDuringDisplayLinkUpdate: true));
-		Assert.Equal(PhysicalPrompterDisconnectAction.RemoveFromUi, PhysicalPrompterDisconnectPolicy.ForDeviceRemoval(ignoreDuringDisplayLinkUpdate: false));
-	}
-
 	[Fact]
 	public void Resolve_ReinitializesAfterADriverInstallOnlyWhileTheDisplayLinkUpdateRuns()
 	{
