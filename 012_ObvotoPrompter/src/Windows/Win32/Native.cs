@@ -32,6 +32,8 @@ internal static class Native
 
     internal const uint BI_RGB = 0;
 
+    internal const uint MONITORINFOF_PRIMARY = 1U;
+
     internal const uint AUDCLNT_STREAMFLAGS_EVENTCALLBACK = 0x00040000;
 
     internal const uint AUDCLNT_STREAMFLAGS_SRC_DEFAULT_QUALITY = 0x08000000;
@@ -628,10 +630,15 @@ internal static class Native
     /// <para>If the function succeeds, the return value is <b>TRUE</b>.</para>
     /// <para>If the function fails, the return value is <b>FALSE</b>.</para>
     /// </returns>
-    [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "GetMonitorInfoW")]
+    [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "GetMonitorInfoW", SetLastError = true)]
     [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
     [SupportedOSPlatform("windows5.0")]
     internal static extern unsafe BOOL GetMonitorInfo(HMONITOR hMonitor, MONITORINFO* lpmi);
+
+    [DllImport("USER32.dll", ExactSpelling = true)]
+    [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
+    [SupportedOSPlatform("windows5.0")]
+    internal static extern HWND GetForegroundWindow();
 
     /// <summary>
     /// <para>The <c>EnumDisplayDevices</c> function lets you obtain information about the display devices in the current session.</para>
