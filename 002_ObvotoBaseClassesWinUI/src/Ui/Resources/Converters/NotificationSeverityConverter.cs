@@ -3,7 +3,7 @@ using Obvoto.BaseClasses.WinUI.Ui.Resources;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
 
-namespace Obvoto.Studio.Ui.Converters;
+namespace Obvoto.BaseClasses.WinUI.Ui.Resources.Converters;
 
 public class NotificationSeverityConverter : IValueConverter
 {

@@ -2,7 +2,7 @@ using System;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Microsoft.UI.Xaml.Data;
 
-namespace Obvoto.Studio.Ui.Converters;
+namespace Obvoto.BaseClasses.WinUI.Ui.Resources.Converters;
 
 public class NotificationTitleConverter : IValueConverter
 {
