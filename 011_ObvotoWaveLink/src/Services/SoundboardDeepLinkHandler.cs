@@ -92,6 +92,8 @@ internal sealed class SoundboardDeepLinkHandler
         // alike, so the same link can be retried afterwards.
         try
         {
+            // A link that starts the app is checked against the downloaded list, not the older one.
+            await _allowedHosts.WaitForFirstDownloadAsync();
             if (!_allowedHosts.IsAllowedSource(request.SoundUri))
             {
                 _log.LogInformation("Soundboard: Refused the deep link '{Url}' - its domain is not an allowed soundbyte source", request.SoundUri);

@@ -7,6 +7,9 @@ using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.WaveLink.AppLogic.Models.Soundboard;
 using Obvoto.WaveLink.AppLogic.Services.Soundboard;
 using Obvoto.WaveLink.AppLogic.Settings;
+using Obvoto.WaveLink.Services;
+using Obvoto.WaveLink.ViewModels.Navigation;
+using Obvoto.WaveLink.ViewModels.Soundboard;
 using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
@@ -44,6 +47,27 @@ public sealed class SoundboardDeepLinkTests : IDisposable
 		Assert.Equal("site", request.Utm["utm_source"]);
 		// The downloaded list is kept for the next start.
 		Assert.Equal(["sounds.example.org"], _settings.Get<IReadOnlyList<string>>(AppLogicSettings.SoundboardAllowedHosts));
+	}
+
+	[Fact]
+	public async Task DeepLink_HandledBeforeTheFirstDownload_IsCheckedAgainstTheDownloadedList()
+	{
+		var answer = new TaskCompletionSource();
+		var catalog = new CatalogHandler("""{"hosts":["sounds.example.org"]}""") { Answer = answer.Task };
+		using var provider = new SoundboardAllowedHostsProvider(_settings, new HttpClient(catalog), new FakeTimeProvider(), NullLogger<SoundboardAllowedHostsProvider>.Instance);
+		var downloads = Substitute.For<ISoundboardDownloadService>();
+		downloads.DownloadSoundAsync(default!, default).ReturnsForAnyArgs(Task.FromException<string>(new HttpRequestException()));
+		var window = Substitute.For<IWindowNavigationService>();
+		window.DesiredState.Returns(AppNavigationState.Main);
+		var handler = new SoundboardDeepLinkHandler(provider, downloads, new Lazy<SoundboardImportLauncher>(() => null!), new Lazy<SoundboardViewModel>(() => null!),
+			window, new Lazy<IDeviceNavigationCoordinator>(() => Substitute.For<IDeviceNavigationCoordinator>()), NullLogger<SoundboardDeepLinkHandler>.Instance);
+
+		// The link arrives while the catalog is still downloading; only the downloaded list allows its host.
+		var handling = handler.HandleAsync(new Uri("wavelink://sound/load?url=https%3A%2F%2Fsounds.example.org%2Fa.mp3"));
+		answer.SetResult();
+		await handling;
+
+		await downloads.Received().DownloadSoundAsync(new Uri("https://sounds.example.org/a.mp3"), Arg.Any<CancellationToken>());
 	}
 
 	[Fact]
@@ -121,10 +145,12 @@ public sealed class SoundboardDeepLinkTests : IDisposable
 		Assert.True(condition());
 	}
 
-	/// <summary>Answers each request with the next body in turn; null answers with a server error.</summary>
+	/// <summary>Answers each request, once <see cref="Answer"/> completes, with the next body in turn; null answers with a server error.</summary>
 	private sealed class CatalogHandler(params string?[] bodies) : HttpMessageHandler
 	{
 		private int _requests;
+
+		public Task Answer { get; init; } = Task.CompletedTask;
 
 		public async Task WaitForRequestsAsync(int count)
 		{
@@ -134,13 +160,14 @@ public sealed class SoundboardDeepLinkTests : IDisposable
 			}
 		}
 
-		protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+		protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
 		{
 			var index = Interlocked.Increment(ref _requests) - 1;
 			var body = bodies[Math.Min(index, bodies.Length - 1)];
-			return Task.FromResult(body is null
+			await Answer;
+			return body is null
 				? new HttpResponseMessage(HttpStatusCode.InternalServerError)
-				: new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(body) });
+				: new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(body) };
 		}
 	}
 }

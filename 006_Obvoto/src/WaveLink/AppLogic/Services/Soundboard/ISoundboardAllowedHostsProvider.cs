@@ -9,4 +9,9 @@ public interface ISoundboardAllowedHostsProvider
     /// Checks the source against the last downloaded list, or the one kept in the settings.
     /// </summary>
     bool IsAllowedSource(Uri source);
+
+    /// <summary>
+    /// Waits, for a bounded time, until the first download of the list has ended.
+    /// </summary>
+    Task WaitForFirstDownloadAsync();
 }
