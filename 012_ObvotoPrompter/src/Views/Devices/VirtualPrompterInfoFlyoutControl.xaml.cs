@@ -58,7 +58,7 @@ namespace Obvoto.Prompter.Views.Devices
 
         private void OnDeviceNameEdited(object sender, TextChangedExtEventArgs e)
         {
-            // Every edit is applied at once, since the row is set to never delay value changes.
+            // Every edit is applied at once: the row reports it when committed (Enter or focus loss).
             ViewModel?.ApplyName(e.NewText);
         }
     }
