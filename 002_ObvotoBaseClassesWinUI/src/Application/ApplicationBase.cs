@@ -220,7 +220,8 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
 
     /// <summary>
     /// Called on the UI thread when another launch of the program is redirected to this instance: shows the main
-    /// window. Programs handle the protocol and file activations after calling the base.
+    /// window, or hands a toast click to <see cref="OnAppNotificationInvoked"/>. Programs handle the protocol and file
+    /// activations after calling the base.
     /// </summary>
     protected virtual Task OnActivatedAsync(object? sender, AppActivationArguments e)
     {
@@ -229,6 +230,10 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         {
             return CheckForUpdateInBackgroundAsync();
         }
+        if (e.Data is AppNotificationActivatedEventArgs notification)
+        {
+            OnAppNotificationInvoked(AppNotificationManager.Default, notification);
+        }
         if (e.Kind is ExtendedActivationKind.Launch or ExtendedActivationKind.Protocol or ExtendedActivationKind.File)
         {
             ShowMainWindow();
@@ -236,7 +241,7 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
         return Task.CompletedTask;
     }
 
-    /// <summary>Called when the user clicks one of the program's toast notifications.</summary>
+    /// <summary>Called when the user clicks one of the program's toast notifications, also when the click started it.</summary>
     protected virtual void OnAppNotificationInvoked(AppNotificationManager sender, AppNotificationActivatedEventArgs args)
     {
         _log?.LogInformation("Toast notification invoked: {Arguments}", args.Argument);
@@ -272,6 +277,11 @@ public abstract partial class ApplicationBase : Application, IApplicationBase
 
             await OnPreInitializeAsync(args);
             await OnInitializeAsync(args);
+            if (args.Data is AppNotificationActivatedEventArgs notification)
+            {
+                // A toast click started the program: handled as a click while it runs.
+                OnNotificationInvoked(AppNotificationManager.Default, notification);
+            }
         }
         catch (Exception ex)
         {
