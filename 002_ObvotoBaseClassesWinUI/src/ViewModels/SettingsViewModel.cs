@@ -22,7 +22,10 @@ public partial class SettingsViewModel(IApplicationConfiguration appConfig, ILau
     [RelayCommand]
     private Task OpenLicensesDirectoryAsync() => _launcher.LaunchFolderAsync(_appConfig.LicenseDirectory);
 
-    /// <summary>Writes a health report and shows it; nothing where the application has none.</summary>
+    /// <summary>
+    /// Where the application has a health report, writes it into the HealthReport folder of its app data and opens
+    /// nothing; here, nothing.
+    /// </summary>
     [RelayCommand]
     protected virtual Task OpenHealthReportAsync() => Task.CompletedTask;
 }
