@@ -67,6 +67,44 @@ public class MarketplaceDownloadTests
         }
     }
 
+    // A download that ends, or breaks off, before the size its download info announced is not installed, and the history keeps it as failed.
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public async Task DownloadShorterThanAnnounced_IsNotInstalled_AndStoredAsFailed(bool breaks)
+    {
+        var root = Directory.CreateTempSubdirectory("obvoto-tests").FullName;
+        try
+        {
+            var app = new StudioMarketplace(new FileSystem(), root)
+            {
+                Respond = request => new HttpResponseMessage(HttpStatusCode.OK)
+                {
+                    Content = request.RequestUri!.AbsolutePath == "/gateway/downloads/" + Variant
+                        ? new StringContent($$$"""{"directLink":"{{{StudioMarketplace.Gateway}}}files/warm.vstpreset","fileSize":5000,"productName":"Warm Vocals","metadata":{"winDestinationPath":"%presets%/Vendor"}}""")
+                        : new StreamContent(new FiveBytes(breaks)),
+                },
+            };
+            await app.SignInAsync();
+
+            await new PresetOrchestrator(app, Path.Combine(root, "presets")).HandleDeepLinkAsync(new Uri($"obvoto-studio://presets/download/{Variant}"));
+
+            Assert.False(File.Exists(Path.Combine(root, "presets", "Vendor", "warm.vstpreset")));
+            Assert.Equal(DownloadStatus.Failed, new DownloaderHistory(new FileSystem(), app.Get<MarketplaceService>().CacheFolder).GetEntry(Variant)!.Status);
+        }
+        finally
+        {
+            Directory.Delete(root, recursive: true);
+        }
+    }
+
+    // A response body of five bytes that then ends, or breaks off as a dropped connection does.
+    private sealed class FiveBytes(bool breaks) : MemoryStream("short"u8.ToArray())
+    {
+        public override ValueTask<int> ReadAsync(Memory<byte> buffer, CancellationToken cancellationToken = default)
+            => breaks && Position == Length ? throw new IOException("The connection was reset.") : base.ReadAsync(buffer, cancellationToken);
+    }
+
     [Fact]
     public async Task SignInRedirect_StartsTheSession_AndARedirectWithoutCodeDoesNot()
     {

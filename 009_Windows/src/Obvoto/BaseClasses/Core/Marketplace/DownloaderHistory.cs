@@ -82,6 +82,23 @@ public class DownloaderHistory
         }
     }
 
+    /// <summary>Sets the status of the entry with <paramref name="id"/>; <paramref name="save"/> writes the history to its file.</summary>
+    public void SetStatus(string id, DownloadStatus status, bool save)
+    {
+        lock (_lock)
+        {
+            var entry = _entries.FirstOrDefault(existing => existing.ID == id);
+            if (entry != null)
+            {
+                entry.Status = status;
+                if (save)
+                {
+                    Save();
+                }
+            }
+        }
+    }
+
     public void RemoveEntry(string id)
     {
         lock (_lock)

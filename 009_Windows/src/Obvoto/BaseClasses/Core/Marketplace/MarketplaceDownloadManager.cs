@@ -100,6 +100,10 @@ public class MarketplaceDownloadManager : IMarketplaceDownloadManager
         _fileSystem.Directory.CreateDirectory(_downloadHistoryFolderPath);
 
         _downloadHistory = new DownloaderHistory(_fileSystem, _downloadHistoryFolderPath);
+        // The history entry follows the download: in progress once it starts, so progress counts
+        // its bytes read, and failed (and saved) when it fails.
+        DownloadStarted += (_, _) => _downloadHistory.SetStatus(_deeplinkSchemeInfo.VariantID, DownloadStatus.Downloading, false);
+        DownloadFailed += (_, _) => _downloadHistory.SetStatus(_deeplinkSchemeInfo.VariantID, DownloadStatus.Failed, true);
 
         // network manager has all URLs to download files
         _networkAccessManger = networkAccessManager;
