@@ -76,6 +76,15 @@ internal sealed partial class IconAndTextButton : Button
     }
 
     /// <summary>
+    /// A compact button shows its icon alone.
+    /// </summary>
+    public bool IsCompact
+    {
+        get => TextBlock.Visibility == Visibility.Collapsed;
+        set => TextBlock.Visibility = value ? Visibility.Collapsed : Visibility.Visible;
+    }
+
+    /// <summary>
     /// Icon and TextBlock are named elements created by InitializeComponent, so this runs only
     /// after construction.
     /// </summary>

@@ -66,6 +66,10 @@ public static class Converters
 
     public static Color IconIdToBackgroundColor(Guid iconId) => IconDefinitions.AllIcons.FirstOrDefault(icon => icon.Id.Equals(iconId))?.Background ?? Colors.Transparent;
 
+    public static Visibility DefaultInputToVisible(Guid iconId) => iconId == IconIds.DefaultInputId ? Visibility.Visible : Visibility.Collapsed;
+
+    public static Visibility DefaultInputToCollapsed(Guid iconId) => iconId == IconIds.DefaultInputId ? Visibility.Collapsed : Visibility.Visible;
+
     public static Visibility GetUnavailableVisibility(InputPresence inputPresence) => inputPresence.AllInputsPresent ? Visibility.Collapsed : Visibility.Visible;
 
     public static Brush GetIsMutedBorderBrush(bool isInputChannelMuted) => new SolidColorBrush(isInputChannelMuted ? Colors.Red : Colors.Transparent);
