@@ -6,6 +6,7 @@ using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Obvoto.BaseClasses.WinUI.Localization;
+using Obvoto.BaseClasses.WinUI.Notifications;
 using Obvoto.BaseClasses.WinUI.Ui;
 using Obvoto.BaseClasses.WinUI.Ui.Navigation;
 using Obvoto.BaseClasses.WinUI.Ui.Navigation.Sidebar;
@@ -37,6 +38,7 @@ public sealed partial class MainView
     private MainViewFullscreenCoordinator? _fullscreen;
     private NavigateToPageSafeHelper? _navigateToPageSafeHelper;
     private IAsyncRelayCommand<string>? _openSettingsCommand;
+    private IAsyncRelayCommand? _openSidebarSettingsCommand;
     private object? _lastNavigatedTarget;
     private StudioNavigationRequest? _shownRequest;
 
@@ -46,6 +48,15 @@ public sealed partial class MainView
 
     /// <summary>Opens the settings dialog; the parameter names the tab to show.</summary>
     public IAsyncRelayCommand<string> OpenSettingsCommand => _openSettingsCommand ??= new AsyncRelayCommand<string>(OpenSettingsAsync);
+
+    /// <summary>The sidebar's item actions (move, hide) for its context menu.</summary>
+    internal SidebarItemActions SidebarActions { get; } = App.Current.Services.GetRequiredService<SidebarItemActions>();
+
+    /// <summary>Opens the settings dialog at the sidebar tab (the sidebar's "Customize" menu item).</summary>
+    public IAsyncRelayCommand OpenSidebarSettingsCommand => _openSidebarSettingsCommand ??= new AsyncRelayCommand(() => OpenSettingsAsync("Sidebar"));
+
+    /// <summary>The notification center's feed, shown by the bell in the pane footer.</summary>
+    internal NotificationFeedViewModel NotificationFeedViewModel { get; } = App.Current.Services.GetRequiredService<NotificationFeedViewModel>();
 
     public FrameworkElement CustomTitleBar => _topBar;
 
@@ -194,6 +205,7 @@ public sealed partial class MainView
             settingsView.AddSettingsTab("Recording", LocalizedString.Get("Settings_RecordingCategory"), typeof(RecordingSettingsView), "\uE7C8", null);
             settingsView.AddSettingsTab("DevicePreferences", LocalizedString.Get("Settings_DevicePreferencesCategory"), typeof(DevicePreferencesView), "\uE772", null);
             settingsView.AddSettingsTab("VoiceSyncStorage", LocalizedString.Get("Settings_VoiceSyncStorageCategory"), typeof(VoiceSyncStorageSettingsView), "\uEDA2", null);
+            settingsView.AddSettingsTab("Sidebar", LocalizedString.Get("Settings_SidebarCategory"), typeof(SidebarSettingsView), "\uEEF1", null);
 
             if (isCtrlPressed && isShiftPressed)
             {
