@@ -24,5 +24,6 @@ internal interface IPreviewSourceCatalog
     /// <param name="requestedMediaCaptureMode">
     /// Null: If there's anything that requires the full preview, it's going through the full preview - even during app settings - otherwise stays on the video engine.
     /// </param>
-    Task<AudioVideoControllerViewModel> EnsureDeviceSessionInitializedAsync(VideoDeviceViewModel? videoDevice, MediaCaptureMode? requestedMediaCaptureMode = null);
+    /// <returns>Null when there is no device or no session could be made.</returns>
+    Task<AudioVideoControllerViewModel?> EnsureDeviceSessionInitializedAsync(VideoDeviceViewModel? videoDevice, MediaCaptureMode? requestedMediaCaptureMode = null);
 }

@@ -180,10 +180,6 @@ internal sealed partial class MainViewModel : ObservableObject, IPreviewSourceCa
         return _sessions.TryGetSession(videoDevice, out var controller) ? controller : null;
     }
 
-    async Task<AudioVideoControllerViewModel> IPreviewSourceCatalog.EnsureDeviceSessionInitializedAsync(VideoDeviceViewModel? videoDevice, MediaCaptureMode? requestedMediaCaptureMode) =>
-        await EnsureDeviceSessionInitializedAsync(videoDevice, requestedMediaCaptureMode)
-        ?? throw new InvalidOperationException("The device has no session.");
-
     /// <summary>
     /// The capture page view model of the device, made once and kept while the device is there.
     /// </summary>
