@@ -14,6 +14,7 @@ using Obvoto.WaveLink.AppLogic.Services.WaveCast.Dto;
 using Obvoto.WaveLink.AppLogic.Services.WaveCast.FeedbackLoop;
 using Obvoto.WaveLink.Helpers;
 using Obvoto.WaveLink.ViewModels.MixingTable;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
@@ -128,6 +129,52 @@ public sealed partial class RemoteMixerViewModel :
 		}
 	}
 
+	public RemoteMixerViewModel(
+		IRemoteMixerSyncService syncService,
+		IRemoteLevelMeterService levelMeterService,
+		IWaveCastEngine engine,
+		IDispatcherQueueWrapper dispatcher,
+		ILogger<RemoteMixerViewModel> logger,
+		IAudioMixer audioMixer,
+		IInputChannelCapacity inputChannelCapacity,
+		IWaveCastAudioRouter waveCastAudioRouter,
+		ILevelMeterUiFlush levelMeterUiFlush,
+		WaveCastConnectionViewModel connection,
+		IWaveCastFeedbackLoopGuard feedbackLoopGuard,
+		ILocalizationManager localizationManager,
+		IFileSystem fileSystem)
+	{
+		_syncService = syncService;
+		_levelMeterService = levelMeterService;
+		_levelMeterInbox = new RemoteLevelMeterInbox();
+		_engine = engine;
+		_dispatcher = dispatcher;
+		_logger = logger;
+		_audioMixer = audioMixer;
+		_inputChannelCapacity = inputChannelCapacity;
+		_waveCastAudioRouter = waveCastAudioRouter;
+		_levelMeterFlush = levelMeterUiFlush.Register(ApplyPendingLevelMeters);
+		Connection = connection;
+		FeedbackLoopGuard = feedbackLoopGuard;
+		LocalizationManager = localizationManager;
+		FileSystem = fileSystem;
+		LocalComputerName = engine.GetLocalComputerName();
+		AvailableOutputDevices = [];
+		AvailableInputDevices = [];
+		AvailableProcesses = [];
+		AvailableWaveCastPeerMixes = [];
+		Mixes = [];
+		Channels = [];
+
+		_syncService.RemoteMixerSnapshotReceived += OnRemoteMixerSnapshotReceived;
+		_syncService.RemoteAvailableProcessesReceived += OnRemoteAvailableProcessesReceived;
+		_levelMeterService.RemoteLevelMeterSnapshotReceived += OnRemoteLevelMeterSnapshotReceived;
+		_syncService.RemoteAvailableInputDevicesReceived += OnRemoteAvailableInputDevicesReceived;
+		_engine.PeerDisplayNameChanged += OnPeerDisplayNameChanged;
+		_engine.StateChanged += OnEngineStateChanged;
+		FeedbackLoopGuard.Changed += OnFeedbackLoopGuardChanged;
+	}
+
 	public WaveCastConnectionViewModel Connection { get; }
 
 	internal IWaveCastFeedbackLoopGuard FeedbackLoopGuard { get; }
@@ -136,7 +183,10 @@ public sealed partial class RemoteMixerViewModel :
 
 	internal IFileSystem FileSystem { get; }
 
-	public MixingTableViewModel LocalMixingTable { get; }
+	// Taken lazily: the mix view models reach this view model while the mixing table is built.
+	private readonly Lazy<MixingTableViewModel> _localMixingTable = new(() => App.Current.Services.GetRequiredService<MixingTableViewModel>());
+
+	public MixingTableViewModel LocalMixingTable => _localMixingTable.Value;
 
 	public string LocalComputerName { get; }
 

@@ -1,0 +1,89 @@
+using System.Collections.Concurrent;
+using System.Collections.ObjectModel;
+using System.IO.Abstractions;
+using System.IO.Abstractions.TestingHelpers;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.UI.Dispatching;
+using NSubstitute;
+using Obvoto.BaseClasses.Core.Wrapper;
+using Obvoto.BaseClasses.Hid;
+using Obvoto.BaseClasses.WinUI;
+using Obvoto.BaseClasses.WinUI.Localization;
+using Obvoto.BaseClasses.WinUI.Theme;
+using Obvoto.BaseClasses.WinUI.Wrappers;
+using Obvoto.WaveLink;
+using Obvoto.WaveLink.AppLogic.Datatypes;
+using Obvoto.WaveLink.AppLogic.Models;
+using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
+using Obvoto.WaveLink.AppLogic.Models.IODevices;
+using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
+using Obvoto.WaveLink.AppLogic.Services.AudioPipelines;
+using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;
+using Obvoto.WaveLink.AppLogic.Services.Configuration;
+using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
+using Obvoto.WaveLink.AppLogic.Services.EventTracker;
+using Obvoto.WaveLink.AppLogic.Services.WaveCast;
+using Obvoto.WaveLink.Services.WaveCast.StreamDeck;
+using Obvoto.WaveLink.Services.WebSocket;
+using Obvoto.WaveLink.ViewModels.MixingTable;
+using Obvoto.WaveLink.ViewModels.WaveCast;
+using Xunit;
+
+namespace Obvoto.Tests.WaveLink;
+
+// W6/W13/W19: the services as App.RegisterServices (with AppLogicServices.Register) registers them build the mixing
+// table with a mix (whose view model reaches the Wave Cast remote mixer) and Wave Link's plug-in server; only what
+// calls Windows, WinUI or the native engines is faked.
+public class AppServicesTests
+{
+	[Fact]
+	public void MixingTableAndWebSocketService_ResolveFromAppsRegistrations()
+	{
+		var config = Substitute.For<IApplicationConfiguration>();
+		config.SettingsFilePath.Returns("/appdata/settings.json");
+		var app = (App)RuntimeHelpers.GetUninitializedObject(typeof(App));
+		typeof(ApplicationBase).GetField("_configuration", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(app, config);
+		typeof(ApplicationBase).GetField("_dispatcherQueue", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(app, RuntimeHelpers.GetUninitializedObject(typeof(DispatcherQueue)));
+		var services = new ServiceCollection();
+		typeof(App).GetMethod("RegisterServices", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(app, [services]);
+
+		var dispatcher = Substitute.For<IDispatcherQueueWrapper>();
+		dispatcher.TryEnqueue(Arg.Any<DispatcherQueueHandler>()).Returns(call =>
+		{
+			call.Arg<DispatcherQueueHandler>()();
+			return true;
+		});
+		var audioEngine = Substitute.For<IAudioEngine>();
+		audioEngine.GetOpenHidDevices().Returns(new ConcurrentDictionary<string, IHidDeviceModel>());
+		var mixes = Substitute.For<IAudioMixModelFactory>();
+		mixes.Create(Arg.Any<string>(), Arg.Any<string>(), Arg.Any<IAudioPipelines>()).Returns(call => Mix(call.ArgAt<string>(0)));
+		services.AddSingleton(dispatcher).AddSingleton(audioEngine).AddSingleton(mixes).AddSingleton<IFileSystem>(new MockFileSystem())
+			.AddSingleton(Substitute.For<ILocalizationManager>()).AddSingleton(Substitute.For<IAppThemeWatcher>()).AddSingleton(Substitute.For<IAppCapabilityWrapperFactory>())
+			.AddSingleton(Substitute.For<IAudioDeviceManager, IConfigurationChangeSource>()).AddSingleton(Substitute.For<IEventTrackerService>())
+			.AddSingleton(Substitute.For<IAudioPluginHostService>()).AddSingleton(Substitute.For<IWaveCastEngine>());
+		using var provider = services.BuildServiceProvider();
+		provider.GetRequiredService<IAudioMixer>().AddAudioMix("Stream Mix");
+
+		Assert.Equal(["Stream Mix"], provider.GetRequiredService<MixingTableViewModel>().OutputMixList.Select(mix => mix.Name));
+		// The plug-in server's remote mixer handler starts tracking the remote mixer.
+		new RemoteMixerChangeTracker(provider.GetRequiredService<IWaveCastEngine>(), dispatcher).Start(provider.GetRequiredService<Lazy<RemoteMixerViewModel>>().Value);
+		// WebSocketService gets all its services (its constructor then reads the WinUI application's resources, which
+		// can't run here).
+		Assert.All(typeof(WebSocketService).GetConstructors().Single().GetParameters(), p => provider.GetRequiredService(p.ParameterType));
+	}
+
+	private static IAudioMixModel Mix(string id)
+	{
+		var mix = Substitute.For<IAudioMixModel>();
+		var mixId = AudioMixId.New(id);
+		var device = Substitute.For<IOutputDevice>();
+		device.DeviceId.Returns(id);
+		mix.AudioMixId.Returns(mixId);
+		mix.Name.Returns("Stream Mix");
+		mix.Device.Returns(device);
+		mix.OutputDevicesSink.Returns(new ReadOnlyObservableCollection<IOutputDevice>([]));
+		return mix;
+	}
+}
