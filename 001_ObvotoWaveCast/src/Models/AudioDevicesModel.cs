@@ -473,12 +473,33 @@ namespace Obvoto.WaveCast.Models
         {
             // DeviceRemoved is raised only when an item was actually removed from a list. Devices
             // that are neither input nor output, or that were never listed, raise no event.
+            bool remoted;
+
             // The engine's removal carries no display name, while the listed device has the one the
             // view set; the listed instance with the same id and name is the one removed and passed on.
             var listed = device.IsOutput() ? (remote ? mRemoteOutputDevices : mLocalOutputDevices)
                 : device.IsInput() ? (remote ? mRemoteInputDevices : mLocalInputDevices) : null;
             device = listed?.FirstOrDefault(obj => obj.DeviceID == device.DeviceID && obj.DeviceName == device.DeviceName) ?? device;
-            bool remoted = listed?.Remove(device) ?? false;
+
+            if (!remote && device.IsOutput())
+            {
+                remoted = mLocalOutputDevices.Remove(device);
+            }
+            else if (remote && device.IsOutput())
+            {
+                remoted = mRemoteOutputDevices.Remove(device);
+            }
+            else if (!remote && device.IsInput())
+            {
+                remoted = mLocalInputDevices.Remove(device);
+            }
+            else if (remote && device.IsInput())
+            {
+                remoted = mRemoteInputDevices.Remove(device);
+            }else
+            {
+                remoted = false;
+            }
 
             if (remoted)
             {

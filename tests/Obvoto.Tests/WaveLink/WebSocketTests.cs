@@ -115,7 +115,8 @@ public sealed class WebSocketTests : IAsyncLifetime
     [Fact]
     public async Task Client_HearsARenamedAndMovedSoundFieldByField_AndANewCategory()
     {
-        var id = Assert.Single(_soundboard.GetSounds()).Id;
+        // An answered request shows that the server holds this client before the board changes.
+        var id = Assert.Single((await SendAsync("""{"jsonrpc":"2.0","id":1,"method":"getSounds"}""")).GetProperty("result").GetProperty("sounds").EnumerateArray()).GetProperty("id").GetString()!;
         _soundboard.SetPadLabel(Guid.Parse(id), "Horn");
         var renamed = (await ReceiveAsync()).GetProperty("params");
         var category = _soundboard.AddCategory("Intro");
