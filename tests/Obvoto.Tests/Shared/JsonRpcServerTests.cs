@@ -1,5 +1,4 @@
 using System.Net.WebSockets;
-using System.Text;
 using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
 using Obvoto.BaseClasses.Core.Networking.WebSocket;
@@ -38,34 +37,13 @@ public sealed class JsonRpcServerTests : IAsyncLifetime
         _server.Dispose();
     }
 
-    private async Task<JsonElement> SendAsync(string message)
-    {
-        await _client.SendAsync(Encoding.UTF8.GetBytes(message), WebSocketMessageType.Text, true, CancellationToken.None);
-        return await ReceiveAsync();
-    }
-
-    private async Task<JsonElement> ReceiveAsync()
-    {
-        using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(10));
-        var text = new MemoryStream();
-        var buffer = new byte[4096];
-        WebSocketReceiveResult result;
-        do
-        {
-            result = await _client.ReceiveAsync(buffer, timeout.Token);
-            text.Write(buffer, 0, result.Count);
-        }
-        while (!result.EndOfMessage);
-        return JsonDocument.Parse(text.ToArray()).RootElement;
-    }
-
     [Fact]
     public async Task Client_GetsTheAnswer_AnErrorForAnUnknownMethod_AndTheNotifications()
     {
-        var answer = await SendAsync("""{"jsonrpc":"2.0","id":7,"method":"echo","params":{"text":"hi"}}""");
-        var unknown = await SendAsync("""{"jsonrpc":"2.0","id":"x","method":"noSuchMethod"}""");
+        var answer = await _client.SendJsonAsync("""{"jsonrpc":"2.0","id":7,"method":"echo","params":{"text":"hi"}}""");
+        var unknown = await _client.SendJsonAsync("""{"jsonrpc":"2.0","id":"x","method":"noSuchMethod"}""");
         await _server.SendNotificationAsync("devicesChanged", new EchoParams("added"));
-        var notification = await ReceiveAsync();
+        var notification = await _client.ReceiveJsonAsync();
 
         Assert.Equal(7, answer.GetProperty("id").GetInt32());
         Assert.Equal("HI", answer.GetProperty("result").GetString());
@@ -83,7 +61,7 @@ public sealed class JsonRpcServerTests : IAsyncLifetime
     [InlineData("""{"jsonrpc":"2.0","id":1,"method":"fail"}""", -32603)]
     public async Task FaultyRequest_IsAnsweredWithItsError(string message, int code)
     {
-        var answer = await SendAsync(message);
+        var answer = await _client.SendJsonAsync(message);
 
         Assert.Equal(code, answer.GetProperty("error").GetProperty("code").GetInt32());
     }
@@ -91,7 +69,7 @@ public sealed class JsonRpcServerTests : IAsyncLifetime
     [Fact]
     public async Task Batch_IsAnsweredForItsRequestsOnly()
     {
-        var answers = await SendAsync("""
+        var answers = await _client.SendJsonAsync("""
             [{"jsonrpc":"2.0","method":"echo","params":{"text":"note"}},
              {"jsonrpc":"2.0","method":"noSuchMethod"},
              {"jsonrpc":"2.0","id":2,"method":"echo","params":{"text":"b"}}]

@@ -1,6 +1,5 @@
 using System.IO.Abstractions.TestingHelpers;
 using System.Net.WebSockets;
-using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using Microsoft.Extensions.DependencyInjection;
@@ -18,6 +17,7 @@ using Obvoto.Studio.Common.Services.WebSocket.Devices;
 using Obvoto.Studio.Configuration;
 using Obvoto.Studio.Services.Tracking;
 using Obvoto.Studio.Services.WebSocket;
+using Obvoto.Tests.Shared;
 using Xunit;
 
 namespace Obvoto.Tests.Studio;
@@ -71,26 +71,8 @@ public sealed class WebSocketDevicesTests : IAsyncLifetime
 		_service.Dispose();
 	}
 
-	private async Task<JsonElement> CallAsync(string method, string parameters = "{}")
-	{
-		await _client.SendAsync(Encoding.UTF8.GetBytes($$"""{"jsonrpc":"2.0","id":1,"method":"{{method}}","params":{{parameters}}}"""), WebSocketMessageType.Text, true, CancellationToken.None);
-		return await ReceiveAsync();
-	}
-
-	private async Task<JsonElement> ReceiveAsync()
-	{
-		using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(10));
-		var text = new MemoryStream();
-		var buffer = new byte[4096];
-		WebSocketReceiveResult result;
-		do
-		{
-			result = await _client.ReceiveAsync(buffer, timeout.Token);
-			text.Write(buffer, 0, result.Count);
-		}
-		while (!result.EndOfMessage);
-		return JsonDocument.Parse(text.ToArray()).RootElement;
-	}
+	private Task<JsonElement> CallAsync(string method, string parameters = "{}")
+		=> _client.SendJsonAsync($$"""{"jsonrpc":"2.0","id":1,"method":"{{method}}","params":{{parameters}}}""");
 
 	private static int ErrorCode(JsonElement answer) => answer.GetProperty("error").GetProperty("code").GetInt32();
 
@@ -103,7 +85,7 @@ public sealed class WebSocketDevicesTests : IAsyncLifetime
 		await CallAsync("setSubscription", """{"propertyChanged":{"deviceId":"prompter-1","propertyId":"brightness","isEnabled":true}}""");
 		_prompter.PropertyChanged += Raise.EventWith(_prompter, new WebSocketPropertyChangedEventArgs { PropertyId = "serialNumber", Value = "B2" });
 		_prompter.PropertyChanged += Raise.EventWith(_prompter, new WebSocketPropertyChangedEventArgs { PropertyId = "brightness", Value = 55 });
-		var changed = await ReceiveAsync();
+		var changed = await _client.ReceiveJsonAsync();
 
 		Assert.Equal("prompter-1", Assert.Single(devices.GetProperty("result").GetProperty("devices").EnumerateArray()).GetProperty("deviceId").GetString());
 		Assert.Equal(40, brightness.GetProperty("result").GetProperty("value").GetInt32());

@@ -1,6 +1,5 @@
 using System.IO.Abstractions.TestingHelpers;
 using System.Net.WebSockets;
-using System.Text;
 using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging.Abstractions;
@@ -9,6 +8,7 @@ using Obvoto.BaseClasses.Core.Networking.WebSocket;
 using Obvoto.BaseClasses.Core.Networking.WebSocket.JsonRpc;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI;
+using Obvoto.Tests.Shared;
 using Obvoto.WaveLink.AppLogic.Models.Soundboard;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.Soundboard;
@@ -83,8 +83,8 @@ public sealed class WebSocketTests : IAsyncLifetime
     [Fact]
     public async Task Client_GetsTheApplicationInfo_AndAnErrorForAnUnknownMethod()
     {
-        var info = (await SendAsync("""{"jsonrpc":"2.0","id":1,"method":"getApplicationInfo"}""")).GetProperty("result");
-        var unknown = await SendAsync("""{"jsonrpc":"2.0","id":2,"method":"getProfiles"}""");
+        var info = (await _client.SendJsonAsync("""{"jsonrpc":"2.0","id":1,"method":"getApplicationInfo"}""")).GetProperty("result");
+        var unknown = await _client.SendJsonAsync("""{"jsonrpc":"2.0","id":2,"method":"getProfiles"}""");
 
         Assert.Equal("Wave Link", info.GetProperty("appID").GetString());
         Assert.Equal("Obvoto Wave Link", info.GetProperty("name").GetString());
@@ -97,12 +97,12 @@ public sealed class WebSocketTests : IAsyncLifetime
     [Fact]
     public async Task Client_ListsAndTriggersSounds_AndHearsWhenTheBoardChanges()
     {
-        var sound = Assert.Single((await SendAsync("""{"jsonrpc":"2.0","id":1,"method":"getSounds"}""")).GetProperty("result").GetProperty("sounds").EnumerateArray());
+        var sound = Assert.Single((await _client.SendJsonAsync("""{"jsonrpc":"2.0","id":1,"method":"getSounds"}""")).GetProperty("result").GetProperty("sounds").EnumerateArray());
         var id = sound.GetProperty("id").GetString();
-        var triggered = await SendAsync($$$"""{"jsonrpc":"2.0","id":2,"method":"triggerSound","params":{"id":"{{{id}}}"}}""");
-        var unknown = await SendAsync("""{"jsonrpc":"2.0","id":3,"method":"triggerSound","params":{"id":"no-such-sound"}}""");
+        var triggered = await _client.SendJsonAsync($$$"""{"jsonrpc":"2.0","id":2,"method":"triggerSound","params":{"id":"{{{id}}}"}}""");
+        var unknown = await _client.SendJsonAsync("""{"jsonrpc":"2.0","id":3,"method":"triggerSound","params":{"id":"no-such-sound"}}""");
         _soundboard.AddSound("/sounds/drum.wav");
-        var changed = await ReceiveAsync();
+        var changed = await _client.ReceiveJsonAsync();
 
         Assert.Equal("air horn", sound.GetProperty("friendlyName").GetString());
         Assert.True(triggered.TryGetProperty("result", out _));
@@ -116,38 +116,17 @@ public sealed class WebSocketTests : IAsyncLifetime
     public async Task Client_HearsARenamedAndMovedSoundFieldByField_AndANewCategory()
     {
         // An answered request shows that the server holds this client before the board changes.
-        var id = Assert.Single((await SendAsync("""{"jsonrpc":"2.0","id":1,"method":"getSounds"}""")).GetProperty("result").GetProperty("sounds").EnumerateArray()).GetProperty("id").GetString()!;
+        var id = Assert.Single((await _client.SendJsonAsync("""{"jsonrpc":"2.0","id":1,"method":"getSounds"}""")).GetProperty("result").GetProperty("sounds").EnumerateArray()).GetProperty("id").GetString()!;
         _soundboard.SetPadLabel(Guid.Parse(id), "Horn");
-        var renamed = (await ReceiveAsync()).GetProperty("params");
+        var renamed = (await _client.ReceiveJsonAsync()).GetProperty("params");
         var category = _soundboard.AddCategory("Intro");
-        var categories = await ReceiveAsync();
+        var categories = await _client.ReceiveJsonAsync();
         _soundboard.MovePads([Guid.Parse(id)], category, 0);
-        var moved = (await ReceiveAsync()).GetProperty("params");
+        var moved = (await _client.ReceiveJsonAsync()).GetProperty("params");
 
         Assert.Equal((id, "Horn", false), (renamed.GetProperty("id").GetString(), renamed.GetProperty("friendlyName").GetString(), renamed.TryGetProperty("categoryId", out _)));
         Assert.Equal("soundCategoriesChanged", categories.GetProperty("method").GetString());
         Assert.Equal("Intro", Assert.Single(categories.GetProperty("params").GetProperty("categories").EnumerateArray()).GetProperty("name").GetString());
         Assert.Equal((category.ToString(), false), (moved.GetProperty("categoryId").GetString(), moved.TryGetProperty("friendlyName", out _)));
-    }
-
-    private async Task<JsonElement> SendAsync(string message)
-    {
-        await _client.SendAsync(Encoding.UTF8.GetBytes(message), WebSocketMessageType.Text, true, CancellationToken.None);
-        return await ReceiveAsync();
-    }
-
-    private async Task<JsonElement> ReceiveAsync()
-    {
-        using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(10));
-        var text = new MemoryStream();
-        var buffer = new byte[4096];
-        WebSocketReceiveResult result;
-        do
-        {
-            result = await _client.ReceiveAsync(buffer, timeout.Token);
-            text.Write(buffer, 0, result.Count);
-        }
-        while (!result.EndOfMessage);
-        return JsonDocument.Parse(text.ToArray()).RootElement;
     }
 }
