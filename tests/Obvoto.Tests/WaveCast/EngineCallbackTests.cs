@@ -1,11 +1,15 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.UI.Dispatching;
 using NSubstitute;
 using Obvoto.BaseClasses.Core.Wrapper;
+using Obvoto.BaseClasses.WinUI;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Wrappers;
+using Obvoto.WaveCast;
 using Obvoto.WaveCast.Models;
 using Obvoto.WaveCast.Services;
 using Obvoto.WaveCast.ViewModels;
@@ -34,27 +38,15 @@ public sealed class EngineCallbackTests : IDisposable
             return true;
         });
 
+        // App.RegisterServices, on an App that WinUI has not started; what calls Windows or WinUI is then faked.
+        var app = (App)RuntimeHelpers.GetUninitializedObject(typeof(App));
+        typeof(ApplicationBase).GetField("_configuration", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(app, Substitute.For<IApplicationConfiguration>());
+        typeof(ApplicationBase).GetField("_dispatcherQueue", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(app, RuntimeHelpers.GetUninitializedObject(typeof(DispatcherQueue)));
         var services = new ServiceCollection();
+        typeof(App).GetMethod("RegisterServices", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(app, [services]);
         services.AddSingleton(dispatcher);
         services.AddSingleton(Substitute.For<ILocalizationManager>());
         services.AddSingleton(_capabilities);
-        // As App.RegisterServices registers them.
-        services.AddSingleton<BackendConnection>();
-        services.AddSingleton<Configuration>();
-        services.AddSingleton<IStateMonitor, StateMonitor>();
-        services.AddSingleton<IPermissionMonitor, PermissionMonitor>();
-        services.AddSingleton<ApplicationModeModel>();
-        services.AddSingleton<AudioDevicesModel>();
-        services.AddSingleton<AudioProcessesModel>();
-        services.AddSingleton<LicensingModel>();
-        services.AddSingleton<MainModel>();
-        services.AddSingleton<StabilityModel>();
-        services.AddSingleton<ComputerViewModel>();
-        services.AddSingleton<ApplicationModeViewModel>();
-        services.AddSingleton<DeviceViewModel>();
-        services.AddSingleton<ProcessViewModel>();
-        services.AddSingleton<StabilityViewModel>();
-        services.AddSingleton<AdvancedSettingsViewModel>();
         _services = services.BuildServiceProvider();
     }
 
