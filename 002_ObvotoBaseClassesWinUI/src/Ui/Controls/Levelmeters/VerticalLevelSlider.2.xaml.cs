@@ -100,16 +100,16 @@ namespace Obvoto.BaseClasses.WinUI.Ui.Controls.Levelmeters
         private void Slider_PointerPressed(object sender, PointerRoutedEventArgs e)
         {
             IsSliderDragging = true;
-            // Capture is taken on this control rather than the inner Slider, so the release still
-            // arrives when the pointer leaves the slider bounds mid-drag.
-            CapturePointer(e.Pointer);
+            // Capture is taken on the inner Slider, so the release still arrives there when the
+            // pointer leaves the slider bounds mid-drag.
+            LevelMeterSlider.CapturePointer(e.Pointer);
             e.Handled = true;
         }
 
         private void Slider_PointerReleased(object sender, PointerRoutedEventArgs e)
         {
             IsSliderDragging = false;
-            ReleasePointerCapture(e.Pointer);
+            LevelMeterSlider.ReleasePointerCapture(e.Pointer);
             e.Handled = true;
         }
 

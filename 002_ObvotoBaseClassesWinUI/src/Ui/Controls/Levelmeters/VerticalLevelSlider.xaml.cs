@@ -90,16 +90,16 @@ public sealed partial class VerticalLevelSlider : UserControl
     private void Slider_PointerPressed(object sender, PointerRoutedEventArgs e)
     {
         IsSliderDragging = true;
-        // Capture is taken by this control, so the release still arrives when the pointer leaves
-        // the slider mid-drag.
-        CapturePointer(e.Pointer);
+        // Capture is taken on the inner Slider, so the release still arrives there when the
+        // pointer leaves the slider mid-drag.
+        LevelMeterSlider.CapturePointer(e.Pointer);
         e.Handled = true;
     }
 
     private void Slider_PointerReleased(object sender, PointerRoutedEventArgs e)
     {
         IsSliderDragging = false;
-        ReleasePointerCapture(e.Pointer);
+        LevelMeterSlider.ReleasePointerCapture(e.Pointer);
         e.Handled = true;
     }
 

@@ -109,20 +109,20 @@ public sealed partial class VerticalLevelSlider : UserControl
     }
 
     /// <summary>
-    /// Capturing on the control keeps release and capture-lost events coming to this control even
+    /// Capturing on the inner Slider keeps release and capture-lost events coming to the slider even
     /// when the pointer leaves the slider during a drag.
     /// </summary>
     private void Slider_PointerPressed(object sender, PointerRoutedEventArgs e)
     {
         this.IsSliderDragging = true;
-        this.CapturePointer(e.Pointer);
+        this.LevelMeterSlider.CapturePointer(e.Pointer);
         e.Handled = true;
     }
 
     private void Slider_PointerReleased(object sender, PointerRoutedEventArgs e)
     {
         this.IsSliderDragging = false;
-        this.ReleasePointerCapture(e.Pointer);
+        this.LevelMeterSlider.ReleasePointerCapture(e.Pointer);
         e.Handled = true;
     }
 
