@@ -23,17 +23,23 @@ internal sealed class NavigateToPageSafeHelper
             return;
         }
 
+        bool navigated;
         if (infoOverride is null)
         {
-            _frame.Navigate(sourcePageType, parameter);
+            navigated = _frame.Navigate(sourcePageType, parameter);
         }
         else
         {
-            _frame.Navigate(sourcePageType, parameter, infoOverride);
+            navigated = _frame.Navigate(sourcePageType, parameter, infoOverride);
         }
 
-        // The current page is recorded only after Navigate returns, so a throwing navigation
-        // leaves the previous values in place.
+        if (!navigated)
+        {
+            return;
+        }
+
+        // The current page is recorded only after Navigate succeeds, so a throwing or cancelled
+        // navigation leaves the previous values in place.
         _currentSourcePageType = sourcePageType;
         _currentPageNavigationParameter = parameter;
     }

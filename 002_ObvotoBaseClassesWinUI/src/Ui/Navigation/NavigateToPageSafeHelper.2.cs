@@ -22,13 +22,17 @@ public sealed class NavigateToPageSafeHelper(Frame frame)
         if (sourcePageType == _currentSourcePageType && parameter == _currentPageNavigationParameter)
             return;
 
+        bool navigated;
         if (infoOverride == null)
-            _frame.Navigate(sourcePageType, parameter);
+            navigated = _frame.Navigate(sourcePageType, parameter);
         else
-            _frame.Navigate(sourcePageType, parameter, infoOverride);
+            navigated = _frame.Navigate(sourcePageType, parameter, infoOverride);
 
-        // Recorded only after Navigate returns; if it throws, the previous target is kept and the
-        // next call retries.
+        // Recorded only once Navigate has succeeded; if it throws or the navigation is cancelled,
+        // the previous target is kept and the next call retries.
+        if (!navigated)
+            return;
+
         _currentSourcePageType = sourcePageType;
         _currentPageNavigationParameter = parameter;
     }

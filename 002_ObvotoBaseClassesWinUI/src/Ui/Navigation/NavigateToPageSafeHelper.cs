@@ -41,13 +41,19 @@ public sealed class NavigateToPageSafeHelper
             return;
         }
 
+        bool navigated;
         if (infoOverride is null)
         {
-            _ = _frame.Navigate(sourcePageType, parameter);
+            navigated = _frame.Navigate(sourcePageType, parameter);
         }
         else
         {
-            _ = _frame.Navigate(sourcePageType, parameter, infoOverride);
+            navigated = _frame.Navigate(sourcePageType, parameter, infoOverride);
+        }
+
+        if (!navigated)
+        {
+            return;
         }
 
         _currentSourcePageType = sourcePageType;
