@@ -43,6 +43,7 @@ internal class AppCapabilityWrapper : IAppCapabilityWrapper
     private readonly ILauncherWrapper _launcher;
     private readonly ILogger<AppCapabilityWrapper> _log;
     private readonly IRegistryWrapper _registryWrapper;
+    private string? _deniedAppCapabilityKey;
     public bool SystemWidePermissionGranted => ExecuteSafe(() => _registryWrapper.SystemWidePermissionGranted(_appCapabilityKey), false, "Failed to check system-wide permission for app capability '{AppCapabilityKey}'");
     public bool ApplicationWidePermissionGranted => ExecuteSafe(() => _registryWrapper.ApplicationsWidePermissionGranted(_appCapabilityKey), false, "Failed to check application-wide permission for app capability '{AppCapabilityKey}'");
 
@@ -94,6 +95,7 @@ internal class AppCapabilityWrapper : IAppCapabilityWrapper
         }
 
         // Any exception yields false, so a failed request also ends with Settings being opened.
+        _deniedAppCapabilityKey = capabilityNames[0];
         var requestSucceeded = await ExecuteSafeAsync(() => TryRequestAccessForCapabilitiesAsync(capabilityNames),
             false,
             "Unexpected failure while requesting access for app capabilities: {AppCapabilities}",
@@ -154,9 +156,11 @@ internal class AppCapabilityWrapper : IAppCapabilityWrapper
     /// </summary>
     private Uri GetSettingsRedirectUri()
     {
-        return SystemWidePermissionGranted && ApplicationWidePermissionGranted
+        var appCapabilityKey = _deniedAppCapabilityKey ?? _appCapabilityKey;
+        var permissionGranted = ExecuteSafe(() => _registryWrapper.SystemWidePermissionGranted(appCapabilityKey) && _registryWrapper.ApplicationsWidePermissionGranted(appCapabilityKey), false, "Failed to check permissions while opening Settings from app capability '{AppCapabilityKey}'");
+        return permissionGranted
             ? new Uri("ms-settings:appsfeatures-app")
-            : new Uri($"ms-settings:privacy-{_appCapabilityKey}");
+            : new Uri($"ms-settings:privacy-{appCapabilityKey}");
     }
 
     private async Task<bool> TryRequestAccessForCapabilitiesAsync(string[] capabilityNames)
@@ -176,6 +180,7 @@ internal class AppCapabilityWrapper : IAppCapabilityWrapper
     {
         foreach (var capabilityName in capabilityNames)
         {
+            _deniedAppCapabilityKey = capabilityName;
             if (!accessStatuses.TryGetValue(capabilityName, out var accessStatus))
             {
                 _log.LogError("App capability request returned no access status for '{AppCapabilityKey}'", capabilityName);

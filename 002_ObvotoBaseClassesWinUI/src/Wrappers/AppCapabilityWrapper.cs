@@ -20,6 +20,7 @@ internal class AppCapabilityWrapper : IAppCapabilityWrapper
     private readonly ILauncherWrapper _launcher;
     private readonly ILogger<AppCapabilityWrapper> _log;
     private readonly IRegistryWrapper _registryWrapper;
+    private string? _deniedAppCapabilityKey;
 
     public bool SystemWidePermissionGranted =>
         ExecuteSafe(() => _registryWrapper.SystemWidePermissionGranted(_appCapabilityKey), false,
@@ -33,7 +34,7 @@ internal class AppCapabilityWrapper : IAppCapabilityWrapper
         CheckAccessOnDispatcher() == AppCapabilityAccessStatus.Allowed;
 
     public bool ApplicationSpecificPermissionSet =>
-        CheckAccessOnDispatcher() != AppCapabilityAccessStatus.NotDeclaredByApp;
+        CheckAccessOnDispatcher() != AppCapabilityAccessStatus.UserPromptRequired;
 
     public event EventHandler? PermissionStatusChanged;
 
@@ -48,7 +49,7 @@ internal class AppCapabilityWrapper : IAppCapabilityWrapper
         _launcher = launcher;
         _log = log;
         // If creation fails, _appCapability stays null. Status checks then report
-        // NotDeclaredByApp, and PermissionStatusChanged never fires.
+        // UserPromptRequired, and PermissionStatusChanged never fires.
         try
         {
             _appCapability = AppCapabilityInstance.Create(_appCapabilityKey);
@@ -73,6 +74,7 @@ internal class AppCapabilityWrapper : IAppCapabilityWrapper
             return;
         }
 
+        _deniedAppCapabilityKey = capabilityNames[0];
         // Any exception counts as not granted and falls through to opening Settings. The cast
         // keeps the string array as one log argument; passed uncast, it would fill the params
         // array and each name would become a separate argument.
@@ -105,7 +107,7 @@ internal class AppCapabilityWrapper : IAppCapabilityWrapper
 
     public async Task<bool> GetApplicationSpecificPermissionSetAsync()
     {
-        return await CheckAccessOnDispatcherAsync() != AppCapabilityAccessStatus.NotDeclaredByApp;
+        return await CheckAccessOnDispatcherAsync() != AppCapabilityAccessStatus.UserPromptRequired;
     }
 
     private Task<AppCapabilityAccessStatus> CheckAccessOnDispatcherAsync()
@@ -114,14 +116,14 @@ internal class AppCapabilityWrapper : IAppCapabilityWrapper
         // without touching the dispatcher.
         if (_appCapability == null)
         {
-            return Task.FromResult(AppCapabilityAccessStatus.NotDeclaredByApp);
+            return Task.FromResult(AppCapabilityAccessStatus.UserPromptRequired);
         }
 
         return ExecuteSafeAsync(
             () => _dispatcher.EnqueueAsync(
                 () => _appCapability.CheckAccess(),
                 DispatcherQueuePriority.Normal),
-            AppCapabilityAccessStatus.NotDeclaredByApp,
+            AppCapabilityAccessStatus.UserPromptRequired,
             "Failed to check access for app capability '{AppCapabilityKey}'",
             _appCapabilityKey);
     }
@@ -134,12 +136,14 @@ internal class AppCapabilityWrapper : IAppCapabilityWrapper
 
     private Uri GetSettingsRedirectUri()
     {
-        // If either global toggle is off, or its check failed and returned false, the
-        // per-capability page opens. For example, key "microphone" gives
-        // "ms-settings:privacy-microphone".
-        if (!SystemWidePermissionGranted || !ApplicationWidePermissionGranted)
+        // The toggles of the capability that was refused are read. If either is off, or its check
+        // failed and returned false, that capability's page opens. For example, key "microphone"
+        // gives "ms-settings:privacy-microphone".
+        var appCapabilityKey = _deniedAppCapabilityKey ?? _appCapabilityKey;
+        if (!ExecuteSafe(() => _registryWrapper.SystemWidePermissionGranted(appCapabilityKey) && _registryWrapper.ApplicationsWidePermissionGranted(appCapabilityKey), false,
+                "Failed to check permissions while opening Settings from app capability '{AppCapabilityKey}'"))
         {
-            return new Uri("ms-settings:privacy-" + _appCapabilityKey);
+            return new Uri("ms-settings:privacy-" + appCapabilityKey);
         }
 
         return new Uri("ms-settings:appsfeatures-app");
@@ -160,6 +164,7 @@ internal class AppCapabilityWrapper : IAppCapabilityWrapper
     {
         foreach (var capabilityName in capabilityNames)
         {
+            _deniedAppCapabilityKey = capabilityName;
             // A name with no status counts as a refusal.
             if (!accessStatuses.TryGetValue(capabilityName, out var accessStatus))
             {
