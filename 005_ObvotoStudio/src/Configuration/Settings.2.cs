@@ -137,7 +137,7 @@ internal static class Settings
         new(CaptureCategory, nameof(RecordingsMaxFramerate), RecordingMaxFramerate.Fps144);
 
     public static ScopedSetting<RecordingMaxFramerate> CameraRecordingsMaxFramerate { get; } =
-        new(CaptureCategory, nameof(RecordingsMaxFramerate), RecordingMaxFramerate.Fps60);
+        new(CaptureCategory, nameof(CameraRecordingsMaxFramerate), RecordingMaxFramerate.Fps60);
 
     public static ScopedSetting<RecordingQualityMode> RecordingQualityMode { get; } =
         new(CaptureCategory, nameof(RecordingQualityMode), DataTypes.RecordingQualityMode.Bitrate);

@@ -166,12 +166,12 @@ internal interface IRecordingsModel
     /// <summary>
     /// Reverts the framerate cap to the default for this device.
     /// </summary>
-    void ResetRecordingsMaxFramerate(string deviceId);
+    void ResetRecordingsMaxFramerate(string deviceId, bool isCameraDevice);
 
     /// <summary>
     /// Stores the framerate cap for one device.
     /// </summary>
-    void SetRecordingsMaxFramerate(RecordingMaxFramerate framerate, string deviceId);
+    void SetRecordingsMaxFramerate(RecordingMaxFramerate framerate, string deviceId, bool isCameraDevice);
 
     /// <summary>
     /// Chooses between bitrate and quality control for this device.

@@ -244,17 +244,16 @@ sealed class RecordingsModel : IRecordingsModel
       => this._settings.Set(Settings.RecordingsQuality.WithScope(deviceId), preset);
 
    /// <summary>
-   /// Camera devices read a separate frame rate setting. The reset and set methods below only touch
-   /// the non-camera setting.
+   /// Camera devices use a separate frame rate setting for get, reset and set alike.
    /// </summary>
    public RecordingMaxFramerate GetRecordingsMaxFramerate(string deviceId, bool isCameraDevice) =>
       this._settings.Get((isCameraDevice ? Settings.CameraRecordingsMaxFramerate : Settings.RecordingsMaxFramerate).WithScope(deviceId));
 
-   public void ResetRecordingsMaxFramerate(string deviceId)
-      => this._settings.Reset(Settings.RecordingsMaxFramerate.WithScope(deviceId));
+   public void ResetRecordingsMaxFramerate(string deviceId, bool isCameraDevice)
+      => this._settings.Reset((isCameraDevice ? Settings.CameraRecordingsMaxFramerate : Settings.RecordingsMaxFramerate).WithScope(deviceId));
 
-   public void SetRecordingsMaxFramerate(RecordingMaxFramerate framerate, string deviceId) =>
-      this._settings.Set(Settings.RecordingsMaxFramerate.WithScope(deviceId), framerate);
+   public void SetRecordingsMaxFramerate(RecordingMaxFramerate framerate, string deviceId, bool isCameraDevice) =>
+      this._settings.Set((isCameraDevice ? Settings.CameraRecordingsMaxFramerate : Settings.RecordingsMaxFramerate).WithScope(deviceId), framerate);
 
    public RecordingQualityMode GetRecordingQualityMode(string deviceId)
       => this._settings.Get(Settings.RecordingQualityMode.WithScope(deviceId));
@@ -396,6 +395,7 @@ sealed class RecordingsModel : IRecordingsModel
           || e.key == "IsHdrEnabled"
           || e.key == "RecordingsQuality"
           || e.key == "RecordingsMaxFramerate"
+          || e.key == "CameraRecordingsMaxFramerate"
           || e.key == "RecordingQualityMode"
           || e.key == "RecordingsFormat"
           || e.key == "HdrRecordingsFormat"

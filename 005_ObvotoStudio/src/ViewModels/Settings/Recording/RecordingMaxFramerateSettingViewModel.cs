@@ -93,7 +93,7 @@ internal sealed partial class RecordingMaxFramerateSettingViewModel : SettingIte
                 return;
             }
 
-            _recordingsModel.SetRecordingsMaxFramerate(value.Value, DeviceId);
+            _recordingsModel.SetRecordingsMaxFramerate(value.Value, DeviceId, Model.IsCameraDevice);
         }
     }
 

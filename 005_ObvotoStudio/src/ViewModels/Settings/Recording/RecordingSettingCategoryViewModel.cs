@@ -24,15 +24,17 @@ internal sealed partial class RecordingSettingCategoryViewModel : CaptureSetting
     private readonly IRecordingsModel _recordingsModel;
     private readonly CaptureDevicePageViewModel _capturePage;
     private readonly string _deviceId;
+    private readonly bool _isCameraDevice;
 
     public RecordingSettingCategoryViewModel(ICollection<SettingItemViewModel> settings,
         IRecordingsModel recordingsModel, CaptureDevicePageViewModel capturePage,
-        ISettingsService settingsService, string deviceId)
+        ISettingsService settingsService, string deviceId, bool isCameraDevice)
         : base(settings)
     {
         _recordingsModel = recordingsModel;
         _capturePage = capturePage;
         _deviceId = deviceId;
+        _isCameraDevice = isCameraDevice;
 
         // Both sections share this per-device key, so collapse or similar section state is kept
         // separately for each device.
@@ -117,7 +119,7 @@ internal sealed partial class RecordingSettingCategoryViewModel : CaptureSetting
             settings.Add(new RecordingHdrSettingViewModel(model, dispatcher, capturePageViewModel, obvotoLinkService));
         }
 
-        return new RecordingSettingCategoryViewModel(settings, recordingsModel, capturePageViewModel, settingsService, model.Info.Id);
+        return new RecordingSettingCategoryViewModel(settings, recordingsModel, capturePageViewModel, settingsService, model.Info.Id, model.IsCameraDevice);
     }
 
     /// <summary>
@@ -130,7 +132,7 @@ internal sealed partial class RecordingSettingCategoryViewModel : CaptureSetting
         // item in this panel shows.
         _recordingsModel.ResetMaximumResolution(_deviceId);
         _recordingsModel.ResetRecordingsQualityPreset(_deviceId);
-        _recordingsModel.ResetRecordingsMaxFramerate(_deviceId);
+        _recordingsModel.ResetRecordingsMaxFramerate(_deviceId, _isCameraDevice);
         _recordingsModel.ResetRecordingQualityMode(_deviceId);
         _recordingsModel.ResetEncodingFormat(_deviceId);
         _recordingsModel.ResetIsHdrEnabled(_deviceId);
