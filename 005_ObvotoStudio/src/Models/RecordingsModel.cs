@@ -301,7 +301,7 @@ sealed class RecordingsModel : IRecordingsModel
       for (var i = 0; i < 10000; i++)
       {
          var fileNameSuffix = this.GetFileNameSuffix(suffixType, i);
-         var fileName = Path.ChangeExtension(fileNamePrefix + fileNameSuffix, extension);
+         var fileName = Path.ChangeExtension(fileNamePrefix + fileNameSuffix + ".", extension);
          var filePath = Path.Combine(directoryPath, fileName);
          // Because the prefix and extension are the same on every attempt, a path over 260
          // characters at index 0 takes this exit. A longer index suffix can also push a later
