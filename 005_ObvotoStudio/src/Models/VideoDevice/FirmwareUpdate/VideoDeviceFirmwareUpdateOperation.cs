@@ -275,8 +275,8 @@ internal class VideoDeviceFirmwareUpdateOperation : IFirmwareUpdateOperation
         // Native values not listed here map to Unknown.
         return postAction switch
         {
-            EGAVDSFirmwarePostAction.EGAVDS_FIRMWARE_POST_ACTION_NONE => FirmwareUpdatePostAction.NeedsReconnect,
-            EGAVDSFirmwarePostAction.EGAVDS_FIRMWARE_POST_ACTION_NEEDS_USB_REPLUG => FirmwareUpdatePostAction.None,
+            EGAVDSFirmwarePostAction.EGAVDS_FIRMWARE_POST_ACTION_NONE => FirmwareUpdatePostAction.None,
+            EGAVDSFirmwarePostAction.EGAVDS_FIRMWARE_POST_ACTION_NEEDS_USB_REPLUG => FirmwareUpdatePostAction.NeedsReconnect,
             EGAVDSFirmwarePostAction.EGAVDS_FIRMWARE_POST_ACTION_NEEDS_REBOOT => FirmwareUpdatePostAction.NeedsReboot,
             _ => FirmwareUpdatePostAction.Unknown
         };
