@@ -1697,7 +1697,9 @@ namespace Obvoto.Studio.Models.VideoDevice
             {
                 if (_isDeviceOperationDeclared)
                 {
-                    await EndDriverUpdateOperationAsync(CancellationToken.None).ConfigureAwait(false);
+                    // Bounded so cleanup always finishes and the busy flag is cleared.
+                    using var cleanupCts = new CancellationTokenSource(_driverUpdateReenumerationWindow + _audioDeviceReturnTimeout);
+                    await EndDriverUpdateOperationAsync(cleanupCts.Token).ConfigureAwait(false);
                 }
 
                 if (Connection.IsConnected)
