@@ -53,6 +53,10 @@ internal sealed class MediaCaptureEnginePreviewContext : IPreviewController, IPr
 
         // Set before teardown so queued callbacks that run later return early.
         _isDisposed = true;
+        _xamlRoot?.Changed -= this.OnXamlRootChanged;
+        _xamlRootEnvironment?.StateChanged -= this.OnXamlRootEnvironmentChanged;
+        _xamlRoot = null;
+        _xamlRootEnvironment = null;
         this.UnsubscribeDisplayInformation();
 
         _log.LogDebug("MediaCaptureEnginePreviewContext disposed");
