@@ -60,6 +60,8 @@ public void Dispose()
 if (_isDisposed) return;
 _isDisposed = true;
 UnsubscribeDisplayColor();
+if (_xamlRoot != null) _xamlRoot.Changed -= OnXamlRootChanged;
+if (_xamlRootEnvironment != null) _xamlRootEnvironment.StateChanged -= OnXamlRootEnvironmentChanged;
 _log.LogDebug("MediaCaptureEnginePreviewContext disposed");
 // Clearing the handlers drops subscriber references so no late event reaches them.
 RendererStatusChanged = null;
