@@ -317,7 +317,11 @@ internal sealed class MediaCaptureEngineService : IMediaCaptureService, System.I
             PopulateLastError(e);
             // A failed start leaves no file behind, so FinishVideoRecordingAsync then returns
             // null.
-            _mediaRecordingFile = null;
+            if (!IsRecording)
+            {
+                _mediaRecordingFile = null;
+            }
+
             return false;
         }
         finally
