@@ -592,7 +592,11 @@ internal sealed class MediaCaptureService : IMediaCaptureService, IPreviewContro
             }
 
             PopulateLastError(e);
-            _mediaRecordingFile = null;
+            if (!_isRecording)
+            {
+                _mediaRecordingFile = null;
+            }
+
             return false;
         }
         finally
