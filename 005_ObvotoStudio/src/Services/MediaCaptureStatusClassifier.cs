@@ -36,10 +36,8 @@ internal static class MediaCaptureStatusClassifier
 
     public static bool IsInUseByOtherAppStatus(MediaCaptureStatus status)
     {
-        // Access denied counts as in use elsewhere here too, so both errors lead to the same
-        // status for the user.
-        return status == MediaCaptureStatus.NotInitializedWithInUseByOtherAppError ||
-               status == MediaCaptureStatus.NotInitializedWithAccessDeniedError;
+        // Access denied is not another app holding the camera, so it is not waited out as one.
+        return status == MediaCaptureStatus.NotInitializedWithInUseByOtherAppError;
     }
 
     public static bool IsReadyForEnginePropertyUpdate(MediaCaptureStatus status)
