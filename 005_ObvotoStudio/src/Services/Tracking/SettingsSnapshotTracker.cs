@@ -136,9 +136,9 @@ internal sealed partial class SettingsSnapshotTracker
 
         // Each per-device setting is reported at most once, however many devices changed it.
         AddIfChangedInAnyDevice(_ => Obvoto.Studio.Configuration.Settings.RecordingsQuality, videoDevices, changed);
-        // Capture devices are checked against CameraRecordingsMaxFramerate and cameras against
+        // Cameras are checked against CameraRecordingsMaxFramerate and capture devices against
         // RecordingsMaxFramerate. Only the name of the first differing one is added, never both.
-        AddIfChangedInAnyDevice(device => device.Category == DeviceCategory.Capture
+        AddIfChangedInAnyDevice(device => device.Category == DeviceCategory.Camera
             ? Obvoto.Studio.Configuration.Settings.CameraRecordingsMaxFramerate
             : Obvoto.Studio.Configuration.Settings.RecordingsMaxFramerate, videoDevices, changed);
         AddIfChangedInAnyDevice(_ => Obvoto.Studio.Configuration.Settings.RecordingQualityMode, videoDevices, changed);
