@@ -380,7 +380,7 @@ internal sealed class CaptureDevice : IWebSocketDevice, IDeviceControlSurface, I
             ActionsChanged?.Invoke(this, EventArgs.Empty);
 
         // Values are fetched off the caller's thread; a failed read sends no notification.
-        _ = GetPropertyAsync(propertyId).ContinueWith(t =>
+        _ = Task.Run(() => GetPropertyAsync(propertyId)).ContinueWith(t =>
         {
             if (t.IsFaulted)
                 return;
