@@ -157,6 +157,6 @@ sealed class CaptureDevice : IWebSocketDevice, IDeviceControlSurface, IDisposabl
     /// with it. The continuation runs on the thread pool, so PropertyChanged may fire off the UI
     /// thread.
     /// </summary>
-    void RaisePropertyChanged(string propertyId) { if (propertyId == "isRecordingAllowed") ActionsChanged?.Invoke(this, EventArgs.Empty); _ = GetPropertyAsync(propertyId).ContinueWith(t => { if (!t.IsFaulted) PropertyChanged?.Invoke(this, new WebSocketPropertyChangedEventArgs { PropertyId = propertyId, Value = t.Result }); }, TaskScheduler.Default); }
+    void RaisePropertyChanged(string propertyId) { if (propertyId == "isRecordingAllowed") ActionsChanged?.Invoke(this, EventArgs.Empty); Task<JsonNode> valueTask; try { valueTask = GetPropertyAsync(propertyId); } catch (Exception ex) { valueTask = Task.FromException<JsonNode>(ex); } _ = valueTask.ContinueWith(t => { if (!t.IsFaulted) PropertyChanged?.Invoke(this, new WebSocketPropertyChangedEventArgs { PropertyId = propertyId, Value = t.Result }); }, TaskScheduler.Default); }
     void RaisePropertyChanged(string propertyId, JsonNode value) => PropertyChanged?.Invoke(this, new WebSocketPropertyChangedEventArgs { PropertyId = propertyId, Value = value });
 }
