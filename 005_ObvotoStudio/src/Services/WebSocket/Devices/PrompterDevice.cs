@@ -495,6 +495,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
         {
             case nameof(BasePrompterViewModel.ContentMode):
                 RaisePropertyChanged("contentMode");
+                RaisePropertyChanged("overlayType");
                 break;
             case nameof(VirtualPrompterViewModel.IsPoweredOn) when _viewModel is VirtualPrompterViewModel:
                 RaisePropertyChanged("isEnabled");
@@ -521,6 +522,8 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
                 RaisePropertyChanged("scrollingMode");
                 break;
             case nameof(ScriptModeViewModel.ScrollSpeed):
+                _valueObservation?.Dispose();
+                ObserveRangeValues();
                 RaisePropertyChanged("scrollSpeed");
                 break;
             case nameof(ScriptModeViewModel.CountdownSeconds):
@@ -619,9 +622,13 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
                 RaisePropertyChanged("isEnabled");
                 break;
             case nameof(ObvotoPrompterViewModel.Brightness):
+                _valueObservation?.Dispose();
+                ObserveRangeValues();
                 RaisePropertyChanged("brightness");
                 break;
             case nameof(ObvotoPrompterViewModel.Contrast):
+                _valueObservation?.Dispose();
+                ObserveRangeValues();
                 RaisePropertyChanged("contrast");
                 break;
             case nameof(ObvotoPrompterViewModel.IsPowerSettingEnabled):
@@ -633,19 +640,22 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
 
     private void ObserveRangeValues()
     {
+        var scrollSpeed = ScriptMode.ScrollSpeed;
         ObservationContext<BasePrompterViewModel> observation = new ObservationContext<BasePrompterViewModel>(_viewModel)
             .Add(OnScrollSpeedPropertyChanged,
-                 handler => ScriptMode.ScrollSpeed.PropertyChanged += handler,
-                 handler => ScriptMode.ScrollSpeed.PropertyChanged -= handler);
+                 handler => scrollSpeed.PropertyChanged += handler,
+                 handler => scrollSpeed.PropertyChanged -= handler);
 
         if (ObvotoViewModel is { } obvotoViewModel)
         {
+            var brightness = obvotoViewModel.Brightness;
+            var contrast = obvotoViewModel.Contrast;
             observation.Add(OnBrightnessPropertyChanged,
-                            handler => obvotoViewModel.Brightness.PropertyChanged += handler,
-                            handler => obvotoViewModel.Brightness.PropertyChanged -= handler);
+                            handler => brightness.PropertyChanged += handler,
+                            handler => brightness.PropertyChanged -= handler);
             observation.Add(OnContrastPropertyChanged,
-                            handler => obvotoViewModel.Contrast.PropertyChanged += handler,
-                            handler => obvotoViewModel.Contrast.PropertyChanged -= handler);
+                            handler => contrast.PropertyChanged += handler,
+                            handler => contrast.PropertyChanged -= handler);
         }
 
         observation.SubscribeAll();
