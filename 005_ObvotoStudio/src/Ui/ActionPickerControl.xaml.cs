@@ -189,6 +189,13 @@ internal sealed partial class ActionPickerControl : UserControl
                 continue;
             }
 
+            var existingIndex = _filteredActions.IndexOf(orderedActions[i]);
+            if (existingIndex > i)
+            {
+                _filteredActions.Move(existingIndex, i);
+                continue;
+            }
+
             _filteredActions.Insert(i, orderedActions[i]);
         }
     }
