@@ -176,7 +176,7 @@ namespace Obvoto.Studio.Ui
            // There is no CompleteUpdate here because no element is deferred.
            if (obj != null)
            {
-               if ((phase & (NOT_PHASED | DATA_CHANGED)) != 0)
+               if ((phase & ((1 << 0) | NOT_PHASED | DATA_CHANGED)) != 0)
                {
                 Update_DisplayName( obj.DisplayName , phase);
 
@@ -188,7 +188,7 @@ namespace Obvoto.Studio.Ui
         }
         private void Update_DisplayName(global::System.String obj, int phase)
         {
-             if ((phase & (NOT_PHASED | DATA_CHANGED)) != 0) 
+             if ((phase & ((1 << 0) | NOT_PHASED | DATA_CHANGED)) != 0) 
              {
                  // Target is checked because the TextBlock may already be collected. A null Target
                  // skips the update.
