@@ -30,6 +30,7 @@ namespace Obvoto.Studio.Ui
             void Refresh(string propertyName)
             {
                 bool all = string.IsNullOrEmpty(propertyName);
+                double position = viewModel.SliderPosition;
                 if (all
                     || propertyName == nameof(ISOSettingViewModel.SliderValue)
                     || propertyName == nameof(ISOSettingViewModel.MinValue)
@@ -47,17 +48,17 @@ namespace Obvoto.Studio.Ui
                 {
                     slider.Maximum = viewModel.SliderMaximum;
                 }
-                // Setting slider.Value raises ValueChanged, which writes the same position back to
-                // the view model, so this must stay a same-value write or the two would loop.
-                if (all || propertyName == nameof(ISOSettingViewModel.SliderPosition))
-                {
-                    slider.Value = viewModel.SliderPosition;
-                }
-                // Minimum is applied after Value, so a position below the old minimum can be
+                // Minimum is applied before Value, so a position below the old minimum is not
                 // clamped to it before the new minimum arrives.
                 if (all || propertyName == nameof(ISOSettingViewModel.SliderMinimum))
                 {
                     slider.Minimum = viewModel.SliderMinimum;
+                }
+                // Setting slider.Value raises ValueChanged, which writes the same position back to
+                // the view model, so this must stay a same-value write or the two would loop.
+                if (all || propertyName == nameof(ISOSettingViewModel.SliderPosition))
+                {
+                    slider.Value = position;
                 }
                 if (all || propertyName == nameof(ISOSettingViewModel.SliderDefaultPosition))
                 {
@@ -122,6 +123,7 @@ namespace Obvoto.Studio.Ui
             void Refresh(string propertyName)
             {
                 bool all = string.IsNullOrEmpty(propertyName);
+                double position = viewModel.SliderPosition;
                 if (all
                     || propertyName == nameof(ShutterSpeedSettingViewModel.SliderValue)
                     || propertyName == nameof(ShutterSpeedSettingViewModel.MinValue)
@@ -137,13 +139,13 @@ namespace Obvoto.Studio.Ui
                 {
                     slider.Maximum = viewModel.SliderMaximum;
                 }
-                if (all || propertyName == nameof(ShutterSpeedSettingViewModel.SliderPosition))
-                {
-                    slider.Value = viewModel.SliderPosition;
-                }
                 if (all || propertyName == nameof(ShutterSpeedSettingViewModel.SliderMinimum))
                 {
                     slider.Minimum = viewModel.SliderMinimum;
+                }
+                if (all || propertyName == nameof(ShutterSpeedSettingViewModel.SliderPosition))
+                {
+                    slider.Value = position;
                 }
                 if (all || propertyName == nameof(ShutterSpeedSettingViewModel.SliderDefaultPosition))
                 {
