@@ -95,6 +95,7 @@ public sealed partial class CameraSettingsTemplates
         {
             bool all = string.IsNullOrEmpty(e.PropertyName);
             string name = e.PropertyName;
+            var position = viewModel.SliderPosition;
 
             if (all || name == nameof(ContrastSettingViewModel.SliderValue) || name == nameof(ContrastSettingViewModel.MinValue) || name == nameof(ContrastSettingViewModel.UiUnit))
             {
@@ -112,13 +113,13 @@ public sealed partial class CameraSettingsTemplates
             {
                 slider.Maximum = viewModel.SliderMaximum;
             }
-            if (all || name == nameof(ContrastSettingViewModel.SliderPosition))
-            {
-                slider.Value = viewModel.SliderPosition;
-            }
             if (all || name == nameof(ContrastSettingViewModel.SliderMinimum))
             {
                 slider.Minimum = viewModel.SliderMinimum;
+            }
+            if (all || name == nameof(ContrastSettingViewModel.SliderPosition))
+            {
+                slider.Value = position;
             }
             if (all || name == nameof(ContrastSettingViewModel.SliderDefaultPosition))
             {
@@ -129,11 +130,10 @@ public sealed partial class CameraSettingsTemplates
         UpdateAudioVideoState();
         slider.StepFrequency = viewModel.SliderStepSize;
         slider.Maximum = viewModel.SliderMaximum;
-        // Value is assigned before Minimum, so a position below the slider's current Minimum is
-        // clamped up and the later Minimum change does not restore it; the same order is used in
-        // the property handler.
-        slider.Value = viewModel.SliderPosition;
+        // Minimum is assigned before Value, so a position below the slider's default Minimum is
+        // not clamped; the same order is used in the property handler.
         slider.Minimum = viewModel.SliderMinimum;
+        slider.Value = viewModel.SliderPosition;
         defaultValueBehavior.DefaultValue = viewModel.SliderDefaultPosition;
         UpdateHeaderValue();
 
