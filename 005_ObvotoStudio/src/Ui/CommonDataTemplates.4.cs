@@ -4,11 +4,13 @@ using Obvoto.Studio.ViewModels.Settings.Format;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
+using System.Runtime.CompilerServices;
 
 namespace Obvoto.Studio.Ui
 {
     public partial class CommonDataTemplates
     {
+        private static readonly ConditionalWeakTable<GroupedListView, object> formatListCallbackTokens = new ConditionalWeakTable<GroupedListView, object>();
         // Camera format setting: a setting row, a notice when another app holds the camera,
         // and a drop-down with the list of formats to choose from.
         private static void BindCameraFormatSetting(
@@ -18,6 +20,12 @@ namespace Obvoto.Studio.Ui
             DropDownButton formatButton,
             GroupedListView formatList)
         {
+            if (formatListCallbackTokens.TryGetValue(formatList, out var oldToken))
+            {
+                formatList.UnregisterPropertyChangedCallback(Selector.SelectedItemProperty, (long)oldToken);
+                formatListCallbackTokens.Remove(formatList);
+            }
+
             // With no view model, the controls keep whatever values they held before.
             if (viewModel is null)
             {
@@ -43,12 +51,13 @@ namespace Obvoto.Studio.Ui
             videoInUseInfo.Message = Converter.GetVideoInUseMessage(viewModel.AppUsingVideoDevice, viewModel.VideoDeviceName, viewModel.OtherAppFormat);
 
             // The chosen format flows back to the view model.
-            formatList.RegisterPropertyChangedCallback(Selector.SelectedItemProperty, (sender, property) =>
+            long token = formatList.RegisterPropertyChangedCallback(Selector.SelectedItemProperty, (sender, property) =>
             {
                 // The cast assumes every list item is a CameraFormatOption; a null selection
                 // passes through as null.
                 viewModel.SelectedOption = (CameraFormatOption)formatList.SelectedItem;
             });
+            formatListCallbackTokens.AddOrUpdate(formatList, token);
         }
 
         // Format option, both in the drop-down and in the list: shows the option's display name.
