@@ -589,13 +589,14 @@ namespace Obvoto.Studio.Ui
                     if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << (int)0))) != 0)
                     {
                         Update_AudioVideoState(obj.AudioVideoState, phase);
-                        // Maximum is applied before Value, so a gain above the old maximum sticks.
-                        // For example, with the range moving from 0–10 to 0–20 and a gain of 15,
-                        // setting Value first would clamp it to 10. Minimum comes last, so a gain
-                        // below the new minimum is raised to it.
+                        // Both bounds are applied before Value, so a gain outside the old range
+                        // sticks. For example, with the range moving from 0–10 to 0–20 and a gain
+                        // of 15, setting Value first would clamp it to 10. The gain is read before
+                        // the bounds move, and a gain below the new minimum is raised to it.
+                        double audioGain = obj.AudioGain;
                         Update_MaxAudioGain(obj.MaxAudioGain, phase);
-                        Update_AudioGain(obj.AudioGain, phase);
                         Update_MinAudioGain(obj.MinAudioGain, phase);
+                        Update_AudioGain(audioGain, phase);
                         Update_DefaultAudioGain(obj.DefaultAudioGain, phase);
                     }
                 }
