@@ -293,7 +293,7 @@ public sealed partial class FrameRegionPad : UserControl
         var grip = this.HitTest(pointer.Position);
         // A press outside the rectangle and its tolerance band is left unhandled for other
         // elements.
-        if (grip == FrameGrip.None)
+        if (grip == FrameGrip.None || (grip == FrameGrip.Interior && !this.IsPanTiltEnabled))
         {
             return;
         }
