@@ -333,7 +333,7 @@ namespace Obvoto.Studio.Ui
         {
            if (obj != null)
            {
-               if ((phase & (NOT_PHASED | DATA_CHANGED)) != 0)
+               if ((phase & ((1 << 0) | NOT_PHASED | DATA_CHANGED)) != 0)
                {
                // The borders are realized before their tag text is set. Connect first applies the
                // old deferred text, and Update_HdrTag or Update_SdrTag then overwrites it with the
@@ -353,7 +353,7 @@ namespace Obvoto.Studio.Ui
         }
         private void Update_DisplayName(global::System.String obj, int phase)
         {
-             if ((phase & (NOT_PHASED | DATA_CHANGED)) != 0) 
+             if ((phase & ((1 << 0) | NOT_PHASED | DATA_CHANGED)) != 0) 
              {
                        CommonDataTemplates.XamlBindingSetters.Set_Microsoft_UI_Xaml_Controls_TextBlock_Text(obj40, obj, null) ;
            
@@ -362,7 +362,7 @@ namespace Obvoto.Studio.Ui
         }
         private void Update_IsSdr(global::System.Boolean obj, int phase)
         {
-             if ((phase & (NOT_PHASED | DATA_CHANGED)) != 0) 
+             if ((phase & ((1 << 0) | NOT_PHASED | DATA_CHANGED)) != 0) 
              {
                  // Recorded before acting, so a later queued UpdateUnloadedElement sees the
                  // current state.
@@ -393,7 +393,7 @@ namespace Obvoto.Studio.Ui
         }
         private void Update_IsHdr(global::System.Boolean obj, int phase)
         {
-             if ((phase & (NOT_PHASED | DATA_CHANGED)) != 0) 
+             if ((phase & ((1 << 0) | NOT_PHASED | DATA_CHANGED)) != 0) 
              {
                  obj42LoadDeferredValue = obj;
 
@@ -420,7 +420,7 @@ namespace Obvoto.Studio.Ui
         }
         private void Update_HdrTag(global::System.String obj, int phase)
         {
-             if ((phase & (NOT_PHASED | DATA_CHANGED)) != 0) 
+             if ((phase & ((1 << 0) | NOT_PHASED | DATA_CHANGED)) != 0) 
              {
                  // If the TextBlock is not realized, the value is stored for Connect to apply.
                  if(obj43 != null)
@@ -437,7 +437,7 @@ namespace Obvoto.Studio.Ui
         }
         private void Update_SdrTag(global::System.String obj, int phase)
         {
-             if ((phase & (NOT_PHASED | DATA_CHANGED)) != 0) 
+             if ((phase & ((1 << 0) | NOT_PHASED | DATA_CHANGED)) != 0) 
              {
                  if(obj44 != null)
                  {
