@@ -75,7 +75,7 @@ namespace Obvoto.Studio.Ui
 			else if (HasMissingPermissions)
 			{
 				// Show warning dot immediately when we know permissions are missing
-				SetVisualStateImmediate(0.0f, new Vector3(HiddenScale, HiddenScale, 1));
+				SetVisualStateImmediate(1.0f, new Vector3(1, 1, 1));
 				WarningDot.Visibility = Visibility.Visible;
 				SetParentBadgeVisibility(Visibility.Visible);
 			}
@@ -156,6 +156,8 @@ namespace Obvoto.Studio.Ui
 			{
 				// While recording, the warning stays hidden; the deferred collapse shows it once
 				// recording stops.
+				SetVisualStateImmediate(hasMissingPermissions ? 1.0f : 0.0f,
+					hasMissingPermissions ? new Vector3(1, 1, 1) : new Vector3(HiddenScale, HiddenScale, 1));
 				WarningDot.Visibility = hasMissingPermissions ? Visibility.Visible : Visibility.Collapsed;
 				SetParentBadgeVisibility(hasMissingPermissions ? Visibility.Visible : Visibility.Collapsed);
 			}
@@ -177,6 +179,7 @@ namespace Obvoto.Studio.Ui
 			if (HasMissingPermissions)
 			{
 				// Show warning dot immediately so it stays visible
+				SetVisualStateImmediate(1.0f, new Vector3(1, 1, 1));
 				WarningDot.Visibility = Visibility.Visible;
 			}
 			else
