@@ -86,10 +86,12 @@ internal class AudioVideoInfoViewModel : ObservableObject, IDisposable
         // change.
         OutputSignalInfo.Update(Model.InputSignalStatus, Model.OutputSignalStatus);
         VideoPreviewInfo.AvailableFormats = Model.AvailableVideoPreviewFormats;
-        // This assignment can raise PropertyChanged on VideoPreviewInfo, which reaches
-        // OnSourceFormatPropertyChanged and passes the model's reported format back through
+        // This assignment can raise PropertyChanged on VideoPreviewInfo, so the handler is detached
+        // around it and the model's reported format is not passed back through
         // OverrideVideoPreviewFormat.
+        VideoPreviewInfo.PropertyChanged -= OnSourceFormatPropertyChanged;
         VideoPreviewInfo.CurrentFormat = Model.VideoPreviewInfo;
+        VideoPreviewInfo.PropertyChanged += OnSourceFormatPropertyChanged;
         RecordingInfo.CurrentRecordingFormat = Model.RecordingInfo;
     }
 

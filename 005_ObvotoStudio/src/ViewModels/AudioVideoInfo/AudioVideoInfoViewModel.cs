@@ -83,10 +83,11 @@ internal class AudioVideoInfoViewModel : ObservableObject, IDisposable
         OutputSignalInfo.Update(Model.InputSignalStatus, Model.OutputSignalStatus);
         VideoPreviewInfo.AvailableFormats = Model.AvailableVideoPreviewFormats;
         // AvailableFormats is assigned first, so any change notification from CurrentFormat fires
-        // with the list already matching the model. That notification reaches
-        // OnSourceFormatPropertyChanged and can pass the model's own format back to it as an
-        // override.
+        // with the list already matching the model. The handler is detached around it, so the
+        // model's own format is not passed back to it as an override.
+        VideoPreviewInfo.PropertyChanged -= OnSourceFormatPropertyChanged;
         VideoPreviewInfo.CurrentFormat = Model.VideoPreviewInfo;
+        VideoPreviewInfo.PropertyChanged += OnSourceFormatPropertyChanged;
         RecordingInfo.CurrentRecordingFormat = Model.RecordingInfo;
     }
 
