@@ -66,6 +66,7 @@ internal sealed partial class MarketplaceViewModel : ObservableObject, IMarketpl
             {
                 // Drives the Account dialog's primary "Sign in" button enable state.
                 OnPropertyChanged(nameof(CanSignIn));
+                OnPropertyChanged(nameof(AccountStatusText));
             }
         }
     }
@@ -181,6 +182,7 @@ internal sealed partial class MarketplaceViewModel : ObservableObject, IMarketpl
         OnPropertyChanged(nameof(AccountStatusText));
         OnPropertyChanged(nameof(SignedInVisibility));
         OnPropertyChanged(nameof(SignedOutVisibility));
+        OnPropertyChanged(nameof(CanSignIn));
     }
 
     #region IMarketplaceSignIn Implementation
