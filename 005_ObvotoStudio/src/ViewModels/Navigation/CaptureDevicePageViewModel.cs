@@ -234,7 +234,15 @@ internal sealed partial class CaptureDevicePageViewModel : ObservableObject, IDi
         // OnPermissionScreenViewModelChanged.
         PermissionScreenViewModel = null;
         ReportPermissionScreen();
+        await CompleteActivationAsync();
+    }
 
+    /// <summary>
+    /// The part of activation that needs permissions; it runs again when permissions are granted
+    /// while the page is active.
+    /// </summary>
+    private async Task CompleteActivationAsync()
+    {
         // Guarded so repeated activation adds the handler only once; DeactivateAsync and Dispose
         // remove it.
         if (!_isSubscribedToAudioDevices)
@@ -366,9 +374,9 @@ internal sealed partial class CaptureDevicePageViewModel : ObservableObject, IDi
 
             if (_isActive)
             {
-                // Not awaited; the session is set up in the background while the permission screen
-                // goes away.
-                _ = EnsureSelectedDeviceSessionAsync();
+                // Not awaited; the session, preview and settings are set up in the background while
+                // the permission screen goes away.
+                _ = CompleteActivationAsync();
             }
         }
         else
