@@ -120,10 +120,10 @@ internal sealed partial class ShortcutsPageViewModel : ObservableObject, IShortc
     }
 
     /// <summary>
-    /// The Default column sets no comparer, so rows keep the order in which they were added.
+    /// The None column sets no comparer, so rows keep the order in which they were added.
     /// </summary>
     private IComparer<ShortcutBindingViewModel>? CreateSortComparer() =>
-        SortColumn == ShortcutSortColumn.Default
+        SortColumn == ShortcutSortColumn.None
             ? null
             : new ShortcutBindingViewModelComparer(SortColumn, SortDescending);
 
