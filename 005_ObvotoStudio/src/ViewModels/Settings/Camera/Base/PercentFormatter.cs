@@ -55,8 +55,7 @@ internal class PercentFormatter : INumberFormatter2, INumberParser
 
     /// <summary>
     /// Null or empty text returns null, which makes every parser report failure. Only one trailing
-    /// "%" is removed, with the surrounding whitespace, so "50 %" becomes "50". A leading "%" is
-    /// kept and fails to parse.
+    /// or leading "%" is removed, with the surrounding whitespace, so "50 %" and "% 50" become "50".
     /// </summary>
     private static string? StripPercentSign(string text)
     {
@@ -69,6 +68,10 @@ internal class PercentFormatter : INumberFormatter2, INumberParser
         if (text.EndsWith("%"))
         {
             text = text.Substring(0, text.Length - 1).TrimEnd();
+        }
+        else if (text.StartsWith("%"))
+        {
+            text = text.Substring(1).TrimStart();
         }
         return text;
     }
