@@ -388,6 +388,11 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera
                 // A disabled choice is reverted inside ApplyFromModel so the revert itself
                 // triggers no write.
                 ApplyFromModel(() => SelectedOptionIndex = oldValue);
+                if (oldValue >= 0 && oldValue < Options.Count)
+                {
+                    SetSelectedVisibleIndexFrom(oldValue);
+                }
+
                 return;
             }
 
