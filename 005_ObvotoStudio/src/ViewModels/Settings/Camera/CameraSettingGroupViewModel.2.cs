@@ -12,7 +12,7 @@ namespace Obvoto.Studio.ViewModels.Settings.Camera;
 /// Groups child settings under one expandable section whose expanded state is persisted per device
 /// and per section key.
 /// </summary>
-internal abstract class CameraSettingGroupViewModel : SettingItemViewModel
+internal abstract partial class CameraSettingGroupViewModel : SettingItemViewModel
 {
     private readonly ExpandableSectionState _expansionState;
     private readonly ObservableCollection<SettingItemViewModel> _settings = [];
