@@ -53,8 +53,8 @@ internal partial class ColorRangeSettingViewModel : SettingItemViewModel
 		var colorRangeViewModel = ColorRanges
 			.FirstOrDefault(c => c.Value == selectedColorRange);
 
-		// Sets the backing field directly, so this sync raises the change handler with the old
-		// value, and a null old value means the device is not written back to.
+		// Sets the backing field directly, and a selection that matches what the device reports
+		// is not written back to it.
 		SetProperty(ref _selectedColorRange, colorRangeViewModel, nameof(SelectedColorRange));
 	}
 
@@ -71,9 +71,8 @@ internal partial class ColorRangeSettingViewModel : SettingItemViewModel
 				return;
 			}
 
-			// The first selection made after construction has a null old value and only mirrors
-			// the device, so it is not sent back.
-			if (oldValue is not null)
+			// A selection that only mirrors the device's current range is not sent back.
+			if (newValue.Value != await Model.GetColorRangeAsync())
 			{
 				var isSuccess = await Model.SetColorRangeAsync(newValue.Value);
 				if (!isSuccess)
