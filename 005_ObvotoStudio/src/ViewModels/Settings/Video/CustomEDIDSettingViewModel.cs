@@ -60,6 +60,7 @@ internal partial class CustomEDIDSettingViewModel : SettingItemViewModel
 		// writing.
 		if (currentEdid.FilePath.Equals(edid.FilePath, StringComparison.OrdinalIgnoreCase))
 		{
+			_pendingSelectedEdidFilePath = string.Empty;
 			return true;
 		}
 
