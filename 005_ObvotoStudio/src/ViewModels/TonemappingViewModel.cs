@@ -124,12 +124,13 @@ internal sealed partial class TonemappingViewModel : ObservableObject
             return;
         }
 
-        // The capture service is told what hardware mapping was requested, not what the device
-        // reported, and the software flag is set after it.
+        // The capture service is told whether the device took the requested hardware mapping, and
+        // the software flag is set after it, taking over when requested hardware mapping was refused.
         if (mediaCapture is not null)
         {
-            await mediaCapture.SetInputAlreadyTonemappedAsync(state.IsHardwareTonemappingEnabled);
-            await mediaCapture.SetSoftwareTonemappingEnabledAsync(state.IsSoftwareTonemappingEnabled);
+            await mediaCapture.SetInputAlreadyTonemappedAsync(state.IsHardwareTonemappingEnabled && isHardwareTonemappingEnabled);
+            await mediaCapture.SetSoftwareTonemappingEnabledAsync(
+                state.IsSoftwareTonemappingEnabled || (state.IsHardwareTonemappingEnabled && !isHardwareTonemappingEnabled));
         }
 
         EffectiveTonemappingStateText = CreateEffectiveStateText(state, isInputHdr, isDisplayHdr);
