@@ -43,8 +43,8 @@ internal sealed partial class CaptureDevicePage : Page
         Bind(CaptureSettingLoadingRing, ProgressRing.IsActiveProperty, "SelectedCaptureSettingCategory.IsLoading");
 
         // Audio
-        Bind(MuteToggleButton, ToggleButton.IsCheckedProperty, "AudioVideoController.IsAudioMuted");
-        Bind(VolumeSlider, HorizontalLevelSlider.SliderValueProperty, "AudioVideoController.AudioVolume");
+        Bind(MuteToggleButton, ToggleButton.IsCheckedProperty, "AudioVideoController.IsAudioMuted", mode: BindingMode.TwoWay);
+        Bind(VolumeSlider, HorizontalLevelSlider.SliderValueProperty, "AudioVideoController.AudioVolume", mode: BindingMode.TwoWay);
         Bind(VolumeSlider, HorizontalLevelSlider.ValueLeftProperty, "AudioVideoController.AudioPeakVolume.LevelLeft");
         Bind(VolumeSlider, HorizontalLevelSlider.ValueRightProperty, "AudioVideoController.AudioPeakVolume.LevelRight");
 
