@@ -155,11 +155,13 @@ public class EWLW_DEVICE_HANDLE_LIST : IDisposable, IEnumerable<EWLW_DEVICE_HAND
   }
 
   /// <summary>
-  /// Inserts before node.Next; when node is the last element, Next is null and this throws, whereas
-  /// the node overload routes that case to AddLast.
+  /// Inserts before node.Next; when node is the last element, Next is null and the value is
+  /// appended with AddLast, as the node overload does.
   /// </summary>
   public EWLW_DEVICE_HANDLE_LISTNode AddAfter(EWLW_DEVICE_HANDLE_LISTNode node, EWLW_DEVICE_HANDLE value) {
     node = node.Next;
+    if (node == null)
+      return this.AddLast(value);
     return new EWLW_DEVICE_HANDLE_LISTNode(insertNode(node.iter, value), this);
   }
 
@@ -423,14 +425,16 @@ public class EWLW_DEVICE_HANDLE_LIST : IDisposable, IEnumerable<EWLW_DEVICE_HAND
 
     public EWLW_DEVICE_HANDLE_LISTNode Next {
       get {
-        // Asks for the next iterator twice; a zero iterator marks the end and gives null.
-        return ((list.getNextIter(iter) == System.IntPtr.Zero) ? null : new EWLW_DEVICE_HANDLE_LISTNode(list.getNextIter(iter), list));
+        // Asks for the next iterator once; a zero iterator marks the end and gives null.
+        IntPtr nextIter = list.getNextIter(iter);
+        return ((nextIter == System.IntPtr.Zero) ? null : new EWLW_DEVICE_HANDLE_LISTNode(nextIter, list));
       }
     }
 
     public EWLW_DEVICE_HANDLE_LISTNode Previous {
       get {
-        return ((list.getPrevIter(iter) == System.IntPtr.Zero) ? null : new EWLW_DEVICE_HANDLE_LISTNode(list.getPrevIter(iter), list));
+        IntPtr prevIter = list.getPrevIter(iter);
+        return ((prevIter == System.IntPtr.Zero) ? null : new EWLW_DEVICE_HANDLE_LISTNode(prevIter, list));
       }
     }
 
