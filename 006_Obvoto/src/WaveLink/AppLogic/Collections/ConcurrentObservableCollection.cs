@@ -76,6 +76,14 @@ internal class ConcurrentObservableCollection<T> : ObservableCollection<T>
         }
     }
 
+    public new bool Remove(T item)
+    {
+        using (_syncRoot.EnterScope())
+        {
+            return base.Remove(item);
+        }
+    }
+
     protected override void RemoveItem(int index)
     {
         using (_syncRoot.EnterScope())
