@@ -249,7 +249,7 @@ internal static class AudioEngineCall
     {
         if (HasMixIndex(mixId, out int mixIndex))
         {
-            return $"{EWLWApi.kSessionInfoLevel}{EWLWApi.kSessionFieldMaximizerAmount}/{mixIndex}{EWLWApi.kSessionFieldMaximizerAttenuation}";
+            return $"{EWLWApi.kSessionInfoLevel}{EWLWApi.kSessionFieldMixer}/{mixIndex}{EWLWApi.kSessionFieldMaximizerAttenuation}";
         }
         return string.Empty;
     }
