@@ -80,7 +80,7 @@ sealed internal class VirtualAudioInputModel : AudioInputModel, IVirtualAudioInp
 
     public void LoadAudioApps(IEnumerable<AudioAppSettings> audioAppConfigurations)
     {
-        foreach (var config in audioAppConfigurations)
+        foreach (var config in audioAppConfigurations ?? Enumerable.Empty<AudioAppSettings>())
         {
             // A saved entry with both a source computer name and a remote mix id is treated as a
             // remote cast source and never goes through package lookup. A missing icon id falls
