@@ -247,7 +247,7 @@ internal abstract class WaveHardwareInputModelBase : AudioInputModel, IWaveHardw
     {
         using System.Threading.Lock.Scope recoveryScope = this._pipelineRecoveryLock.EnterScope();
 
-        if (this._isDisposed || this._detachedFromMix)
+        if (this._isDisposed || this._detachedFromMix || this._suppressPipelineBridging)
         {
             this._logger.LogDebug("Skipped pipeline recovery after {Reason} because the input is unavailable.", reason);
             return;
