@@ -387,6 +387,12 @@ internal class AudioMixModel : IAudioMixModel, IDisposable, INotifyUpdated
                         continue;
                     }
 
+                    // An XLR Pro hardware output is routed rather than piped, as in RemoveOutputDevice.
+                    if (IsXlrProHardwareOutput(outputDevice))
+                    {
+                        continue;
+                    }
+
                     if (!_audioPipelines.CreatePipeline(AudioDeviceInfo, outputDevice.AudioDeviceModel.EndpointId))
                     {
                         _logger.LogWarning("Pipeline creation failed for output device {DeviceId} in mix {MixId}.",
@@ -408,6 +414,13 @@ internal class AudioMixModel : IAudioMixModel, IDisposable, INotifyUpdated
     public void ReloadOutputDevice(IOutputDevice outputDevice)
     {
         if (outputDevice is not IOAudioDevice reloadableDevice)
+        {
+            return;
+        }
+
+        // An XLR Pro hardware output is routed rather than piped, as in RemoveOutputDevice; its
+        // routing does not follow the endpoint, so nothing is rebuilt here.
+        if (IsXlrProHardwareOutput(outputDevice))
         {
             return;
         }
