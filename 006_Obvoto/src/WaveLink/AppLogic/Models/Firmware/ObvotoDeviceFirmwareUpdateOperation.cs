@@ -158,7 +158,7 @@ namespace Obvoto.WaveLink.AppLogic.Models.Firmware
                 _logger.LogError("Failed to prepare firmware update for device " + obvotoDeviceID + " and file path " + manualFilePath);
             }
 
-            return obvotoEngineResIsSuccess;
+            return obvotoEngineResIsSuccess && firmwareInfo is not null;
         }
 
         /// <summary>
