@@ -201,9 +201,18 @@ internal sealed class IODeviceManager(IAudioDeviceManager audioDeviceManager, IL
 
         lock (_lock)
         {
-            // Cleared wrappers are not disposed here, unlike in Dispose. Between clearing and
+            // Cleared wrappers are disposed here, as in Dispose. Between clearing and
             // rebuilding, lookups return nothing.
+            foreach (var device in _inputDevices.Values)
+            {
+                device.Dispose();
+            }
             _inputDevices.Clear();
+
+            foreach (var device in _outputDevices.Values)
+            {
+                device.Dispose();
+            }
             _outputDevices.Clear();
         }
 
