@@ -925,6 +925,10 @@ internal sealed partial class MMAudioDeviceModel : IMMAudioDeviceModel, IDisposa
         {
             HandleWindowsAudioServiceNotRunning(ex, "reconnecting audio device");
         }
+        catch (COMException ex)
+        {
+            _log.LogWarning(ex, "Failed to reconnect device {DeviceId}", EndpointId);
+        }
         finally
         {
             lock (_reconnectLock)
