@@ -151,7 +151,13 @@ public static class WaveformPeaks
             }
 
             // RIFF chunks are word-aligned: odd-sized payloads carry a pad byte the next header must skip.
-            cursor = payload + chunkSize + (chunkSize & 1);
+            var next = (long)payload + chunkSize + (chunkSize & 1);
+            if (next > wav.Length)
+            {
+                return false;
+            }
+
+            cursor = (int)next;
         }
 
         return false;
