@@ -110,8 +110,9 @@ internal static partial class OffloadedAudioEndpointResolver
 
         foreach ((string instanceId, Guid? nodeContainer) in EnumeratePresentUsbNodes())
         {
-            // Returns the first node in enumeration order that shares the container.
-            if (nodeContainer == container)
+            // Returns the first non-interface node in enumeration order that shares the container.
+            if (nodeContainer == container
+                && !instanceId.Contains("&MI_", StringComparison.OrdinalIgnoreCase))
                 return instanceId;
         }
 
