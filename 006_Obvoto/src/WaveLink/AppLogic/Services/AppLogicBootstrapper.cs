@@ -233,9 +233,11 @@ namespace Obvoto.WaveLink.AppLogic.Services
                 ct.ThrowIfCancellationRequested();
 
                 _log.LogInformation("Re-init: Configuration");
-                // Null means no pre-startup device; the configuration uses the current Windows
-                // default.
-                _configuration.Load(null);
+                // The saved default output is resolved against the re-created devices; null means
+                // the configuration uses the current Windows default.
+                _configuration.Load(savedDefaultOutput is null
+                    ? null
+                    : _audioDeviceManager.GetAudioDeviceByEndpointId(savedDefaultOutput.EndpointId));
 
                 // Restore system default devices (WDM drivers may have set themselves as default)
                 _audioDeviceManager.TrySetDefaultDevice(savedDefaultOutput, false);
