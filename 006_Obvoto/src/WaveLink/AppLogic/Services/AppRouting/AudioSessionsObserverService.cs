@@ -99,9 +99,9 @@ internal sealed class AudioSessionsObserverService : IAudioSessionsObserverServi
                 // Walks backwards so RemoveAt does not shift entries not yet visited.
                 for (int i = sessions.Count - 1; i >= 0; i--)
                 {
-                    // Matched by process id, not by object: an existing entry stays even if the
-                    // device now reports a new session object for that process.
-                    if (currentSessions.Any(s => s.ProcessId == sessions[i].ProcessId))
+                    // Matched by session, not by process id: an entry is replaced when the device
+                    // now reports a new session object for that process.
+                    if (currentSessions.Contains(sessions[i]))
                     {
                         continue;
                     }
