@@ -198,8 +198,8 @@ internal class DuckingWrapper : IDuckingWrapper, IDisposable
             // channel is switched to sidechain only after its key routing is in place.
             PushGlobalParametersToAllChannels();
             PushKeySignalConfiguration();
-            // This pass only ever writes 3, so it never turns ducking off for a pair that no
-            // longer ducks; clearing is left to SetFxSelectForInputInMix.
+            // This pass sets sidechain where a pair ducks and resets channels that no longer
+            // duck back to direct.
             PushFxSelectForAllInputsAndMixes();
         }
         catch (Exception e)
@@ -248,6 +248,7 @@ internal class DuckingWrapper : IDuckingWrapper, IDisposable
             bool isDuckingThisInput = IsDuckingAgainstAnyInput(input);
             if (!isDuckingThisInput)
             {
+                UpdateFxSelectForInput(input);
                 continue;
             }
 
@@ -262,11 +263,7 @@ internal class DuckingWrapper : IDuckingWrapper, IDisposable
                                   && mixStates.TryGetValue(mix.AudioMixId.Id, out bool enabled)
                                   && enabled;
 
-                if (shouldDuck)
-                {
-                    _audioEngine.SetSoftwareMixerIntValueForKey(
-                        AudioEngineCall.GetOrSetFxSelect(duckingMix, duckingChannel), 3);
-                }
+                SetFxSelectForInputInMix(duckingMix, duckingChannel, shouldDuck);
             }
         }
     }
@@ -373,7 +370,7 @@ internal class DuckingWrapper : IDuckingWrapper, IDisposable
     public DuckingSettings GetConfiguration()
     {
         // Held settings win over the live maps, so a save made while ducking is unsupported writes
-        // back exactly what was loaded.
+        // back what was loaded, with any later level or timing changes.
         if (_persistedSettings != null)
         {
             return _persistedSettings;
@@ -517,6 +514,11 @@ internal class DuckingWrapper : IDuckingWrapper, IDisposable
 
     public void SetKeyChannel(IAudioInputModel audioInputModel, bool isKeyChannel)
     {
+        if (!InputDuckings.ContainsKey(audioInputModel.InputId.Id))
+        {
+            return;
+        }
+
         KeyInputMap[audioInputModel.InputId.Id] = isKeyChannel;
         // Changing the key flag in either direction clears every target this input had, so a
         // re-enabled key starts with no inputs ducking against it.
@@ -680,9 +682,9 @@ internal class DuckingWrapper : IDuckingWrapper, IDisposable
             {
                 if (DuckingEnabledStates.TryGetValue(input.InputId.Id, out IDictionary<string, bool>? mixStates))
                 {
-                    // Every listed mix is forced to enabled for every known input, overwriting a
-                    // user's earlier choice for a mix id that reappears in the reset.
-                    mixStates[mix.AudioMixId.Id] = true;
+                    // Mixes already known for an input keep their state; only new mix ids are
+                    // added as enabled.
+                    mixStates.TryAdd(mix.AudioMixId.Id, true);
                 }
             }
         }
@@ -855,6 +857,10 @@ internal class DuckingWrapper : IDuckingWrapper, IDisposable
         }
 
         _duckingSensitivity = value;
+        if (_persistedSettings != null)
+        {
+            _persistedSettings.Sensitivity = value;
+        }
         // The persisted-state event fires before the hardware write and even when ducking is
         // unsupported, so the new value is saved either way.
         PersistedStateChanged?.Invoke(this, EventArgs.Empty);
@@ -894,6 +900,10 @@ internal class DuckingWrapper : IDuckingWrapper, IDisposable
         }
 
         _duckingAmount = value;
+        if (_persistedSettings != null)
+        {
+            _persistedSettings.Amount = value;
+        }
         PersistedStateChanged?.Invoke(this, EventArgs.Empty);
 
         if (!IsDuckingSupported)
@@ -929,6 +939,10 @@ internal class DuckingWrapper : IDuckingWrapper, IDisposable
         }
 
         _duckingSpeed = value;
+        if (_persistedSettings != null)
+        {
+            _persistedSettings.Speed = value;
+        }
         PersistedStateChanged?.Invoke(this, EventArgs.Empty);
 
         if (!IsDuckingSupported)
