@@ -206,10 +206,10 @@ namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost
             string arguments = "/c ";
             try
             {
-                // Commands are chained with &&, so the first failing del or rmdir stops the
+                // Commands are chained with &, so a failing del or rmdir does not stop the
                 // remaining deletions. Existing files get del and everything else gets rmdir /s
                 // /q, which also removes whole .vst3 bundle folders.
-                arguments += string.Join(" && ", foldersToDelete.Select(pluginPath => fileSystem.File.Exists(pluginPath) ? $"del \"{pluginPath}\"" : $"rmdir /s /q \"{pluginPath}\""));
+                arguments += string.Join(" & ", foldersToDelete.Select(pluginPath => fileSystem.File.Exists(pluginPath) ? $"del \"{pluginPath}\"" : $"rmdir /s /q \"{pluginPath}\""));
             }
             catch (Exception e)
             {
