@@ -281,7 +281,7 @@ namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost
                 }
 
                 // Safety net - covers HID-only setups
-                if (_hidDeviceRegistry.Devices.Count > 0 && !_pluginManagers.ContainsKey(SoftwarePluginHostId))
+                if (_hidDeviceRegistry.Devices.Count > 0 && !(_pluginManagers.TryGetValue(SoftwarePluginHostId, out var existingSoftwareHost) && existingSoftwareHost.IsRunning))
                 {
                     var firstVoxara = _hidDeviceRegistry.Devices[0];
                     try
