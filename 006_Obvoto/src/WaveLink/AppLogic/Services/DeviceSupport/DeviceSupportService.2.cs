@@ -174,6 +174,8 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
         }
 
         using var deviceInfo = _audioEngine.GetDeviceInfo(deviceHandle);
+        if (deviceInfo is null)
+            return new Version();
         return new(deviceInfo.fwVersion.major, deviceInfo.fwVersion.minor, deviceInfo.fwVersion.patch);
     }
 
