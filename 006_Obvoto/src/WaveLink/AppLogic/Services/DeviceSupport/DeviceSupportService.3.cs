@@ -212,7 +212,7 @@ internal partial class DeviceSupportService
             {
                 WriteLegacyParameter(inputId, Input.DirectMonitorVolume, monitorVolume, writtenParameters);
             }
-            else if (pair.Key == Input.IsClipGuardOn.Name && value.TryGetInt32(out int clipGuardState))
+            else if (pair.Key == Input.IsClipGuardOn.Name && value.ValueKind == JsonValueKind.Number && value.TryGetInt32(out int clipGuardState))
             {
                 // Clip guard is read as an int, not a bool, so a stored boolean for it is ignored.
                 WriteLegacyParameter(inputId, Input.IsClipGuardOn, clipGuardState, writtenParameters);
