@@ -567,9 +567,9 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
     /// <summary>
     /// KNOB.USB.OUTPUTS.SOURCE
     /// </summary>
-    private int GetUSBOutputsSourceSelect(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
+    private int GetUSBOutputsSourceSelect(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, AudioInputId inputId)
     {
-        return _audioEngine.GetIntValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, DeviceSettingParameters.Device.USBOutputsSourceSelect));
+        return _audioEngine.GetIntValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, DeviceSettingParameters.Device.USBOutputsSourceSelect, inputId));
     }
 
     /// <summary>
@@ -577,8 +577,8 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
     /// </summary>
     private void SetUSBOutputsSourceSelect(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, int usbOutputsSourceSelect, AudioInputId inputId)
     {
-        // Unlike the getter, the setter keys on the input id, so reads and writes may resolve to
-        // different keys for the same device.
+        // Like the getter, the setter keys on the input id, so reads and writes resolve to the
+        // same key for the same input.
         _audioEngine.SetIntValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, DeviceSettingParameters.Device.USBOutputsSourceSelect, inputId), usbOutputsSourceSelect);
     }
     #endregion

@@ -294,7 +294,7 @@ internal partial class DeviceSupportService
 
             if (DeviceSettingParameters.Device.USBOutputsSourceSelect == parameter)
             {
-                return _owner.GetUSBOutputsSourceSelect(_deviceHandle, _hardwareInput.WaveDeviceType);
+                return _owner.GetUSBOutputsSourceSelect(_deviceHandle, _hardwareInput.WaveDeviceType, _inputId);
             }
 
             // LED settings are device-wide. Each colour is read as three separate R, G and B
