@@ -84,7 +84,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         if (!_pendingWrites.IsEmpty || !_pendingMultiColorEffects.IsEmpty || !_pendingStaticColorEffects.IsEmpty || !_pendingRestoreEffect.IsEmpty || !_pendingTopRgbColor.IsEmpty)
         {
             if (_pendingSignal.CurrentCount == 0)
-                _pendingSignal.Release();
+                SignalPending();
         }
     }
 
@@ -286,7 +286,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         if (state.LedBrightness is { } b)
             _pendingWrites[(containerId, DeviceSettingParameters.Lighting.LedBrightness.Name)] = (DeviceSettingParameters.Lighting.LedBrightness, (int)b);
         if (_pendingSignal.CurrentCount == 0)
-            _pendingSignal.Release();
+            SignalPending();
     }
 
     /// <summary>
@@ -405,7 +405,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
             else
             {
                 _pendingWrites[(containerId, parameter.Name)] = (parameter, value);
-                if (_pendingSignal.CurrentCount == 0) _pendingSignal.Release();
+                if (_pendingSignal.CurrentCount == 0) SignalPending();
             }
             return;
         }
@@ -413,7 +413,13 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         // Everything else is queued, including lighting values, so that the device writes happen
         // in order on the worker.
         _pendingWrites[(containerId, parameter.Name)] = (parameter, value);
-        if (_pendingSignal.CurrentCount == 0) _pendingSignal.Release();
+        if (_pendingSignal.CurrentCount == 0) SignalPending();
+    }
+
+    private void SignalPending()
+    {
+        try { _pendingSignal.Release(); }
+        catch (SemaphoreFullException) { }
     }
 
     /// <summary>
@@ -475,10 +481,19 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
                         }
                         // Restoring the effect only queues its writes, and those run later in this
                         // same pass. The mute-ring colors are written directly at this point.
-                        EnqueueSelectedEffect(key, state, device);
-                        // This call has no catch of its own. If it fails, the exception leaves the
-                        // loop body and the worker stops.
-                        await device.SetTopRgbColorAsync(BuildTopRgbColorSettings(state)).ConfigureAwait(false);
+                        try
+                        {
+                            EnqueueSelectedEffect(key, state, device);
+                            // This call shares the catch below with the effect restore.
+                            await device.SetTopRgbColorAsync(BuildTopRgbColorSettings(state)).ConfigureAwait(false);
+                        }
+                        catch (OperationCanceledException)
+                        {
+                            throw;
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                 }
 
@@ -567,7 +582,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
                 if (!_pendingWrites.IsEmpty || !_pendingMultiColorEffects.IsEmpty || !_pendingStaticColorEffects.IsEmpty || !_pendingRestoreEffect.IsEmpty || !_pendingTopRgbColor.IsEmpty)
                 {
                     if (_pendingSignal.CurrentCount == 0)
-                        _pendingSignal.Release();
+                        SignalPending();
                 }
             }
             catch (OperationCanceledException)
@@ -1225,7 +1240,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
                     // The whole state object is queued, so the preset and colors it holds when the
                     // worker runs are the ones written.
                     _pendingStaticColorEffects[containerId] = s;
-                    if (_pendingSignal.CurrentCount == 0) _pendingSignal.Release();
+                    if (_pendingSignal.CurrentCount == 0) SignalPending();
                 }
                 break;
 
@@ -1239,13 +1254,13 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
     private void EnqueueMultiColorEffect(string containerId, VoxaraMultiColorEffect effect, byte extraArg0, byte extraArg1)
     {
         _pendingMultiColorEffects[containerId] = (effect, extraArg0, extraArg1);
-        if (_pendingSignal.CurrentCount == 0) _pendingSignal.Release();
+        if (_pendingSignal.CurrentCount == 0) SignalPending();
     }
 
     private void MarkTopRgbColorDirty(string containerId)
     {
         _pendingTopRgbColor[containerId] = 0;
-        if (_pendingSignal.CurrentCount == 0) _pendingSignal.Release();
+        if (_pendingSignal.CurrentCount == 0) SignalPending();
     }
 
     /// <summary>
@@ -1766,6 +1781,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         DeviceSettingParameters.Lighting.WatercolorColor2B,
         DeviceSettingParameters.Lighting.WatercolorOverlayColorMode,
         DeviceSettingParameters.Lighting.WatercolorSpeed,
+        DeviceSettingParameters.Lighting.IsWatercolorClippingModeOn,
         DeviceSettingParameters.Lighting.ColorShiftColorMode,
         DeviceSettingParameters.Lighting.ColorShiftColor1R,
         DeviceSettingParameters.Lighting.ColorShiftColor1G,
@@ -1774,6 +1790,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         DeviceSettingParameters.Lighting.ColorShiftColor2G,
         DeviceSettingParameters.Lighting.ColorShiftColor2B,
         DeviceSettingParameters.Lighting.ColorShiftSpeed,
+        DeviceSettingParameters.Lighting.IsColorShiftClippingModeOn,
         DeviceSettingParameters.Lighting.ColorPulseColorMode,
         DeviceSettingParameters.Lighting.ColorPulseColor1R,
         DeviceSettingParameters.Lighting.ColorPulseColor1G,
@@ -1782,6 +1799,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         DeviceSettingParameters.Lighting.ColorPulseColor2G,
         DeviceSettingParameters.Lighting.ColorPulseColor2B,
         DeviceSettingParameters.Lighting.ColorPulseSpeed,
+        DeviceSettingParameters.Lighting.IsColorPulseClippingModeOn,
         DeviceSettingParameters.Lighting.RainbowSpeed,
         DeviceSettingParameters.Lighting.IsRainbowClippingModeOn,
         DeviceSettingParameters.Lighting.StaticSelectedPreset,
