@@ -132,11 +132,12 @@ internal sealed class AudioPeaksService : IAudioPeaksService
             // Decode stream-to-stream, which avoids a temp file.
             using var destination = new InMemoryRandomAccessStream();
 
-            // The file stream opened for input here is handed to the transcoder and not disposed
-            // in this method.
+            // The file stream opened for input here is handed to the transcoder and disposed
+            // when this method returns.
+            using var input = await source.OpenReadAsync().AsTask(cancellationToken).ConfigureAwait(false);
             var transcoder = new MediaTranscoder();
             var prepareResult = await transcoder.PrepareStreamTranscodeAsync(
-                await source.OpenReadAsync().AsTask(cancellationToken).ConfigureAwait(false),
+                input,
                 destination,
                 profile).AsTask(cancellationToken).ConfigureAwait(false);
 
