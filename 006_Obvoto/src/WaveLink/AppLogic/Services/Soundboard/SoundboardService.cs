@@ -1311,7 +1311,8 @@ internal partial class SoundboardService : ISoundboardService, IDisposable
         }
 
         // Tag the new input so its settings row gets the soundboard icon.
-        var icons = _settingsService.Get<IDictionary<string, Guid>>(AppLogicSettings.InputIcons);
+        var icons = _settingsService.Get<IDictionary<string, Guid>>(AppLogicSettings.InputIcons)
+            ?? new Dictionary<string, Guid>();
         // The icon dictionary is written back whole through Set so the change is persisted.
         icons[inputId.Id] = AppLogicSettings.SoundboardInputIconId;
         _settingsService.Set(AppLogicSettings.InputIcons, icons);
