@@ -187,7 +187,7 @@ internal sealed class RemoteMixerSyncPump : IRemoteMixerSyncPump, IDisposable
 
         var engineAttached = _engineAttached;
         var safetyResyncDue = _peerConnected && _timeProvider.GetUtcNow() - _lastFullPushUtc >= _safetyResyncInterval;
-        var pushConfig = (engineAttached && (_configDirty || safetyResyncDue));
+        var pushConfig = (engineAttached && !IsConfigPushSuppressed && (_configDirty || safetyResyncDue));
         var pushInputDevices = engineAttached && _inputDevicesDirty;
         // The compare-exchange claims the in-flight slot; if a build is already running, processes
         // stay dirty for a later tick.
