@@ -117,16 +117,19 @@ namespace Obvoto.Studio.Ui
 
         private void CommitValueEdit()
         {
-            // Enter commits and then focus loss commits again, so this flag makes the second call
-            // do nothing. It is cleared before the event is raised, so a handler that moves focus
-            // cannot report the same edit twice.
-            if (!_isValueEditActive) return;
+            // Enter commits and then focus loss commits again, so the second call does nothing
+            // unless the text changed since the first. The flag is cleared and the baseline moved
+            // before the event is raised, so a handler that moves focus cannot report the same
+            // edit twice.
+            if (!_isValueEditActive && EditableValueControl.Text == _originalValue) return;
             _isValueEditActive = false;
 
             string newText = EditableValueControl.Text;
+            string oldText = _originalValue;
+            _originalValue = newText;
             // This is raised even when the text did not change, so old and new text can be equal.
             // Handlers decide whether anything changed.
-            ValueEdited?.Invoke(this, new TextChangedExtEventArgs(_originalValue, newText));
+            ValueEdited?.Invoke(this, new TextChangedExtEventArgs(oldText, newText));
 
             // Revert the text box; the controlling viewmodel is responsible for updating Value
             EditableValueControl.Text = Value;
