@@ -131,12 +131,12 @@ namespace Obvoto.Studio.Components
             // paths.
             ppv = default;
 
-            // Queries for IInspectable fail with no interface rather than going to the native
+            // Queries for IInspectable are left to the runtime rather than going to the native
             // object. IsOverridableInterface always returns false, so it adds nothing to this
             // test.
             if (IsOverridableInterface(iid) || global::WinRT.Interop.IID.IID_IInspectable == iid)
             {
-                return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.Failed;
+                return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
             }
 
             // Every other interface is asked of the native object. A non-negative HRESULT means
@@ -145,7 +145,7 @@ namespace Obvoto.Studio.Components
             {
                 return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.Handled;
             }
-            return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.Failed;
+            return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
         }
     }
 }
