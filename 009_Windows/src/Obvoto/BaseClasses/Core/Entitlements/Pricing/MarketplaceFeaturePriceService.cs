@@ -75,7 +75,18 @@ public sealed partial class MarketplaceFeaturePriceService : IFeaturePriceServic
 
         // WaitAsync cancels only this caller's wait. The shared fetch keeps running under its own
         // timeout, so one caller cancelling does not fail the others waiting on the same variant.
-        var list = await fetch.Value.WaitAsync(cancellationToken);
+        SubscriptionPrice? list;
+        try
+        {
+            list = await fetch.Value.WaitAsync(cancellationToken);
+        }
+        catch (Exception e) when (fetch.Value.IsFaulted && !cancellationToken.IsCancellationRequested)
+        {
+            // A pass that ended with an error the fetch does not handle is treated like one
+            // that found no price, so it is evicted below and the last known price is used.
+            LogFetchFailed(e, featureId);
+            list = null;
+        }
         if (list is null)
         {
             // Removes only if the entry is still this same Lazy, so a newer pass started by

@@ -51,7 +51,18 @@ public sealed partial class ObvotoExchangeRateService : IExchangeRateService
         }
 
         // Joined, never the task itself: a caller going away must not cancel the request out from under the rest.
-        ExchangeRates? result = await fetch.WaitAsync(cancellationToken);
+        ExchangeRates? result;
+        try
+        {
+            result = await fetch.WaitAsync(cancellationToken);
+        }
+        catch (Exception e) when (fetch.IsFaulted && !cancellationToken.IsCancellationRequested)
+        {
+            // A fetch that ended with an error it does not handle is treated like a failed one,
+            // so it is cleared below and the persisted rates are returned.
+            LogFetchFailed(e);
+            result = null;
+        }
         if (result is null)
         {
             using (_lock.EnterScope())
