@@ -35,6 +35,11 @@ public class MarketplaceDownloadManager : IMarketplaceDownloadManager
     private DownloadInfo _downloadInfo;
 
     /// <summary>
+    /// lets only one download use the shared fields at a time
+    /// </summary>
+    private readonly SemaphoreSlim _downloadLock = new(1, 1);
+
+    /// <summary>
     /// name of asset to download, formatted for display command line
     /// </summary>
     private string _displayName;
@@ -205,6 +210,9 @@ public class MarketplaceDownloadManager : IMarketplaceDownloadManager
             return false;
         }
 
+        await _downloadLock.WaitAsync();
+        try
+        {
         // These fields are set before UpdateDownloadHistory, which reads them. They keep this
         // input even if a later step fails.
         _downloadInfo = downloadInfo;
@@ -337,6 +345,11 @@ public class MarketplaceDownloadManager : IMarketplaceDownloadManager
             _log.LogError("download incomplete");
         }
         return false;
+        }
+        finally
+        {
+            _downloadLock.Release();
+        }
     }
 
     /// <summary>

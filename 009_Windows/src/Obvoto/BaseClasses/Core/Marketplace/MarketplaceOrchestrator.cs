@@ -149,8 +149,9 @@ public abstract class MarketplaceOrchestrator
                     {
                         _log.LogInformation("download finished");
 
-                        // The processing path and variant ID are read back from the download
-                        // manager's last-download state, not from deeplinkInfo.
+                        // The processing path is read back from the download manager's
+                        // last-download state; the variant ID is this link's own, as the next
+                        // download may take over that state while this item is processed.
                         if (MarketplaceDownloadManager.LastDeeplinkSchemeInfo != null &&
                             MarketplaceDownloadManager.LastDownloadedFilePath != null)
                         {
@@ -158,7 +159,7 @@ public abstract class MarketplaceOrchestrator
                             // info below is still removed whether handling succeeds or fails.
                             try
                             {
-                                await ProcessDownloadedItemAsync(MarketplaceDownloadManager.LastDeeplinkSchemeInfo.VariantID,
+                                await ProcessDownloadedItemAsync(deeplinkInfo.VariantID,
                                                                  MarketplaceDownloadManager.LastDownloadedFilePath);
                             }
                             catch (Exception ex)
@@ -166,7 +167,7 @@ public abstract class MarketplaceOrchestrator
                                 _log.LogError(ex, "Error processing downloaded item");
                             }
 
-                            if (MarketplaceDownloadManager.RemoveDownloadProcessingInfo(MarketplaceDownloadManager.LastDeeplinkSchemeInfo.VariantID))
+                            if (MarketplaceDownloadManager.RemoveDownloadProcessingInfo(deeplinkInfo.VariantID))
                             {
                                 _log.LogInformation("remove download processing info");
                             }
@@ -188,7 +189,7 @@ public abstract class MarketplaceOrchestrator
                         {
                             // After a failed download, processing info is still removed when a
                             // last deeplink is known, in the same way as after a successful one.
-                            if (MarketplaceDownloadManager.RemoveDownloadProcessingInfo(MarketplaceDownloadManager.LastDeeplinkSchemeInfo.VariantID))
+                            if (MarketplaceDownloadManager.RemoveDownloadProcessingInfo(deeplinkInfo.VariantID))
                             {
                                 _log.LogInformation("remove download processing info");
                             }
