@@ -228,7 +228,7 @@ public class MarketplaceFileHandler(IFileSystem fileSystem, IEnvironmentWrapper 
 				}
 			};
 
-			int exitCode = await StartProcessAsync(process, TimeSpan.FromSeconds(5));
+			int exitCode = await StartProcessAsync(process, Timeout.InfiniteTimeSpan);
 			return exitCode == 0;
 		}
 		else
