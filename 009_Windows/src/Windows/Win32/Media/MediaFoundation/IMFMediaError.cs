@@ -13,7 +13,8 @@ public interface IMFMediaError
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     ushort GetErrorCode();
-    void GetExtendedErrorCode();
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    Windows.Win32.Foundation.HRESULT GetExtendedErrorCode();
     void SetErrorCode(MF_MEDIA_ENGINE_ERR error);
     void SetExtendedErrorCode(Windows.Win32.Foundation.HRESULT error);
 }
