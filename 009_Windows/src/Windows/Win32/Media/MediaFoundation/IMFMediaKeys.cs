@@ -12,9 +12,9 @@ public interface IMFMediaKeys
     /// </summary>
     unsafe void CreateSession([global::System.Runtime.InteropServices.Optional] Windows.Win32.Foundation.BSTR mimeType, [global::System.Runtime.InteropServices.Optional] byte* initData, [global::System.Runtime.InteropServices.Optional] uint cb, [global::System.Runtime.InteropServices.Optional] byte* customData, uint cbCustomData, IMFMediaKeySessionNotify notify, out IMFMediaKeySession ppSession);
 
-    object KeySystem
+    string KeySystem
     {
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)]
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         get;
     }
     void Shutdown();

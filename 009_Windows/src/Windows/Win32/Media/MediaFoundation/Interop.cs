@@ -151,10 +151,7 @@ public interface IMFMediaKeys
     /// object is called back for this session, so it has to stay alive as long as the session does.
     /// </summary>
     unsafe void CreateSession([global::System.Runtime.InteropServices.Optional] Windows.Win32.Foundation.BSTR mimeType, [global::System.Runtime.InteropServices.Optional] byte* initData, [global::System.Runtime.InteropServices.Optional] uint cb, [global::System.Runtime.InteropServices.Optional] byte* customData, uint cbCustomData, IMFMediaKeySessionNotify notify, out IMFMediaKeySession ppSession);
-    /// <summary>
-    /// The result is returned as an untyped IUnknown wrapper, not a string.
-    /// </summary>
-    object KeySystem { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] get; }
+    string KeySystem { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
     void Shutdown();
     /// <summary>
     /// This is the last IMFMediaKeys slot. IMFMediaKeys2 appends its new methods after it.
@@ -171,7 +168,7 @@ public interface IMFMediaKeys
 public interface IMFMediaKeys2 : IMFMediaKeys
 {
     new unsafe void CreateSession([global::System.Runtime.InteropServices.Optional] Windows.Win32.Foundation.BSTR mimeType, [global::System.Runtime.InteropServices.Optional] byte* initData, [global::System.Runtime.InteropServices.Optional] uint cb, [global::System.Runtime.InteropServices.Optional] byte* customData, uint cbCustomData, IMFMediaKeySessionNotify notify, out IMFMediaKeySession ppSession);
-    new object KeySystem { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] get; }
+    new string KeySystem { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
     new void Shutdown();
     new void GetSuspendNotify(out IMFCdmSuspendNotify notify);
     /// <summary>
