@@ -170,7 +170,8 @@ namespace Windows.Win32.Media.MediaFoundation
 		BOOL IsActive();
 		[PreserveSig]
 		MF_TIMED_TEXT_ERROR_CODE GetErrorCode();
-		void GetExtendedErrorCode();
+		[PreserveSig]
+		HRESULT GetExtendedErrorCode();
 		unsafe void GetDataFormat(Guid* format);
 		[PreserveSig]
 		MF_TIMED_TEXT_TRACK_READY_STATE GetReadyState();
