@@ -367,9 +367,10 @@ public interface IMFMediaError
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     ushort GetErrorCode();
     /// <summary>
-    /// This is declared with no parameters and no return value.
+    /// This is declared with no parameters. The extended error code is the return value itself.
     /// </summary>
-    void GetExtendedErrorCode();
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    global::Windows.Win32.Foundation.HRESULT GetExtendedErrorCode();
     void SetErrorCode(MF_MEDIA_ENGINE_ERR error);
     void SetExtendedErrorCode(global::Windows.Win32.Foundation.HRESULT error);
 }
