@@ -20,10 +20,11 @@ public interface IRunningObjectTable
     void Revoke(uint dwRegister);
 
     /// <summary>
-    /// Reports not running through its result code, which this signature turns into an exception
-    /// rather than a return value.
+    /// Reports running (S_OK) or not running (S_FALSE) through its result code, which is returned
+    /// as is.
     /// </summary>
-    void IsRunning(IMoniker pmkObjectName);
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    Foundation.HRESULT IsRunning(IMoniker pmkObjectName);
 
     void GetObject(IMoniker pmkObjectName, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] out object ppunkObject);
 

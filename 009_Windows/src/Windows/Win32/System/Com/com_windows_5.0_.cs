@@ -205,7 +205,8 @@ namespace Windows.Win32.System.Com
         /// <para>
         ///   <see href="https://learn.microsoft.com/windows/win32/api/objidl/nf-objidl-irunningobjecttable-isrunning">Learn more about this API from docs.microsoft.com</see>.</para>
         /// </summary>
-        void IsRunning(Windows.Win32.System.Com.IMoniker pmkObjectName);
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+        Windows.Win32.Foundation.HRESULT IsRunning(Windows.Win32.System.Com.IMoniker pmkObjectName);
 
         /// <summary>
         /// <para>
