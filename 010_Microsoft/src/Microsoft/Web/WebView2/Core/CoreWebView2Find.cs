@@ -95,18 +95,18 @@ namespace Microsoft.Web.WebView2.Core
 
         /// <summary>
         /// IInspectable is refused so the runtime supplies it; any other interface is asked of the
-        /// native object, and a negative result means Failed.
+        /// native object, and a negative result leaves the query to the runtime.
         /// </summary>
         unsafe global::System.Runtime.InteropServices.CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref global::System.Guid iid, out nint ppv)
         {
             ppv = default;
             if (IsOverridableInterface(iid) || global::WinRT.Interop.IID.IID_IInspectable == iid)
             {
-                return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.Failed;
+                return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
             }
             else if (((global::WinRT.IWinRTObject)this).NativeObject.TryAs(iid, out ppv) < 0)
             {
-                return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.Failed;
+                return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
             }
             return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.Handled;
         }
