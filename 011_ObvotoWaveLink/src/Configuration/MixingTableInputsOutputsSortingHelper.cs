@@ -28,9 +28,15 @@ public class MixingTableInputsOutputsSortingHelper : IMixingTableInputsOutputsSo
 
     public IReadOnlyList<string> SortedInputIds
     {
-        // Returns a wrapper over the live list rather than a copy, so readers see later changes
-        // and can fail if they enumerate it while it is being replaced.
-        get => _sortedInputIds.AsReadOnly();
+        // Returns a copy taken under the lock, so readers do not see later changes and can
+        // enumerate it while the order is being replaced.
+        get
+        {
+            using (_inputsLock.EnterScope())
+            {
+                return new List<string>(_sortedInputIds).AsReadOnly();
+            }
+        }
         set
         {
             // Clear and AddRange are one step under the lock. If value is this same list, Clear
@@ -50,9 +56,15 @@ public class MixingTableInputsOutputsSortingHelper : IMixingTableInputsOutputsSo
 
     public IReadOnlyList<string> SortedMixIds
     {
-        // Returns the live list itself, so a caller can cast it back to List<string> and change it
-        // without the lock.
-        get => _sortedMixIds;
+        // Returns a copy taken under the lock, so a caller cannot change the stored order without
+        // the lock.
+        get
+        {
+            using (_mixesLock.EnterScope())
+            {
+                return new List<string>(_sortedMixIds).AsReadOnly();
+            }
+        }
         set
         {
             using (_mixesLock.EnterScope())
