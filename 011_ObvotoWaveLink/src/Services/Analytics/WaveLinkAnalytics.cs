@@ -62,6 +62,7 @@ internal class WaveLinkAnalytics : IAnalytics,
             OutputMixVolumeAdjustment[mixId] = false;
         }
         
+        MainOutputDeviceChanges = 0;
         _streamDeckAnalytics.Reset();
         _marketplaceAnalytics.Reset();
     }
