@@ -26,6 +26,7 @@ internal sealed class SettingsAutoBackupService : IDisposable
     private readonly System.Threading.Lock _lock = new();
     private System.Threading.ITimer? _intervalTimer;
     private bool _hasPendingChanges;
+    private bool _backupWrittenThisRun;
 
     /// <summary>
     /// Initializes a new <see cref="SettingsAutoBackupService" /> and starts the 5-minute interval timer.
@@ -102,7 +103,7 @@ internal sealed class SettingsAutoBackupService : IDisposable
         bool hadPendingChanges;
         lock (_lock)
         {
-            hadPendingChanges = _hasPendingChanges;
+            hadPendingChanges = _hasPendingChanges || !_backupWrittenThisRun;
         }
 
         // A failed existence check returns false, which forces a backup rather than skipping one.
@@ -168,6 +169,10 @@ internal sealed class SettingsAutoBackupService : IDisposable
             }
 
             _log.LogDebug("Settings auto-backup saved to {Path}", result);
+            lock (_lock)
+            {
+                _backupWrittenThisRun = true;
+            }
             // Retention runs only after a backup was created, so a failing write never deletes
             // older backups.
             SettingsAutoBackupRetention.Enforce(_fileSystem, _log, _backupDirectory);
