@@ -49,6 +49,26 @@ public class WavelinkSEServiceChecker : IWavelinkSEServiceChecker
 
         // The exit code of sc is not checked; success is judged only by the service's state after
         // sc exits.
-        return IsServiceRunning() ? ServiceStartResult.Success : ServiceStartResult.Failed;
+        return await WaitUntilStartSettledAsync() ? ServiceStartResult.Success : ServiceStartResult.Failed;
+    }
+
+    private static async Task<bool> WaitUntilStartSettledAsync()
+    {
+        try
+        {
+            using var sc = new ServiceController(ServiceName);
+            // A service that stays start-pending for half a minute counts as failed, so the dialog
+            // offers the retry again.
+            for (var waited = 0; sc.Status == ServiceControllerStatus.StartPending && waited < 120; waited++)
+            {
+                await Task.Delay(250);
+                sc.Refresh();
+            }
+            return sc.Status == ServiceControllerStatus.Running;
+        }
+        catch (InvalidOperationException)
+        {
+            return false;
+        }
     }
 }
