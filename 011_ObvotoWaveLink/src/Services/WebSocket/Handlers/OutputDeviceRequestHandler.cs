@@ -611,7 +611,7 @@ internal sealed class OutputDeviceRequestHandler : IRequestHandler
                                 {
                                     if (outputUpdate.Level.HasValue)
                                     {
-                                        props.SetVolumeForXLRProOutput(xlrOutput, outputUpdate.Level.Value);
+                                        props.SetVolumeForXLRProOutput(xlrOutput, outputUpdate.Level.Value.ClampPercentage());
                                     }
 
                                     if (outputUpdate.IsMuted.HasValue)
