@@ -261,10 +261,15 @@ internal sealed class SoundboardRequestHandler : IRequestHandler
 
         foreach (var sound in sounds)
         {
-            // New sounds were already sent in full above, so only sounds the client had before are
-            // described field by field.
+            // New sounds were sent above without images, so only their artwork follows here; only
+            // sounds the client had before are described field by field.
             if (!_sentSounds.TryGetValue(sound.Id, out var sent))
             {
+                if (await _artworkImages.GetImageAsync(sound.Artwork).ConfigureAwait(false) is { } image)
+                {
+                    Send("soundChanged", new SoundChangedNotification { Id = sound.Id, Image = image });
+                }
+
                 continue;
             }
 
