@@ -124,29 +124,36 @@ internal sealed class SubscriptionRequestHandler(
     }
 
     /// <summary>
-    /// This is async void because it is an event handler. An exception thrown after the first await
-    /// is not caught here.
+    /// This is async void because it is an event handler. Any exception is caught and logged here,
+    /// since none may escape an async void method.
     /// </summary>
     private async void OnLastForegroundAppNameChanged(object? sender, EventArgs e)
     {
-        // With no foreground app, the name is empty. The notification is still sent, with an empty
-        // Id and Name and a null Channel.
-        string lastForegroundAppName = appRouting.LastForegroundApp?.AppInfo.DisplayName ?? string.Empty;
-        // The channel list is read on the dispatcher. Only software channels whose inputs include
-        // the app's display name match, and the first match wins.
-        MixingTableInputChannelViewModel? channelVm = await dispatcher.EnqueueAsync(
-            () =>
-                mixingTableVm.InputChannelList.FirstOrDefault(c =>
-                    c.InputChannelType == InputChannelType.Software && c.InputChannels.Any(i => i.Name == lastForegroundAppName)));
-
-        ChannelConfig? channelJson = channelVm is not null ? await dtoBuilder.BuildCompleteChannelConfigAsync(channelVm) : null;
-
-        _notificationSender?.Invoke("focusedAppChanged", new FocusedAppChangedNotification
+        try
         {
-            Id = lastForegroundAppName,
-            Name = lastForegroundAppName,
-            Channel = channelJson
-        });
+            // With no foreground app, the name is empty. The notification is still sent, with an empty
+            // Id and Name and a null Channel.
+            string lastForegroundAppName = appRouting.LastForegroundApp?.AppInfo.DisplayName ?? string.Empty;
+            // The channel list is read on the dispatcher. Only software channels whose inputs include
+            // the app's display name match, and the first match wins.
+            MixingTableInputChannelViewModel? channelVm = await dispatcher.EnqueueAsync(
+                () =>
+                    mixingTableVm.InputChannelList.FirstOrDefault(c =>
+                        c.InputChannelType == InputChannelType.Software && c.InputChannels.Any(i => i.Name == lastForegroundAppName)));
+
+            ChannelConfig? channelJson = channelVm is not null ? await dtoBuilder.BuildCompleteChannelConfigAsync(channelVm) : null;
+
+            _notificationSender?.Invoke("focusedAppChanged", new FocusedAppChangedNotification
+            {
+                Id = lastForegroundAppName,
+                Name = lastForegroundAppName,
+                Channel = channelJson
+            });
+        }
+        catch (Exception exception)
+        {
+            log.LogError(exception, "Failed to send focused app notification");
+        }
     }
 
     // ReSharper disable once InconsistentlySynchronizedField
