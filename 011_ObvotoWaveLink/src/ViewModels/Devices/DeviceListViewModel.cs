@@ -532,7 +532,7 @@ public sealed class DeviceListViewModel : IDisposable, IDeviceListViewModel, INa
             vm.Dispose();
         }
 
-        foreach (var input in allRelevant)
+        foreach (var input in relevantById.Values)
         {
             _removalSettleGate.CancelPendingRemoval(input.InputId.Id);
 
