@@ -47,7 +47,7 @@ public class AudioInputDescription : ObservableObject, IAudioInputDescription
         AudioInput.PropertyChanged += new WeakEventListener<AudioInputDescription, object, PropertyChangedEventArgs>(this)
         {
             OnEventAction = static (instance, source, eventArgs) => instance.OnAudioInputPropertyChanged(source, eventArgs),
-            OnDetachAction = (weakEventListener) => AudioInput.PropertyChanged -= weakEventListener.OnEvent
+            OnDetachAction = (weakEventListener) => model.PropertyChanged -= weakEventListener.OnEvent
         }.OnEvent;
     }
     
