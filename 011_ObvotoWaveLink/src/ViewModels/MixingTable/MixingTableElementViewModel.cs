@@ -210,9 +210,14 @@ public sealed partial class MixingTableElementViewModel : ObservableObject, IMix
             return;
         }
 
-        // Only membership in the mix is taken from model updates. Volume and mute are not
-        // refreshed here.
+        // Membership in the mix is taken from model updates, and the volume is read from the model
+        // when the cell becomes active. Mute is not refreshed here.
+        bool wasInMix = this.IsInMix;
         this.IsInMix = audioInputMixModel.IsActive;
+        if (!wasInMix && this.IsInMix)
+        {
+            this.UpdateVolumeLevel();
+        }
     }
 
     private void OnFeedbackLoopGuardChanged(object sender, EventArgs e)
