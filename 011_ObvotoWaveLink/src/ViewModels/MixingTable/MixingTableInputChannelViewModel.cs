@@ -374,6 +374,7 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
             // device has no model.
             if (string.IsNullOrWhiteSpace(audioInputModel.Name))
                 audioInputModel.Name = audioInputModel.AudioDeviceModel?.Name ?? string.Empty;
+            _name = audioInputModel.Name;
 
             // Input Icon
             if (_settingsService.Get<IDictionary<string, Guid>>(AppLogicSettings.InputIcons).TryGetValue(Id,
