@@ -696,6 +696,8 @@ internal partial class NavigationViewModel : ObservableObject, IDisposable
                 return;
             }
 
+            HashSet<INavigationItemViewModel>? devicesScheduledBeforeRebuild = null;
+            var retriesBeforeRebuild = _removeObvotoDevicesAndMixesRetries;
             try
             {
                 _logger.LogDebug("RemoveObvotoDevicesAndMixes: entering final rebuild phase — NavigationItems has {Count} items:", NavigationItems.Count);
@@ -716,13 +718,19 @@ internal partial class NavigationViewModel : ObservableObject, IDisposable
 
                 // The snapshot is saved before Conclude nulls it, so the rebuild still drops
                 // exactly those items.
-                var devicesScheduledBeforeRebuild = _devicesScheduledForRemoval;
+                devicesScheduledBeforeRebuild = _devicesScheduledForRemoval;
                 ConcludeDeviceAndMixRemoval();
                 TriggerNavigationRebuild("RemoveObvotoDevicesAndMixes", excludeDevices: devicesScheduledBeforeRebuild);
             }
             catch (Exception ex) when (NativeNavigationViewGuard.IsNativeNavigationViewFault(ex)
-                                       && _removeObvotoDevicesAndMixesRetries < 10)
+                                       && retriesBeforeRebuild < 10)
             {
+                // A conclude that ran before the fault is undone so the round, its snapshot and
+                // its retry budget carry over to the retry tick.
+                _removeObvotoDevicesAndMixesRetries = retriesBeforeRebuild;
+                _devicesScheduledForRemoval ??= devicesScheduledBeforeRebuild;
+                _isPreparedForDeviceAndMixRemoval = true;
+
                 // Wait out the layout pass and retry on a later tick.
                 _logger.LogDebug(ex, "Suppressed native NavigationView fault in {Operation} (retry {Retry}/{Max})", nameof(RemoveObvotoDevicesAndMixes), _removeObvotoDevicesAndMixesRetries + 1, 10);
                 _removeObvotoDevicesAndMixesRetries++;
@@ -737,7 +745,8 @@ internal partial class NavigationViewModel : ObservableObject, IDisposable
                     _logger.LogDebug(selfEx, "Suppressed native NavigationView fault in {Operation}", nameof(RemoveObvotoDevicesAndMixes));
                 }
 
-                EnqueueAfterLowPriorityTicks(() => EnqueueDeviceAndMixRemovalTick(generation), 6);
+                var retryGeneration = _deviceRemovalGeneration;
+                EnqueueAfterLowPriorityTicks(() => EnqueueDeviceAndMixRemovalTick(retryGeneration), 6);
             }
             catch (Exception ex) when (NativeNavigationViewGuard.IsNativeNavigationViewFault(ex))
             {
@@ -1101,9 +1110,17 @@ internal partial class NavigationViewModel : ObservableObject, IDisposable
 
             // Raised before the swap so the null selection the native view reports during the
             // MenuItemsSource change counts as intentional and is not restored. Released only in
-            // the restore callback, or below if enqueueing fails.
+            // the restore callback, or here if the swap or enqueueing fails.
             Interlocked.Increment(ref _isClearingSelectionDepth);
-            NavigationItems = newCollection;
+            try
+            {
+                NavigationItems = newCollection;
+            }
+            catch
+            {
+                Interlocked.Decrement(ref _isClearingSelectionDepth);
+                throw;
+            }
 
             // The selection restore runs on the dispatcher after the swap.
             rebuildQueued = _dispatcherQueue.TryEnqueue(() =>
