@@ -140,7 +140,7 @@ public partial class ObvotoDeviceQuickAddToMixHelper : ObservableObject, IDispos
             }
 
             // Queued once more so the command re-checks its state after the updates above.
-            _dispatcherQueueWrapper.TryEnqueue(() => OnPropertyChanged(nameof(CanAddToMix)));
+            _dispatcherQueueWrapper.TryEnqueue(() => { OnPropertyChanged(nameof(CanAddToMix)); AddDeviceToSelectedMixCommand.NotifyCanExecuteChanged(); });
         });
     }
 
