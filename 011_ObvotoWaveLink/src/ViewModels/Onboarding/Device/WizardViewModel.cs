@@ -70,7 +70,7 @@ namespace Obvoto.WaveLink.ViewModels.Onboarding.Device
             UpdateFirmwareCommand = UpdateFirmwareForWizardCommand;
             _logger.LogDebug("WizardViewModel created for device '{Name}' (IsOnboarded={IsOnboarded}, Mode={Mode}, muteContextId={MuteContextId})",
                 obvotoDeviceViewModel.Name, obvotoDeviceViewModel.IsOnboarded, onboardingWizardMode, _audioStateCoordinator.MuteContextId);
-            // Only the full-device constructor subscribes to mute changes here; Dispose
+            // Both constructors subscribe to mute changes here; Dispose
             // unsubscribes from whatever ObvotoDevicePropertiesViewModel returns at that time.
             ObvotoDevicePropertiesViewModel.PropertyChanged += OnObvotoDeviceMutePropertyChanged;
 
@@ -102,6 +102,7 @@ namespace Obvoto.WaveLink.ViewModels.Onboarding.Device
             UpdateFirmwareCommand = UpdateFirmwareForWizardCommand;
             _logger.LogDebug("WizardViewModel created for XLR Pro device '{Name}' (IsOnboarded={IsOnboarded}, Mode={Mode}, muteContextId={MuteContextId})",
                 obvotoDeviceXLRProViewModel.ObvotoDeviceViewModel?.Name, obvotoDeviceXLRProViewModel.IsOnboarded, onboardingWizardMode, _audioStateCoordinator.MuteContextId);
+            ObvotoDevicePropertiesViewModel.PropertyChanged += OnObvotoDeviceMutePropertyChanged;
 
             InitializeCommonWizardState(wizardDeviceInfo, ObvotoDeviceViewModel);
         }
