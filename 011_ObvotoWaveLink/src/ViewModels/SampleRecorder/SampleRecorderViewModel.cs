@@ -285,12 +285,12 @@ public partial class SampleRecorderViewModel : ObservableObject, IDisposable
             HasSampleBeenRecorded = true;
         });
 
-        if (_recordingTimer is not null)
+        var recordingTimer = Interlocked.Exchange(ref _recordingTimer, null);
+        if (recordingTimer is not null)
         {
             // The timer is halted before disposal so no further ticks open new slots.
-            _recordingTimer.Change(Timeout.InfiniteTimeSpan, Timeout.InfiniteTimeSpan);
-            _recordingTimer.Dispose();
-            _recordingTimer = null;
+            recordingTimer.Change(Timeout.InfiniteTimeSpan, Timeout.InfiniteTimeSpan);
+            recordingTimer.Dispose();
         }
 
         _dispatcherQueueWrapper.TryEnqueue(() =>
@@ -317,9 +317,12 @@ public partial class SampleRecorderViewModel : ObservableObject, IDisposable
             _audioPluginHostService.SetSampleRecorderParameter(_currentAudioInputModel, "Save file", Convert.ToSingle(true));
         }
 
-        // Saves only the first _activeSampleCount bars; updates still queued on the dispatcher may
-        // not be counted yet.
-        SaveSampleValues();
+        // Saves only the first _activeSampleCount bars; saving is queued on the dispatcher so bar
+        // updates queued earlier are counted first.
+        _dispatcherQueueWrapper.TryEnqueue(() =>
+        {
+            SaveSampleValues();
+        });
     }
 
     private void RecordingTimerCallback(object? state)
