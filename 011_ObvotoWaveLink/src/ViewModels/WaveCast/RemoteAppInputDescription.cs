@@ -52,7 +52,7 @@ public sealed partial class RemoteAppInputDescription : ObservableObject, IAsync
         var iconPath = catalog.TryGetValue(dto.Id, out var catalogued) && !string.IsNullOrEmpty(catalogued.IconPath)
             ? catalogued.IconPath
             : dto.IconPath;
-        SetAsyncImage(string.IsNullOrEmpty(iconPath) ? URI.Blank : new Uri(iconPath));
+        SetAsyncImage(string.IsNullOrEmpty(iconPath) || !Uri.TryCreate(iconPath, UriKind.Absolute, out var iconUri) ? URI.Blank : iconUri);
     }
 
     private void SetAsyncImage(Uri source)
