@@ -255,6 +255,7 @@ namespace Obvoto.WaveLink.ViewModels
         private void SkipWizard()
         {
             RestoreMixInputsSourceSelect();
+            RestoreOutputMixMuteStates();
             SetIsOnboarded(true);
             OnWizardSkipped();
         }
