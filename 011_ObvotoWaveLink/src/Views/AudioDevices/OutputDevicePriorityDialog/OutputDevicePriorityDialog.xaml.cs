@@ -1,11 +1,11 @@
 #pragma warning disable CS1591
-namespace Obvoto.WaveLink.Views.AudioDevices.OutputDevicePriorityDialog;
+namespace Obvoto.WaveLink.Views.AudioDevices;
 
 using global::WinRT;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Markup;
 
-internal partial class OutputDevicePriorityDialog : global::Microsoft.UI.Xaml.Controls.ContentDialog, global::Microsoft.UI.Xaml.Markup.IComponentConnector
+public partial class OutputDevicePriorityDialog : global::Microsoft.UI.Xaml.Markup.IComponentConnector
 {
     /// <summary>
     /// InitializeComponent must run first so the dialog's named parts exist before any handler
