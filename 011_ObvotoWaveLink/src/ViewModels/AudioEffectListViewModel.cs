@@ -668,6 +668,12 @@ public sealed partial class AudioEffectListViewModel : ObservableObject, IDispos
     /// <param name="newIndex">The new index to position the AudioEffectViewModel</param>
     public void ChangePositionOfAudioEffect(AudioEffectViewModel audioEffectViewModel, int newIndex)
     {
+        // An effect already at that position is not moved again.
+        if (_audioInputModel.UserAudioPluginConfigurations.ElementAtOrDefault(newIndex)?.GetFilterConfigID() == audioEffectViewModel.ConfigId)
+        {
+            return;
+        }
+
         _audioPluginHostService.SetPluginPosition(_audioInputModel, audioEffectViewModel.ConfigId, newIndex);
     }
 

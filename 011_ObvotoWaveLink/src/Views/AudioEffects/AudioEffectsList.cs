@@ -124,19 +124,24 @@ public sealed partial class AudioEffectsList
     /// have to track index for drag and drop; bug on microsoft: https://github.com/microsoft/microsoft-ui-xaml/issues/3448
     private void AudioEffectListView_DragItemsCompleted(Microsoft.UI.Xaml.Controls.ListViewBase sender, Microsoft.UI.Xaml.Controls.DragItemsCompletedEventArgs args)
     {
-      // Only a single dragged item is handled; with multiple items SingleOrDefault throws, and
-      // with none the handler returns. The new index is read from the items collection after the
-      // drop, because the drag event arguments do not carry the target position.
-      var item = args.Items.SingleOrDefault();
-      if (item is null)
+      // Every dragged item is moved in the order of its position after the drop, front to back
+      // and then back to front, because one pass alone can leave one of several dragged items out
+      // of place; an item already in place is skipped. With none the handler does nothing. The
+      // new index is read from the items collection after the drop, because the drag event
+      // arguments do not carry the target position.
+      var draggedItems = args.Items.OrderBy(i => sender.Items.IndexOf(i)).ToList();
+      foreach (var item in draggedItems.Concat(Enumerable.Reverse(draggedItems)))
       {
-        return;
-      }
+        if (item is null)
+        {
+          continue;
+        }
 
-      var index = sender.Items.IndexOf(item);
-      if (AudioEffectListViewModel is not null && item is Obvoto.WaveLink.ViewModels.AudioEffects.AudioEffectViewModel audioEffectViewModel)
-      {
-        AudioEffectListViewModel.ChangePositionOfAudioEffect(audioEffectViewModel, index);
+        var index = sender.Items.IndexOf(item);
+        if (AudioEffectListViewModel is not null && item is Obvoto.WaveLink.ViewModels.AudioEffects.AudioEffectViewModel audioEffectViewModel)
+        {
+          AudioEffectListViewModel.ChangePositionOfAudioEffect(audioEffectViewModel, index);
+        }
       }
     }
 
