@@ -32,6 +32,7 @@ internal sealed partial class HorizontalCompactMixesPage : PageWithTopBar
     private MixingTableOutputMixViewModel? _selectedMix;
     private bool _isAllChannelsMode;
     private long _masterFaderCallbackToken;
+    private Storyboard? _masterMuteStoryboard;
 
     public static readonly DependencyProperty SelectedMixSelectorProperty =
         DependencyProperty.Register(nameof(SelectedMixSelector), typeof(CompactMixSelector), typeof(HorizontalCompactMixesPage),
@@ -388,6 +389,11 @@ internal sealed partial class HorizontalCompactMixesPage : PageWithTopBar
         // This cast relies on the XAML giving MasterZoneGrid a SolidColorBrush background.
         var bgBrush = (SolidColorBrush)MasterZoneGrid.Background;
 
+        // A storyboard still holding its colour would override any later colour change, so it is
+        // stopped first.
+        _masterMuteStoryboard?.Stop();
+        _masterMuteStoryboard = null;
+
         if (animate)
         {
             // Animating a brush Color is a dependent animation. Without EnableDependentAnimation,
@@ -403,6 +409,16 @@ internal sealed partial class HorizontalCompactMixesPage : PageWithTopBar
 
             var storyboard = new Storyboard();
             storyboard.Children.Add(colorAnimation);
+            storyboard.Completed += (_, _) =>
+            {
+                bgBrush.Color = muteColor;
+                storyboard.Stop();
+                if (_masterMuteStoryboard == storyboard)
+                {
+                    _masterMuteStoryboard = null;
+                }
+            };
+            _masterMuteStoryboard = storyboard;
             storyboard.Begin();
         }
         else
