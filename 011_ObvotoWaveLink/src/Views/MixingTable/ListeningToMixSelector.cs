@@ -64,6 +64,7 @@ namespace Obvoto.WaveLink.Views.MixingTable
         {
             // Subscriptions are dropped on unload and restored here, so a control that is reloaded
             // starts from the current collection and refreshes its display.
+            UnsubscribeFromMixes(TypedMixes);
             SubscribeToMixes(TypedMixes);
             UpdateCurrentMixDisplay();
         }
