@@ -116,7 +116,7 @@ public sealed partial class MixingTableControl
 		                    + columnCollection.Count * 8
 		                    + 400d;
 
-		var expandedSize = new SizeInt32((int)minTableWidth, windowSize.Height);
+		var expandedSize = new SizeInt32((int)(minTableWidth * scaleFactor), windowSize.Height);
 		// The minimum width only grows past the default, and the height stays at the default
 		// minimum.
 		var minSize = new SizeInt32(int.Max((int)minTableWidth, _defaultMinSize.Width), _defaultMinSize.Height);
@@ -125,7 +125,7 @@ public sealed partial class MixingTableControl
 		window.MinSize = minSize;
 
 		// Apply width if needed.
-		if (windowSize.Width < expandedSize.Width * scaleFactor)
+		if (windowSize.Width < expandedSize.Width)
 		{
 			window.AppWindow.ResizeClient(expandedSize);
 		}
