@@ -81,7 +81,7 @@ public sealed partial class MixingTableView : Page
 
         // Resizes only when the window is narrower than needed, so a wider window is never shrunk.
         if (currentSize.Width < requestedClientSize.Width * scale)
-            mainWindow.AppWindow.ResizeClient(requestedClientSize);
+            mainWindow.AppWindow.ResizeClient(new SizeInt32((int)(requestedClientSize.Width * scale), requestedClientSize.Height));
     }
 
     private void Page_Loaded(object sender, RoutedEventArgs e)
