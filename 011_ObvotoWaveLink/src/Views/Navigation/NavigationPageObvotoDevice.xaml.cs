@@ -111,17 +111,18 @@ internal sealed partial class NavigationPageObvotoDevice : Page
             CloseButtonText = LocalizedString.Get("ObvotoDevice_InlineBoostCompatibility_ConfirmDialog_Cancel")
         };
 
+        ObvotoDeviceViewModel viewModel = ObvotoDeviceViewModel;
         ContentDialogResult dialogResult = await confirmDialog.ShowAsync();
 
         if (dialogResult == ContentDialogResult.Primary)
         {
-            ObvotoDeviceViewModel.ObvotoDevicePropertiesViewModel.ConfirmInlineBoostCompatibilityEnable();
+            viewModel.ObvotoDevicePropertiesViewModel.ConfirmInlineBoostCompatibilityEnable();
         }
         else
         {
             // Any result other than Primary, including a dismissed dialog (None), reverts the
             // toggle.
-            ObvotoDeviceViewModel.ObvotoDevicePropertiesViewModel.RevertInlineBoostCompatibilityEnable();
+            viewModel.ObvotoDevicePropertiesViewModel.RevertInlineBoostCompatibilityEnable();
         }
     }
 
