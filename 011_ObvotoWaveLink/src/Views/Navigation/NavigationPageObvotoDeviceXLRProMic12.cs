@@ -124,17 +124,18 @@ namespace Obvoto.WaveLink.Views.Navigation
                 CloseButtonText = LocalizedString.Get("ObvotoDevice_InlineBoostCompatibility_ConfirmDialog_Cancel"),
             };
 
+            var propertiesViewModel = SubDeviceViewModel.ObvotoDeviceViewModel.ObvotoDevicePropertiesViewModel;
             var result = await dialog.ShowAsync();
 
             // Cancel, closing the dialog, or any result other than Primary reverts the pending
             // enable.
             if (result == ContentDialogResult.Primary)
             {
-                SubDeviceViewModel.ObvotoDeviceViewModel.ObvotoDevicePropertiesViewModel.ConfirmInlineBoostCompatibilityEnable();
+                propertiesViewModel.ConfirmInlineBoostCompatibilityEnable();
             }
             else
             {
-                SubDeviceViewModel.ObvotoDeviceViewModel.ObvotoDevicePropertiesViewModel.RevertInlineBoostCompatibilityEnable();
+                propertiesViewModel.RevertInlineBoostCompatibilityEnable();
             }
         }
 
