@@ -59,6 +59,7 @@ internal sealed partial class NavigationPageSoundboard : Page
         if(args.Key == Windows.System.VirtualKey.Back)
         {
             args.Handled = true;
+            ViewModel.RequestDeleteSelectionCommand.Execute(null);
         }
     }
 
