@@ -260,6 +260,7 @@ namespace Obvoto.WaveLink.Views.Onboarding.Device
             // dispatcher.
             DispatcherQueue.TryEnqueue(() =>
             {
+                ViewModel.AutoGain.AutoGainWizardState = AutoGainWizardState.InProgress;
                 AutoGainWizardProgressTextBlock.Text = "0";
                 PivotAutoGainWizard.SelectedItem = AutoGainWizardProgressItem;
             });
@@ -282,6 +283,13 @@ namespace Obvoto.WaveLink.Views.Onboarding.Device
             _log.LogDebug("Auto Gain Wizard Completed: {0}", e.ToString());
             DispatcherQueue.TryEnqueue(() =>
             {
+                // Leaving or aborting the page clears the view model or the focused device before a
+                // queued completion runs; such a late completion is dropped.
+                if (ViewModel?.AutoGain.ObvotoDeviceViewModelForAutoGain is null)
+                {
+                    return;
+                }
+
                 switch (e.Result)
                 {
                     case WaveDeviceDefinitions.AutoGainWizardResult.Invalid:
