@@ -68,6 +68,9 @@ public sealed partial class WizardAudioSampleControl : UserControl
         _isAudioPlayerMuted = true;
         ApplyMuteState();
 
+        // The flag is set before routing starts, so the check after the await sees true even
+        // when a routing step completes synchronously.
+        _isInitialized = true;
         RouteAndPlayAudioSample();
 
         try
@@ -84,11 +87,6 @@ public sealed partial class WizardAudioSampleControl : UserControl
             );
             // ignore
         }
-
-        // Routing starts above before this flag is set. The check after the await only sees true
-        // if routing resumes after this line, and a routing step that completes synchronously
-        // would see false and skip playback.
-        _isInitialized = true;
     }
 
     public void Uninitialize()
@@ -112,6 +110,7 @@ public sealed partial class WizardAudioSampleControl : UserControl
             AudioPlayer.MediaPlayer.Pause();
             AudioPlayer.MediaPlayer.Position = System.TimeSpan.Zero;
             AudioPlayer.MediaPlayer.Dispose();
+            AudioPlayer.SetMediaPlayer(null);
         }
         catch (Exception e)
         {
