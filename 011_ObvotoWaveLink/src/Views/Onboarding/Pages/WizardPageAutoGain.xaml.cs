@@ -280,9 +280,9 @@ public sealed partial class WizardPageAutoGain : WizardPageBase
 
         DispatcherQueue.TryEnqueue(() =>
         {
-            // Progress arrives as 0..100 and the bar maximum is 100, so the bar gets the raw
-            // value; the text uses integer division, so 57 shows as "5" and 100 as "10".
-            AutoGainWizardProgressTextBlock.Text = (e/10).ToString();
+            // Progress arrives as 0..100 and the bar maximum is 100, so the bar and the text both
+            // get the raw value.
+            AutoGainWizardProgressTextBlock.Text = e.ToString();
             AutoGainWizardProgressBar.Value = e;
 
         });
@@ -292,8 +292,17 @@ public sealed partial class WizardPageAutoGain : WizardPageBase
     {
         _log.LogDebug("Auto Gain Wizard Completed: {0}", e.ToString());
 
+        var deviceForAutoGain = ViewModel.ObvotoDeviceViewModelForAutoGain;
+
         DispatcherQueue.TryEnqueue(() =>
         {
+            // Leaving the page clears the view model before a queued completion runs; such a late
+            // completion is dropped.
+            if (ViewModel is null)
+            {
+                return;
+            }
+
             switch (e.Result)
             {
                 case Obvoto.WaveLink.AppLogic.Definitions.WaveDeviceDefinitions.AutoGainWizardResult.SignalInvalid:
@@ -310,9 +319,9 @@ public sealed partial class WizardPageAutoGain : WizardPageBase
                                         : "OnboardingWizard_AutoGain_GreatVoice";
 
 
-                    // The gain is read from the focused device, so a completion that arrives after
-                    // focus was cleared would fail here.
-                    var gainText = (string?)_normalizedToDecibelStringConverter.Convert(ViewModel.ObvotoDeviceViewModelForAutoGain.ObvotoDevicePropertiesViewModel.Gain, typeof(string), new object(), string.Empty);
+                    // The gain is read from the device that was focused when the completion
+                    // arrived, so clearing the focus afterwards does not affect it.
+                    var gainText = (string?)_normalizedToDecibelStringConverter.Convert(deviceForAutoGain.ObvotoDevicePropertiesViewModel.Gain, typeof(string), new object(), string.Empty);
                     
                     string textVal = string.Format(LocalizedString.Get(locKey), gainText);
 
@@ -332,7 +341,7 @@ public sealed partial class WizardPageAutoGain : WizardPageBase
                     // device types that show no gain lock.
                     if(ViewModel.WaveDeviceType != WaveDeviceType.WaveMicrophone)
                     {
-                        ViewModel.ObvotoDeviceViewModelForAutoGain.ObvotoDevicePropertiesViewModel.IsGainLockOn = true;
+                        deviceForAutoGain.ObvotoDevicePropertiesViewModel.IsGainLockOn = true;
                     }
 
                     ViewModel.AutoGainWizardState = AutoGainWizardState.Success;
