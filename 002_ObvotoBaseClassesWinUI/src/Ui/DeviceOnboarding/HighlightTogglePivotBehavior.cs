@@ -36,7 +36,7 @@ public sealed class HighlightTogglePivotBehavior
 
     public void Attach()
     {
-        // The Pivot is looked up once and kept; if none is found yet, a later Attach tries again.
+        // The Pivot is looked up once and kept; if none is found yet, Loaded tries again.
         _pivotHighlights ??= FindPivotControl(_host);
         SubscribeToHighlightEvents();
     }
@@ -49,6 +49,7 @@ public sealed class HighlightTogglePivotBehavior
 
     private void OnLoaded(object sender, RoutedEventArgs e)
     {
+        _pivotHighlights ??= FindPivotControl(_host);
         SubscribeToHighlightEvents();
     }
 
@@ -60,8 +61,9 @@ public sealed class HighlightTogglePivotBehavior
     private void SubscribeToHighlightEvents()
     {
         // The flags keep Attach and Loaded from adding the same handler twice, which would run it
-        // twice per click.
-        if (!_areHighlightToggleHandlersSubscribed)
+        // twice per click. The buttons wait for the page to be loaded, as Attach can run from
+        // OnNavigatedTo before the page's tree is built.
+        if (!_areHighlightToggleHandlersSubscribed && _host.IsLoaded)
         {
             // Only buttons present under the container right now are subscribed; buttons added
             // later get no handler until the next subscribe.

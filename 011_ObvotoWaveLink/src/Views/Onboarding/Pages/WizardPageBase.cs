@@ -94,8 +94,7 @@ public class WizardPageBase : Page
 			ViewModel.UpdateButtonStates();
 		}
 		// The Pivot is searched for only once per page instance; if the visual tree has not been
-		// built yet the search returns null, and the pivot subscription stays skipped until a
-		// later navigation finds it.
+		// built yet the search returns null, and OnLoaded searches again once the tree exists.
 		if (PivotHighlights == null)
 		{
 			PivotHighlights = FindPivotControl(this);
@@ -129,12 +128,16 @@ public class WizardPageBase : Page
 
 	protected virtual void OnLoaded(object sender, RoutedEventArgs e)
 	{
+		if (PivotHighlights == null)
+		{
+			PivotHighlights = FindPivotControl(this);
+		}
 		SubscribeToHighlightEvents();
 	}
 
 	private void SubscribeToHighlightEvents()
 	{
-		if (!_areHighlightToggleHandlersSubscribed)
+		if (!_areHighlightToggleHandlersSubscribed && base.IsLoaded)
 		{
 			UpdateEventHandlersToHighlightToggleButtons(HighlightButtonContainer, add: true);
 			_areHighlightToggleHandlersSubscribed = true;
