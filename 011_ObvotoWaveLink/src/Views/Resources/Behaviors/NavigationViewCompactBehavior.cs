@@ -87,7 +87,7 @@ public sealed class NavigationViewCompactBehavior : Behavior<NavigationView>
         // Opening and closing share one handler because both only recompute the state from
         // IsPaneOpen.
         AssociatedObject.PaneOpening += OnPaneStateChanged;
-        AssociatedObject.PaneClosing += OnPaneStateChanged;
+        AssociatedObject.PaneClosed += OnPaneStateChanged;
     }
 
     /// <inheritdoc />
@@ -97,7 +97,7 @@ public sealed class NavigationViewCompactBehavior : Behavior<NavigationView>
         // NavigationView.
         AssociatedObject.Loaded -= OnNavigationViewLoaded;
         AssociatedObject.PaneOpening -= OnPaneStateChanged;
-        AssociatedObject.PaneClosing -= OnPaneStateChanged;
+        AssociatedObject.PaneClosed -= OnPaneStateChanged;
 
         base.OnDetaching();
     }
