@@ -112,10 +112,9 @@ namespace Obvoto.WaveLink.Views.Resources
         {
             if (UpdateBackgroundOnHover)
             {
-                // On exit the background becomes transparent rather than returning to the checked
-                // or unchecked brush; it stays transparent until IsChecked or a background
-                // property changes.
-                Background = new SolidColorBrush(Colors.Transparent);
+                // On exit the background returns to the checked or unchecked brush when
+                // UpdateBackgroundOnPointerPressed is set; otherwise it becomes transparent.
+                Background = UpdateBackgroundOnPointerPressed ? (IsChecked ? CheckedBackground : UncheckedBackground) : new SolidColorBrush(Colors.Transparent);
             }
         }
     }
