@@ -5,7 +5,7 @@ using global::WinRT;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Markup;
 
-internal partial class CheckableItem : global::Microsoft.UI.Xaml.Controls.Primitives.ListViewItemPresenter, global::Microsoft.UI.Xaml.Markup.IComponentConnector
+internal partial class CheckableItem : global::Microsoft.UI.Xaml.Markup.IComponentConnector
 {
     /// <summary>
     /// InitializeComponent loads the presenter's XAML before any named part is read.
