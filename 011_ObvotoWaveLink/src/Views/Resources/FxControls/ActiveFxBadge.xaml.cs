@@ -18,7 +18,7 @@ public sealed partial class ActiveFxBadge
     }
 
     public static readonly DependencyProperty IsHardwareEffectsOnlyProperty =
-        DependencyProperty.Register("IsHardwareEffectsOnly", typeof(bool), typeof(FxSwitchContextMenuButton),
+        DependencyProperty.Register("IsHardwareEffectsOnly", typeof(bool), typeof(ActiveFxBadge),
                                     new PropertyMetadata(false));
 
     public DuckingElementViewModel IsDucking
@@ -28,7 +28,7 @@ public sealed partial class ActiveFxBadge
     }
 
     public static readonly DependencyProperty IsDuckingProperty =
-        DependencyProperty.Register("IsDucking", typeof(DuckingElementViewModel), typeof(FxSwitchContextMenuButton),
+        DependencyProperty.Register("IsDucking", typeof(DuckingElementViewModel), typeof(ActiveFxBadge),
                                     new PropertyMetadata(null));
 
     #endregion
