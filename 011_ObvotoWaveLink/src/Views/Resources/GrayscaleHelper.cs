@@ -76,6 +76,7 @@ public static class GrayscaleHelper
 
         // Unhooked after the first load, so later reloads depend on the cached brush instead.
         element.Loaded -= OnElementLoaded;
+        ((DependencyObject)element).SetValue(LoadedSubscribedProperty, false);
         EnsureCompositionTree(element);
         UpdateSaturation(element, GetGrayscale(element));
     }
