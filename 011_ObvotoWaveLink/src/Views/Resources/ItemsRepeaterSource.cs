@@ -96,6 +96,15 @@ public static class ItemsRepeaterSource
 			return;
 		}
 
+		// A mirror left from mirror mode is released so it no longer follows the source.
+		var staleMirror = (MoveFreeCollectionMirror)repeater.GetValue(MirrorProperty);
+		if (staleMirror != null)
+		{
+			repeater.ItemsSource = null;
+			staleMirror.Dispose();
+			repeater.SetValue(MirrorProperty, null);
+		}
+
 		// While unloaded, the expected source is null, so the repeater holds no items off screen.
 		object expectedSource = repeater.IsLoaded ? GetWhileLoaded(repeater) : null;
 
