@@ -52,11 +52,15 @@ public sealed class ReorderStackLayout : NonVirtualizingLayout
         _parkedIndex = parkedIndex;
         _gapIndex = gapIndex;
 
-        // Clearing happens here because arrange still fires GapArranged when the span changes to
-        // null.
+        // Clearing happens here and raises GapArranged itself, because arrange then sees no change
+        // from the null span.
         if (parkedIndex < 0 || gapIndex < 0)
         {
-            GapSpan = null;
+            if (GapSpan is not null)
+            {
+                GapSpan = null;
+                GapArranged?.Invoke(this, EventArgs.Empty);
+            }
         }
 
         InvalidateMeasure();
