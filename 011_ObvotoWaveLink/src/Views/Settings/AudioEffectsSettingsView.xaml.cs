@@ -160,6 +160,7 @@ public sealed partial class AudioEffectsSettingsView : Page, IDisposable
         }
 
         // The new path is kept even when no owner window is available for the confirmation dialog.
+        var effectsViewModel = EffectsViewModel;
         EffectsViewModel.Vst2Path = newDirectory;
         var dialogService = App.Current.Services.GetRequiredService<IDialogService>();
         var ownerWindow = dialogService.GetRecommendedOwnerWindow(this);
@@ -186,7 +187,7 @@ public sealed partial class AudioEffectsSettingsView : Page, IDisposable
             return;
         }
 
-        EffectsViewModel.Vst2Path = oldDirectory;
+        effectsViewModel.Vst2Path = oldDirectory;
     }
 
     /// <summary>
@@ -321,7 +322,9 @@ public sealed partial class AudioEffectsSettingsView : Page, IDisposable
     // ReSharper disable once AsyncVoidMethod
     private async void OnUnblockAllClick(object sender, RoutedEventArgs e)
     {
-        if (ManagePluginsViewModel is null)
+        var managePluginsViewModel = ManagePluginsViewModel;
+
+        if (managePluginsViewModel is null)
         {
             return;
         }
@@ -336,7 +339,7 @@ public sealed partial class AudioEffectsSettingsView : Page, IDisposable
 
         if (await dialogService.ShowDialogAsync<UnblockAllPluginsDialog>(ownerWindow) == ContentDialogResult.Primary)
         {
-            await ManagePluginsViewModel.UnblockAllAsync();
+            await managePluginsViewModel.UnblockAllAsync();
         }
     }
 }
