@@ -4,7 +4,7 @@ namespace Obvoto.WaveLink.Views.Soundboard;
 using global::WinRT;
 using Microsoft.UI.Xaml.Markup;
 
-internal partial class SoundboardHotkeyInUseDialog : global::Microsoft.UI.Xaml.Controls.ContentDialog, global::Microsoft.UI.Xaml.Markup.IComponentConnector
+public partial class SoundboardHotkeyInUseDialog : global::Microsoft.UI.Xaml.Markup.IComponentConnector
 {
     /// <summary>
     /// InitializeComponent must run first so the dialog's named elements exist when it is shown.
