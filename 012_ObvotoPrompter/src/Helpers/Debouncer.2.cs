@@ -102,8 +102,9 @@ internal sealed class Debouncer : IDebouncer
 		}
 
 		// create and store a new timer.
-		var timer = _timeProvider.CreateTimer(
-			callback: _ => ExecuteAsync(key, asyncAction),
+		ITimer? timer = null;
+		timer = _timeProvider.CreateTimer(
+			callback: _ => ExecuteAsync(key, timer, asyncAction),
 			state: null,
 			dueTime: _delay,
 			period: Timeout.InfiniteTimeSpan);
@@ -140,13 +141,13 @@ internal sealed class Debouncer : IDebouncer
 		CancelAll();
 	}
 
-	private async Task ExecuteAsync(string key, Func<Task> asyncAction)
+	private async Task ExecuteAsync(string key, ITimer? firedTimer, Func<Task> asyncAction)
 	{
 		// timer has fired, remove it from the dictionary so we dont dispose it in the
 		// next debounce call and actions can be triggered again.
-		if (_timers.TryRemove(key, out var timer))
+		if (firedTimer is not null && _timers.TryRemove(new KeyValuePair<string, ITimer>(key, firedTimer)))
 		{
-			timer.Dispose();
+			firedTimer.Dispose();
 		}
 
 		// always run the action, to ensure that the timer callback
