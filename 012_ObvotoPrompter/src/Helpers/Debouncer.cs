@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -43,15 +45,18 @@ internal sealed class Debouncer : IDebouncer
         }
 
         // One-shot timer: infinite period, so it fires once after the delay.
+        var holder = new StrongBox<ITimer?>();
         var timer = _timeProvider.CreateTimer(static state =>
         {
             // The callback is static and receives everything through the state tuple, so nothing
             // is captured.
-            var (debouncer, itemKey, action) = ((Debouncer, string, Func<Task>))state!;
-            _ = debouncer.ExecuteAsync(itemKey, action);
-        }, state: (this, key, asyncAction), _delay, Timeout.InfiniteTimeSpan);
+            var (debouncer, itemKey, action, box) = ((Debouncer, string, Func<Task>, StrongBox<ITimer?>))state!;
+            _ = debouncer.ExecuteAsync(itemKey, action, box.Value!);
+        }, state: (this, key, asyncAction, holder), Timeout.InfiniteTimeSpan, Timeout.InfiniteTimeSpan);
 
+        holder.Value = timer;
         _timers[key] = timer;
+        timer.Change(_delay, Timeout.InfiniteTimeSpan);
     }
 
     /// <summary>
@@ -78,14 +83,16 @@ internal sealed class Debouncer : IDebouncer
         CancelAll();
     }
 
-    private async Task ExecuteAsync(string key, Func<Task> asyncAction)
+    private async Task ExecuteAsync(string key, Func<Task> asyncAction, ITimer timer)
     {
         // Frees the key's slot before awaiting, so a new call made while the action runs starts
-        // its own timer.
-        if (_timers.TryRemove(key, out var timer))
+        // its own timer. A timer that a newer call has replaced does nothing.
+        if (!_timers.TryRemove(new KeyValuePair<string, ITimer>(key, timer)))
         {
-            timer.Dispose();
+            return;
         }
+
+        timer.Dispose();
 
         await asyncAction();
     }
