@@ -730,8 +730,9 @@ internal sealed class ConnectedChatModel : IDisposable
             // waiting for the next PeriodicTimer tick (which could be minutes away).
             _logger.LogDebug("Chat message stream for {User} on {Platform} ended normally — triggering immediate live-status poll.", _userInfo.DisplayName, Platform);
 
-            // A read loop that ends after deactivation or removal does not start a poll.
-            if (!_pollCts.IsCancellationRequested && IsPollingActive)
+            // A read loop that ends after deactivation or removal does not start a poll, nor one
+            // that ends right after a poll, so a chat that can't be read yet waits for the timer.
+            if (!_pollCts.IsCancellationRequested && IsPollingActive && HasMinPollGapElapsed())
             {
                 _ = PollLiveStatusAsync();
             }
@@ -755,7 +756,7 @@ internal sealed class ConnectedChatModel : IDisposable
             StopReading();
             _logger.LogWarning(ex, "Error reading chat messages for {User} on {Platform}. Stopping message loop.", _userInfo.DisplayName, Platform);
 
-            if (!_pollCts.IsCancellationRequested && IsPollingActive)
+            if (!_pollCts.IsCancellationRequested && IsPollingActive && HasMinPollGapElapsed())
             {
                 _ = PollLiveStatusAsync();
             }
