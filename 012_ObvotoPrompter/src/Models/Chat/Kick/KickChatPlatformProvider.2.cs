@@ -98,11 +98,11 @@ internal sealed class KickChatPlatformProvider : IChatPlatformProvider
 
 	public async Task<LiveStatus> GetIsLiveInternalAsync(string identifier, CancellationToken ct)
 	{
-		// A null identifier means no user is signed in, so this is raised as an auth failure and
-		// passes through the outer catch.
+		// A null identifier means the signed-in user's own channel; an auth failure while looking
+		// it up passes through the outer catch.
 		if (identifier is null)
 		{
-			throw new ChatAuthenticationException("No authenticated user.");
+			identifier = await GetSignedInUserIdAsync(ct) ?? string.Empty;
 		}
 
 		// Kick user ids are numeric; a non-numeric identifier is treated as not live rather than
@@ -146,6 +146,7 @@ internal sealed class KickChatPlatformProvider : IChatPlatformProvider
 
 	public async Task<string?> GetLiveChatIdInternalAsync(string identifier, CancellationToken ct)
 	{
+		identifier ??= await GetSignedInUserIdAsync(ct) ?? string.Empty;
 		if (!int.TryParse(identifier, out var userId))
 		{
 			return null;
@@ -170,6 +171,16 @@ internal sealed class KickChatPlatformProvider : IChatPlatformProvider
 		// With a missing or null body the result is null; otherwise the numeric chatroom id
 		// becomes a string.
 		return details?.ChatroomId.ToString();
+	}
+
+	private async Task<string?> GetSignedInUserIdAsync(CancellationToken ct)
+	{
+		var url = $"{_baseApiUrl}/users";
+		var response = await AuthorizedChatRequestHelper.SendAuthorizedAsync(_authProvider, _httpClient, url, ct);
+		await response.EnsureSuccessStatusCodeWithBodyAsync(ct);
+		var content = await response.Content.ReadAsStringAsync(ct);
+		var kickResponse = JsonSerializer.Deserialize<KickUsersResponse>(content, _jsonOptions);
+		return kickResponse?.Data.FirstOrDefault()?.UserId.ToString();
 	}
 
 	private async Task<KickChannel?> GetChannelAsync(int userId, CancellationToken ct = default)

@@ -155,10 +155,8 @@ namespace Obvoto.Prompter.Models.Chat.Kick
 
         public async Task<LiveStatus> GetIsLiveInternalAsync(string identifier, CancellationToken ct)
         {
-            if (identifier is not { } userId)
-            {
-                throw new ChatAuthenticationException("No authenticated user.");
-            }
+            // A null identifier means the signed-in user's own channel.
+            string? userId = identifier ?? (await GetUserInternalAsync(ct))?.Identifier;
 
             // A non-numeric id is reported as the default status rather than as an error.
             if (!int.TryParse(userId, out int id))
@@ -218,8 +216,9 @@ namespace Obvoto.Prompter.Models.Chat.Kick
 
         public async Task<string?> GetLiveChatIdInternalAsync(string identifier, CancellationToken ct)
         {
-            // Non-numeric ids give null without any request.
-            if (!int.TryParse(identifier, out int userId))
+            // A null identifier means the signed-in user's own channel; other non-numeric ids give
+            // null without any request.
+            if (!int.TryParse(identifier ?? (await GetUserInternalAsync(ct))?.Identifier, out int userId))
             {
                 return null;
             }

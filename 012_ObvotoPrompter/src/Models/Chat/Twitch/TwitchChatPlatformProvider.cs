@@ -115,10 +115,12 @@ internal sealed class TwitchChatPlatformProvider(
 
 	public async Task<LiveStatus> GetIsLiveInternalAsync(string identifier, CancellationToken ct)
 	{
+		// A null identifier means the signed-in user's own channel.
+		identifier ??= (await GetUserInternalAsync(ct))?.Identifier;
 		if (identifier is null)
 		{
-			// A null identifier means no signed-in user; throwing the authentication exception
-			// lets it pass through GetIsLiveAsync instead of becoming the default status.
+			// No user for the token; throwing the authentication exception lets it pass through
+			// GetIsLiveAsync instead of becoming the default status.
 			throw new ChatAuthenticationException("No authenticated user.");
 		}
 
@@ -135,9 +137,10 @@ internal sealed class TwitchChatPlatformProvider(
 		return stream is null ? LiveStatus.Default : new LiveStatus(true, stream.ViewerCount);
 	}
 	/// <summary>
-	/// The identifier is returned unchanged as the chat ID, without a request.
+	/// The identifier is returned unchanged as the chat ID, without a request; a null one, the
+	/// signed-in user's own channel, is looked up.
 	/// </summary>
-	public Task<string?> GetLiveChatIdAsync(string identifier, CancellationToken ct = default) => Task.FromResult<string?>(identifier);
+	public async Task<string?> GetLiveChatIdAsync(string identifier, CancellationToken ct = default) => identifier ?? (await GetUserAsync(ct))?.Identifier;
 	/// <summary>
 	/// The HttpClient is injected, so it is not disposed here.
 	/// </summary>
