@@ -73,7 +73,7 @@ namespace Obvoto.Prompter.Models.Chat.Kick
             KickUsersResponse? usersResponse = JsonSerializer.Deserialize(json, KickJsonContext.Default.KickUsersResponse);
             KickUser? user = usersResponse?.Data.FirstOrDefault();
 
-            return user == null ? null : new ChatUserInfo(user.Name, user.UserId.ToString(), new Uri(user.ProfilePicture));
+            return user == null ? null : new ChatUserInfo(user.Name, user.UserId.ToString(), Uri.TryCreate(user.ProfilePicture, UriKind.Absolute, out Uri? avatar) ? avatar : URI.Blank);
         }
 
         public async Task<ChatUserInfo?> FindChannelAsync(string query, CancellationToken ct = default)
