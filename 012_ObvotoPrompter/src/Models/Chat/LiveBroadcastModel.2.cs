@@ -134,9 +134,10 @@ internal sealed class LiveBroadcastModel : IDisposable
         }
         finally
         {
-            // A cancelled old pump can reach this after a new one has started, resetting IsReading
-            // while the new pump still runs.
-            IsReading = false;
+            // A cancelled old pump can reach this after a new one has started; StopReading already
+            // cleared IsReading, so only a pump that ended on its own resets it here.
+            if (!ct.IsCancellationRequested)
+                IsReading = false;
         }
     }
 
