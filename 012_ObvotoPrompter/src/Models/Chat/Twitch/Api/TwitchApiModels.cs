@@ -6,22 +6,22 @@ namespace Obvoto.Prompter.Models.Chat.Twitch.Api;
 public sealed record EventSubEnvelope(TwitchSubscriptionStatus Subscription, string? Challenge);
 
 internal sealed record TwitchChatMessageEvent(
-	string BroadcasterUserId,
-	string BroadcasterUserName,
-	string? BroadcasterUserLogin,
-	string ChatterUserId,
-	string ChatterUserName,
-	string ChatterUserLogin,
-	string MessageId,
+	[property: JsonPropertyName("broadcaster_user_id")] string BroadcasterUserId,
+	[property: JsonPropertyName("broadcaster_user_name")] string BroadcasterUserName,
+	[property: JsonPropertyName("broadcaster_user_login")] string? BroadcasterUserLogin,
+	[property: JsonPropertyName("chatter_user_id")] string ChatterUserId,
+	[property: JsonPropertyName("chatter_user_name")] string ChatterUserName,
+	[property: JsonPropertyName("chatter_user_login")] string ChatterUserLogin,
+	[property: JsonPropertyName("message_id")] string MessageId,
 	TwitchChatFragment[] Message,
 	string Color,
 	TwitchChatBadge[] Badges,
 	TwitchChatTier? BadgesTier,
-	string MessageType,
+	[property: JsonPropertyName("message_type")] string MessageType,
 	TwitchChatCheer? Cheer,
 	TwitchChatReply? Reply,
-	int? ChannelPointsCustomRewardId,
-	string? SourceBroadcasterUserId,
+	[property: JsonPropertyName("channel_points_custom_reward_id")] int? ChannelPointsCustomRewardId,
+	[property: JsonPropertyName("source_broadcaster_user_id")] string? SourceBroadcasterUserId,
 	bool? IsMessageBackToBack);
 
 /// <summary>
