@@ -262,8 +262,8 @@ internal sealed class TwitchChatClient : IChatClient
                 catch
                 {
                     // Connection was aborted without a close handshake (network drop, server reset).
-                    // Treat as a normal closure instead of bubbling the exception to the consumer.
-                    return null;
+                    // Rethrown so the pump treats it as a failure and reconnects with back-off.
+                    throw;
                 }
 
                 if (result.MessageType == WebSocketMessageType.Close)
