@@ -49,10 +49,18 @@ internal sealed class TwitchChatClient : IChatClient
         // Unbounded, so the pump's writes never wait on a slow reader.
         Channel<ChatEvent> buffer = Channel.CreateUnbounded<ChatEvent>();
         // Runs detached; when it stops it completes the writer, which ends the loop below.
-        _ = this.PumpMessagesAsync(buffer.Writer, source, ct);
+        using CancellationTokenSource pumpCts = CancellationTokenSource.CreateLinkedTokenSource(ct);
+        _ = this.PumpMessagesAsync(buffer.Writer, source, pumpCts.Token);
 
-        await foreach (ChatEvent evt in buffer.Reader.ReadAllAsync(ct))
-            yield return evt;
+        try
+        {
+            await foreach (ChatEvent evt in buffer.Reader.ReadAllAsync(ct))
+                yield return evt;
+        }
+        finally
+        {
+            pumpCts.Cancel();
+        }
     }
 
     private async Task PumpMessagesAsync(ChannelWriter<ChatEvent> writer, ChatSourceKey source, CancellationToken ct)
@@ -125,8 +133,12 @@ internal sealed class TwitchChatClient : IChatClient
         EventSubSession session = await ReceiveWelcomeAsync(ws, ct);
         // The chat subscription is required: its failure throws out of the session and leads to a
         // reconnect, whereas moderation failures are only logged.
-        await this.SubscribeAsync("channel.chat.message", source.LiveChatId, session.Id, ct);
-        await this.SubscribeModerationAsync(source.LiveChatId, session.Id, ct);
+        // A session reached through a reconnect URL keeps the subscriptions of the previous one.
+        if (uri == _eventSubUri)
+        {
+            await this.SubscribeAsync("channel.chat.message", source.LiveChatId, session.Id, ct);
+            await this.SubscribeModerationAsync(source.LiveChatId, session.Id, ct);
+        }
 
         this._badges.StartSession(source.LiveChatId, ct);
 
