@@ -32,10 +32,19 @@ internal sealed class YouTubeChatClient : IChatClient
         var channel = System.Threading.Channels.Channel.CreateUnbounded<PrompterIncomingChatMessage>();
         // Not awaited: the pump completes the writer when it stops, which ends the await foreach
         // below; cancelling ct stops both sides.
-        _ = PumpMessagesAsync(channel.Writer, source, ct);
-        await foreach (var message in channel.Reader.ReadAllAsync(ct))
+        var pumpCts = System.Threading.CancellationTokenSource.CreateLinkedTokenSource(ct);
+        _ = PumpMessagesAsync(channel.Writer, source, pumpCts.Token)
+            .ContinueWith(_ => pumpCts.Dispose(), System.Threading.Tasks.TaskScheduler.Default);
+        try
         {
-            yield return message;
+            await foreach (var message in channel.Reader.ReadAllAsync(ct))
+            {
+                yield return message;
+            }
+        }
+        finally
+        {
+            pumpCts.Cancel();
         }
     }
     private async System.Threading.Tasks.Task PumpMessagesAsync(System.Threading.Channels.ChannelWriter<PrompterIncomingChatMessage> writer, ChatSourceKey source, System.Threading.CancellationToken ct)
@@ -50,6 +59,7 @@ internal sealed class YouTubeChatClient : IChatClient
         var     transientBackoff = _initialTransientBackoff;
         var     rateLimitBackoff = _initialRateLimitBackoff;
         var     streamEnded      = false;
+        Exception? failure       = null;
         while (!ct.IsCancellationRequested && !streamEnded)
         {
             // A stream that ends without error waits the fixed 5 s before reconnecting.
@@ -120,6 +130,7 @@ internal sealed class YouTubeChatClient : IChatClient
             }
             catch (RpcException ex) when (ex.StatusCode is StatusCode.NotFound or StatusCode.PermissionDenied)
             {
+                failure = ex;
                 break;
             }
             catch (RpcException ex) when (ex.StatusCode == StatusCode.ResourceExhausted)
@@ -127,8 +138,9 @@ internal sealed class YouTubeChatClient : IChatClient
                 reconnectDelay = rateLimitBackoff;
                 rateLimitBackoff = TimeSpan.FromTicks(System.Math.Min(rateLimitBackoff.Ticks * 2, _maxRateLimitBackoff.Ticks));
             }
-            catch (ChatAuthenticationException)
+            catch (ChatAuthenticationException ex)
             {
+                failure = ex;
                 break;
             }
             catch (OperationCanceledException) when (ct.IsCancellationRequested)
@@ -163,11 +175,11 @@ internal sealed class YouTubeChatClient : IChatClient
         }
         // TryComplete because the reader may already have stopped; this ends the consumer's
         // enumeration in every exit path.
-        writer.TryComplete();
+        writer.TryComplete(failure);
     }
     /// <summary>
-    /// Returns null for anything not a text or paid message, for missing snippet or author, and for
-    /// empty text, so such items are skipped silently.
+    /// Returns null for anything not a text message, paid message or sticker, for missing snippet or
+    /// author, and for empty text, so such items are skipped silently.
     /// </summary>
     private static PrompterIncomingChatMessage? ConvertMessage(ChatSourceKey source, LiveChatMessage msg)
     {
@@ -185,7 +197,11 @@ internal sealed class YouTubeChatClient : IChatClient
             case LiveChatMessageSnippet.Types.TypeWrapper.Types.Type.SuperChatEvent:
                 // A paid message may carry no comment, in which case the display text is shown
                 // instead.
-                messageText = msg.Snippet.SuperChatDetails?.UserComment ?? msg.Snippet.DisplayMessage;
+                var userComment = msg.Snippet.SuperChatDetails?.UserComment;
+                messageText = string.IsNullOrEmpty(userComment) ? msg.Snippet.DisplayMessage : userComment;
+                break;
+            case LiveChatMessageSnippet.Types.TypeWrapper.Types.Type.SuperStickerEvent:
+                messageText = msg.Snippet.DisplayMessage;
                 break;
             default:
                 return null;
