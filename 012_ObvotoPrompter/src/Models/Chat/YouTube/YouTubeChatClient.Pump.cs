@@ -415,8 +415,10 @@ internal sealed partial class YouTubeChatClient
         var messageContent = type switch
         {
             LiveChatMessageSnippet.Types.TypeWrapper.Types.Type.TextMessageEvent => snippet.DisplayMessage,
+            // A paid message without a comment has an empty one, so its display text is shown.
             LiveChatMessageSnippet.Types.TypeWrapper.Types.Type.SuperChatEvent =>
-                snippet.SuperChatDetails?.UserComment ?? snippet.DisplayMessage,
+                snippet.SuperChatDetails?.UserComment is { Length: > 0 } comment ? comment : snippet.DisplayMessage,
+            LiveChatMessageSnippet.Types.TypeWrapper.Types.Type.SuperStickerEvent => snippet.DisplayMessage,
             _ => null
         };
         if (string.IsNullOrEmpty(messageContent))
