@@ -61,29 +61,37 @@ internal sealed partial class YouTubeChatClient : IChatClient
 
         // Unbounded, so the pump's TryWrite calls always succeed until the channel is completed.
         var channel = Channel.CreateUnbounded<PumpItem>();
-        _ = PumpMessagesAsync(channel.Writer, source, resume, ct);
+        using var pumpCts = CancellationTokenSource.CreateLinkedTokenSource(ct);
+        _ = PumpMessagesAsync(channel.Writer, source, resume, pumpCts.Token);
 
-        await using var items = channel.Reader.ReadAllAsync(ct).GetAsyncEnumerator();
-        while (await items.MoveNextAsync())
+        try
         {
-            switch (items.Current)
+            await using var items = channel.Reader.ReadAllAsync(ct).GetAsyncEnumerator();
+            while (await items.MoveNextAsync())
             {
-                case Delivery delivery:
-                    // Marked before yielding, so a consumer that stops right after this event
-                    // won't get it again on resume.
-                    resume.MarkDelivered(delivery.MessageId);
-                    yield return delivery.Event;
-                    break;
-                case PageEnd pageEnd:
-                    // The messages before this page-end are delivered, so a reconnect can resume from here.
-                    resume.PageToken = pageEnd.NextPageToken;
-                    break;
-                case Skipped skipped:
-                    // Skipped ids get no event but count as delivered, so a later resume drops
-                    // them too.
-                    resume.MarkDelivered(skipped.MessageId);
-                    break;
+                switch (items.Current)
+                {
+                    case Delivery delivery:
+                        // Marked before yielding, so a consumer that stops right after this event
+                        // won't get it again on resume.
+                        resume.MarkDelivered(delivery.MessageId);
+                        yield return delivery.Event;
+                        break;
+                    case PageEnd pageEnd:
+                        // The messages before this page-end are delivered, so a reconnect can resume from here.
+                        resume.PageToken = pageEnd.NextPageToken;
+                        break;
+                    case Skipped skipped:
+                        // Skipped ids get no event but count as delivered, so a later resume drops
+                        // them too.
+                        resume.MarkDelivered(skipped.MessageId);
+                        break;
+                }
             }
+        }
+        finally
+        {
+            pumpCts.Cancel();
         }
     }
 }
