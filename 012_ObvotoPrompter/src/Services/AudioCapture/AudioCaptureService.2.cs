@@ -9,6 +9,7 @@ using Windows.Devices.Enumeration;
 using Windows.Media;
 using Windows.Media.Audio;
 using Windows.Media.Capture;
+using Windows.Media.Devices;
 using Windows.Media.MediaProperties;
 using Windows.Media.Render;
 
@@ -100,7 +101,8 @@ internal sealed class AudioCaptureService : IAudioCaptureService
         try
         {
             // Get the audio input device
-            DeviceInformation? deviceInfo = await DeviceInformation.CreateFromIdAsync(deviceId);
+            DeviceInformation? deviceInfo = await DeviceInformation.CreateFromIdAsync(
+                deviceId ?? MediaDevice.GetDefaultAudioCaptureId(AudioDeviceRole.Default));
 
             // Create audio graph with low-latency settings optimized for speech
             AudioEncodingProperties encodingProperties = AudioEncodingProperties.CreatePcm(
