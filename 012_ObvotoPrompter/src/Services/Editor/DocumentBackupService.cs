@@ -113,7 +113,7 @@ internal sealed class DocumentBackupService(
             // Serialized with default options, while reading uses the generated context in
             // _options.
             var json = JsonSerializer.Serialize(backup);
-            await _fileSystem.File.WriteAllTextAsync(tempPath, json).ConfigureAwait(false);
+            await _fileSystem.File.WriteAllTextAsync(tempPath, json);
             _fileSystem.File.Move(tempPath, filename, overwrite: true);
 
             // Memory is updated only after the move succeeds, so a failed write keeps the old
@@ -153,7 +153,7 @@ internal sealed class DocumentBackupService(
     /// Deletes disk backups and in memory backups whose guid isn't in the
     /// <paramref name="knownGuids"/> set.
     /// </summary>
-    public Task RemoveOrphansAsync(IReadOnlySet<Guid> knownGuids)
+    public async Task RemoveOrphansAsync(IReadOnlySet<Guid> knownGuids)
     {
         // Orphans are collected up front because removing keys while enumerating the dictionary
         // would throw.
@@ -168,10 +168,11 @@ internal sealed class DocumentBackupService(
 
         if (orphans.Count == 0)
         {
-            return Task.CompletedTask;
+            return;
         }
 
-        return Task.Run(() =>
+        var deleted = new List<Guid>();
+        await Task.Run(() =>
         {
             foreach (var guid in orphans)
             {
@@ -185,7 +186,7 @@ internal sealed class DocumentBackupService(
 
                     // An entry stays in memory when its file delete fails, so a later call can
                     // retry it.
-                    _documents.Remove(guid);
+                    deleted.Add(guid);
                 }
                 catch (Exception ex)
                 {
@@ -197,6 +198,11 @@ internal sealed class DocumentBackupService(
                 }
             }
         });
+
+        foreach (var guid in deleted)
+        {
+            _documents.Remove(guid);
+        }
     }
 
     /// <summary>
