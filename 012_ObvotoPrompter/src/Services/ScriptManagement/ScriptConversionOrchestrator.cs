@@ -43,8 +43,8 @@ namespace Obvoto.Prompter.Services.ScriptManagement
 
         /// <summary>
         /// Runs the files one after another, so this method alone cannot convert the same file
-        /// twice. It does not claim files in _inProgress, though, so it can overlap with
-        /// TryConvertAsync.
+        /// twice. It claims each file in _inProgress, so it does not overlap with TryConvertAsync
+        /// on the same file.
         /// </summary>
         public async Task ScanAndConvertAsync(string libraryDirectory)
         {
@@ -58,7 +58,18 @@ namespace Obvoto.Prompter.Services.ScriptManagement
                     _logger.LogDebug("File already converted: {FilePath}", filePath);
                     continue;
                 }
-                await ConvertAndAddInternalAsync(filePath, isExternal: false, libraryDirectory);
+                if (!_inProgress.TryAdd(filePath, 0))
+                    continue; // another thread is already converting this file
+                try
+                {
+                    // Re-check after claiming the file (double-check pattern)
+                    if (await _catalogue.FindByConvertedSource(filePath) is null)
+                        await ConvertAndAddInternalAsync(filePath, isExternal: false, libraryDirectory);
+                }
+                finally
+                {
+                    _inProgress.TryRemove(filePath, out _);
+                }
             }
         }
 
