@@ -175,7 +175,9 @@ internal sealed class ScriptLibraryWatcher : IDisposable
 
     private void OnLibraryFileRenamed(object sender, RenamedEventArgs e)
     {
-        if (!IsValidScriptFile(e.FullPath))
+        // A script renamed to another kind of file is still reported, so the library can mark it
+        // as gone.
+        if (!IsValidScriptFile(e.FullPath) && !IsValidScriptFile(e.OldFullPath))
         {
             return;
         }
