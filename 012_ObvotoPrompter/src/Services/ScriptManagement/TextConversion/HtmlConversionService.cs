@@ -195,6 +195,12 @@ internal class HtmlConversionService(ILogger<HtmlConversionService> logger) : IH
                             continue;
                         case "div":
                         case "p":
+                            // Inside a list the text stays pending so the closing li writes it as a bullet.
+                            if (listStack.Count > 0)
+                            {
+                                continue;
+                            }
+
                             FlushParagraph(ref markdown, ref paragraphText, ref isFirstBlock, ref currentText, boldDepth, italicDepth, strikeDepth, ref inTable, ref currentTableCell, "");
                             continue;
                         case "h1":
@@ -296,6 +302,12 @@ internal class HtmlConversionService(ILogger<HtmlConversionService> logger) : IH
                             continue;
                         case "ul":
                         case "ol":
+                            // A nested list writes the parent item's text first, at the parent's indent.
+                            if (listStack.Count > 0)
+                            {
+                                FlushListItem(ref markdown, ref paragraphText, ref isFirstBlock, ref currentText, boldDepth, italicDepth, strikeDepth, ref inTable, ref currentTableCell, listStack);
+                            }
+
                             listStack.Push(tagName);
                             continue;
                         case "table":
@@ -455,24 +467,36 @@ internal class HtmlConversionService(ILogger<HtmlConversionService> logger) : IH
             return;
         }
 
+        // Whitespace at either end is kept outside the markers.
+        var trimmedStart = text.TrimStart();
+        var leading = text[..(text.Length - trimmedStart.Length)];
+        var core = trimmedStart.TrimEnd();
+        var trailing = core.Length > 0 ? trimmedStart[core.Length..] : "";
+
         // Apply formatting based on depth
-        if (strikeDepth > 0)
+        if (strikeDepth > 0 && core.Length > 0)
         {
-            text = $"~~{text}~~";
+            core = $"~~{core}~~";
         }
 
-        if (boldDepth > 0 && italicDepth > 0)
+        if (core.Length == 0)
         {
-            text = $"***{text}***";
+            // Whitespace alone gets no markers.
+        }
+        else if (boldDepth > 0 && italicDepth > 0)
+        {
+            core = $"***{core}***";
         }
         else if (boldDepth > 0)
         {
-            text = $"**{text}**";
+            core = $"**{core}**";
         }
         else if (italicDepth > 0)
         {
-            text = $"*{text}*";
+            core = $"*{core}*";
         }
+
+        text = leading + core + trailing;
 
         if (inTable)
         {
