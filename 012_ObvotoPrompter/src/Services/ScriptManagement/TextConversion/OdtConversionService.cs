@@ -143,16 +143,54 @@ internal class OdtConversionService(ILogger<OdtConversionService> logger) : IOdt
             isFirstBlock = false;
         }
 
+        string ExtractSpanPlainText(XElement element)
+        {
+            var sb = new StringBuilder();
+            foreach (var node in element.Nodes())
+            {
+                if (node is XText textNode)
+                {
+                    sb.Append(textNode.Value);
+                }
+                else if (node is XElement childElement)
+                {
+                    if (childElement.Name == textNs + "line-break")
+                    {
+                        sb.Append('\n');
+                    }
+                    else if (childElement.Name == textNs + "tab")
+                    {
+                        sb.Append('\t');
+                    }
+                    else if (childElement.Name == textNs + "s")
+                    {
+                        sb.Append(' ');
+                    }
+                    else
+                    {
+                        sb.Append(ExtractSpanPlainText(childElement));
+                    }
+                }
+            }
+
+            return sb.ToString();
+        }
+
         string ExtractSpanText(XElement span)
         {
             var styleName = span.Attribute(textNs + "style-name")?.Value ?? string.Empty;
-            // Value joins the text of nested elements, so a nested span's own style is not applied
+            // The text of nested elements is joined, so a nested span's own style is not applied
             // separately.
-            var text = span.Value;
-            if (string.IsNullOrEmpty(text))
+            var text = ExtractSpanPlainText(span);
+            // Whitespace alone gets no markers, and whitespace at either end stays outside them.
+            if (string.IsNullOrWhiteSpace(text))
             {
-                return string.Empty;
+                return text;
             }
+
+            var leading = text[..(text.Length - text.TrimStart().Length)];
+            var trailing = text[text.TrimEnd().Length..];
+            text = text.Trim();
 
             var isBold = boldStyles.Contains(styleName);
             var isItalic = italicStyles.Contains(styleName);
@@ -166,20 +204,20 @@ internal class OdtConversionService(ILogger<OdtConversionService> logger) : IOdt
 
             if (isBold && isItalic)
             {
-                return $"***{text}***";
+                return $"{leading}***{text}***{trailing}";
             }
 
             if (isBold)
             {
-                return $"**{text}**";
+                return $"{leading}**{text}**{trailing}";
             }
 
             if (isItalic)
             {
-                return $"*{text}*";
+                return $"{leading}*{text}*{trailing}";
             }
 
-            return text;
+            return leading + text + trailing;
         }
 
         string ExtractElementText(XElement element)
