@@ -264,16 +264,28 @@ namespace Obvoto.Prompter.Services.ScriptManagement.TextConversion
 
                 if (text.Length == 0) return;
 
-                // Strikethrough is applied first so it nests inside the emphasis markers, as in
-                // **~~x~~**.
-                if (state.Strikethrough)
-                    text = $"~~{text}~~";
-                if (state.Bold && state.Italic)
-                    text = $"***{text}***";
-                else if (state.Bold)
-                    text = $"**{text}**";
-                else if (state.Italic)
-                    text = $"*{text}*";
+                // Leading and trailing whitespace stays outside the markers.
+                int coreStart = text.Length - text.TrimStart().Length;
+                int coreEnd = Math.Max(coreStart, text.TrimEnd().Length);
+                string lead = text[..coreStart];
+                string trail = text[coreEnd..];
+                text = text[coreStart..coreEnd];
+
+                if (text.Length > 0)
+                {
+                    // Strikethrough is applied first so it nests inside the emphasis markers, as in
+                    // **~~x~~**.
+                    if (state.Strikethrough)
+                        text = $"~~{text}~~";
+                    if (state.Bold && state.Italic)
+                        text = $"***{text}***";
+                    else if (state.Bold)
+                        text = $"**{text}**";
+                    else if (state.Italic)
+                        text = $"*{text}*";
+                }
+
+                text = lead + text + trail;
 
                 if (inTable)
                     currentTableCell.Append(text);
@@ -615,11 +627,15 @@ namespace Obvoto.Prompter.Services.ScriptManagement.TextConversion
 
                 // Table start
                 case "trowd":
-                    // A row definition clears any partial row or cell, so stray content from
-                    // before it is discarded.
+                    // A row definition outside a table clears any partial row or cell, so stray
+                    // content from before it is discarded. A repeated definition inside a row
+                    // keeps the cells already collected.
+                    if (!inTable)
+                    {
+                        currentTableRow.Clear();
+                        currentTableCell.Clear();
+                    }
                     inTable = true;
-                    currentTableRow.Clear();
-                    currentTableCell.Clear();
                     break;
 
                 // In-table paragraph property
