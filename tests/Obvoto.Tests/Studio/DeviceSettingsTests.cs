@@ -1,14 +1,21 @@
 using System.IO.Abstractions.TestingHelpers;
+using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.UI.Dispatching;
 using NSubstitute;
 using Obvoto.BaseClasses.Core.Globalization;
+using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Localization;
+using Obvoto.BaseClasses.WinUI.Notifications;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.EGAVDeviceSupport;
+using Obvoto.Studio.Common.Models;
 using Obvoto.Studio.Common.Services.Statistics;
+using Obvoto.Studio.Models;
 using Obvoto.Studio.Models.EDID;
 using Obvoto.Studio.Models.VideoDevice;
+using Obvoto.Studio.Services;
 using Obvoto.Studio.ViewModels;
+using Obvoto.Studio.ViewModels.VideoDevice;
 using Obvoto.Studio.Common.Services;
 using Obvoto.Studio.ViewModels.Settings;
 using Obvoto.Studio.ViewModels.Settings.Camera;
@@ -19,7 +26,9 @@ using Xunit;
 namespace Obvoto.Tests.Studio;
 
 // T3: a device setting is offered only when the device supports it, shows what the device reports without writing it
-// back, writes the user's choice, and returns to the device's value when the device refuses. A capture card's video
+// back, writes the user's choice (also when the device reports a value the setting doesn't offer), and returns to the
+// device's value when the device refuses. HDR input whose hardware tone mapping the device refuses is tone mapped by
+// the capture pipeline in software. A capture card's video
 // settings fill the page's video section, whose "restore defaults" puts each back to the device default. A camera's
 // framing presets follow its slots: choosing one moves the camera (a refused choice keeps the last one), a preset the
 // framing has drifted from can be saved again, and names are trimmed to 32 characters. The device model (over
@@ -51,6 +60,41 @@ public class DeviceSettingsTests
 		await _device.Received(1).SetColorRangeAsync(EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_SHRINK);
 		await _device.DidNotReceive().SetColorRangeAsync(EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_BYPASS);
 		Assert.Equal(EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_EXPAND, colorRange.SelectedColorRange!.Value);
+	}
+
+	[Fact]
+	public async Task ColorRange_WritesTheFirstChoice_WhenTheDeviceReportsARangeNotOffered()
+	{
+		_device.IsColorRangeSupportedAsync().Returns(true);
+		_device.GetColorRangeAsync().Returns(EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_INVALID);
+		var colorRange = (await ColorRangeSettingViewModel.TryCreateAsync(_device, _dispatcher, Substitute.For<IAudioVideoState>()))!;
+		Assert.Null(colorRange.SelectedColorRange);
+
+		colorRange.SelectedColorRange = colorRange.ColorRanges.Single(option => option.Value == EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_EXPAND);
+
+		await _device.Received(1).SetColorRangeAsync(EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_EXPAND);
+	}
+
+	[Fact]
+	public async Task HdrInput_WhoseHardwareTonemappingTheDeviceRefuses_IsTonemappedInSoftware()
+	{
+		_device.Info.Returns(new VideoDeviceInfo("card-1", "Game Capture 4K X", EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_4K_X, "SN1", "", 0, 0, default, "", ""));
+		_device.Connection.Returns(new DeviceConnection(NullLogger.Instance));
+		_device.IsInitialized.Returns(true);
+		_device.IsHDRTonemappingSupportedAsync().Returns(true);
+		_device.SetIsHDRTonemappingEnabledAsync(true).Returns(false);
+		var settings = SettingsTests.Open(new MockFileSystem());
+		var notificationCenter = Substitute.For<INotificationCenterModel>();
+		notificationCenter.Notifications.Returns([]);
+		var card = new VideoDeviceViewModel(_device, _dispatcher, Substitute.For<ITaskWrapper>(), Substitute.For<ILocalizationManager>(), new NotificationCenterViewModel(notificationCenter), null!,
+			settings, Substitute.For<IEDIDModelFactory>(), Substitute.For<IYearlyStatisticsRecorder>(), Substitute.For<IRegionalSettingsProvider>());
+		var capture = Substitute.For<IMediaCaptureService>();
+		var tonemapping = new TonemappingViewModel(card, Substitute.For<IRecordingsModel>(), settings, () => true, () => capture, () => "card-1", NullLogger.Instance);
+
+		await tonemapping.ApplyStateAsync(isHdrRecordingEnabled: false);
+
+		await capture.Received(1).SetInputAlreadyTonemappedAsync(false);
+		await capture.Received(1).SetSoftwareTonemappingEnabledAsync(true);
 	}
 
 	[Fact]
