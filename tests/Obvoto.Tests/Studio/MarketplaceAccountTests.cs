@@ -13,7 +13,8 @@ namespace Obvoto.Tests.Studio;
 
 // T12: Studio's account dialog over its marketplace (as registered by Studio, gateway stubbed): signing in opens the
 // marketplace's login page in the browser once however often it is asked, the dialog shows progress until the
-// marketplace reports the member, and signing out or an abandoned flow lets the member sign in again. The browser
+// marketplace reports the member, and signing out or an abandoned flow lets the member sign in again; the dialog's
+// bindings are told of each change of its status text and sign-in button. The browser
 // and the UI dispatcher are substituted; the dispatcher runs what it is given at once.
 public sealed class MarketplaceAccountTests : IDisposable
 {
@@ -51,6 +52,23 @@ public sealed class MarketplaceAccountTests : IDisposable
 		await _account.SignOutAsync();
 		Assert.Equal("Not signed in", _account.AccountStatusText);
 		Assert.True(_account.CanSignIn);
+	}
+
+	[Fact]
+	public async Task TheDialogIsTold_WhenASignInStarts_AndWhenTheMemberSignsOut()
+	{
+		var changes = new List<string?>();
+		_account.PropertyChanged += (_, e) => changes.Add(e.PropertyName);
+
+		await _account.SignInIfIdleAsync();
+		Assert.Contains(nameof(MarketplaceViewModel.AccountStatusText), changes);
+
+		var marketplace = _app.Get<IBasicMarketplace>();
+		marketplace.Tokens.SetSession(new MarketplaceToken("access", null, DateTime.UtcNow.AddHours(1)));
+		await marketplace.Users.UpdateUserInfoAsync(new UserInfo { Id = "member-1", Name = "Jane Doe" });
+		changes.Clear();
+		await _account.SignOutAsync();
+		Assert.Contains(nameof(MarketplaceViewModel.CanSignIn), changes);
 	}
 
 	[Fact]
