@@ -1,12 +1,22 @@
+using System.IO.Abstractions.TestingHelpers;
+using Microsoft.Extensions.Logging.Abstractions;
+using NSubstitute;
+using Obvoto.BaseClasses.Core.Wrapper;
+using Obvoto.BaseClasses.Core.WindowsShell;
 using Obvoto.EGAVDeviceSupport;
+using Obvoto.Studio.Configuration;
+using Obvoto.Studio.Models;
+using Obvoto.Studio.Services;
 using Obvoto.Studio.ViewModels.Hud;
 using Obvoto.Studio.ViewModels.Settings.Camera;
+using Obvoto.Tests.Shared;
 using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
 // T2: the capture page's framing overlay turns the camera's zoom, pan and tilt into a square frame and back, and
-// its HUD and exposure settings show the device's raw values as photographers read them.
+// its HUD and exposure settings show the device's raw values as photographers read them. Recordings are named after
+// the configured name, whole, on an in-memory disk.
 public class CaptureFormattingTests
 {
 	private static void AssertFrame(double left, double top, double size, FrameRect frame)
@@ -65,5 +75,26 @@ public class CaptureFormattingTests
 		Assert.True(ExposureCompensationFormatter.TryParseStops(tenths, CAMERA_UI_UNIT.CAMERA_UI_UNIT_EV_TENTHS, out var value));
 		Assert.Equal(15, value, 9);
 		Assert.False(ExposureCompensationFormatter.TryParseStops("1.5⅓", CAMERA_UI_UNIT.CAMERA_UI_UNIT_NONE, out _));
+	}
+
+	[Fact]
+	public void Recordings_KeepADotInTheirConfiguredName()
+	{
+		var disk = new MockFileSystem();
+		disk.AddDirectory("/videos");
+		var files = Substitute.For<IFileSystemEx>();
+		files.File.Returns(disk.File);
+		files.Directory.Returns(disk.Directory);
+		files.FileInfo.Returns(disk.FileInfo);
+		files.Path.Returns(disk.Path);
+		var settings = SettingsTests.Open(disk);
+		settings.Set(Settings.RecordingsDirectory, "/videos");
+		settings.Set(Settings.RecordingsFileName, "Episode 1.5");
+		settings.Set(Settings.RecordingsFileNameSuffix, FileNameSuffix.SequentialNumber);
+		var recordings = new RecordingsModel(settings, TimeProvider.System, Substitute.For<ILauncherWrapper>(), files, Substitute.For<IEnvironmentWrapper>(),
+			Substitute.For<IThumbnailProvider>(), Substitute.For<IMediaFoundationInfo>(), NullLogger<RecordingsModel>.Instance);
+
+		Assert.Equal("Episode 1.5.mp4", recordings.CreateNewRecordingFile(".mp4")!.Name);
+		Assert.Equal("Episode 1.5 (1).mp4", recordings.CreateNewRecordingFile(".mp4")!.Name);
 	}
 }
