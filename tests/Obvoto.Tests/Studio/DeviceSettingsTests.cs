@@ -3,9 +3,11 @@ using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.UI.Dispatching;
 using NSubstitute;
 using Obvoto.BaseClasses.Core.Globalization;
+using Obvoto.BaseClasses.Core.WindowsShell;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Notifications;
+using Obvoto.BaseClasses.WinUI.Services;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.EGAVDeviceSupport;
 using Obvoto.Studio.Common.Models;
@@ -17,8 +19,10 @@ using Obvoto.Studio.Services;
 using Obvoto.Studio.ViewModels;
 using Obvoto.Studio.ViewModels.VideoDevice;
 using Obvoto.Studio.Common.Services;
+using Obvoto.Studio.DataTypes;
 using Obvoto.Studio.ViewModels.Settings;
 using Obvoto.Studio.ViewModels.Settings.Camera;
+using Obvoto.Studio.ViewModels.Settings.Recording;
 using Obvoto.Studio.ViewModels.Settings.Video;
 using Obvoto.Tests.Shared;
 using Xunit;
@@ -27,7 +31,8 @@ namespace Obvoto.Tests.Studio;
 
 // T3: a device setting is offered only when the device supports it, shows what the device reports without writing it
 // back, writes the user's choice (also when the device reports a value the setting doesn't offer), and returns to the
-// device's value when the device refuses. HDR input whose hardware tone mapping the device refuses is tone mapped by
+// device's value when the device refuses. A camera's recording frame rate cap is read back and kept apart from a
+// capture card's. HDR input whose hardware tone mapping the device refuses is tone mapped by
 // the capture pipeline in software. A capture card's video
 // settings fill the page's video section, whose "restore defaults" puts each back to the device default. A camera's
 // framing presets follow its slots: choosing one moves the camera (a refused choice keeps the last one), a preset the
@@ -118,6 +123,22 @@ public class DeviceSettingsTests
 		Assert.Equal([CaptureSettingSectionKind.Video], page.VisibleSections.Select(section => section.Kind));
 		await _device.Received(1).SetColorRangeAsync(EGAVDS_COLOR_RANGE.EGAVDS_COLOR_RANGE_BYPASS);
 		await _device.Received(1).SetEDIDModeAsync(EGAVDS_EDID_MODE.EGAVDS_EDID_AUTO_ONCE);
+	}
+
+	[Fact]
+	public void ACamerasRecordingFramerateCap_IsReadBack_AndLeavesTheCaptureCardCapAlone()
+	{
+		_device.Info.Returns(new VideoDeviceInfo("cam-1", "Facecam MK.2", EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_FACECAM_MK2, "SN1", "", 0, 0, default, "", "", IsCameraDevice: true));
+		_device.IsCameraDevice.Returns(true);
+		var recordings = new RecordingsModel(SettingsTests.Open(new MockFileSystem()), TimeProvider.System, Substitute.For<ILauncherWrapper>(), Substitute.For<IFileSystemEx>(),
+			Substitute.For<IEnvironmentWrapper>(), Substitute.For<IThumbnailProvider>(), Substitute.For<IMediaFoundationInfo>(), NullLogger<RecordingsModel>.Instance);
+		using var cap = new RecordingMaxFramerateSettingViewModel(_device, _dispatcher, recordings, null!, Substitute.For<IObvotoLinkService>());
+
+		cap.SelectedMaxFramerate = cap.MaxFramerates.Single(option => option.Value == RecordingMaxFramerate.Fps30);
+
+		Assert.Equal(RecordingMaxFramerate.Fps30, cap.SelectedMaxFramerate.Value);
+		Assert.Equal(RecordingMaxFramerate.Fps30, recordings.GetRecordingsMaxFramerate("cam-1", isCameraDevice: true));
+		Assert.Equal(RecordingMaxFramerate.Fps144, recordings.GetRecordingsMaxFramerate("cam-1", isCameraDevice: false));
 	}
 
 	[Fact]
