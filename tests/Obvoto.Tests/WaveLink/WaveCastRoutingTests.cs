@@ -22,6 +22,9 @@ using Obvoto.WaveLink.AppLogic.Services.WaveCast;
 using Obvoto.WaveLink.AppLogic.Settings;
 using Obvoto.WaveLink.AppLogic.Services.WaveCast.Dto;
 using Obvoto.WaveLink.AppLogic.Services.WaveCast.FeedbackLoop;
+using Obvoto.WaveLink.AppLogic.Services.WaveCast.Local;
+using Obvoto.WaveLink.AppLogic.Services.WaveCast.Sync;
+using Obvoto.WaveLink.AppLogic.Services.WaveCast.Transport;
 using Obvoto.WaveLink.Services.WaveCast;
 using Obvoto.WaveLink.ViewModels.ObvotoDevice;
 using Obvoto.WaveLink.ViewModels.WaveCast;
@@ -126,6 +129,28 @@ public class WaveCastRoutingTests
 		// The peer reported no compressor, so nothing is sent for it.
 		panel.IsCompressorOn = true;
 		Assert.Equal(3, pushed.Count);
+	}
+
+	// While a command from the other computer is applied, not even the periodic resync sends the half-applied
+	// mixer; the config goes out on the first tick after the command is done.
+	[Fact]
+	public void SyncPump_SendsNoConfigWhileACommandIsApplied()
+	{
+		var clock = new FakeTimeProvider();
+		var transport = Substitute.For<IRemoteMixerTransport>();
+		using var pump = new RemoteMixerSyncPump(NullLogger<RemoteMixerSyncPump>.Instance, Substitute.For<ILocalMixerSnapshotProvider>(), transport, clock);
+		pump.Start();
+		pump.AttachEngine();
+		pump.SetPeerConnected(true);
+		transport.ClearReceivedCalls();
+
+		pump.SuppressConfigPush();
+		clock.Advance(TimeSpan.FromSeconds(6));
+		transport.DidNotReceive().PushLocalMixerConfig(Arg.Any<RemoteMixerSnapshot>());
+
+		pump.ResumeConfigPush();
+		clock.Advance(TimeSpan.FromMilliseconds(200));
+		transport.Received(1).PushLocalMixerConfig(Arg.Any<RemoteMixerSnapshot>());
 	}
 
 	// What the other computer is sent of this one's mixer: mixes and channels in the saved order (others after
