@@ -9,6 +9,7 @@ using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.AudioPipelines;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 using Obvoto.WaveLink.AppLogic.Services.HardwareMixingObserver;
+using Obvoto.WaveLink.AppLogic.Settings;
 using Obvoto.WaveLink.ViewModels.Settings;
 using Xunit;
 
@@ -43,5 +44,23 @@ public class SettingsDialogTests
 		var saved = mixer.GetDuckingConfiguration();
 		Assert.Equal((DuckingSensitivity.High, DuckingSensitivity.Low, DuckingSpeed.Fast), (saved.Sensitivity, saved.Amount, saved.Speed));
 		Assert.Equal(3, changes);
+	}
+
+	// Settings loaded while the mixer could not duck are held as they were saved; once hardware mixing comes on, a
+	// level chosen on the tab is what the next save holds.
+	[Fact]
+	public void DuckingTab_AChoiceMadeAfterLoadingWhileTheMixerCouldNotDuckIsSaved()
+	{
+		var hardwareMixing = Substitute.For<IHardwareMixingObserverService>();
+		var mixer = new AudioMixer(Substitute.For<IAudioEngine>(), Substitute.For<IAudioDeviceManager>(), Substitute.For<IAudioInputModelFactory>(),
+			Substitute.For<IAudioInputMixModelFactory>(), Substitute.For<IAudioMixModelFactory>(), Substitute.For<IAudioPipelines>(),
+			Substitute.For<IWaveHardwareInputRegistry>(), hardwareMixing, NullLoggerFactory.Instance);
+		mixer.LoadConfiguration(new(), new(), null!, new DuckingSettings { Sensitivity = DuckingSensitivity.Low });
+		hardwareMixing.HardwareMixingStateChanged += Raise.Event<EventHandler<bool>>(hardwareMixing, true);
+
+		var tab = new DuckingSettingsViewModel(mixer);
+		tab.DuckingSensitivity = tab.DuckingSensitivities.Single(item => item.Value == DuckingSensitivity.High);
+
+		Assert.Equal(DuckingSensitivity.High, mixer.GetDuckingConfiguration().Sensitivity);
 	}
 }
