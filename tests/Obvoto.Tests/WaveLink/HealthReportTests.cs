@@ -3,13 +3,16 @@ using System.IO.Compression;
 using Microsoft.Extensions.Logging.Abstractions;
 using NSubstitute;
 using NSubstitute.ExceptionExtensions;
+using Obvoto.BaseClasses.Core.AppInfo;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInputMix;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
+using Obvoto.WaveLink.AppLogic.Services.AppCatalog;
 using Obvoto.WaveLink.AppLogic.Services.AppRouting;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;
+using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 using Obvoto.WaveLink.AppLogic.Services.HealthReport;
 using Xunit;
 
@@ -61,5 +64,41 @@ public sealed class HealthReportTests : IDisposable
 		Assert.Contains(names, name => name.StartsWith("HealthReport/PluginGraph_"));
 		// The mixer dump failed, so it is left out rather than failing the report.
 		Assert.DoesNotContain(names, name => name.Contains("TUSBAudioMixerConfig"));
+	}
+
+	// The session report's observed sessions follow an app that moved to another output device: its new session
+	// replaces the one it had on the old device.
+	[Fact]
+	public async Task SessionReport_ShowsTheSessionOfAnAppThatMovedToAnotherDevice()
+	{
+		var speakers = Substitute.For<IMMAudioDeviceModel>();
+		speakers.EndpointId.Returns("speakers");
+		var headset = Substitute.For<IMMAudioDeviceModel>();
+		headset.EndpointId.Returns("headset");
+		IAudioDeviceSession Session(IMMAudioDeviceModel device)
+		{
+			var session = Substitute.For<IAudioDeviceSession>();
+			session.ProcessId.Returns(42u);
+			session.AppInfo.Returns(AppInfo.FromDisplayName("Game"));
+			session.Device.Returns(device);
+			return session;
+		}
+		IAudioDeviceSession[] onSpeakers = [Session(speakers)], onHeadset = [Session(headset)];
+		speakers.Sessions.Returns(onSpeakers);
+		var devices = Substitute.For<IAudioDeviceManager>();
+		devices.GetAllAudioDevices().Returns([speakers, headset]);
+		var sessions = new AudioSessionsObserverService(devices, Substitute.For<IBlacklistProvider>(), NullLogger<AudioSessionsObserverService>.Instance);
+
+		speakers.Sessions.Returns([]);
+		headset.Sessions.Returns(onHeadset);
+		headset.SessionsChanged += Raise.Event();
+
+		var mixer = Substitute.For<IAudioMixer>();
+		mixer.Inputs.Returns(Array.Empty<IAudioInputModel>());
+		mixer.Mixes.Returns(Array.Empty<IAudioMixModel>());
+		await new AudioSessionReportService(mixer, Substitute.For<IAudioAppRouting>(), sessions, NullLogger<AudioSessionReportService>.Instance).SaveReportAsync(_state);
+		var report = File.ReadAllText(Assert.Single(Directory.GetFiles(_state)));
+		Assert.Contains("\"DeviceId\": \"headset\"", report);
+		Assert.DoesNotContain("\"DeviceId\": \"speakers\"", report);
 	}
 }
