@@ -43,7 +43,7 @@ public class AnalyticsTests
 		Assert.Equal(1, analytics.MainOutputDeviceChanges);
 
 		analytics.Reset();
-		Assert.Equal((0, 0, 0), (marketplace.VisitsInTotal, analytics.StreamDeckAnalytics.MethodSetChannelTotal, marketplace.MPDownloadInfos.Count));
+		Assert.Equal((0, 0, 0, 0), (marketplace.VisitsInTotal, analytics.StreamDeckAnalytics.MethodSetChannelTotal, marketplace.MPDownloadInfos.Count, analytics.MainOutputDeviceChanges));
 		Assert.False(analytics.OutputMixVolumeAdjustment[stream]);
 		links.Received(1).ResetLinkClickCounts();
 	}
