@@ -87,6 +87,23 @@ public sealed class SettingsBackupTests : IDisposable
     }
 
     [Fact]
+    public void AutoBackup_BeforeAnUpdate_WritesOneAfterARestart_WhenTheLastRunClosedBeforeItsTick()
+    {
+        using (new SettingsAutoBackupService(SettingsPath, _settings, _files, _clock, NullLogger<SettingsAutoBackupService>.Instance))
+        {
+            _settings.Set(Counter, 1);
+            _clock.Advance(TimeSpan.FromMinutes(5));
+            _settings.Set(Counter, 2);
+        }
+
+        _clock.Advance(TimeSpan.FromMinutes(1));
+        using var afterRestart = new SettingsAutoBackupService(SettingsPath, _settings, _files, _clock, NullLogger<SettingsAutoBackupService>.Instance);
+        afterRestart.EnsureFreshBackup();
+
+        Assert.Equal(["Settings.auto.2025-03-01-120500.json", "Settings.auto.2025-03-01-120600.json"], Names());
+    }
+
+    [Fact]
     public void DeleteAndRename_StayInsideTheBackupFolders()
     {
         var restore = new SettingsRestoreService(SettingsPath, _settings, _files, _clock, Substitute.For<IAppRestartService>(), NullLogger<SettingsRestoreService>.Instance);
