@@ -34,6 +34,7 @@ public sealed class WebSocketTests : IAsyncLifetime
     private readonly ClientWebSocket _client = new();
     private readonly MockFileSystem _files = new();
     private readonly List<SoundboardTriggerBlockReason> _blocked = [];
+    private readonly ISoundArtworkImageProvider _artwork = Substitute.For<ISoundArtworkImageProvider>();
     private SettingsService _settings = null!;
     private SoundboardService _soundboard = null!;
 
@@ -54,7 +55,7 @@ public sealed class WebSocketTests : IAsyncLifetime
         IRequestHandler[] handlers =
         [
             new ApplicationInfoRequestHandler(appConfig),
-            new SoundboardRequestHandler(_soundboard, Substitute.For<ISoundArtworkImageProvider>(), TimeProvider.System, NullLogger<SoundboardRequestHandler>.Instance),
+            new SoundboardRequestHandler(_soundboard, _artwork, TimeProvider.System, NullLogger<SoundboardRequestHandler>.Instance),
         ];
         foreach (var handler in handlers)
         {
@@ -110,6 +111,19 @@ public sealed class WebSocketTests : IAsyncLifetime
         Assert.Equal(-32602, unknown.GetProperty("error").GetProperty("code").GetInt32());
         Assert.Equal("soundsChanged", changed.GetProperty("method").GetString());
         Assert.Equal(["air horn", "drum"], changed.GetProperty("params").GetProperty("sounds").EnumerateArray().Select(s => s.GetProperty("friendlyName").GetString()));
+    }
+
+    [Fact]
+    public async Task Client_GetsTheArtworkOfASoundAddedWhileConnected()
+    {
+        Assert.Single((await _client.SendJsonAsync("""{"jsonrpc":"2.0","id":1,"method":"getSounds"}""")).GetProperty("result").GetProperty("sounds").EnumerateArray());
+        _artwork.GetImageAsync(Arg.Any<SoundArtwork>()).Returns(new SoundImage { ImgData = "iVBORw0KGgo=", IsUserImage = false });
+        _soundboard.AddSound("/sounds/drum.wav");
+        var added = (await _client.ReceiveJsonAsync()).GetProperty("params").GetProperty("sounds").EnumerateArray().Last();
+        var artwork = (await _client.ReceiveJsonAsync()).GetProperty("params");
+
+        Assert.Equal(added.GetProperty("id").GetString(), artwork.GetProperty("id").GetString());
+        Assert.Equal("iVBORw0KGgo=", artwork.GetProperty("image").GetProperty("imgData").GetString());
     }
 
     [Fact]
