@@ -16,7 +16,8 @@ namespace Obvoto.Tests.Studio;
 // T9 (chat): the prompter's chat accounts. A saved Kick sign-in comes back at start under the name the platform reports;
 // the account can watch other channels, each once and never its own, and the watched channels are kept in the settings
 // for the next start. A sign-in the platform rejected last time shows under its saved name, marked for a new sign-in,
-// and carries no watched channels. The platform and its sign-in are substituted.
+// and carries no watched channels. A live account whose chat can't be read yet waits for its next poll. The platform
+// and its sign-in are substituted.
 public class ChatAccountTests
 {
 	private readonly IFileSystem _fileSystem = new MockFileSystem();
@@ -86,5 +87,23 @@ public class ChatAccountTests
 		await _kick.Received(1).GetUserAsync(Arg.Any<CancellationToken>());
 		Assert.Empty(chat.WatchedChannels);
 		Assert.Equal(NotSignedIn, await chat.AddWatchedChannelAsync(ChatPlatform.Kick, "streamer"));
+	}
+
+	[Fact]
+	public async Task ALiveAccountWhoseChatCantBeReadYet_IsNotPolledAgainAtOnce()
+	{
+		_kick.GetIsLiveAsync(default!, default).ReturnsForAnyArgs(async _ =>
+		{
+			await Task.Yield();
+			return new LiveStatus(true, 5);
+		});
+		var chat = await StartAsync();
+
+		using (chat.RegisterChatConsumer())
+		{
+			await Task.Delay(500);
+		}
+
+		await _kick.Received(1).GetIsLiveAsync(Arg.Any<string>(), Arg.Any<CancellationToken>());
 	}
 }
