@@ -5,6 +5,7 @@ using System.Text.Json.Nodes;
 using Microsoft.Extensions.Logging.Abstractions;
 using NSubstitute;
 using Obvoto.BaseClasses.Core.Networking;
+using Obvoto.BaseClasses.WinUI;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.Prompter.Datatypes.Enums;
 using Obvoto.Prompter.Models.Chat;
@@ -16,7 +17,8 @@ namespace Obvoto.Tests.Studio;
 // T9 (chat): a Kick chatroom as the prompter's chat client reads it. The chat bridge (answered by a stub handler) names
 // the realtime socket, here a Pusher-like WebSocket server on 127.0.0.1: the client subscribes to the chatroom, answers
 // the server's ping, and turns its events into chat messages (a repeated one once) and removals of a deleted message
-// and of a banned user's messages.
+// and of a banned user's messages. The platform provider (its API answered by a stub handler) finds the signed-in user,
+// also one without a picture, and reads their own channel's live status.
 public sealed class KickChatTests : IDisposable
 {
 	private readonly HttpListener _listener;
@@ -70,6 +72,25 @@ public sealed class KickChatTests : IDisposable
 		Assert.Equal([new PrompterChatBadge("moderator", "Mod", null)], chat.Badges);
 		Assert.Equal(new ChatMessageRemoval("source-1", "m1"), received[1]);
 		Assert.Equal(new ChatUserMessagesRemoval("source-1", "7"), received[2]);
+	}
+
+	[Fact]
+	public async Task TheSignedInUser_WithoutAPicture_IsFound_AndTheirOwnChannelIsRead()
+	{
+		var api = new HttpClient(new Bridge(request => Task.FromResult(new HttpResponseMessage(HttpStatusCode.OK)
+		{
+			Content = new StringContent(request.RequestUri!.PathAndQuery switch
+			{
+				"/public/v1/users" => """{"data":[{"user_id":42,"name":"Jane","profile_picture":""}]}""",
+				"/public/v1/channels?broadcaster_user_id=42" => """{"data":[{"broadcaster_user_id":42,"slug":"jane","stream":{"is_live":true,"viewer_count":5}}]}""",
+				_ => """{"data":[]}""",
+			}),
+		})));
+		var kick = new ChatPlatformProviderFactory(api, Substitute.For<IApplicationConfiguration>(), NullLoggerFactory.Instance).Create(ChatPlatform.Kick, Substitute.For<IChatAuthProvider>());
+
+		var user = await kick.GetUserAsync();
+		Assert.Equal(("Jane", "42"), (user?.DisplayName, user?.Identifier));
+		Assert.Equal(new LiveStatus(true, 5), await kick.GetIsLiveAsync(null));
 	}
 
 	private static Task SendAsync(WebSocket socket, string text) =>
