@@ -7,8 +7,8 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T8: an imported RTF, HTML or Word file becomes a markdown script; a file of another kind, or one that can't be
-// read, gives no script.
+// T8: an imported RTF, HTML or Word file becomes a markdown script, its lists, tables and emphasis kept; a file of
+// another kind, or one that can't be read, gives no script.
 public sealed class TextConversionTests : IDisposable
 {
 	private readonly string _folder = Directory.CreateTempSubdirectory("obvoto-scripts-").FullName;
@@ -49,6 +49,23 @@ public sealed class TextConversionTests : IDisposable
 		Assert.Equal("Hello **world**\n\nSecond line", await _conversion.ConvertToMarkdownAsync(rtf));
 		Assert.Equal("# Intro\n\nHello **world**", await _conversion.ConvertToMarkdownAsync(html));
 		Assert.Equal("## Intro\n\nHello **world**", await _conversion.ConvertToMarkdownAsync(docx));
+	}
+
+	[Fact]
+	public async Task HtmlListItems_KeepTheirBullets_AndEmphasisEndsBeforeASpace()
+	{
+		var html = Write("List.html", "<ul><li><p>First</p></li><li>Second<ul><li>Inner</li></ul></li></ul><p>Say <b>hello </b>now</p>");
+
+		Assert.Equal("- First\n\n- Second\n\n  - Inner\n\nSay **hello** now", await _conversion.ConvertToMarkdownAsync(html));
+	}
+
+	[Fact]
+	public async Task RtfTableRows_KeepTheirCells_AndEmphasisEndsBeforeASpace()
+	{
+		const string row = @"\trowd\cellx1000\cellx2000\pard\intbl {0}\cell {1}\cell\pard\intbl{{\trowd\cellx1000\cellx2000\row}}";
+		var rtf = Write("Table.rtf", @"{\rtf1\ansi{\fonttbl{\f0 Arial;}}\f0 Say {\b hello }now\par " + string.Format(row, "Name", "Role") + string.Format(row, "Jane", "Host") + @"\pard After\par}");
+
+		Assert.Equal("Say **hello** now\n\n| Name | Role |\n|---|---|\n| Jane | Host |\n\nAfter", await _conversion.ConvertToMarkdownAsync(rtf));
 	}
 
 	[Fact]
