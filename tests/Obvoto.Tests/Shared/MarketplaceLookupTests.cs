@@ -66,6 +66,26 @@ public class MarketplaceLookupTests
         Assert.Equal(new SubscriptionPrice("EUR", 900, MarketplacePlan.Monthly), await restarted.Get<IFeaturePriceService>().GetMonthlyPriceAsync(FeatureIds.VirtualPrompter));
     }
 
+    // A connection that drops while the gateway's answers stream in: the last known price serves, and the next call asks again.
+    [Fact]
+    public async Task MonthlyPrice_WhoseAnswerBreaksOff_IsTheLastKnownPrice_AndIsAskedForAgain()
+    {
+        var lastKnown = new SubscriptionPrice("USD", 1000, MarketplacePlan.Monthly);
+        _app.Settings.Set(MarketplacePricingSettings.LastKnownMonthlyPrice.WithScope(Variant), lastKnown);
+        _app.Respond = _ => new HttpResponseMessage(HttpStatusCode.OK) { Content = new StreamContent(new ResetStream()) };
+        var prices = _app.Get<IFeaturePriceService>();
+
+        Assert.Equal(lastKnown, await prices.GetMonthlyPriceAsync(FeatureIds.VirtualPrompter));
+        Assert.Equal(lastKnown, await prices.GetMonthlyPriceAsync(FeatureIds.VirtualPrompter));
+        Assert.Equal(2, _app.RequestedPaths.Count(path => path == "/gateway/products"));
+    }
+
+    private sealed class ResetStream : MemoryStream
+    {
+        public override ValueTask<int> ReadAsync(Memory<byte> buffer, CancellationToken cancellationToken = default)
+            => throw new IOException("The connection was reset.");
+    }
+
     [Theory]
     [InlineData("gbp", "US", "GBP")]
     [InlineData("DE", "JP", "JPY")]
