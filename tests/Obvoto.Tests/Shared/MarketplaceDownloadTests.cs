@@ -67,6 +67,59 @@ public class MarketplaceDownloadTests
         }
     }
 
+    // A second download link opened while the first item is still on its way: each item is installed from its own file.
+    [Fact]
+    public async Task DownloadLinkOpenedDuringAnotherDownload_EachItemIsInstalledFromItsOwnFile()
+    {
+        const string second = "0a1b2c3d-0000-4000-8000-000000000002";
+        var root = Directory.CreateTempSubdirectory("obvoto-tests").FullName;
+        try
+        {
+            var firstFileAsked = new SemaphoreSlim(0);
+            var firstFileSent = new ManualResetEventSlim();
+            var app = new StudioMarketplace(new FileSystem(), root)
+            {
+                Respond = request =>
+                {
+                    var path = request.RequestUri!.AbsolutePath;
+                    if (path == "/gateway/files/one.vstpreset")
+                    {
+                        firstFileAsked.Release();
+                        firstFileSent.Wait(TimeSpan.FromSeconds(10));
+                    }
+
+                    return new HttpResponseMessage(HttpStatusCode.OK)
+                    {
+                        Content = new StringContent(path switch
+                        {
+                            "/gateway/downloads/" + Variant => DownloadInfo("one"),
+                            "/gateway/downloads/" + second => DownloadInfo("two"),
+                            _ => Path.GetFileNameWithoutExtension(path),
+                        }),
+                    };
+                },
+            };
+            await app.SignInAsync();
+            var orchestrator = new PresetOrchestrator(app, Path.Combine(root, "presets"));
+
+            var first = Task.Run(() => orchestrator.HandleDeepLinkAsync(new Uri($"obvoto-studio://presets/download/{Variant}")));
+            Assert.True(await firstFileAsked.WaitAsync(TimeSpan.FromSeconds(10)));
+            var next = orchestrator.HandleDeepLinkAsync(new Uri($"obvoto-studio://presets/download/{second}"));
+            firstFileSent.Set();
+            await Task.WhenAll(first, next);
+
+            Assert.Equal("one", File.ReadAllText(Path.Combine(root, "presets", "Vendor", "one.vstpreset")));
+            Assert.Equal("two", File.ReadAllText(Path.Combine(root, "presets", "Vendor", "two.vstpreset")));
+        }
+        finally
+        {
+            Directory.Delete(root, recursive: true);
+        }
+
+        static string DownloadInfo(string name)
+            => $$$"""{"directLink":"{{{StudioMarketplace.Gateway}}}files/{{{name}}}.vstpreset","fileSize":3,"productName":"{{{name}}}","metadata":{"winDestinationPath":"%presets%/Vendor"}}""";
+    }
+
     // A download that ends, or breaks off, before the size its download info announced is not installed, and the history keeps it as failed.
     [Theory]
     [InlineData(false)]
