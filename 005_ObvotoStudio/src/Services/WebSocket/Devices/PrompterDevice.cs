@@ -522,7 +522,6 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
                 RaisePropertyChanged("scrollingMode");
                 break;
             case nameof(ScriptModeViewModel.ScrollSpeed):
-                _valueObservation?.Dispose();
                 ObserveRangeValues();
                 RaisePropertyChanged("scrollSpeed");
                 break;
@@ -622,12 +621,10 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
                 RaisePropertyChanged("isEnabled");
                 break;
             case nameof(ObvotoPrompterViewModel.Brightness):
-                _valueObservation?.Dispose();
                 ObserveRangeValues();
                 RaisePropertyChanged("brightness");
                 break;
             case nameof(ObvotoPrompterViewModel.Contrast):
-                _valueObservation?.Dispose();
                 ObserveRangeValues();
                 RaisePropertyChanged("contrast");
                 break;
@@ -640,6 +637,8 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
 
     private void ObserveRangeValues()
     {
+        // A replaced range value is observed instead of the old one.
+        _valueObservation?.Dispose();
         var scrollSpeed = ScriptMode.ScrollSpeed;
         ObservationContext<BasePrompterViewModel> observation = new ObservationContext<BasePrompterViewModel>(_viewModel)
             .Add(OnScrollSpeedPropertyChanged,
