@@ -83,8 +83,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         // Wakes the worker so writes queued while the device was away are sent now.
         if (!_pendingWrites.IsEmpty || !_pendingMultiColorEffects.IsEmpty || !_pendingStaticColorEffects.IsEmpty || !_pendingRestoreEffect.IsEmpty || !_pendingTopRgbColor.IsEmpty)
         {
-            if (_pendingSignal.CurrentCount == 0)
-                SignalPending();
+            SignalPending();
         }
     }
 
@@ -285,8 +284,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         // The LED brightness is restored along with the effect.
         if (state.LedBrightness is { } b)
             _pendingWrites[(containerId, DeviceSettingParameters.Lighting.LedBrightness.Name)] = (DeviceSettingParameters.Lighting.LedBrightness, (int)b);
-        if (_pendingSignal.CurrentCount == 0)
-            SignalPending();
+        SignalPending();
     }
 
     /// <summary>
@@ -405,7 +403,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
             else
             {
                 _pendingWrites[(containerId, parameter.Name)] = (parameter, value);
-                if (_pendingSignal.CurrentCount == 0) SignalPending();
+                SignalPending();
             }
             return;
         }
@@ -413,11 +411,15 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         // Everything else is queued, including lighting values, so that the device writes happen
         // in order on the worker.
         _pendingWrites[(containerId, parameter.Name)] = (parameter, value);
-        if (_pendingSignal.CurrentCount == 0) SignalPending();
+        SignalPending();
     }
 
     private void SignalPending()
     {
+        if (_pendingSignal.CurrentCount != 0)
+            return;
+
+        // Another thread can release between the check and this call, so a full count is ignored.
         try { _pendingSignal.Release(); }
         catch (SemaphoreFullException) { }
     }
@@ -581,8 +583,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
                 // devices appear.
                 if (!_pendingWrites.IsEmpty || !_pendingMultiColorEffects.IsEmpty || !_pendingStaticColorEffects.IsEmpty || !_pendingRestoreEffect.IsEmpty || !_pendingTopRgbColor.IsEmpty)
                 {
-                    if (_pendingSignal.CurrentCount == 0)
-                        SignalPending();
+                    SignalPending();
                 }
             }
             catch (OperationCanceledException)
@@ -1240,7 +1241,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
                     // The whole state object is queued, so the preset and colors it holds when the
                     // worker runs are the ones written.
                     _pendingStaticColorEffects[containerId] = s;
-                    if (_pendingSignal.CurrentCount == 0) SignalPending();
+                    SignalPending();
                 }
                 break;
 
@@ -1254,13 +1255,13 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
     private void EnqueueMultiColorEffect(string containerId, VoxaraMultiColorEffect effect, byte extraArg0, byte extraArg1)
     {
         _pendingMultiColorEffects[containerId] = (effect, extraArg0, extraArg1);
-        if (_pendingSignal.CurrentCount == 0) SignalPending();
+        SignalPending();
     }
 
     private void MarkTopRgbColorDirty(string containerId)
     {
         _pendingTopRgbColor[containerId] = 0;
-        if (_pendingSignal.CurrentCount == 0) SignalPending();
+        SignalPending();
     }
 
     /// <summary>
