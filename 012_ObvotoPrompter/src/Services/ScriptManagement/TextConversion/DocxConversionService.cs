@@ -188,49 +188,7 @@ internal class DocxConversionService(ILogger<DocxConversionService> logger) : ID
         // Strike counts as on whenever the element exists, whatever its Val.
         var isStrike = properties.Strike != null;
 
-        if (!isBold && !isItalic && !isStrike)
-        {
-            return text;
-        }
-
-        // Extract leading and trailing whitespace to keep it outside markdown formatting
-        var trimmedText = text.Trim();
-        // A whitespace-only run is returned unchanged, so spacing between formatted runs survives
-        // and no empty pair such as "****" is written.
-        if (string.IsNullOrEmpty(trimmedText))
-        {
-            return text;
-        }
-
-        // For "  hi " leadingWhitespace is 2 and trailingWhitespace is 1, so bold gives "  **hi**
-        // " with the markers touching the words.
-        var leadingWhitespace = text.Length - text.TrimStart().Length;
-        var trailingWhitespace = text.Length - text.TrimEnd().Length;
-        var leadingSpace = text.Substring(0, leadingWhitespace);
-        var trailingSpace = text.Substring(text.Length - trailingWhitespace);
-
-        // Apply formatting to the trimmed text, then add back the whitespace
-        var result = trimmedText;
-        // Strike is wrapped first so bold or italic markers end up outermost, e.g. "***~~x~~***".
-        if (isStrike)
-        {
-            result = $"~~{result}~~";
-        }
-
-        if (isBold && isItalic)
-        {
-            result = $"***{result}***";
-        }
-        else if (isBold)
-        {
-            result = $"**{result}**";
-        }
-        else if (isItalic)
-        {
-            result = $"*{result}*";
-        }
-
-        return leadingSpace + result + trailingSpace;
+        return TextConversionService.FormatText(text, isBold, isItalic, isStrike);
     }
 
     /// <summary>

@@ -467,36 +467,8 @@ internal class HtmlConversionService(ILogger<HtmlConversionService> logger) : IH
             return;
         }
 
-        // Whitespace at either end is kept outside the markers.
-        var trimmedStart = text.TrimStart();
-        var leading = text[..(text.Length - trimmedStart.Length)];
-        var core = trimmedStart.TrimEnd();
-        var trailing = core.Length > 0 ? trimmedStart[core.Length..] : "";
-
         // Apply formatting based on depth
-        if (strikeDepth > 0 && core.Length > 0)
-        {
-            core = $"~~{core}~~";
-        }
-
-        if (core.Length == 0)
-        {
-            // Whitespace alone gets no markers.
-        }
-        else if (boldDepth > 0 && italicDepth > 0)
-        {
-            core = $"***{core}***";
-        }
-        else if (boldDepth > 0)
-        {
-            core = $"**{core}**";
-        }
-        else if (italicDepth > 0)
-        {
-            core = $"*{core}*";
-        }
-
-        text = leading + core + trailing;
+        text = TextConversionService.FormatText(text, boldDepth > 0, italicDepth > 0, strikeDepth > 0);
 
         if (inTable)
         {

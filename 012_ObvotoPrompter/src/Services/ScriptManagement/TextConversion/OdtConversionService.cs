@@ -182,42 +182,12 @@ internal class OdtConversionService(ILogger<OdtConversionService> logger) : IOdt
             // The text of nested elements is joined, so a nested span's own style is not applied
             // separately.
             var text = ExtractSpanPlainText(span);
-            // Whitespace alone gets no markers, and whitespace at either end stays outside them.
-            if (string.IsNullOrWhiteSpace(text))
-            {
-                return text;
-            }
-
-            var leading = text[..(text.Length - text.TrimStart().Length)];
-            var trailing = text[text.TrimEnd().Length..];
-            text = text.Trim();
-
             var isBold = boldStyles.Contains(styleName);
             var isItalic = italicStyles.Contains(styleName);
             var isStrike = strikeStyles.Contains(styleName);
 
             // Strike is wrapped first so bold or italic markers end up outermost.
-            if (isStrike)
-            {
-                text = $"~~{text}~~";
-            }
-
-            if (isBold && isItalic)
-            {
-                return $"{leading}***{text}***{trailing}";
-            }
-
-            if (isBold)
-            {
-                return $"{leading}**{text}**{trailing}";
-            }
-
-            if (isItalic)
-            {
-                return $"{leading}*{text}*{trailing}";
-            }
-
-            return leading + text + trailing;
+            return TextConversionService.FormatText(text, isBold, isItalic, isStrike);
         }
 
         string ExtractElementText(XElement element)

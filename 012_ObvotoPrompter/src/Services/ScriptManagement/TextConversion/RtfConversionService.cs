@@ -264,28 +264,9 @@ namespace Obvoto.Prompter.Services.ScriptManagement.TextConversion
 
                 if (text.Length == 0) return;
 
-                // Leading and trailing whitespace stays outside the markers.
-                int coreStart = text.Length - text.TrimStart().Length;
-                int coreEnd = Math.Max(coreStart, text.TrimEnd().Length);
-                string lead = text[..coreStart];
-                string trail = text[coreEnd..];
-                text = text[coreStart..coreEnd];
-
-                if (text.Length > 0)
-                {
-                    // Strikethrough is applied first so it nests inside the emphasis markers, as in
-                    // **~~x~~**.
-                    if (state.Strikethrough)
-                        text = $"~~{text}~~";
-                    if (state.Bold && state.Italic)
-                        text = $"***{text}***";
-                    else if (state.Bold)
-                        text = $"**{text}**";
-                    else if (state.Italic)
-                        text = $"*{text}*";
-                }
-
-                text = lead + text + trail;
+                // Strikethrough is applied first so it nests inside the emphasis markers, as in
+                // **~~x~~**.
+                text = TextConversionService.FormatText(text, state.Bold, state.Italic, state.Strikethrough);
 
                 if (inTable)
                     currentTableCell.Append(text);

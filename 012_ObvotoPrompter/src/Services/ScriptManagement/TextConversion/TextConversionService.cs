@@ -50,6 +50,56 @@ internal class TextConversionService(
     }
 
     /// <summary>
+    /// Wraps text in the markdown markers for bold, italic and strikethrough, for every converter.
+    /// </summary>
+    internal static string FormatText(string text, bool isBold, bool isItalic, bool isStrike)
+    {
+        if (!isBold && !isItalic && !isStrike)
+        {
+            return text;
+        }
+
+        // Extract leading and trailing whitespace to keep it outside markdown formatting
+        var trimmedText = text.Trim();
+        // A whitespace-only run is returned unchanged, so spacing between formatted runs survives
+        // and no empty pair such as "****" is written.
+        if (string.IsNullOrEmpty(trimmedText))
+        {
+            return text;
+        }
+
+        // For "  hi " leadingWhitespace is 2 and trailingWhitespace is 1, so bold gives "  **hi**
+        // " with the markers touching the words.
+        var leadingWhitespace = text.Length - text.TrimStart().Length;
+        var trailingWhitespace = text.Length - text.TrimEnd().Length;
+        var leadingSpace = text.Substring(0, leadingWhitespace);
+        var trailingSpace = text.Substring(text.Length - trailingWhitespace);
+
+        // Apply formatting to the trimmed text, then add back the whitespace
+        var result = trimmedText;
+        // Strike is wrapped first so bold or italic markers end up outermost, e.g. "***~~x~~***".
+        if (isStrike)
+        {
+            result = $"~~{result}~~";
+        }
+
+        if (isBold && isItalic)
+        {
+            result = $"***{result}***";
+        }
+        else if (isBold)
+        {
+            result = $"**{result}**";
+        }
+        else if (isItalic)
+        {
+            result = $"*{result}*";
+        }
+
+        return leadingSpace + result + trailingSpace;
+    }
+
+    /// <summary>
     /// Determines whether the specified file is supported for conversion.
     /// </summary>
     /// <remarks>
