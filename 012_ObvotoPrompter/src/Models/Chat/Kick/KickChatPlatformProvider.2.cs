@@ -3,6 +3,7 @@ using System.Net.Http.Json;
 using System.Text.Json;
 using Microsoft.Extensions.Logging;
 using Obvoto.BaseClasses.Core.Extensions;
+using Obvoto.BaseClasses.Core.Helper;
 using Obvoto.Prompter.Datatypes.Exceptions;
 using Obvoto.Prompter.Services.Chat;
 
@@ -70,7 +71,7 @@ internal sealed class KickChatPlatformProvider : IChatPlatformProvider
 		// Only the first user in the data array is used; an empty array gives null.
 		var user = kickResponse?.Data.FirstOrDefault();
 		return user is not null
-			? new ChatUserInfo(user.Name, user.UserId.ToString(), new Uri(user.ProfilePicture), false)
+			? new ChatUserInfo(user.Name, user.UserId.ToString(), Uri.TryCreate(user.ProfilePicture, UriKind.Absolute, out var avatar) ? avatar : URI.Blank, false)
 			: null;
 	}
 
@@ -102,7 +103,7 @@ internal sealed class KickChatPlatformProvider : IChatPlatformProvider
 		// it up passes through the outer catch.
 		if (identifier is null)
 		{
-			identifier = await GetSignedInUserIdAsync(ct) ?? string.Empty;
+			identifier = (await GetUserInternalAsync(ct))?.Identifier ?? string.Empty;
 		}
 
 		// Kick user ids are numeric; a non-numeric identifier is treated as not live rather than
@@ -146,7 +147,7 @@ internal sealed class KickChatPlatformProvider : IChatPlatformProvider
 
 	public async Task<string?> GetLiveChatIdInternalAsync(string identifier, CancellationToken ct)
 	{
-		identifier ??= await GetSignedInUserIdAsync(ct) ?? string.Empty;
+		identifier ??= (await GetUserInternalAsync(ct))?.Identifier ?? string.Empty;
 		if (!int.TryParse(identifier, out var userId))
 		{
 			return null;
@@ -171,16 +172,6 @@ internal sealed class KickChatPlatformProvider : IChatPlatformProvider
 		// With a missing or null body the result is null; otherwise the numeric chatroom id
 		// becomes a string.
 		return details?.ChatroomId.ToString();
-	}
-
-	private async Task<string?> GetSignedInUserIdAsync(CancellationToken ct)
-	{
-		var url = $"{_baseApiUrl}/users";
-		var response = await AuthorizedChatRequestHelper.SendAuthorizedAsync(_authProvider, _httpClient, url, ct);
-		await response.EnsureSuccessStatusCodeWithBodyAsync(ct);
-		var content = await response.Content.ReadAsStringAsync(ct);
-		var kickResponse = JsonSerializer.Deserialize<KickUsersResponse>(content, _jsonOptions);
-		return kickResponse?.Data.FirstOrDefault()?.UserId.ToString();
 	}
 
 	private async Task<KickChannel?> GetChannelAsync(int userId, CancellationToken ct = default)
