@@ -139,12 +139,11 @@ public sealed partial class ChatAppearanceViewModel : ObservableObject, IDisposa
         ShowAlternatingBackground = record.ShowAlternatingBackgrounds;
         ShowOverlay = record.ShowOverlay;
 
-        // Emote switches take their values from the defaults, not from the stored record.
-        var defaults = ChatAppearanceRecord.Default;
-        SevenTvEmotesEnabled = defaults.SevenTvEmotesEnabled;
-        BttvEmotesEnabled = defaults.BttvEmotesEnabled;
-        FfzEmotesEnabled = defaults.FfzEmotesEnabled;
-        AnimatedEmotesEnabled = defaults.AnimatedEmotesEnabled;
+        // Emote switches take their values from the stored record.
+        SevenTvEmotesEnabled = record.SevenTvEmotesEnabled;
+        BttvEmotesEnabled = record.BttvEmotesEnabled;
+        FfzEmotesEnabled = record.FfzEmotesEnabled;
+        AnimatedEmotesEnabled = record.AnimatedEmotesEnabled;
 
         prompterContentController.ApiReady += OnPrompterApiReady;
     }
