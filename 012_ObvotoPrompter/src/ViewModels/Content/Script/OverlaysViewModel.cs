@@ -94,8 +94,12 @@ public partial class OverlaysViewModel : ObservableObject, IDisposable
 		// the setting back and queues a command to the prompter before ApiReady has fired.
 		IsEnabled = settings.IsEnabled;
 		// If the stored position equals the field's default value, no change notification is
-		// raised and no tile is marked selected until the position changes.
+		// raised, so the matching tile is marked selected here as well.
 		SelectedPosition = settings.Position;
+		foreach (var tile in Positions)
+		{
+			tile.IsSelected = (tile.Position == SelectedPosition);
+		}
 		ShowTimer = settings.ShowTimer;
 		ShowProgress = settings.ShowProgress;
 		ShowToc = settings.ShowToc;
