@@ -219,6 +219,7 @@ public partial class ScriptSelectionViewModel : ObservableObject, IDisposable
     {
         if (scriptEntry == null)
         {
+            await ReturnLease();
             await ClearRenderer();
             return;
         }
@@ -239,7 +240,15 @@ public partial class ScriptSelectionViewModel : ObservableObject, IDisposable
             return;
         }
 
-        _documentLease = await document.OpenAsync();
+        var lease = await document.OpenAsync();
+        if (SelectedScriptEntry == null || !AreSameScript(SelectedScriptEntry.ScriptEntry, scriptEntry))
+        {
+            await lease.DisposeAsync();
+            return;
+        }
+
+        await ReturnLease();
+        _documentLease = lease;
 
         // A document that failed to load has its lease returned at once. The library status is
         // refreshed and the display is cleared rather than left showing the previous script.
@@ -270,8 +279,10 @@ public partial class ScriptSelectionViewModel : ObservableObject, IDisposable
             return;
         }
 
-        _documentLease.Document.ContentChanged -= OnScriptDocumentChanged;
-        await _documentLease.DisposeAsync();
+        var lease = _documentLease;
+        _documentLease = null;
+        lease.Document.ContentChanged -= OnScriptDocumentChanged;
+        await lease.DisposeAsync();
     }
 
     private async Task PushContentToRenderer()
