@@ -207,7 +207,7 @@ public partial class SpeechModelViewModel : ObservableObject, IDisposable
 
     private async Task LoadModelsFromCatalogueAsync()
     {
-        IsFetchingModels = true;
+        await _dispatcher.EnqueueAsync(() => { IsFetchingModels = true; });
         try
         {
             ModelCatalogue catalogue = await _downloadService.FetchCatalogueAsync();
