@@ -627,7 +627,9 @@ internal partial class ObvotoPrompterViewModel : BasePrompterViewModel
     try
     {
       // Only the device connection is closed here; the instance stays usable, and failures are
-      // logged instead of thrown.
+      // logged instead of thrown. The status returns to its initial value so a later
+      // initialization connects again.
+      Status = default;
       await _task.Run(DeviceModel.Dispose);
     }
     catch (Exception ex)
