@@ -125,8 +125,8 @@ public sealed partial class OperatorModeControl : UserControl, IPrompterHost
         if (_isMirrorInitialized) return;
 
         // The flag is set before the async setup starts, so a Loaded event and a ViewModel change
-        // arriving together start only one WebView2 environment. It is never reset, so a later
-        // load reuses the existing core.
+        // arriving together start only one WebView2 environment. It is reset only when creation
+        // fails, so a later load reuses the existing core.
         _isMirrorInitialized = true;
         _logger.LogDebug("Initializing operator mirror WebView2 host");
         MirrorWebView2CoreWebView2Initialized();
@@ -138,9 +138,18 @@ public sealed partial class OperatorModeControl : UserControl, IPrompterHost
         // Keeps the mirror's browser profile under the app's own data folder.
         var userDataFolder = Path.Combine(_applicationConfiguration.AppDataDirectory, "Prompter_WebView2");
 
-        var environment = await CoreWebView2Environment.CreateWithOptionsAsync(null, userDataFolder, webView2EnvironmentOptions);
+        try
+        {
+            var environment = await CoreWebView2Environment.CreateWithOptionsAsync(null, userDataFolder, webView2EnvironmentOptions);
 
-        await MirrorWebView2.EnsureCoreWebView2Async(environment);
+            await MirrorWebView2.EnsureCoreWebView2Async(environment);
+        }
+        catch (Exception exception)
+        {
+            _isMirrorInitialized = false;
+            _logger.LogWarning(exception, "Failed to initialize operator mirror WebView2 host");
+            return;
+        }
         _logger.LogDebug("Operator mirror WebView2 core initialized");
 
         // Navigate and only allow first navigation

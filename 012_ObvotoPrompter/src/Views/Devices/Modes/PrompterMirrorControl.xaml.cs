@@ -212,8 +212,8 @@ public sealed partial class PrompterMirrorControl : UserControl, IPrompterHost
         }
 
         // The flag is set before the async start so a second Loaded or ViewModel change cannot
-        // begin a second environment creation; it is never reset, so later loads reuse the same
-        // core.
+        // begin a second environment creation; it is reset only when creation fails, so later
+        // loads reuse the same core.
         _isMirrorInitialized = true;
         _logger.LogDebug("Initializing mirror WebView2 host");
         MirrorWebView2CoreWebView2Initialized();
@@ -230,13 +230,22 @@ public sealed partial class PrompterMirrorControl : UserControl, IPrompterHost
             "Prompter_WebView2"
         );
 
-        var environment = await Microsoft.Web.WebView2.Core.CoreWebView2Environment.CreateWithOptionsAsync(
-            null,
-            environmentPath,
-            new Microsoft.Web.WebView2.Core.CoreWebView2EnvironmentOptions()
-        );
+        try
+        {
+            var environment = await Microsoft.Web.WebView2.Core.CoreWebView2Environment.CreateWithOptionsAsync(
+                null,
+                environmentPath,
+                new Microsoft.Web.WebView2.Core.CoreWebView2EnvironmentOptions()
+            );
 
-        await MirrorWebView2.EnsureCoreWebView2Async(environment);
+            await MirrorWebView2.EnsureCoreWebView2Async(environment);
+        }
+        catch (Exception exception)
+        {
+            _isMirrorInitialized = false;
+            _logger.LogWarning(exception, "Failed to initialize mirror WebView2 host");
+            return;
+        }
 
         _logger.LogDebug("Mirror WebView2 core initialized");
 

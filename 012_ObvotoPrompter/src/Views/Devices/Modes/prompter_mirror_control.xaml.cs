@@ -199,7 +199,7 @@ public sealed partial class PrompterMirrorControl : UserControl, Controller.IPro
         }
 
         // The flag is set before the async setup starts, so repeated Loaded or ViewModel changes
-        // never create a second environment.
+        // never create a second environment; a failed creation resets it.
         _isMirrorInitialized = true;
         _logger.LogDebug("Initializing mirror WebView2 host");
         MirrorWebView2CoreWebView2Initialized();
@@ -208,9 +208,18 @@ public sealed partial class PrompterMirrorControl : UserControl, Controller.IPro
     private async void MirrorWebView2CoreWebView2Initialized()
     {
         string userDataFolder = Path.Combine(_applicationConfiguration.AppDataDirectory, "Prompter_WebView2");
-        CoreWebView2Environment environment = await CoreWebView2Environment.CreateWithOptionsAsync(null, userDataFolder,
-            new CoreWebView2EnvironmentOptions());
-        await MirrorWebView2.EnsureCoreWebView2Async(environment);
+        try
+        {
+            CoreWebView2Environment environment = await CoreWebView2Environment.CreateWithOptionsAsync(null, userDataFolder,
+                new CoreWebView2EnvironmentOptions());
+            await MirrorWebView2.EnsureCoreWebView2Async(environment);
+        }
+        catch (Exception exception)
+        {
+            _isMirrorInitialized = false;
+            _logger.LogWarning(exception, "Failed to initialize mirror WebView2 host");
+            return;
+        }
         _logger.LogDebug("Mirror WebView2 core initialized");
 
         MirrorWebView2.CoreWebView2.NavigationCompleted += OnMirrorNavigationCompleted;
