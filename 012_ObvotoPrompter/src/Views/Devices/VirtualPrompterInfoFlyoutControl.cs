@@ -5,11 +5,11 @@ namespace Obvoto.Prompter.Views.Devices;
 
 public partial class VirtualPrompterInfoFlyoutControl : UserControl
 {
-    public virtual VirtualPrompterViewModel? ViewModel { get; set; }
+    public VirtualPrompterViewModel? ViewModel { get; set; }
 
     /// <summary>
     /// Does nothing when no view model is bound. The page binds ViewModel here one-way.
     /// </summary>
-    protected virtual void RestoreDefaultButtonClicked(object sender, Microsoft.UI.Xaml.RoutedEventArgs e) =>
+    protected void RestoreDefaultButtonClicked(object sender, Microsoft.UI.Xaml.RoutedEventArgs e) =>
         ViewModel?.Reset();
 }
