@@ -229,7 +229,7 @@ internal sealed partial class DocumentView : TabViewItem
     private void EnsureEditorContent()
     {
         // Ensure the editor is wired to the render host and loaded/initialized.
-        if (WebView2.CoreWebView2 is null)
+        if (WebView2.CoreWebView2 is null || DocumentViewModel is null)
         {
             return;
         }
