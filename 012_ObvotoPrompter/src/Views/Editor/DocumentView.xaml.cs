@@ -255,7 +255,7 @@ internal sealed partial class DocumentView : TabViewItem
     /// </summary>
     private void EnsureEditorContent()
     {
-        if (WebView2.CoreWebView2 is null)
+        if (WebView2.CoreWebView2 is null || DocumentViewModel is null)
         {
             return;
         }
