@@ -41,6 +41,7 @@ internal sealed partial class VoiceSyncMatchingService : IVoiceSyncMatchingServi
         get => _sensitivity;
         set
         {
+            using var _ = _lock.EnterScope();
             _sensitivity = value;
             // The old thresholds are captured before the new ones are assigned, so the instance
             // being replaced is the one disposed, never the one now in use.
