@@ -435,6 +435,7 @@ internal sealed class ModelDownloadService : IModelDownloadService
             return false;
 
         ModelLocalCompiledInfo? installedCompiled = ReadLocalInfo(entry.Id)?.Compiled;
+        var anyApplicable = false;
         foreach (ModelCompiledArtifact artifact in entry.Compiled)
         {
             ExecutionProviderLocalInfo? executionProvider = _executionProviderInstallService.GetInstalledInfo(artifact.ExecutionProviderId);
@@ -443,12 +444,13 @@ internal sealed class ModelDownloadService : IModelDownloadService
             if (executionProvider is null || !_ortEnvironmentService.IsExecutionProviderAvailable(executionProvider.RegistrationName))
                 continue;
 
-            if (installedCompiled is null
-                || installedCompiled.ExecutionProviderId != artifact.ExecutionProviderId
-                || installedCompiled.ExecutionProviderVersion != artifact.ExecutionProviderVersion)
-                return true;
+            if (installedCompiled is not null
+                && installedCompiled.ExecutionProviderId == artifact.ExecutionProviderId
+                && installedCompiled.ExecutionProviderVersion == artifact.ExecutionProviderVersion)
+                return false;
+            anyApplicable = true;
         }
-        return false;
+        return anyApplicable;
     }
 
     private static bool VersionsDiffer(string? installedVersion, string remoteVersion)
