@@ -1,10 +1,16 @@
 using System.IO.Abstractions.TestingHelpers;
 using System.Runtime.InteropServices;
+using System.Text.Json;
 using Microsoft.Extensions.Logging.Abstractions;
 using NSubstitute;
 using Obvoto.BaseClasses.Core.Settings;
+using Obvoto.BaseClasses.Core.Update;
+using Obvoto.BaseClasses.WinUI;
 using Obvoto.Prompter.Configuration;
 using Obvoto.Prompter.Services.AudioCapture;
+using Obvoto.Prompter.VoiceSync;
+using Obvoto.Prompter.VoiceSync.Models;
+using Obvoto.Prompter.VoiceSync.Models.Records;
 using Obvoto.Prompter.VoiceSync.Models.Wav2Vec2;
 using Obvoto.Prompter.VoiceSync.Speech;
 using Xunit;
@@ -14,7 +20,8 @@ namespace Obvoto.Tests.Studio;
 // T9 (voice sync): the microphone's audio is cut into windows, the first after the initial delay with silence in
 // front, then one per step holding the latest samples; each window's transcript reaches the prompter, blank ones and
 // audio after a stop don't. The microphone (WASAPI) and the ONNX model are substituted; the model's logits are read
-// by the CTC decoder.
+// by the CTC decoder. A model installed with its compiled variant for one of this machine's execution providers is up
+// to date, even when the catalogue also has a variant for another provider here.
 public class VoiceSyncTests
 {
 	private static void Say(IAudioCaptureService microphone, int from, int to)
@@ -70,5 +77,28 @@ public class VoiceSyncTests
 		}
 
 		Assert.Equal("hello", CtcDecoder.Decode(logits, best.Length, 7, vocabulary));
+	}
+
+	[Fact]
+	public void AModelInstalledWithTheVariantForOneOfTwoProvidersHere_HasNoUpdate()
+	{
+		var fileSystem = new MockFileSystem();
+		var appConfig = Substitute.For<IApplicationConfiguration>();
+		appConfig.AppDataDirectory.Returns("/appdata");
+		var config = new VoiceSyncConfiguration(appConfig, fileSystem);
+		var providers = Substitute.For<IExecutionProviderInstallService>();
+		providers.GetInstalledInfo(default!).ReturnsForAnyArgs(call => new ExecutionProviderLocalInfo((string)call[0], "1", (string)call[0], "provider.dll"));
+		var onnx = Substitute.For<IOrtEnvironmentService>();
+		onnx.IsExecutionProviderAvailable(default!).ReturnsForAnyArgs(true);
+		var downloads = new ModelDownloadService(new HttpClient(), Substitute.For<IUpdateUrlProvider>(), providers, onnx, config, fileSystem, NullLogger<ModelDownloadService>.Instance);
+		var installed = new ModelLocalInfo("en", ["en"], "English", "2", ModelExecutionProvider.Wav2Vec2, new ModelLocalCompiledInfo("dml", "1"));
+		fileSystem.AddFile(fileSystem.Path.Combine(config.ModelDirectory, "en", config.ModelInfoFileName), new MockFileData(JsonSerializer.Serialize(installed, ModelLocalInfoContext.Default.ModelLocalInfo)));
+
+		var model = new ModelCatalogueEntry("en", "English", "ctc", ["en"], "2", "https://models.example/en.zip", "", 1, ModelExecutionProvider.Wav2Vec2)
+		{
+			Compiled = [new("dml", "1", "https://models.example/en-dml.zip", "", 1), new("qnn", "1", "https://models.example/en-qnn.zip", "", 1)],
+		};
+
+		Assert.False(downloads.IsUpdateAvailable(model));
 	}
 }
