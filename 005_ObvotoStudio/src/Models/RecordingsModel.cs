@@ -247,13 +247,16 @@ sealed class RecordingsModel : IRecordingsModel
    /// Camera devices use a separate frame rate setting for get, reset and set alike.
    /// </summary>
    public RecordingMaxFramerate GetRecordingsMaxFramerate(string deviceId, bool isCameraDevice) =>
-      this._settings.Get((isCameraDevice ? Settings.CameraRecordingsMaxFramerate : Settings.RecordingsMaxFramerate).WithScope(deviceId));
+      this._settings.Get(MaxFramerateSetting(isCameraDevice).WithScope(deviceId));
 
    public void ResetRecordingsMaxFramerate(string deviceId, bool isCameraDevice)
-      => this._settings.Reset((isCameraDevice ? Settings.CameraRecordingsMaxFramerate : Settings.RecordingsMaxFramerate).WithScope(deviceId));
+      => this._settings.Reset(MaxFramerateSetting(isCameraDevice).WithScope(deviceId));
 
    public void SetRecordingsMaxFramerate(RecordingMaxFramerate framerate, string deviceId, bool isCameraDevice) =>
-      this._settings.Set((isCameraDevice ? Settings.CameraRecordingsMaxFramerate : Settings.RecordingsMaxFramerate).WithScope(deviceId), framerate);
+      this._settings.Set(MaxFramerateSetting(isCameraDevice).WithScope(deviceId), framerate);
+
+   private static ScopedSetting<RecordingMaxFramerate> MaxFramerateSetting(bool isCameraDevice)
+      => isCameraDevice ? Settings.CameraRecordingsMaxFramerate : Settings.RecordingsMaxFramerate;
 
    public RecordingQualityMode GetRecordingQualityMode(string deviceId)
       => this._settings.Get(Settings.RecordingQualityMode.WithScope(deviceId));
