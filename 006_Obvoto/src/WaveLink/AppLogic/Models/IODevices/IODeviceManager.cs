@@ -199,22 +199,9 @@ internal sealed class IODeviceManager(IAudioDeviceManager audioDeviceManager, IL
 
         _logger.LogInformation("Refreshing IODeviceManager from AudioDeviceManager snapshot");
 
-        lock (_lock)
-        {
-            // Cleared wrappers are disposed here, as in Dispose. Between clearing and
-            // rebuilding, lookups return nothing.
-            foreach (var device in _inputDevices.Values)
-            {
-                device.Dispose();
-            }
-            _inputDevices.Clear();
-
-            foreach (var device in _outputDevices.Values)
-            {
-                device.Dispose();
-            }
-            _outputDevices.Clear();
-        }
+        // Cleared wrappers are disposed here, as in Dispose. Between clearing and rebuilding,
+        // lookups return nothing.
+        DisposeDevices();
 
         // Rebuilding raises an Added event for every device again. Fake outputs are in a separate
         // map, so the refresh leaves them in place.
@@ -397,6 +384,11 @@ internal sealed class IODeviceManager(IAudioDeviceManager audioDeviceManager, IL
         _audioDeviceManager.AudioDeviceChange -= OnAudioDeviceChange;
 
         // Dispose all devices
+        DisposeDevices();
+    }
+
+    private void DisposeDevices()
+    {
         lock (_lock)
         {
             foreach (var device in _inputDevices.Values)

@@ -234,36 +234,16 @@ internal class DuckingWrapper : IDuckingWrapper, IDisposable
 
     /// <summary>
     /// Pushes FX_select=3 (sidechain) for every input that ducks against another input
-    /// in every mix bus where ducking is enabled for it.
+    /// in every mix bus where ducking is enabled for it, and 2 (direct) where it no longer does.
+    /// Only inputs with a ducking channel under their own id are pushed.
     /// </summary>
     private void PushFxSelectForAllInputsAndMixes()
     {
         foreach (IAudioInputModel input in _audioMixer.Inputs)
         {
-            if (!AudioEngineCall.HasDuckingChannelIndex(input.InputId.Id, out int duckingChannel))
-            {
-                continue;
-            }
-
-            bool isDuckingThisInput = IsDuckingAgainstAnyInput(input);
-            if (!isDuckingThisInput)
+            if (AudioEngineCall.HasDuckingChannelIndex(input.InputId.Id, out _))
             {
                 UpdateFxSelectForInput(input);
-                continue;
-            }
-
-            foreach (IAudioMixModel mix in _audioMixer.Mixes)
-            {
-                if (!AudioEngineCall.HasDuckingMixIndex(mix.AudioMixId.Id, out int duckingMix))
-                {
-                    continue;
-                }
-
-                bool shouldDuck = DuckingEnabledStates.TryGetValue(input.InputId.Id, out IDictionary<string, bool>? mixStates)
-                                  && mixStates.TryGetValue(mix.AudioMixId.Id, out bool enabled)
-                                  && enabled;
-
-                SetFxSelectForInputInMix(duckingMix, duckingChannel, shouldDuck);
             }
         }
     }
