@@ -161,7 +161,7 @@ public sealed partial class AudioEffectsSettingsView : Page, IDisposable
 
         // The new path is kept even when no owner window is available for the confirmation dialog.
         var effectsViewModel = EffectsViewModel;
-        EffectsViewModel.Vst2Path = newDirectory;
+        effectsViewModel.Vst2Path = newDirectory;
         var dialogService = App.Current.Services.GetRequiredService<IDialogService>();
         var ownerWindow = dialogService.GetRecommendedOwnerWindow(this);
 

@@ -70,9 +70,6 @@ namespace Obvoto.WaveLink.ViewModels.Onboarding.Device
             UpdateFirmwareCommand = UpdateFirmwareForWizardCommand;
             _logger.LogDebug("WizardViewModel created for device '{Name}' (IsOnboarded={IsOnboarded}, Mode={Mode}, muteContextId={MuteContextId})",
                 obvotoDeviceViewModel.Name, obvotoDeviceViewModel.IsOnboarded, onboardingWizardMode, _audioStateCoordinator.MuteContextId);
-            // Both constructors subscribe to mute changes here; Dispose
-            // unsubscribes from whatever ObvotoDevicePropertiesViewModel returns at that time.
-            ObvotoDevicePropertiesViewModel.PropertyChanged += OnObvotoDeviceMutePropertyChanged;
 
             InitializeCommonWizardState(wizardDeviceInfo, obvotoDeviceViewModel);
         }
@@ -102,7 +99,6 @@ namespace Obvoto.WaveLink.ViewModels.Onboarding.Device
             UpdateFirmwareCommand = UpdateFirmwareForWizardCommand;
             _logger.LogDebug("WizardViewModel created for XLR Pro device '{Name}' (IsOnboarded={IsOnboarded}, Mode={Mode}, muteContextId={MuteContextId})",
                 obvotoDeviceXLRProViewModel.ObvotoDeviceViewModel?.Name, obvotoDeviceXLRProViewModel.IsOnboarded, onboardingWizardMode, _audioStateCoordinator.MuteContextId);
-            ObvotoDevicePropertiesViewModel.PropertyChanged += OnObvotoDeviceMutePropertyChanged;
 
             InitializeCommonWizardState(wizardDeviceInfo, ObvotoDeviceViewModel);
         }
@@ -114,6 +110,10 @@ namespace Obvoto.WaveLink.ViewModels.Onboarding.Device
         private void InitializeCommonWizardState(WizardDeviceConfiguration wizardDeviceInfo,
             ObvotoDeviceViewModel obvotoDeviceViewModel)
         {
+            // Both constructors subscribe to mute changes here; Dispose
+            // unsubscribes from whatever ObvotoDevicePropertiesViewModel returns at that time.
+            ObvotoDevicePropertiesViewModel.PropertyChanged += OnObvotoDeviceMutePropertyChanged;
+
             AutoGain = new AutoGainWizardViewModel(obvotoDeviceViewModel.WaveDeviceType);
             AutoGain.PropertyChanged += OnAutoGainPropertyChanged;
 
