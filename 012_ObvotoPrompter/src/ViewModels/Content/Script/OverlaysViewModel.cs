@@ -96,10 +96,7 @@ public partial class OverlaysViewModel : ObservableObject, IDisposable
 		// If the stored position equals the field's default value, no change notification is
 		// raised, so the matching tile is marked selected here as well.
 		SelectedPosition = settings.Position;
-		foreach (var tile in Positions)
-		{
-			tile.IsSelected = (tile.Position == SelectedPosition);
-		}
+		MarkSelectedTile(SelectedPosition);
 		ShowTimer = settings.ShowTimer;
 		ShowProgress = settings.ShowProgress;
 		ShowToc = settings.ShowToc;
@@ -129,6 +126,17 @@ public partial class OverlaysViewModel : ObservableObject, IDisposable
 	/// </summary>
 	/// <param name="position">The overlay position to select.</param>
 	private void SelectPosition(PrompterOverlayPosition position) => SelectedPosition = position;
+
+	/// <summary>
+	/// Exactly one tile ends up selected, the one matching the position.
+	/// </summary>
+	private void MarkSelectedTile(PrompterOverlayPosition position)
+	{
+		foreach (var tile in Positions)
+		{
+			tile.IsSelected = (tile.Position == position);
+		}
+	}
 
 	/// <summary>
 	/// Resets all overlay settings to their defaults.
@@ -167,11 +175,7 @@ public partial class OverlaysViewModel : ObservableObject, IDisposable
 		var settings = _settingsService.Get<OverlaySettings>(Settings.Overlays.Overlay.WithScope(_deviceScopeKey));
 		_settingsService.Set(Settings.Overlays.Overlay.WithScope(_deviceScopeKey), settings with { Position = value });
 
-		// Exactly one tile ends up selected, the one matching the new value.
-		foreach (var tile in Positions)
-		{
-			tile.IsSelected = (tile.Position == value);
-		}
+		MarkSelectedTile(value);
 
 		// The call is dispatched through the queue because the controller is driven on its owning
 		// thread; the returned task is discarded, so failures are not observed here.

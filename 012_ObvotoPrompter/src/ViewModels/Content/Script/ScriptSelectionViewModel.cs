@@ -255,7 +255,6 @@ public partial class ScriptSelectionViewModel : ObservableObject, IDisposable
         if (_documentLease.Document.Status is not ScriptFileStatus.Ok)
         {
             await ReturnLease();
-            _documentLease = null;
             _libraryService.RefreshScriptStatus(scriptEntry);
             await ClearRenderer();
             return;
