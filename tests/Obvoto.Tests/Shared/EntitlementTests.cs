@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Shared;
 
-// S3: the licence check as Studio registers it, asking the marketplace (a stub handler) whether the member owns the
+// The licence check as Studio registers it, asking the marketplace (a stub handler) whether the member owns the
 // virtual prompter. It stays in force: no test makes a key, and no answer here grants the feature.
 public class EntitlementTests
 {

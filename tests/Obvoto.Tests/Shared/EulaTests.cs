@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Shared;
 
-// S10: the EULA gate as the frame registers it; the process exit and the registry are the machine's.
+// The EULA gate as the frame registers it; the process exit and the registry are the machine's.
 public class EulaTests
 {
     private const int EulaNotAcceptedExitCode = unchecked((int)0x80240023);

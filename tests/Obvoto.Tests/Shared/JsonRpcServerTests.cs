@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Shared;
 
-// S7: the JSON-RPC server over the WebSocket server, registered as the frame registers them, answering a
+// The JSON-RPC server over the WebSocket server, registered as the frame registers them, answering a
 // ClientWebSocket on 127.0.0.1.
 public sealed class JsonRpcServerTests : IAsyncLifetime
 {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Shared;
 
-// S5: marketplace deep links and downloaded items, through the marketplace Studio registers, on a mock file system.
+// Marketplace deep links and downloaded items, through the marketplace Studio registers, on a mock file system.
 public class MarketplaceDownloadTests
 {
     private const string Variant = "0a1b2c3d-0000-4000-8000-000000000001";

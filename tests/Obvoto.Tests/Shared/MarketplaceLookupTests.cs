@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Shared;
 
-// S4: ownership and licence-key look-ups and feature prices, through the marketplace clients Studio registers,
+// Ownership and licence-key look-ups and feature prices, through the marketplace clients Studio registers,
 // answered by a stub handler.
 public class MarketplaceLookupTests
 {

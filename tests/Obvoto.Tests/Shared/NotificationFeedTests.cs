@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Shared;
 
-// S6: the notification feed as the frame registers it, fed by app notifications and a content service.
+// The notification feed as the frame registers it, fed by app notifications and a content service.
 public class NotificationFeedTests
 {
     private static readonly DateTimeOffset Now = new(2025, 3, 1, 12, 0, 0, TimeSpan.Zero);

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Shared;
 
-// S11: the onboarding wizard frame driven as the wizard host page drives it, through IWizardEngine's commands.
+// The onboarding wizard frame driven as the wizard host page drives it, through IWizardEngine's commands.
 public class OnboardingFlowTests
 {
     private enum Page { Connect, Gain, Finish }

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Shared;
 
-// S2: the settings service as the frame registers it (file system, settings file, logger), reloaded from its file.
+// The settings service as the frame registers it (file system, settings file, logger), reloaded from its file.
 public class SettingsTests
 {
     private const string FilePath = "/appdata/settings.json";

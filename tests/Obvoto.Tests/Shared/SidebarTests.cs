@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Shared;
 
-// S12: the layout the user arranges is stored through the settings, composed into the sidebar list, and the
+// The layout the user arranges is stored through the settings, composed into the sidebar list, and the
 // sidebar is brought to its new list with removals, then insertions, never rebuilding an item.
 public class SidebarTests
 {

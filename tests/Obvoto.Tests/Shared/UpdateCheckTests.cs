@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Shared;
 
-// S8 and S9: the update manager, the device update manager and their feed addresses as the frame registers them,
+// The update manager, the device update manager and their feed addresses as the frame registers them,
 // checking feeds served on 127.0.0.1.
 public sealed class UpdateCheckTests : IDisposable
 {

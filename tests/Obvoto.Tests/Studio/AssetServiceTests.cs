@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T15: the device asset manifest is fetched from the release channel's feed (served here on 127.0.0.1), handed to
+// The device asset manifest is fetched from the release channel's feed (served here on 127.0.0.1), handed to
 // the device library, kept on disk and handed over again from there at the next start.
 public sealed class AssetServiceTests : IDisposable
 {

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T2: the capture page's framing overlay turns the camera's zoom, pan and tilt into a square frame and back, and
+// The capture page's framing overlay turns the camera's zoom, pan and tilt into a square frame and back, and
 // its HUD and exposure settings show the device's raw values as photographers read them. Recordings are named after
 // the configured name, whole, on an in-memory disk.
 public class CaptureFormattingTests

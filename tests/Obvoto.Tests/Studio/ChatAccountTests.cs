@@ -13,7 +13,7 @@ using static Obvoto.Prompter.Datatypes.Enums.WatchedChannelAddResult;
 
 namespace Obvoto.Tests.Studio;
 
-// T9 (chat): the prompter's chat accounts. A saved Kick sign-in comes back at start under the name the platform reports;
+// The prompter's chat accounts. A saved Kick sign-in comes back at start under the name the platform reports;
 // the account can watch other channels, each once and never its own, and the watched channels are kept in the settings
 // for the next start. A sign-in the platform rejected last time shows under its saved name, marked for a new sign-in,
 // and carries no watched channels. A live account whose chat can't be read yet waits for its next poll. The platform

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T9 (chat): the chat's look is saved per prompter once the edits settle, and a new start shows the emote choices that
+// The chat's look is saved per prompter once the edits settle, and a new start shows the emote choices that
 // were saved. The renderer's window is substituted.
 public class ChatAppearanceTests
 {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T14: the registry starts every device source; devices reported during the initial enumeration are
+// The registry starts every device source; devices reported during the initial enumeration are
 // announced together once every source is watching, in category order, and later ones at once.
 public class DeviceRegistryTests
 {

@@ -29,7 +29,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T3: a device setting is offered only when the device supports it, shows what the device reports without writing it
+// A device setting is offered only when the device supports it, shows what the device reports without writing it
 // back, writes the user's choice (also when the device reports a value the setting doesn't offer), and returns to the
 // device's value when the device refuses. A camera's recording frame rate cap is read back and kept apart from a
 // capture card's. HDR input whose hardware tone mapping the device refuses is tone mapped by

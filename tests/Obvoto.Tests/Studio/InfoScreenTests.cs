@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T4: the permissions screen shows which of camera and microphone Windows has refused, follows the privacy settings as
+// The permissions screen shows which of camera and microphone Windows has refused, follows the privacy settings as
 // they change, and each "allow" button asks for both. Windows' capability API and the dispatcher are substituted.
 public class InfoScreenTests
 {

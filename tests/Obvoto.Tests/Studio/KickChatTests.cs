@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T9 (chat): a Kick chatroom as the prompter's chat client reads it. The chat bridge (answered by a stub handler) names
+// A Kick chatroom as the prompter's chat client reads it. The chat bridge (answered by a stub handler) names
 // the realtime socket, here a Pusher-like WebSocket server on 127.0.0.1: the client subscribes to the chatroom, answers
 // the server's ping, and turns its events into chat messages (a repeated one once) and removals of a deleted message
 // and of a banned user's messages. The platform provider (its API answered by a stub handler) finds the signed-in user,

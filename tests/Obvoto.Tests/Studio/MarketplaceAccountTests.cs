@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T12: Studio's account dialog over its marketplace (as registered by Studio, gateway stubbed): signing in opens the
+// Studio's account dialog over its marketplace (as registered by Studio, gateway stubbed): signing in opens the
 // marketplace's login page in the browser once however often it is asked, the dialog shows progress until the
 // marketplace reports the member, and signing out or an abandoned flow lets the member sign in again; the dialog's
 // bindings are told of each change of its status text and sign-in button. The browser

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T19: a marketplace install reaches Studio as obvoto-studio://virtual/install/<variant> or as a file holding the
+// A marketplace install reaches Studio as obvoto-studio://virtual/install/<variant> or as a file holding the
 // variant; the variant names the feature to open, and what was bought is then looked up, never granted here.
 public class MarketplaceInstallTests
 {

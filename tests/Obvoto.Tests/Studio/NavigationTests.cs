@@ -23,7 +23,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T1: Studio's sidebar as App registers it (its layout, StudioNavigationViewModel, the request factory that MainView
+// Studio's sidebar as App registers it (its layout, StudioNavigationViewModel, the request factory that MainView
 // asks for the page of the selected entry, the navigation interface the prompter adds its pages through). With no device
 // the Devices section holds the "connect a device" entry, which leads to the no-device page; a device takes its place and
 // is selected, unless a selection saved from the last run waits for its own device, and then the first device is chosen

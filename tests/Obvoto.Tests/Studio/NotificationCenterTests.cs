@@ -17,7 +17,7 @@ using Download = Obvoto.BaseClasses.Core.Marketplace.MarketplaceDownloadManager;
 
 namespace Obvoto.Tests.Studio;
 
-// T18: the notification center's feed, as the frame and Studio register it. Studio's bridge relays the in-app
+// The notification center's feed, as the frame and Studio register it. Studio's bridge relays the in-app
 // notifications it maps (low disk space) to the feed, one item per device, and marks an item read once the user closes
 // its notification; marketplace downloads keep one item from start to result. The dispatcher runs what it is given at
 // once; translations are substituted.

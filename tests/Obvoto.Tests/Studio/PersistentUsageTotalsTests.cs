@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T17: the usage counters' totals are saved five seconds after the last change, survive a restart,
+// The usage counters' totals are saved five seconds after the last change, survive a restart,
 // and a summary takes them, resets them and saves at once, so a restart cannot send them twice.
 public class PersistentUsageTotalsTests
 {

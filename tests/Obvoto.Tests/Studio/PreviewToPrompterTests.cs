@@ -29,7 +29,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T11: preview to prompter. The prompters a preview can go to are the prompter windows' surfaces: a sole one is chosen,
+// Preview to prompter. The prompters a preview can go to are the prompter windows' surfaces: a sole one is chosen,
 // the choice is kept in the settings and wins after a restart while its prompter is listed, even when that prompter is
 // unavailable; without a camera nothing is sent. Whether a camera's state keeps its preview off the prompter depends on
 // where it is asked: a camera that is loading or has streaming off is started for the prompter from the prompter's page.

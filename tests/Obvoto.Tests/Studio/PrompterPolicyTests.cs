@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T6: how a physical prompter's page comes back after its display or its USB device went away.
+// How a physical prompter's page comes back after its display or its USB device went away.
 public class PrompterPolicyTests
 {
 	[Fact]

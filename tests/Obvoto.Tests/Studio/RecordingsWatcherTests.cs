@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T16: a recording deleted or renamed outside Studio refreshes the recordings list, through the dispatcher's
+// A recording deleted or renamed outside Studio refreshes the recordings list, through the dispatcher's
 // debounce; other files, and a folder that doesn't exist yet, are left alone. The file system's watcher and the
 // dispatcher are WinUI/OS services and are substituted: the dispatcher runs what it is given at once. The list, refreshed
 // over an in-memory disk, holds the newest finished recording (an empty file is a cancelled one) and drops deleted ones.

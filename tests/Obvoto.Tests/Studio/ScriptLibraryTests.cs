@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T8: the script library takes in the scripts of its folder (an HTML file there is converted into a markdown script
+// The script library takes in the scripts of its folder (an HTML file there is converted into a markdown script
 // beside it) and gives renamed and duplicated scripts their own file names; a file of another kind is refused. The
 // library runs on disk in a temporary folder; its watchers' debounce stands still. Linking an outside file is left
 // out: its import is counted through the native event tracker.

@@ -18,7 +18,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T5: shortcuts. The bindings of actions that can run are registered as system hotkeys (the OS hotkey listener is
+// Shortcuts. The bindings of actions that can run are registered as system hotkeys (the OS hotkey listener is
 // substituted and refuses one), a pressed hotkey runs its action, and a device's published properties become
 // toggle / set / next / step actions that read the current value at press time; the hotkey of such an action works the
 // device, counts as a shortcut control, and goes with the device when it is removed for good. At start, shortcuts saved under the

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T8: an imported RTF, HTML or Word file becomes a markdown script, its lists, tables and emphasis kept; a file of
+// An imported RTF, HTML or Word file becomes a markdown script, its lists, tables and emphasis kept; a file of
 // another kind, or one that can't be read, gives no script.
 public sealed class TextConversionTests : IDisposable
 {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T17: usage summaries go out when the scheduler starts, then every 24 hours, and once more when the
+// Usage summaries go out when the scheduler starts, then every 24 hours, and once more when the
 // app shuts down; a source that fails does not keep the others from sending.
 public class UsageSummarySchedulerTests
 {

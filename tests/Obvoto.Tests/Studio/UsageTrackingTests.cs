@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T17: Studio's usage counters keep what the daily summaries report (the summaries themselves are built by the native
+// Studio's usage counters keep what the daily summaries report (the summaries themselves are built by the native
 // event tracker, which can't run here): a burst of adjustments to one property counts once, controls of unknown
 // devices count not at all, and recordings add their whole seconds. Events not yet sent survive a restart on disk.
 public class UsageTrackingTests

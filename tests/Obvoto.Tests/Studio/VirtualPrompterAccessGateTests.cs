@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T10: adding a virtual prompter is a paid feature. Over Studio's own entitlement registration (the marketplace answers
+// Adding a virtual prompter is a paid feature. Over Studio's own entitlement registration (the marketplace answers
 // through a stub handler, and no test buys anything), the gate keeps it locked and says why; until the first answers
 // come it says "checking", and after the launch wait it decides without them.
 public class VirtualPrompterAccessGateTests

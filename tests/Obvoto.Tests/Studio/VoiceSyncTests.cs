@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T9 (voice sync): the microphone's audio is cut into windows, the first after the initial delay with silence in
+// The microphone's audio is cut into windows, the first after the initial delay with silence in
 // front, then one per step holding the latest samples; each window's transcript reaches the prompter, blank ones and
 // audio after a stop don't. The microphone (WASAPI) and the ONNX model are substituted; the model's logits are read
 // by the CTC decoder. A model installed with its compiled variant for one of this machine's execution providers is up

@@ -22,7 +22,7 @@ using Xunit;
 
 namespace Obvoto.Tests.Studio;
 
-// T13: plug-in clients reach Studio's devices through its WebSocket service, the JSON-RPC server on 127.0.0.1 (the
+// Plug-in clients reach Studio's devices through its WebSocket service, the JSON-RPC server on 127.0.0.1 (the
 // origin limit turned off in the settings): getDevices lists the control surfaces, getProperty and setProperty read
 // and write a property, counted as a Stream Deck control, a subscribed property's changes are pushed, and an unknown
 // device or property, a read-only one or a device that isn't ready is refused with its error. Actions run with their

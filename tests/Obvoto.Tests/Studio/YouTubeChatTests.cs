@@ -11,7 +11,7 @@ using MessageType = Obvoto.Prompter.Models.Chat.YouTube.Protos.LiveChatMessageSn
 
 namespace Obvoto.Tests.Studio;
 
-// T9 (chat): a YouTube live chat as the prompter's chat client reads it from the chat stream (substituted): paid
+// A YouTube live chat as the prompter's chat client reads it from the chat stream (substituted): paid
 // messages, a super chat without a comment and a super sticker, arrive with their display text.
 public class YouTubeChatTests
 {

@@ -19,7 +19,7 @@ using static Obvoto.WaveCast.Services.WaveCastAPI;
 
 namespace Obvoto.Tests.WaveCast;
 
-// C1-C5: what the native engine reports through its callback (BackendConnection.DelegateHandler, with the
+// What the native engine reports through its callback (BackendConnection.DelegateHandler, with the
 // engine's structs in unmanaged memory) reaches the models and view models as App.RegisterServices wires them.
 // Every call into the engine is native and absent here, so a path that called it (a choice echoed back to the
 // engine, say) would fail these tests.

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W20: besides the mixer, the daily snapshot reports what the app's messages counted as things happened: marketplace
+// Besides the mixer, the daily snapshot reports what the app's messages counted as things happened: marketplace
 // visits and downloads (each counted, each item listed once), Stream Deck calls, mixes whose volume was adjusted, and
 // main-output switches after the first. (The snapshot itself goes to the native event-tracking library.)
 public class AnalyticsTests

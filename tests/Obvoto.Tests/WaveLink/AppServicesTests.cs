@@ -33,7 +33,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W6/W13/W19: the services as App.RegisterServices (with AppLogicServices.Register) registers them build the mixing
+// The services as App.RegisterServices (with AppLogicServices.Register) registers them build the mixing
 // table with a mix (whose view model reaches the Wave Cast remote mixer) and Wave Link's plug-in server; only what
 // calls Windows, WinUI or the native engines is faked.
 public class AppServicesTests

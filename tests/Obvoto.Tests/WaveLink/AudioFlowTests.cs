@@ -21,7 +21,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W7: the audio flow page draws each shown channel into the mixes it plays in and on to their outputs, lists what keeps
+// The audio flow page draws each shown channel into the mixes it plays in and on to their outputs, lists what keeps
 // a channel from being heard (no mix, a muted mix), and redraws when the mixer changes.
 public class AudioFlowTests
 {

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W6: the mixer behind the mixing table links every channel to every mix, keeps the software pool's
+// The mixer behind the mixing table links every channel to every mix, keeps the software pool's
 // limit and saves which mixes each channel plays in.
 public class AudioMixerTests
 {

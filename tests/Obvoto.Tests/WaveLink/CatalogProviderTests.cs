@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W21: the catalog providers, built by AppLogicServices.Register from the frame's services, download the
+// The catalog providers, built by AppLogicServices.Register from the frame's services, download the
 // blocked and suggested apps at start and keep them for the next start; the mixer's app lists follow their rules.
 public sealed class CatalogProviderTests : IDisposable
 {

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W15: changes to the saved state are debounced into one save of the mixer's configuration; a steady stream of
+// Changes to the saved state are debounced into one save of the mixer's configuration; a steady stream of
 // changes still saves within two seconds, and nothing is saved before the configuration is loaded, after Stop,
 // or while a device is in firmware recovery.
 public class ConfigurationSaveSchedulerTests

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W9: the Wave XLR low cut is sent to the device as two band switches (80 Hz, 120 Hz) and read back from them.
+// The Wave XLR low cut is sent to the device as two band switches (80 Hz, 120 Hz) and read back from them.
 public class DevicePageTests
 {
     [Fact]

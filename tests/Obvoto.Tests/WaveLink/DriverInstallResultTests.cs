@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W22: after a silent driver install, the installer's result is read back from the registry; only a
+// After a silent driver install, the installer's result is read back from the registry; only a
 // known operation with an integer exit code counts as a result.
 public class DriverInstallResultTests
 {

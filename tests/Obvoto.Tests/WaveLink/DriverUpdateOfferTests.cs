@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W22: with the driver installed, Wave Link prompts for a driver update only when the device manifest offers a
+// With the driver installed, Wave Link prompts for a driver update only when the device manifest offers a
 // driver newer than 3.0.0.
 public class DriverUpdateOfferTests
 {

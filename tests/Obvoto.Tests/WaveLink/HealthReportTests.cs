@@ -18,7 +18,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W25: the health report archives the app's state folder (without WebView2 data, older archives or
+// The health report archives the app's state folder (without WebView2 data, older archives or
 // the report folder itself) with the session report and whatever engine dumps could be written.
 public sealed class HealthReportTests : IDisposable
 {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W1: Wave Link reads its launch line through CommandlineParser: App.ShouldShowMainWindowOnStartup looks for
+// Wave Link reads its launch line through CommandlineParser: App.ShouldShowMainWindowOnStartup looks for
 // /S (start in the tray), DriverUpdateService.InitializeAsync for NoDriverUpdate, in any letter case.
 public class LaunchArgumentsTests
 {

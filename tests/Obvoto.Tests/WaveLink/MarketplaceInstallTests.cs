@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W3: a preset downloaded from the Marketplace is installed below the folder its destination id names, in the
+// A preset downloaded from the Marketplace is installed below the folder its destination id names, in the
 // user's own documents; a destination that climbs out of that folder falls back to the presets folder itself.
 public class MarketplaceInstallTests
 {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W6: the mixing table offers inputs by the shared software pool, picks the main output by priority
+// The mixing table offers inputs by the shared software pool, picks the main output by priority
 // and snaps faders to the device's lookup table.
 public class MixingTableRulesTests
 {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W6: the sidebar lists the devices first, then Wave Cast, then the mixing table, audio flow and soundboard;
+// The sidebar lists the devices first, then Wave Cast, then the mixing table, audio flow and soundboard;
 // while a device is in firmware recovery (DFU) only the devices are offered.
 public class NavigationTests
 {

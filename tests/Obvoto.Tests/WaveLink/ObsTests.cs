@@ -20,7 +20,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W17: OBS audio backups: what a restore would change in the running OBS, and when an automatic backup is due; the
+// OBS audio backups: what a restore would change in the running OBS, and when an automatic backup is due; the
 // update guard that holds an update breaking OBS control until OBS is backed up.
 public class ObsTests
 {

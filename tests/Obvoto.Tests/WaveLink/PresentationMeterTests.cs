@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W24: presentation mode, switched through its setting, drives every fake meter from its pattern; levels stay
+// Presentation mode, switched through its setting, drives every fake meter from its pattern; levels stay
 // in range, a muted channel is silent, and a mix shows the loudest channel routed into it.
 public class PresentationMeterTests
 {

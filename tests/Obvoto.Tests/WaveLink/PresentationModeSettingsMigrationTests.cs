@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W15: presentation-mode settings that older versions kept under "General" move to their own category once;
+// Presentation-mode settings that older versions kept under "General" move to their own category once;
 // a value already stored there wins, and the old keys are gone from the file afterwards.
 public class PresentationModeSettingsMigrationTests
 {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W16: settings backups beside the settings file: manual ones on demand, automatic ones after changes (the
+// Settings backups beside the settings file: manual ones on demand, automatic ones after changes (the
 // newest three kept), previewed by their counts and restored after a switch-back point.
 public sealed class SettingsBackupTests : IDisposable
 {

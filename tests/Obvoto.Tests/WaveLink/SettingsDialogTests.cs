@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W11: the settings dialog's Ducking tab (added while the mixer supports ducking) starts from the mixer's ducking
+// The settings dialog's Ducking tab (added while the mixer supports ducking) starts from the mixer's ducking
 // levels and hands each new choice to the mixer, whose saved ducking settings then hold it. (The engine keys that
 // the levels are written under come from the native engine library, absent here; that write fails and is logged.)
 public class SettingsDialogTests

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W8: a pad's artwork is an image cropped to a square that stays inside the image, or an emoji from the picker, which
+// A pad's artwork is an image cropped to a square that stays inside the image, or an emoji from the picker, which
 // searches the bundled list by the start of each word and keeps the last sixteen picks, newest first, across starts.
 public class SoundboardArtworkTests
 {

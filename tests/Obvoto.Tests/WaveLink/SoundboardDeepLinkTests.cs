@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W2 and W21: a wavelink://sound/load link is read against the allowed hosts that the periodic
+// A wavelink://sound/load link is read against the allowed hosts that the periodic
 // catalog download keeps current (first download at start, then every 24 hours); the sound is then
 // downloaded from those hosts only, into the soundboard's folder.
 public sealed class SoundboardDeepLinkTests : IDisposable

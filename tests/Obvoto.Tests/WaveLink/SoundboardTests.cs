@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W8: random play shuffles each scope without repeats; a pad exports as a Stream Deck action file;
+// Random play shuffles each scope without repeats; a pad exports as a Stream Deck action file;
 // imports, hotkeys and waveforms follow the soundboard's rules.
 public class SoundboardTests
 {

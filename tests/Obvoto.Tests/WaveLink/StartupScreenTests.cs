@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W5: the loading screen follows the start-up steps reported through the loading status service, with the
+// The loading screen follows the start-up steps reported through the loading status service, with the
 // counts a step carries; a later step never shows an earlier step's counts. The driver and permissions screen is shown
 // while the driver, the microphone or the location permission is still to do, and each item goes when it is done.
 public class StartupScreenTests

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W10: a tutorial with sections is done only when every section's pages were shown; what is done stays done
+// A tutorial with sections is done only when every section's pages were shown; what is done stays done
 // after a restart.
 public class TutorialTests
 {

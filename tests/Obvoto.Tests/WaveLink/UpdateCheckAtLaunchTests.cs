@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W18: once Wave Link's main window is up it checks for an update (UpdateCheckType.Startup) through the frame's
+// Once Wave Link's main window is up it checks for an update (UpdateCheckType.Startup) through the frame's
 // UpdateViewModel: a newer version asks for the offer dialog and puts the dot on the settings entry; an up-to-date or
 // unreadable feed shows nothing at launch.
 public class UpdateCheckAtLaunchTests

@@ -32,7 +32,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W19: the Wave Cast routing of both computers forms one graph; a routing or binding that would send
+// The Wave Cast routing of both computers forms one graph; a routing or binding that would send
 // a mix back into itself across the computers is found before it is made.
 public class WaveCastRoutingTests
 {

@@ -19,7 +19,7 @@ using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// W13: Wave Link's request handlers, registered on the shared JSON-RPC server as WebSocketService registers
+// Wave Link's request handlers, registered on the shared JSON-RPC server as WebSocketService registers
 // them, answer a plug-in client over a WebSocket on 127.0.0.1; the soundboard's are backed by the real soundboard
 // service (no output input is chosen, so a trigger plays nothing and says why).
 public sealed class WebSocketTests : IAsyncLifetime
