@@ -1,2 +1,0 @@
-#pragma warning disable // Disable all warnings
-#pragma warning restore // Restore all warnings
