@@ -204,7 +204,7 @@ public sealed class SidebarLayout : IEquatable<SidebarLayout>
     /// <summary>Whether <paramref name="item"/> is shown — its own flag, and its page's flag for a
     /// section (hiding a page's parent hides it too).</summary>
     public bool IsShown(SidebarItemKey item) =>
-        !IsHidden(item) && (item.Group == "Sections" || !IsHidden(new("Sections", item.Group)));
+        !IsHidden(item) && (item.Group == SidebarLayoutDefinition.SectionsGroup || !IsHidden(new(SidebarLayoutDefinition.SectionsGroup, item.Group)));
 
     /// <summary><paramref name="item"/> hidden or shown, per <paramref name="isHidden"/>. A no-op
     /// for entries that aren't hideable.</summary>
@@ -237,7 +237,7 @@ public sealed class SidebarLayout : IEquatable<SidebarLayout>
         var shown = WithHidden(item, false);
         // A page is shown only when its section is shown too, so showing it must also show the
         // section.
-        return item.Group == "Sections" ? shown : shown.WithHidden(new("Sections", item.Group), false);
+        return item.Group == SidebarLayoutDefinition.SectionsGroup ? shown : shown.WithHidden(new(SidebarLayoutDefinition.SectionsGroup, item.Group), false);
     }
 
     /// <summary>True when <paramref name="item"/> can move <paramref name="delta"/> steps (negative
