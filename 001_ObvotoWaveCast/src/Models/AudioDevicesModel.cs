@@ -473,7 +473,7 @@ namespace Obvoto.WaveCast.Models
         {
             // DeviceRemoved is raised only when an item was actually removed from a list. Devices
             // that are neither input nor output, or that were never listed, raise no event.
-            bool remoted;
+            bool removed;
 
             // The engine's removal carries no display name, while the listed device has the one the
             // view set; the listed instance with the same id and name is the one removed and passed on.
@@ -483,25 +483,25 @@ namespace Obvoto.WaveCast.Models
 
             if (!remote && device.IsOutput())
             {
-                remoted = mLocalOutputDevices.Remove(device);
+                removed = mLocalOutputDevices.Remove(device);
             }
             else if (remote && device.IsOutput())
             {
-                remoted = mRemoteOutputDevices.Remove(device);
+                removed = mRemoteOutputDevices.Remove(device);
             }
             else if (!remote && device.IsInput())
             {
-                remoted = mLocalInputDevices.Remove(device);
+                removed = mLocalInputDevices.Remove(device);
             }
             else if (remote && device.IsInput())
             {
-                remoted = mRemoteInputDevices.Remove(device);
+                removed = mRemoteInputDevices.Remove(device);
             }else
             {
-                remoted = false;
+                removed = false;
             }
 
-            if (remoted)
+            if (removed)
             {
                 DeviceRemoved?.Invoke(device, remote);
             }

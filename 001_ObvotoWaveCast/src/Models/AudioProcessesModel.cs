@@ -170,17 +170,17 @@ namespace Obvoto.WaveCast.Models
         /// </summary>
         public void HandleProcessRemoved(AudioProcess process, bool remote)
         {
-            bool remoted;
+            bool removed;
             if (remote)
             {
-                remoted = mRemoteProcessList.Remove(process);
+                removed = mRemoteProcessList.Remove(process);
             }
             else
             {
-                remoted = mLocalProcessList.Remove(process); 
+                removed = mLocalProcessList.Remove(process); 
             }
 
-            if (remoted)
+            if (removed)
             {
                 ProcessRemoved?.Invoke(process, remote);
             }
