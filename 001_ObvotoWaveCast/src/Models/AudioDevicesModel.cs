@@ -56,7 +56,7 @@ namespace Obvoto.WaveCast.Models
         public event DeviceRemovedHandler DeviceRemoved;
         public event DeviceSetFromRemoteHandler DeviceSetFromRemote;
         public event DefaultDeviceNameUpdatedHandler DefaultOutputDeviceNameUpdated;
-        public event DefaultDeviceNameUpdatedHandler DefaultIntputDeviceNameUpdated;
+        public event DefaultDeviceNameUpdatedHandler DefaultInputDeviceNameUpdated;
 
         /// <summary>
         /// Subscribes to backend events in the constructor, so handlers can fire before Init has
@@ -385,7 +385,7 @@ namespace Obvoto.WaveCast.Models
                 DefaultOutputDeviceNameUpdated?.Invoke(remote);
             }else if (device.IsInput())
             {
-                DefaultIntputDeviceNameUpdated?.Invoke(remote);
+                DefaultInputDeviceNameUpdated?.Invoke(remote);
             }
         }
 

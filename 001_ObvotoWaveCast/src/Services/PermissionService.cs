@@ -24,7 +24,7 @@ public class PermissionService : IDisposable
 
     public bool SystemWidePermissionGranted => _capabilityWrapper.SystemWidePermissionGranted;
     public bool ApplicationWidePermissionGranted => _capabilityWrapper.ApplicationWidePermissionGranted;
-    public bool ApplicationSpecifcPermissionGranted => _capabilityWrapper.ApplicationSpecificPermissionGranted;
+    public bool ApplicationSpecificPermissionGranted => _capabilityWrapper.ApplicationSpecificPermissionGranted;
 
     /// <summary>
     /// Gets the normalized permission key (lowercase) this instance observes.
@@ -34,7 +34,7 @@ public class PermissionService : IDisposable
     /// <summary>
     /// Flag used to block new callbacks from permission changes when already processing a change.
     /// </summary>
-    private bool _surpressPermissionCallback;
+    private bool _suppressPermissionCallback;
 
     #endregion
 
@@ -71,7 +71,7 @@ public class PermissionService : IDisposable
     {
         // While RequestAsync runs, system callbacks are dropped; RequestAsync compares and raises
         // the event itself afterwards.
-        if (_surpressPermissionCallback) return;
+        if (_suppressPermissionCallback) return;
 
         // The check runs on the dispatcher, so Granted is read and written and PermissionChanged
         // is raised on that queue's thread.
@@ -100,7 +100,7 @@ public class PermissionService : IDisposable
             return Granted;
 
         //Supress permission callback since this is a manual check that was initiated by us
-        _surpressPermissionCallback = true;
+        _suppressPermissionCallback = true;
 
         // Any failure during the prompt returns false without changing Granted, and the finally
         // block still clears the suppression flag.
@@ -140,7 +140,7 @@ public class PermissionService : IDisposable
                 PermissionChanged?.Invoke(this, EventArgs.Empty);
             }
 
-            _surpressPermissionCallback = false;
+            _suppressPermissionCallback = false;
             return Granted;
         }
         catch (Exception ex)
@@ -150,7 +150,7 @@ public class PermissionService : IDisposable
         }
         finally
         {
-            _surpressPermissionCallback = false;
+            _suppressPermissionCallback = false;
         }
     }
     public void Dispose()

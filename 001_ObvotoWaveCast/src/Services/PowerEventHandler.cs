@@ -39,7 +39,7 @@ public class PowerEventHandler
         _powerManager = powerManager;
     }
 
-    public void OnSleepPrepareSuceeded()
+    public void OnSleepPrepareSucceeded()
     {
         // TrySetResult makes extra or late signals harmless.
         _sleepStatePrepared.TrySetResult();
@@ -51,7 +51,7 @@ public class PowerEventHandler
     public void Init()
     {
         _powerManager.SystemSuspendStatusChanged += PowerEventCallback;
-        _backendConnection.SleepStateHandled += OnSleepPrepareSuceeded;
+        _backendConnection.SleepStateHandled += OnSleepPrepareSucceeded;
     }
     /// <summary>
     /// Unsubscribe to power change events
@@ -59,7 +59,7 @@ public class PowerEventHandler
     public void Deinit()
     {
         _powerManager.SystemSuspendStatusChanged -= PowerEventCallback;
-        _backendConnection.SleepStateHandled -= OnSleepPrepareSuceeded;
+        _backendConnection.SleepStateHandled -= OnSleepPrepareSucceeded;
     }
 
     public void PowerEventCallback(object? sender, SystemSuspendStatus e)

@@ -92,7 +92,7 @@ public class StateMonitor : IStateMonitor
             case ApplicationState.Sleep:
                 break;
             case ApplicationState.Exit:
-                OnExitStateSuceeded(true);
+                OnExitStateSucceeded(true);
                 break;
         }
     }
@@ -119,7 +119,7 @@ public class StateMonitor : IStateMonitor
         WaveCastAPI.StartStateMachine();
     }
 
-    private void OnExitStateSuceeded(bool success)
+    private void OnExitStateSucceeded(bool success)
     {
         if (_restartingStateMachine)
         {
@@ -144,7 +144,7 @@ public class StateMonitor : IStateMonitor
     }
 
     /// <summary>
-    /// A permission change takes the backend to Exiting; when Exit arrives, OnExitStateSuceeded
+    /// A permission change takes the backend to Exiting; when Exit arrives, OnExitStateSucceeded
     /// restarts it instead of finishing the app.
     /// </summary>
     public void RestartStateMachine(object? sender, PermissionSnapshot permissions)

@@ -56,7 +56,7 @@ namespace Obvoto.WaveCast.ViewModels
             // Both default-name events share one handler; the bool tells which machine changed.
             DeviceModel.DeviceSetFromRemote += OnDeviceChangedFromRemote;
             DeviceModel.DefaultOutputDeviceNameUpdated += OnDefaultDeviceNameUpdated;
-            DeviceModel.DefaultIntputDeviceNameUpdated += OnDefaultDeviceNameUpdated;
+            DeviceModel.DefaultInputDeviceNameUpdated += OnDefaultDeviceNameUpdated;
         }
 
         public void Init()
