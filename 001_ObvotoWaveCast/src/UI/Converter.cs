@@ -32,20 +32,20 @@ public class AudioDeviceToIconGlyphConverter : IValueConverter
 {
     public object Convert(object value, Type targetType, object parameter, string language)
     {
-        if (value is AudioDevice input)
+        if (value is AudioDevice device)
         {
             // Input is tested before output, so a device that reports both gets the microphone
             // icon.
-            if (input.IsInput())
+            if (device.IsInput())
             {
                 return ((App)Application.Current).Resources["icon-microphone-m-outlined"].ToString()!;
             }
 
-            if (input.IsOutput())
+            if (device.IsOutput())
             {
                 // Aux1 and Aux2 share an icon. Unknown channels fall back to headphones, the same
                 // as None.
-                var resource = input.WLchannel switch
+                var resource = device.WLchannel switch
                 {
                     WaveLinkOutputChannels.None => "icon-headphones-m-outlined",
                     WaveLinkOutputChannels.System => "icon-display-m-outlined",
@@ -79,9 +79,9 @@ public class NetworkAdapterToIconConverter : IValueConverter
 {
     public object Convert(object value, Type targetType, object parameter, string language)
     {
-        if (value is NetworkAdapter input)
+        if (value is NetworkAdapter adapter)
         {
-            var resource = input.Type switch
+            var resource = adapter.Type switch
             {
                 AdapterType.Ethernet => "icon-ethernet-m-outlined",
                 AdapterType.WiFi => "icon-wifi-l-outlined",
