@@ -214,7 +214,7 @@ namespace Obvoto.WaveCast.Services
         {
             int mode = Marshal.ReadInt32(context);
             // The mode is passed on as a raw int with no range check.
-            ModeChanged?.Invoke((int)mode);
+            ModeChanged?.Invoke(mode);
         }
 
         /// <summary>

@@ -57,8 +57,7 @@ public class PermissionMonitor : IPermissionMonitor
 
     private void OnAnyPermissionChanged(object? sender, EventArgs e)
     {
-        var s = Snapshot;
-        StatusChanged?.Invoke(this, s);
+        StatusChanged?.Invoke(this, Snapshot);
     }
 
     #endregion

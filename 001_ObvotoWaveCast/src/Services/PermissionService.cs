@@ -106,8 +106,7 @@ public class PermissionService : IDisposable
         // block still clears the suppression flag.
         try
         {
-            var lowerCaseKey = PermissionKey;
-            switch (lowerCaseKey)
+            switch (PermissionKey)
             {
                 // Initializing a short-lived audio-only capture is what makes Windows show the
                 // microphone consent prompt; the capture object is discarded right away.
