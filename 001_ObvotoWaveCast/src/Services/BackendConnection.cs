@@ -259,10 +259,10 @@ namespace Obvoto.WaveCast.Services
             // Marshalling strings from structs is counterintuitive : https://stackoverflow.com/questions/61752678/c-returning-marshalled-structure-with-string
             string name = csOutputDeviceInstance.FriendlyName;
             int deviceID = csOutputDeviceInstance.DeviceID;
-            var wavelinkID = (WaveCastAPI.WaveLinkOutputChannels)csOutputDeviceInstance.WaveLinkID;
+            var wavelinkChannel = (WaveCastAPI.WaveLinkOutputChannels)csOutputDeviceInstance.WaveLinkID;
             var type = (WaveCastAPI.AudioDeviceType)csOutputDeviceInstance.DeviceType;
 
-            var device = new Models.AudioDevice(deviceID, name, type, wavelinkID);
+            var device = new Models.AudioDevice(deviceID, name, type, wavelinkChannel);
 
 
             // For the set-from-remote messages only the device ID is passed on; the name and type
