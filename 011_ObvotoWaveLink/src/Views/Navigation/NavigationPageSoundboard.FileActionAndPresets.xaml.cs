@@ -17,7 +17,7 @@ internal sealed partial class NavigationPageSoundboard : Page
     /// <summary>
     /// Opens the folder of the selected pad's file in the Explorer, or re-links the file when it is missing. Doing nothing when no pad is selected.
     /// </summary>
-    private async void MenuFlyoutItemSoundboardPrepareForFirmware_Click(object sender, RoutedEventArgs eventArguments)
+    private async void OnPadFileActionClick(object sender, RoutedEventArgs eventArguments)
     {
         SoundPadViewModel? selectedPad = ViewModel.SelectedPad;
 
