@@ -106,7 +106,7 @@ namespace Obvoto.WaveLink.Views.MixingTable {
 
         private void OnThemeChanged(FrameworkElement sender, object args)
         {
-            // Reset the control to force a new background (#797)
+            // Reset the control to force a new background
             VisualStateManager.GoToState(this, "Default", false);
             UpdateControlStates();
         }
