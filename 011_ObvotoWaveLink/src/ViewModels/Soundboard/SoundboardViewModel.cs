@@ -837,10 +837,10 @@ internal partial class SoundboardViewModel : ObservableObject, IDisposable
 
         SoundboardChannelOptionViewModel? previous = IntroOptions.FirstOrDefault(o =>
             o.IsSelectable && o.Kind == previousKind && o.InputId == previousId);
-        SoundboardChannelOptionViewModel? target2 = previous ?? IntroOptions.FirstOrDefault(o => o.IsSelectable);
-        if (target2 is not null)
+        SoundboardChannelOptionViewModel? optionToSelect = previous ?? IntroOptions.FirstOrDefault(o => o.IsSelectable);
+        if (optionToSelect is not null)
         {
-            SelectIntroOption(target2);
+            SelectIntroOption(optionToSelect);
         }
         else
         {

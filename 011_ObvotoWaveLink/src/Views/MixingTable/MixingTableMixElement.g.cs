@@ -107,9 +107,9 @@ namespace Obvoto.WaveLink.Views.MixingTable
             // If the theme has changed, update the visual state
             if (_visualStateTheme != null)
             {
-                var acc = _visualStateTheme ?? ElementTheme.Dark;
+                var previousTheme = _visualStateTheme ?? ElementTheme.Dark;
 
-                if (acc != ActualTheme)
+                if (previousTheme != ActualTheme)
                 {
                     OnThemeChanged(this, new EventArgs());
                 }

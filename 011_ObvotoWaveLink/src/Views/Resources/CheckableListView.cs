@@ -52,10 +52,10 @@ internal class CheckableListView : ListView
         // is unchanged still repaints the background.
         if (e.Property == CheckableListView.IsCheckedProperty || e.Property == CheckableListView.CheckedBackgroundProperty || e.Property == CheckableListView.UncheckedBackgroundProperty)
         {
-            var obj = (CheckableListView)d;
+            var listView = (CheckableListView)d;
             // Background is overwritten on every change, so a Background set directly in markup is
             // lost once any of these properties changes.
-            obj.Background = obj.IsChecked ? obj.CheckedBackground : obj.UncheckedBackground;
+            listView.Background = listView.IsChecked ? listView.CheckedBackground : listView.UncheckedBackground;
         }
     }
 

@@ -246,17 +246,17 @@ internal sealed partial class SoundboardStreamDeckDemo : UserControl
     {
         // The set artwork pops in over 0.18 s after the drop. It overshoots to 1.08, then settles
         // at 1 by Drop + KeySetSeconds.
-        var set0 = drag.Drop + 0.18;
+        var setPoppedIn = drag.Drop + 0.18;
         var play = drag.Press + PlayLeadSeconds;
         var finish = play + PlaySeconds;
 
         // The target shows while the drag is over the key; the set artwork then pops in.
         Add(storyboard, Steps((0, 0), (drag.Over, 1), (drag.Drop, 0)), target, "Opacity");
-        Add(storyboard, Keys((0, 0, null), (drag.Drop, 0, null), (set0, 1, EaseOut)), set, "Opacity");
+        Add(storyboard, Keys((0, 0, null), (drag.Drop, 0, null), (setPoppedIn, 1, EaseOut)), set, "Opacity");
 
         foreach (var rail in new[] { "ScaleX", "ScaleY" })
         {
-            Add(storyboard, Keys((0, 0.6, null), (drag.Drop, 0.6, null), (set0, 1.08, EaseOut),
+            Add(storyboard, Keys((0, 0.6, null), (drag.Drop, 0.6, null), (setPoppedIn, 1.08, EaseOut),
                 (drag.Drop + KeySetSeconds, 1, EaseOut)), pop, rail);
 
             // The press scale holds at 1 up to the press, so the bounce frames below are relative

@@ -392,10 +392,9 @@ internal sealed class InputDeviceRequestHandler : IRequestHandler
         }
         foreach (var device in genericInputDevices)
         {
-            var gi = device;
             // Generic device configs are built on the dispatcher, while the Obvoto builders above
             // are awaited off it.
-            inputDevices.Add(await _dispatcher.EnqueueAsync(() => _dtoBuilder.BuildCompleteGenericInputDeviceConfig(gi)));
+            inputDevices.Add(await _dispatcher.EnqueueAsync(() => _dtoBuilder.BuildCompleteGenericInputDeviceConfig(device)));
         }
 
         return inputDevices;
