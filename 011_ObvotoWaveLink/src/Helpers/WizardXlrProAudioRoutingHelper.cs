@@ -375,7 +375,7 @@ internal sealed class WizardXlrProAudioRoutingHelper
         }
 
         // This cast throws InvalidCastException if the model does not implement IIOAudioDevice.
-        var deviceModel = ((IIOAudioDevice)_inputModel).AudioDeviceModel;
+        var deviceModel = _inputModel.AudioDeviceModel;
         if (deviceModel == null)
         {
             _logger.LogWarning("XLR Pro audio routing helper: AudioDeviceModel is null for input '{InputId}'. Cannot get DeviceInformation.", _inputModel.InputId.Id);

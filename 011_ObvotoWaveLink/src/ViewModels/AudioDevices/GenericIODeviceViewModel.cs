@@ -53,7 +53,7 @@ public sealed partial class GenericIODeviceViewModel : ObservableObject, IDispos
         _isMuted = ioDevice.IsMuted;
         
         // Subscribe to property changes from the device
-        ((System.ComponentModel.INotifyPropertyChanged)_ioDevice).PropertyChanged += OnIODevicePropertyChanged;
+        _ioDevice.PropertyChanged += OnIODevicePropertyChanged;
     }
 
     private void OnIODevicePropertyChanged(object? sender, System.ComponentModel.PropertyChangedEventArgs e)
@@ -113,6 +113,6 @@ public sealed partial class GenericIODeviceViewModel : ObservableObject, IDispos
 
     public void Dispose()
     {
-        ((System.ComponentModel.INotifyPropertyChanged)_ioDevice).PropertyChanged -= OnIODevicePropertyChanged;
+        _ioDevice.PropertyChanged -= OnIODevicePropertyChanged;
     }
 }

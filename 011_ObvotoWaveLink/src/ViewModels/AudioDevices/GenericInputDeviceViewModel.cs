@@ -60,7 +60,7 @@ public sealed partial class GenericInputDeviceViewModel : ObservableObject, IDis
         _isMuted = inputDevice.IsMuted;
 
         // Subscribe to property changes from the device
-        ((System.ComponentModel.INotifyPropertyChanged)_inputDevice).PropertyChanged += OnInputDevicePropertyChanged;
+        _inputDevice.PropertyChanged += OnInputDevicePropertyChanged;
     }
 
     private void OnInputDevicePropertyChanged(object? sender, System.ComponentModel.PropertyChangedEventArgs e)
@@ -123,6 +123,6 @@ public sealed partial class GenericInputDeviceViewModel : ObservableObject, IDis
 
     public void Dispose()
     {
-        ((System.ComponentModel.INotifyPropertyChanged)_inputDevice).PropertyChanged -= OnInputDevicePropertyChanged;
+        _inputDevice.PropertyChanged -= OnInputDevicePropertyChanged;
     }
 }

@@ -91,7 +91,7 @@ namespace Obvoto.WaveLink.ViewModels.MixingTable
         #region Properties
 
         public string DeviceName => AudioInputModel is IHardwareAudioInputModel hardwareAudioInputModel
-                                        ? ((IIOAudioDevice)hardwareAudioInputModel.HardwareDevice).FriendlyName
+                                        ? hardwareAudioInputModel.HardwareDevice.FriendlyName
                                         : AudioInputModel.ToFriendlyDeviceName();
 
         /// <summary>

@@ -302,7 +302,7 @@ namespace Obvoto.WaveLink.ViewModels.ObvotoDevice
 		{
 			_deviceSupportService.WaveDeviceSettingsUpdated -= OnWaveDeviceSettingsUpdated;
 			_deviceSupportService.ReloadInputDevicesRequested -= OnReloadInputDevicesRequested;
-			(ObvotoDeviceInputModel as INotifyPropertyChanged).PropertyChanged -= OnObvotoDeviceInputModelPropertyChanged;
+			ObvotoDeviceInputModel.PropertyChanged -= OnObvotoDeviceInputModelPropertyChanged;
 			if (ObvotoHardwareOutputDeviceModel != null)
 				ObvotoHardwareOutputDeviceModel.MuteChanged -= OnObvotoHardwareOutputDeviceMuteChanged;
 			if (_waveGoWdmInputDeviceModel != null)

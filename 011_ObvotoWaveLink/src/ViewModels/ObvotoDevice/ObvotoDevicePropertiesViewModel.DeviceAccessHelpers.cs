@@ -118,7 +118,7 @@ namespace Obvoto.WaveLink.ViewModels.ObvotoDevice
             // The input is looked up again on every call rather than cached, so a removed input is
             // seen as missing.
             IAudioInputModel input = _audioMixerService.Inputs.FirstOrDefault(inp
-                => ((IAudioInputModel)inp).InputId == ((IAudioInputModel)ObvotoDeviceInputModel).InputId);
+                => inp.InputId == ObvotoDeviceInputModel.InputId);
 
             if (input is null)
             {
@@ -137,7 +137,7 @@ namespace Obvoto.WaveLink.ViewModels.ObvotoDevice
             if (!_isUpdatingFromDevice)
             {
                 IAudioInputModel input = _audioMixerService.Inputs.FirstOrDefault(inp
-                => ((IAudioInputModel)inp).InputId == ((IAudioInputModel)ObvotoDeviceInputModel).InputId);
+                => inp.InputId == ObvotoDeviceInputModel.InputId);
 
                 if (input is null)
                 {
@@ -152,7 +152,7 @@ namespace Obvoto.WaveLink.ViewModels.ObvotoDevice
         private bool GetDefaultPluginBypassState(string pluginName)
         {
             IAudioInputModel input = _audioMixerService.Inputs.FirstOrDefault(inp
-                => ((IAudioInputModel)inp).InputId == ((IAudioInputModel)ObvotoDeviceInputModel).InputId);
+                => inp.InputId == ObvotoDeviceInputModel.InputId);
 
             // Returns true when the device's input is not found.
             return input is null || _audioPluginHostService.GetDefaultPluginBypassState(input, pluginName);
@@ -165,7 +165,7 @@ namespace Obvoto.WaveLink.ViewModels.ObvotoDevice
             if (!_isUpdatingFromDevice)
             {
                 IAudioInputModel input = _audioMixerService.Inputs.FirstOrDefault(inp
-                => ((IAudioInputModel)inp).InputId == ((IAudioInputModel)ObvotoDeviceInputModel).InputId);
+                => inp.InputId == ObvotoDeviceInputModel.InputId);
 
                 if (input is null)
                 {
@@ -214,7 +214,7 @@ namespace Obvoto.WaveLink.ViewModels.ObvotoDevice
 
         private void StartListeningToLevelMeterUpdates()
         {
-            IAudioInputModel input = (IAudioInputModel)ObvotoDeviceInputModel;
+            IAudioInputModel input = ObvotoDeviceInputModel;
             // Must be paired with StopListeningToLevelMeterUpdates. Calling Start twice subscribes
             // twice and doubles the updates.
             input.LevelMeterUpdated += OnLevelMeterUpdate;
@@ -225,7 +225,7 @@ namespace Obvoto.WaveLink.ViewModels.ObvotoDevice
         /// </summary>
         private void StopListeningToLevelMeterUpdates()
         {
-            IAudioInputModel input = (IAudioInputModel)ObvotoDeviceInputModel;
+            IAudioInputModel input = ObvotoDeviceInputModel;
             input.LevelMeterUpdated -= OnLevelMeterUpdate;
         }
 

@@ -147,7 +147,7 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
             // keeps the last band saved in settings. The user then sees that band again when
             // turning the filter back on.
             IsLowcutXlrOn = decoded.HasValue;
-            SelectedLowcutXlrValue = (LowcutXlrValues)(decoded ?? (LowcutXlrValues)_settingsService.Get<int>(WaveLinkSettings.LatestLowcutFilterXlrValue));
+            SelectedLowcutXlrValue = decoded ?? (LowcutXlrValues)_settingsService.Get<int>(WaveLinkSettings.LatestLowcutFilterXlrValue);
         }
         else if (deviceSettingParameter == DeviceSettingParameters.Input.IsClipGuardOn)
         {

@@ -343,7 +343,7 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
                     : [];
 
         // SupportedParameters come from the WDM model; without one, fall back to the device type's settings.
-        var deviceModel = ((IIOAudioDevice)obvotoDeviceInputModel.HardwareDevice).AudioDeviceModel;
+        var deviceModel = obvotoDeviceInputModel.HardwareDevice.AudioDeviceModel;
         // The WDM model's settings take precedence. Only a null model falls back to a fresh
         // settings object for the device type.
         _supportedParameters = deviceModel?.DeviceSettings.SupportedParameters
@@ -395,7 +395,7 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
         deviceSupportService.WaveDeviceSettingsUpdated += OnWaveDeviceSettingsUpdated;
         deviceSupportService.ReloadInputDevicesRequested += OnReloadInputDevicesRequested;
 
-        ((INotifyPropertyChanged)obvotoDeviceInputModel).PropertyChanged += OnObvotoDeviceInputModelPropertyChanged;
+        obvotoDeviceInputModel.PropertyChanged += OnObvotoDeviceInputModelPropertyChanged;
 
         audioPluginHostService.PluginBypassStateChanged += OnPluginBypassStateChanged;
         audioPluginHostService.DefaultPluginParameterChanged += OnDefaultPluginParameterChanged;

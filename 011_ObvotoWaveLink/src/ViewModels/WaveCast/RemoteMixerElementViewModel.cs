@@ -145,7 +145,7 @@ public sealed partial class RemoteMixerElementViewModel : ObservableObject, IMix
         // The block state is set before the guard subscription, so the command's CanExecute is
         // correct from the start.
         RefreshAddToMixBlocked();
-        ((IFeedbackLoopGuard)_parent.FeedbackLoopGuard).Changed += OnFeedbackLoopGuardChanged;
+        _parent.FeedbackLoopGuard.Changed += OnFeedbackLoopGuardChanged;
     }
 
     /// <summary>
@@ -156,7 +156,7 @@ public sealed partial class RemoteMixerElementViewModel : ObservableObject, IMix
     {
         _channelVm.PropertyChanged -= OnChannelPropertyChanged;
         _mixVm.PropertyChanged -= OnMixPropertyChanged;
-        ((IFeedbackLoopGuard)_parent.FeedbackLoopGuard).Changed -= OnFeedbackLoopGuardChanged;
+        _parent.FeedbackLoopGuard.Changed -= OnFeedbackLoopGuardChanged;
         DuckingViewModel.Dispose();
     }
 

@@ -41,10 +41,10 @@ public sealed partial class OutputDevicePriorityDialog : ContentDialogEx
         // that second pass.
         if (addableOutputDevice == null) return;
 
-        ((Flyout)this.AddDeviceFlyout).Hide();
+        this.AddDeviceFlyout.Hide();
         ViewModel?.AddPriorityListDeviceCommand.Execute(addableOutputDevice);
 
-        ((Selector)listView).SelectedItem = null;
+        listView.SelectedItem = null;
     }
 
     private void PriorityRow_PointerEntered(object sender, PointerRoutedEventArgs e)

@@ -65,7 +65,7 @@ internal sealed partial class NavigationPageSoundboard : Page
             Root.Children.Add(moreButton);
             Root.Children.Add(dropSpot);
 
-            ((INotifyPropertyChanged)section).PropertyChanged += OnSectionPropertyChanged;
+            section.PropertyChanged += OnSectionPropertyChanged;
             // A null property name refreshes every part, so the header starts in step with the
             // section before any change arrives.
             Update(null);
@@ -78,7 +78,7 @@ internal sealed partial class NavigationPageSoundboard : Page
         public StackPanel Root { get; }
 
         public void Detach() =>
-            ((INotifyPropertyChanged)_section).PropertyChanged -= OnSectionPropertyChanged;
+            _section.PropertyChanged -= OnSectionPropertyChanged;
 
         private void OnSectionPropertyChanged(object? sender, PropertyChangedEventArgs e) =>
             Update(e.PropertyName);

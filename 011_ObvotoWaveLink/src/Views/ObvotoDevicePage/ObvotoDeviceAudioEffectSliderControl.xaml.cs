@@ -39,7 +39,7 @@ namespace Obvoto.WaveLink.Views.ObvotoDevicePage
 
         public object AdditionalContentAfterTitle
         {
-            get { return (object)GetValue(AdditionalContentAfterTitleProperty); }
+            get { return GetValue(AdditionalContentAfterTitleProperty); }
             set { SetValue(AdditionalContentAfterTitleProperty, value); }
         }
 

@@ -65,13 +65,13 @@ namespace Obvoto.WaveLink.Views.ObvotoDevicePage
 
         public object AdditionalContentTopRight
         {
-            get { return (object)GetValue(AdditionalContentTopRightProperty); }
+            get { return GetValue(AdditionalContentTopRightProperty); }
             set { SetValue(AdditionalContentTopRightProperty, value); }
         }
 
         public object AdditionalContentBottomRight
         {
-            get { return (object)GetValue(AdditionalContentBottomRightProperty); }
+            get { return GetValue(AdditionalContentBottomRightProperty); }
             set { SetValue(AdditionalContentBottomRightProperty, value); }
         }
 
@@ -133,7 +133,7 @@ namespace Obvoto.WaveLink.Views.ObvotoDevicePage
                 "SliderStyle",
                 typeof(Style),
                 typeof(global::Obvoto.WaveLink.Views.ObvotoDevicePage.ObvotoDevicePropertySliderControl),
-                new global::Microsoft.UI.Xaml.PropertyMetadata((Style)((App)App.Current).Resources["NormalizedSlider"]));
+                new global::Microsoft.UI.Xaml.PropertyMetadata((Style)App.Current.Resources["NormalizedSlider"]));
 
         /// <summary>
         /// With null metadata the default is null, so the ContentPresenter shows nothing and the

@@ -58,9 +58,9 @@ public static class GrayscaleHelper
             EnsureCompositionTree(element);
             UpdateSaturation(element, (bool)e.NewValue);
         }
-        else if (!(bool)((DependencyObject)element).GetValue(LoadedSubscribedProperty))
+        else if (!(bool)element.GetValue(LoadedSubscribedProperty))
         {
-            ((DependencyObject)element).SetValue(LoadedSubscribedProperty, true);
+            element.SetValue(LoadedSubscribedProperty, true);
             // The flag keeps repeated changes before loading from attaching the handler more than
             // once.
             element.Loaded += OnElementLoaded;
@@ -76,7 +76,7 @@ public static class GrayscaleHelper
 
         // Unhooked after the first load, so later reloads depend on the cached brush instead.
         element.Loaded -= OnElementLoaded;
-        ((DependencyObject)element).SetValue(LoadedSubscribedProperty, false);
+        element.SetValue(LoadedSubscribedProperty, false);
         EnsureCompositionTree(element);
         UpdateSaturation(element, GetGrayscale(element));
     }
@@ -84,7 +84,7 @@ public static class GrayscaleHelper
     private static void EnsureCompositionTree(FrameworkElement overlayElement)
     {
         // Already built, so the existing brush is reused.
-        if (((DependencyObject)overlayElement).GetValue(EffectBrushProperty) is CompositionEffectBrush)
+        if (overlayElement.GetValue(EffectBrushProperty) is CompositionEffectBrush)
         {
             return;
         }
@@ -134,12 +134,12 @@ public static class GrayscaleHelper
 
         ElementCompositionPreview.SetElementChildVisual(overlayElement, spriteVisual);
 
-        ((DependencyObject)overlayElement).SetValue(EffectBrushProperty, effectBrush);
+        overlayElement.SetValue(EffectBrushProperty, effectBrush);
     }
 
     private static void UpdateSaturation(FrameworkElement overlayElement, bool grayscale)
     {
-        if (((DependencyObject)overlayElement).GetValue(EffectBrushProperty) is not CompositionEffectBrush effectBrush)
+        if (overlayElement.GetValue(EffectBrushProperty) is not CompositionEffectBrush effectBrush)
         {
             return;
         }

@@ -74,7 +74,7 @@ partial class IconAndTextToggleButton
 
     public object IconChecked
     {
-        get => (object)GetValue(IconCheckedProperty);
+        get => GetValue(IconCheckedProperty);
         set => SetValue(IconCheckedProperty, value);
     }
 
@@ -83,7 +83,7 @@ partial class IconAndTextToggleButton
 
     public object IconUnchecked
     {
-        get => (object)GetValue(IconUncheckedProperty);
+        get => GetValue(IconUncheckedProperty);
         set => SetValue(IconUncheckedProperty, value);
     }
 }

@@ -44,8 +44,8 @@ public sealed partial class SelfMonitoringControl : UserControl
         // Only the system mixer gets the ten-step style; any other device type, or no view model,
         // gets the continuous slider.
         if (obvotoDeviceViewModel is { WaveDeviceType: WaveDeviceType.OsMixer })
-            return (Style)((App)App.Current).Resources["NormalizedSlider10StepsRatioTooltip"];
-        return (Style)((App)App.Current).Resources["NormalizedSlider"];
+            return (Style)App.Current.Resources["NormalizedSlider10StepsRatioTooltip"];
+        return (Style)App.Current.Resources["NormalizedSlider"];
     }
 
     private double GetDirectMonitorTickFrequency(ObvotoDeviceViewModel? obvotoDeviceViewModel)

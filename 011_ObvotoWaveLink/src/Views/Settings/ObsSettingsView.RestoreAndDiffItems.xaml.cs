@@ -45,7 +45,7 @@ public sealed partial class ObsSettingsView : Page
         UpdateLabel();
         UpdateErrorMessage();
 
-        ((INotifyPropertyChanged)operation).PropertyChanged += (sender, e) =>
+        operation.PropertyChanged += (sender, e) =>
         {
             // A null or empty property name means every property may have changed, so both text
             // blocks are refreshed.

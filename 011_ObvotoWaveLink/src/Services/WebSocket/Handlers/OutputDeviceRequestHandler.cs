@@ -229,8 +229,8 @@ internal sealed class OutputDeviceRequestHandler : IRequestHandler
                             _ = SendAllOutputDevicesChangedAsync();
                         }
                     },
-                    h => ((ObservableObject)vm).PropertyChanged += h,
-                    h => ((ObservableObject)vm).PropertyChanged -= h);
+                    h => vm.PropertyChanged += h,
+                    h => vm.PropertyChanged -= h);
 
             // Subscribing only after TryAdd succeeds means a context that lost the race never
             // holds handlers that nothing could later remove.

@@ -264,7 +264,7 @@ internal sealed class SubscriptionRequestHandler(
             {
                 // Obvoto inputs are keyed by their input model id, not by the id the client sent.
                 // Unsubscribe therefore has to search the values for the matching WebSocket ids.
-                _subscribedObvotoDeviceLevelMeters.AddOrUpdate(((IAudioInputModel)obvoto.AudioInputModel).InputId.Id, obvoto, (_, _) => obvoto);
+                _subscribedObvotoDeviceLevelMeters.AddOrUpdate(obvoto.AudioInputModel.InputId.Id, obvoto, (_, _) => obvoto);
             }
             else
             {
@@ -745,7 +745,7 @@ internal sealed class SubscriptionRequestHandler(
         // equals an Obvoto input id would clash.
         foreach ((string inputId, ObvotoDeviceViewModel vm) in _subscribedObvotoDeviceLevelMeters)
         {
-            AudioLevel level = ((IAudioInputModel)vm.AudioInputModel).AudioLevel;
+            AudioLevel level = vm.AudioInputModel.AudioLevel;
             if (!_lastInputDeviceLevels.TryGetValue(inputId, out AudioLevel previous) || previous != level)
             {
                 inputDeviceList ??= [];
