@@ -773,7 +773,7 @@ namespace Obvoto.WaveLink.Services.WebSocket
             // example, a resource size of 36 gives a multiplier of 2, so a corner radius of 8
             // becomes 16 and a glyph font size of 20 becomes 40. A resource size of 0 would make
             // the multiplier infinite.
-            var multiplier = 72 / _iconSettings.size;
+            var multiplier = RequestedIconSize / _iconSettings.size;
 
             var size = _iconSettings.size * multiplier;
             var cornerRadius = _iconSettings.cornerRadius * multiplier;

@@ -201,14 +201,14 @@ internal sealed partial class SoundboardStreamDeckDemo : UserControl
         var play = drag.Press + PlayLeadSeconds;
         var finish = play + PlaySeconds;
 
-        Add(storyboard, Keys((0, 0, null), (drag.Hover, 0, null), (drag.Hover + 0.15, 1, null), (release, 1, null),
-            (release + 0.15, 0, null), (play, 0, null), (play + 0.15, 1, null), (finish, 1, null), (finish + 0.15, 0, null)),
+        Add(storyboard, Keys((0, 0, null), (drag.Hover, 0, null), (drag.Hover + OverlayFadeSeconds, 1, null), (release, 1, null),
+            (release + OverlayFadeSeconds, 0, null), (play, 0, null), (play + OverlayFadeSeconds, 1, null), (finish, 1, null), (finish + OverlayFadeSeconds, 0, null)),
             scrim, "Opacity");
 
         // The play icon and playing state swap in one step. They switch back at finish + 0.15, as
         // the scrim's fade-out ends.
-        Add(storyboard, Steps((0, 1), (play, 0), (finish + 0.15, 1)), playIcon, "Opacity");
-        Add(storyboard, Steps((0, 0), (play, 1), (finish + 0.15, 0)), playing, "Opacity");
+        Add(storyboard, Steps((0, 1), (play, 0), (finish + OverlayFadeSeconds, 1)), playIcon, "Opacity");
+        Add(storyboard, Steps((0, 0), (play, 1), (finish + OverlayFadeSeconds, 0)), playing, "Opacity");
 
         AddFill(storyboard, ring, play);
     }
