@@ -27,10 +27,10 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
         // A forced apply skips the recent-UI-change check, except for float values such as gain
         // and volumes, which stay suppressed while the user is dragging them even when forceApply
         // is set.
-        bool isApplyGuard = forceApply && eventValue is not float;
+        bool isForcedApply = forceApply && eventValue is not float;
         // Device echoes of a change the user just made would otherwise snap the control back to an
         // older value while the user is still adjusting it.
-        if (!isApplyGuard && IsRecentlyChangedByUI(deviceSettingParameter, eventValue))
+        if (!isForcedApply && IsRecentlyChangedByUI(deviceSettingParameter, eventValue))
         {
             _logger.LogDebug("[DeviceSync] SUPPRESSED device update {Parameter}={Value} on {InputId} (recently changed by UI)", deviceSettingParameter.Name, eventValue, ObvotoDeviceID.Id);
             return;
@@ -38,7 +38,7 @@ public partial class ObvotoDevicePropertiesViewModel : ObservableObject, IDispos
 
         // Once a forced value has been applied, the UI timestamp for this parameter is dropped, so
         // later device updates for it are no longer suppressed.
-        if (isApplyGuard)
+        if (isForcedApply)
         {
             _lastUIChangeTimestamps.Remove(deviceSettingParameter);
         }
