@@ -5,7 +5,7 @@ namespace Obvoto.Studio.ViewModels.Navigation;
 
 /// <summary>
 /// Classifies a navigation resolution for the Prompter onboarding gate. Kept static and HWND-free so the
-/// flow-sensitive decision (and its regression for issue #295: first launch with the driver missing) is
+/// flow-sensitive decision (including first launch with the driver missing) is
 /// unit-testable without a running WinUI frame.
 /// </summary>
 internal static class PrompterOnboardingGate
@@ -21,7 +21,7 @@ internal static class PrompterOnboardingGate
     /// <summary>
     /// True when, after the driver gate, Prompter onboarding (the wizard) should still run — i.e. the Prompter
     /// page would be shown but the user has never onboarded. When the driver is missing we prompt first and the
-    /// wizard chains after a successful install instead (#295), so it is suppressed here.
+    /// wizard chains after a successful install instead, so it is suppressed here.
     /// </summary>
     internal static bool RequiresOnboardingWizard(bool isOnboarded, bool requiresDisplayLinkGate)
         => !requiresDisplayLinkGate && !isOnboarded;
