@@ -30,7 +30,7 @@ internal static class DisplayDiagnostics
         // failure is being logged.
         try
         {
-            var monitor = (HMONITOR)(nint)Win32Interop.GetMonitorFromDisplayId(displayId);
+            var monitor = (HMONITOR)Win32Interop.GetMonitorFromDisplayId(displayId);
             if (monitor.IsNull)
                 return "no monitor for this display ID";
 
@@ -117,7 +117,7 @@ internal static class DisplayDiagnostics
                         parts.Add($"state {presenter.State}");
                 }
 
-                var windowHandle = (nint)Win32Interop.GetWindowFromWindowId(appWindowId);
+                var windowHandle = Win32Interop.GetWindowFromWindowId(appWindowId);
                 // The foreground window is compared with this window's own handle, so "foreground
                 // False" also shows when another window of the app has focus.
                 parts.Add($"foreground {(nint)Native.GetForegroundWindow().Value == windowHandle}");

@@ -732,7 +732,7 @@ internal sealed class MediaCaptureService : IMediaCaptureService, IPreviewContro
 
             // The photo's thumbnail and frame are disposed when this block ends, whether or not
             // saving succeeded.
-            using (var stream = (IRandomAccessStream)await storageFile.OpenAsync(FileAccessMode.ReadWrite))
+            using (var stream = await storageFile.OpenAsync(FileAccessMode.ReadWrite))
             using (photo.Thumbnail)
             using (photo.Frame)
             {

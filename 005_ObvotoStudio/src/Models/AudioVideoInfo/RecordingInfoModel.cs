@@ -54,8 +54,8 @@ internal sealed record RecordingInfoModel(
 
         profile.Video.Width = VideoFormat.Width;
         profile.Video.Height = VideoFormat.Height;
-        profile.Video.FrameRate.Numerator = (uint)VideoFormat.Framerate.Numerator;
-        profile.Video.FrameRate.Denominator = (uint)VideoFormat.Framerate.Denominator;
+        profile.Video.FrameRate.Numerator = VideoFormat.Framerate.Numerator;
+        profile.Video.FrameRate.Denominator = VideoFormat.Framerate.Denominator;
         profile.Video.PixelAspectRatio.Numerator = 1;
         profile.Video.PixelAspectRatio.Denominator = 1;
         profile.Video.Bitrate = Bitrate;

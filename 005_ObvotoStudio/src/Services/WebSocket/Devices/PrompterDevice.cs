@@ -212,7 +212,7 @@ internal sealed class PrompterDevice : IWebSocketDevice, IDeviceControlSurface, 
         properties["scrollingMode"] = new WebSocketProperty<int>(
             "scrollingMode",
             _localization.Get("ScrollMode_Setting_Title"),
-            () => (int)GetScrollingModeValue(),
+            () => GetScrollingModeValue(),
             value => _dispatcher.EnqueueAsync(() => SetScrollingMode(value)),
             getValueInfo: () => WebSocketValueInfo.EnumValues(
                 new WebSocketEnumValue(0, _localization.Get("ScrollingMode_Constant")),
