@@ -16,12 +16,12 @@ internal partial class VRRModeSettingViewModel : SettingItemViewModel
     [ObservableProperty]
     private EnumViewModel<EGAVDS_EDID_VRR_MODE> _selectedMode;
 
-    #pragma warning disable WMLMW0012
+    #pragma warning disable CS8618
     private VRRModeSettingViewModel(IVideoDeviceModel model, IDispatcherQueueWrapper dispatcher, IAudioVideoState audioVideoState) : base(model, dispatcher, audioVideoState)
     {
         Modes = EnumViewModel<EGAVDS_EDID_VRR_MODE>.CreateCollection();
     }
-    #pragma warning restore WMLMW0012
+    #pragma warning restore CS8618
 
     #region Public properties
 
