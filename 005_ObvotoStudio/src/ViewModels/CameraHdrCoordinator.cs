@@ -439,8 +439,8 @@ internal sealed partial class CameraHdrCoordinator : ICameraHdrCoordinator, IDis
         {
             Log.LogWarning("Camera did not apply High at {Format}, showing what it reports", CurrentFormat?.ToFullText());
             // Read DeviceProperty again, since the awaits above may have replaced it.
-            if (DeviceProperty is { } property2)
-                Adopt(property2.CurrentOptionIndex, refresh: true);
+            if (DeviceProperty is { } latestProperty)
+                Adopt(latestProperty.CurrentOptionIndex, refresh: true);
         }
     }
 
