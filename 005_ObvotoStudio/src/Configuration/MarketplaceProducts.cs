@@ -7,7 +7,7 @@ namespace Obvoto.Studio.Configuration;
 /// entitlement framework checks ownership of these variants, and install links name them.
 /// </summary>
 /// <remarks>
-/// The first commit holds no product identifiers; these variant ids are placeholders in the form
+/// The source names no product identifiers; these variant ids are placeholders in the form
 /// the Marketplace uses (a GUID), so ownership is only found for a variant that carries them.
 /// </remarks>
 internal static class MarketplaceProducts
