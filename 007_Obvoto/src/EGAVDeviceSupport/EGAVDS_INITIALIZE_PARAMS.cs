@@ -1,16 +1,20 @@
+namespace Obvoto.EGAVDeviceSupport {
+
 using System;
 using System.Runtime.InteropServices;
 
-namespace Obvoto.EGAVDeviceSupport;
-
 /// <summary>
-/// Wraps the native library start-up settings. Native memory is freed on disposal only when this
-/// wrapper owns it.
+/// Start-up settings for the native library. Paths, names, flags and callbacks live in the native
+/// struct, and the managed object holds only its pointer.
 /// </summary>
 public class EGAVDS_INITIALIZE_PARAMS : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
+  /// <summary>
+  /// When cMemoryOwn is true, Dispose frees the native struct. When it is false, the struct is left
+  /// to whoever owns it.
+  /// </summary>
   internal EGAVDS_INITIALIZE_PARAMS(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
@@ -21,16 +25,14 @@ public class EGAVDS_INITIALIZE_PARAMS : IDisposable {
   }
 
   /// <summary>
-  /// Transfers ownership to the caller. Throws when this wrapper does not own the structure, and
-  /// leaves this wrapper with a zero handle.
+  /// Gives the native pointer to the caller and marks this wrapper as no longer owning it. This
+  /// throws for borrowed memory, and a null argument yields a zero handle.
   /// </summary>
   internal static HandleRef swigRelease(EGAVDS_INITIALIZE_PARAMS obj) {
     if (obj != null) {
       if (!obj.swigCMemOwn)
         throw new ApplicationException("Cannot release ownership as memory is not owned");
       HandleRef ptr = obj.swigCPtr;
-      // Must be cleared before Dispose, otherwise Dispose would delete the structure just handed
-      // over.
       obj.swigCMemOwn = false;
       obj.Dispose();
       return ptr;
@@ -39,6 +41,10 @@ public class EGAVDS_INITIALIZE_PARAMS : IDisposable {
     }
   }
 
+  /// <summary>
+  /// The finalizer takes the same path as Dispose. An owned struct that is never disposed is freed
+  /// only when the garbage collector collects this wrapper.
+  /// </summary>
   ~EGAVDS_INITIALIZE_PARAMS() {
     Dispose(false);
   }
@@ -48,141 +54,209 @@ public class EGAVDS_INITIALIZE_PARAMS : IDisposable {
     GC.SuppressFinalize(this);
   }
 
+  /// <summary>
+  /// The handle is checked first, so a second call does nothing. The flag is cleared before the
+  /// delete, so the struct is freed once. After this, every property call passes a zero pointer.
+  /// </summary>
   protected virtual void Dispose(bool disposing) {
-    // The flag is cleared before the delete and the handle is zeroed afterwards, so a second
-    // Dispose or the finalizer does nothing.
     lock(this) {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
           EGAVDSPINVOKE.delete_EGAVDS_INITIALIZE_PARAMS(swigCPtr);
         }
-        // Zeroed even for a non-owning wrapper, so later property access passes a null pointer
-        // rather than a stale one.
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
   }
 
-  /// <summary>
-  /// Every get and set of these properties is a separate native call. Nothing is cached on the
-  /// managed side.
-  /// </summary>
-  public string appDataDirectoryPath { set {
+  public string appDataDirectoryPath {
+    set {
       EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_appDataDirectoryPath_set(swigCPtr, value);
-    } get {
-      string ret = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_appDataDirectoryPath_get(swigCPtr);
-      return ret;
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_appDataDirectoryPath_get(swigCPtr);
     } 
   }
 
-  public string tmpDirectoryPath { set {
+  public string tmpDirectoryPath {
+    set {
       EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_tmpDirectoryPath_set(swigCPtr, value);
-    } get {
-      string ret = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_tmpDirectoryPath_get(swigCPtr);
-      return ret;
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_tmpDirectoryPath_get(swigCPtr);
     } 
   }
 
-  public string logDirectoryPath { set {
+  public string logDirectoryPath {
+    set {
       EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_logDirectoryPath_set(swigCPtr, value);
-    } get {
-      string ret = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_logDirectoryPath_get(swigCPtr);
-      return ret;
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_logDirectoryPath_get(swigCPtr);
     } 
   }
 
-  public string logFilename { set {
+  public string logFilename {
+    set {
       EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_logFilename_set(swigCPtr, value);
-    } get {
-      string ret = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_logFilename_get(swigCPtr);
-      return ret;
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_logFilename_get(swigCPtr);
     } 
   }
 
-  public string firmwareDirectoryPath { set {
+  public string firmwareDirectoryPath {
+    set {
       EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_firmwareDirectoryPath_set(swigCPtr, value);
-    } get {
-      string ret = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_firmwareDirectoryPath_get(swigCPtr);
-      return ret;
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_firmwareDirectoryPath_get(swigCPtr);
     } 
   }
 
-  public string edidDirectoryPath { set {
+  public string edidDirectoryPath {
+    set {
       EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_edidDirectoryPath_set(swigCPtr, value);
-    } get {
-      string ret = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_edidDirectoryPath_get(swigCPtr);
-      return ret;
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_edidDirectoryPath_get(swigCPtr);
     } 
   }
 
-  public string deviceCapabilitiesFilePath { set {
+  public string deviceCapabilitiesFilePath {
+    set {
       EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_deviceCapabilitiesFilePath_set(swigCPtr, value);
-    } get {
-      string ret = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_deviceCapabilitiesFilePath_get(swigCPtr);
-      return ret;
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_deviceCapabilitiesFilePath_get(swigCPtr);
     } 
   }
 
-  public bool expectManagedAssetManifest { set {
+  public bool expectManagedAssetManifest {
+    set {
       EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_expectManagedAssetManifest_set(swigCPtr, value);
-    } get {
-      bool ret = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_expectManagedAssetManifest_get(swigCPtr);
-      return ret;
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_expectManagedAssetManifest_get(swigCPtr);
+    } 
+  }
+
+  public string companyNameShort {
+    set {
+      EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_companyNameShort_set(swigCPtr, value);
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_companyNameShort_get(swigCPtr);
+    } 
+  }
+
+  public string companyNameLong {
+    set {
+      EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_companyNameLong_set(swigCPtr, value);
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_companyNameLong_get(swigCPtr);
+    } 
+  }
+
+  public string productNameShort {
+    set {
+      EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_productNameShort_set(swigCPtr, value);
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_productNameShort_get(swigCPtr);
+    } 
+  }
+
+  public string productNameLong {
+    set {
+      EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_productNameLong_set(swigCPtr, value);
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_productNameLong_get(swigCPtr);
+    } 
+  }
+
+  public string productClientName {
+    set {
+      EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_productClientName_set(swigCPtr, value);
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_productClientName_get(swigCPtr);
+    } 
+  }
+
+  public bool isDebug {
+    set {
+      EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_isDebug_set(swigCPtr, value);
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_isDebug_get(swigCPtr);
     } 
   }
 
   /// <summary>
-  /// For both callbacks, the getter wraps the stored function pointer without ownership and returns
-  /// null when the pointer is zero. The setter passes a null wrapper as a zero pointer.
+  /// A callback is an opaque native function pointer. The getter wraps the stored pointer in a
+  /// non-owning object, or returns null when none is set.
   /// </summary>
-  public SWIGTYPE_p_f_p_void_int_p_q_const__char_int__void logCallback { set {
+  public SWIGTYPE_p_f_p_void_int_p_q_const__char_int__void logCallback {
+    set {
       EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_logCallback_set(swigCPtr, SWIGTYPE_p_f_p_void_int_p_q_const__char_int__void.getCPtr(value));
-    } get {
+    } 
+    get {
       IntPtr cPtr = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_logCallback_get(swigCPtr);
-      SWIGTYPE_p_f_p_void_int_p_q_const__char_int__void ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_f_p_void_int_p_q_const__char_int__void(cPtr, false);
-      return ret;
+      return (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_f_p_void_int_p_q_const__char_int__void(cPtr, false);
     } 
   }
 
-  public SWIGTYPE_p_f_p_void_p_q_const__EGAVDS_EVENT__void eventCallback { set {
+  public SWIGTYPE_p_f_p_void_p_q_const__EGAVDS_EVENT__void eventCallback {
+    set {
       EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_eventCallback_set(swigCPtr, SWIGTYPE_p_f_p_void_p_q_const__EGAVDS_EVENT__void.getCPtr(value));
-    } get {
+    } 
+    get {
       IntPtr cPtr = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_eventCallback_get(swigCPtr);
-      SWIGTYPE_p_f_p_void_p_q_const__EGAVDS_EVENT__void ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_f_p_void_p_q_const__EGAVDS_EVENT__void(cPtr, false);
-      return ret;
-    } 
-  }
-
-  public int deviceMonitoringCategories { set {
-      EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_deviceMonitoringCategories_set(swigCPtr, value);
-    } get {
-      int ret = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_deviceMonitoringCategories_get(swigCPtr);
-      return ret;
-    } 
-  }
-
-  public int autoInitializeDeviceCategories { set {
-      EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_autoInitializeDeviceCategories_set(swigCPtr, value);
-    } get {
-      int ret = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_autoInitializeDeviceCategories_get(swigCPtr);
-      return ret;
-    } 
-  }
-
-  public int deviceLifetimeManagementCategories { set {
-      EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_deviceLifetimeManagementCategories_set(swigCPtr, value);
-    } get {
-      int ret = EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_deviceLifetimeManagementCategories_get(swigCPtr);
-      return ret;
+      return (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_f_p_void_p_q_const__EGAVDS_EVENT__void(cPtr, false);
     } 
   }
 
   /// <summary>
-  /// Allocates a new native structure owned by this wrapper. Dispose it to free the memory without
-  /// waiting for the finalizer.
+  /// The three category values pass through as plain ints. No range or combination check happens on
+  /// the managed side.
+  /// </summary>
+  public int deviceMonitoringCategories {
+    set {
+      EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_deviceMonitoringCategories_set(swigCPtr, value);
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_deviceMonitoringCategories_get(swigCPtr);
+    } 
+  }
+
+  public int autoInitializeDeviceCategories {
+    set {
+      EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_autoInitializeDeviceCategories_set(swigCPtr, value);
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_autoInitializeDeviceCategories_get(swigCPtr);
+    } 
+  }
+
+  public int deviceLifetimeManagementCategories {
+    set {
+      EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_deviceLifetimeManagementCategories_set(swigCPtr, value);
+    } 
+    get {
+      return EGAVDSPINVOKE.EGAVDS_INITIALIZE_PARAMS_deviceLifetimeManagementCategories_get(swigCPtr);
+    } 
+  }
+
+  /// <summary>
+  /// Allocates a new native struct owned by this wrapper.
   /// </summary>
   public EGAVDS_INITIALIZE_PARAMS() : this(EGAVDSPINVOKE.new_EGAVDS_INITIALIZE_PARAMS(), true) {
   }
+
+}
 
 }
