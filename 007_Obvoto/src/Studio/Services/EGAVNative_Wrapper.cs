@@ -39,14 +39,14 @@ public static class EGAVDSEventCallback
     public static event EventHandler<EGAVDSEventReceivedEventArgs>? EventReceived;
 
     /// <summary>
-    /// Native code calls this directly through a function pointer, so it must be static, take only
-    /// blittable arguments and never let an exception escape; refCon is not used.
-    /// </summary>
-    /// <summary>
     /// The address of <see cref="NativeCallback"/>, which native code calls with each event.
     /// </summary>
     public static unsafe nint GetFunctionPointer() => (nint)(delegate* unmanaged[Cdecl]<nint, nint, void>)&NativeCallback;
 
+    /// <summary>
+    /// Native code calls this directly through a function pointer, so it must be static, take only
+    /// blittable arguments and never let an exception escape; refCon is not used.
+    /// </summary>
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
     private static void NativeCallback(nint refCon, nint eventPtr)
     {

@@ -346,22 +346,22 @@ public sealed partial class DeviceSetting : UserControl
     {
         // A non-null result is written back to the hosted RangeBase, so the slider and the header
         // value stay in step.
-        var r = HeaderValueInput.Submit(text, HeaderValue, HeaderValueSubmitCommand, SliderRangeOf(SettingContent));
+        var newValue = HeaderValueInput.Submit(text, HeaderValue, HeaderValueSubmitCommand, SliderRangeOf(SettingContent));
 
-        if (r != null)
+        if (newValue != null)
         {
-            ((RangeBase)SettingContent!).Value = r.Value;
+            ((RangeBase)SettingContent!).Value = newValue.Value;
         }
     }
 
     private void OnHeaderValueStepped(object sender, int steps)
     {
         // Steps follow the same write-back rule as submissions.
-        var r = HeaderValueInput.Step(steps, HeaderValueStepCommand, SliderRangeOf(SettingContent));
+        var newValue = HeaderValueInput.Step(steps, HeaderValueStepCommand, SliderRangeOf(SettingContent));
 
-        if (r != null)
+        if (newValue != null)
         {
-            ((RangeBase)SettingContent!).Value = r.Value;
+            ((RangeBase)SettingContent!).Value = newValue.Value;
         }
     }
 

@@ -77,8 +77,8 @@ public record Device(
 	{
 		// This all-ones GUID marks a device that has no real container; comparing with it stops
 		// unrelated devices from being linked by one shared value.
-		Guid emptyContainerId = new("00000000-0000-0000-ffff-ffffffffffff");
-		if (containerId != emptyContainerId)
+		Guid noContainerId = new("00000000-0000-0000-ffff-ffffffffffff");
+		if (containerId != noContainerId)
 		{
 			// A real container id links audio and video interfaces of the same physical unit,
 			// whatever their class.

@@ -940,8 +940,7 @@ public partial class DeviceSupportService : IDeviceSupportService, IDisposable
         // ReSharper disable once GenericEnumeratorNotDisposed
         try
         {
-            var t = defaultValue;
-            var (eResult, tResult) = func(t);
+            var (eResult, tResult) = func(defaultValue);
 
             if (!eResult.IsSuccess())
             {

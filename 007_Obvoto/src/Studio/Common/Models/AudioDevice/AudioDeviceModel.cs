@@ -139,10 +139,10 @@ public class AudioDeviceModel : IAudioDeviceModel, IAudioEndpointVolumeCallback
         {
             try
             {
-                float v = 0.0f;
+                float volume = 0.0f;
                 // Reads 0 when not initialized.
-                _audioEndpointVolume?.GetMasterVolumeLevelScalar(out v);
-                return v;
+                _audioEndpointVolume?.GetMasterVolumeLevelScalar(out volume);
+                return volume;
             }
             catch (Exception ex)
             {

@@ -386,8 +386,8 @@ public sealed class EgavdsDeviceSource : IDeviceSource,
 
                 // The keys are copied because entries are removed while iterating, and removing
                 // during enumeration of the live key collection would throw.
-                var removedIds = _devices.Keys.ToArray();
-                foreach (var id in removedIds)
+                var storedIds = _devices.Keys.ToArray();
+                foreach (var id in storedIds)
                 {
                     if (!current.ContainsKey(id))
                     {
@@ -563,10 +563,10 @@ public sealed class EgavdsDeviceSource : IDeviceSource,
         // A failed enumeration yields an empty snapshot and an empty grouping map, so the diff
         // that follows reports every known device as removed. When enumeration recovers, the
         // devices come back as added.
-        var d = _deviceSupport.EnumerateDevices(out var logicalList, out var count);
-        if (!d.IsSuccess())
+        var enumerationResult = _deviceSupport.EnumerateDevices(out var logicalList, out var count);
+        if (!enumerationResult.IsSuccess())
         {
-            _log.LogWarning("EGAVDS_EnumerateDevices failed ({Result}); returning empty snapshot", d);
+            _log.LogWarning("EGAVDS_EnumerateDevices failed ({Result}); returning empty snapshot", enumerationResult);
             Volatile.Write(ref _groupingMap, new Dictionary<string, DeviceGroupInfo>(StringComparer.OrdinalIgnoreCase));
             return [];
         }
@@ -589,8 +589,7 @@ public sealed class EgavdsDeviceSource : IDeviceSource,
                 var category = logicalDeviceInfo.dev.category;
                 if (category == EGAVDS_DEVICE_CATEGORY.EGAVDS_DEVICE_CATEGORY_PROMPTER)
                 {
-                    var descriptor = ToPrompterDescriptor(logicalDeviceInfo.dev);
-                    resolved.Add(descriptor);
+                    resolved.Add(ToPrompterDescriptor(logicalDeviceInfo.dev));
                     continue;
                 }
 
