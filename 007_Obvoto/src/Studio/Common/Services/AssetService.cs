@@ -90,8 +90,7 @@ public sealed class AssetService : IAssetService
                 return;
             }
 
-            var manifestJson = manifestResult.RawJson;
-            var result = _deviceSupportService.EGAVDS_SetAssetManifest(manifestJson);
+            var result = _deviceSupportService.EGAVDS_SetAssetManifest(manifestResult.RawJson);
             if (result != EGAVDSResult.EGAVDS_OK)
             {
                 _log.LogWarning("Failed to apply refreshed device asset manifest ({Result})", result);
