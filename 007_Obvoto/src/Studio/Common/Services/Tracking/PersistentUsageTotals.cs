@@ -41,7 +41,7 @@ public sealed class PersistentUsageTotals<TTotals> : IDisposable
         UsageTotalsData<TTotals>? data = settings.Get(setting);
         // Only a stored record with version 1 and both a period start and totals is trusted;
         // anything else starts a fresh period at the current time with the empty totals.
-        if (data is { Version: 1, PeriodStart: { } periodStart, Totals: { } totals })
+        if (data is { Version: UsageTotalsData<TTotals>.CurrentVersion, PeriodStart: { } periodStart, Totals: { } totals })
         {
             _periodStart = periodStart;
             _totals = totals;
