@@ -74,10 +74,10 @@ public class AudioDeviceModel : IAudioDeviceModel, IAudioEndpointVolumeCallback
             {
                 unsafe
                 {
-                    BOOL v = false;
+                    BOOL isMuted = false;
                     // Reads as unmuted when there is no endpoint or the call fails.
-                    _audioEndpointVolume?.GetMute(&v);
-                    return v;
+                    _audioEndpointVolume?.GetMute(&isMuted);
+                    return isMuted;
                 }
             }
             catch (Exception ex)
