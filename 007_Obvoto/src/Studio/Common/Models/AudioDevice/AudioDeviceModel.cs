@@ -74,10 +74,10 @@ public class AudioDeviceModel : IAudioDeviceModel, IAudioEndpointVolumeCallback
             {
                 unsafe
                 {
-                    BOOL v = false;
+                    BOOL isMuted = false;
                     // Reads as unmuted when there is no endpoint or the call fails.
-                    _audioEndpointVolume?.GetMute(&v);
-                    return v;
+                    _audioEndpointVolume?.GetMute(&isMuted);
+                    return isMuted;
                 }
             }
             catch (Exception ex)
@@ -139,10 +139,10 @@ public class AudioDeviceModel : IAudioDeviceModel, IAudioEndpointVolumeCallback
         {
             try
             {
-                float v = 0.0f;
+                float volume = 0.0f;
                 // Reads 0 when not initialized.
-                _audioEndpointVolume?.GetMasterVolumeLevelScalar(out v);
-                return v;
+                _audioEndpointVolume?.GetMasterVolumeLevelScalar(out volume);
+                return volume;
             }
             catch (Exception ex)
             {
