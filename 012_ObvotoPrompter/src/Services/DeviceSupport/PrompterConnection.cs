@@ -123,14 +123,14 @@ public sealed class PrompterConnection(
         {
             // The value is passed to the device unchecked. The return value reflects only the
             // device result.
-            var ressult = this._prompter.SetBrightness(brightness);
+            var result = this._prompter.SetBrightness(brightness);
             // The cache is updated only when the device accepted the value and it is a valid
             // percentage, so a later failed read never returns an invalid number.
-            if (ressult.IsSuccess && IsValidPercentage(brightness))
+            if (result.IsSuccess && IsValidPercentage(brightness))
             {
                 this._lastKnownBrightness = brightness;
             }
-            return ressult.IsSuccess;
+            return result.IsSuccess;
         },
         false, nameof(SetBrightness));
 
