@@ -88,9 +88,9 @@ internal static class KickChatMessageEventExtension
 
         // Only the nested sender is checked here. The message ID and content are used as
         // deserialized.
-        if (kickChatMessageEvent.RepliesTo is { Sender: { } originalSender2 } repliesTo)
+        if (kickChatMessageEvent.RepliesTo is { Sender: { } repliesToSender } repliesTo)
         {
-            return new PrompterChatReplyData(repliesTo.MessageId, originalSender2.Username, originalSender2.Username, repliesTo.Content);
+            return new PrompterChatReplyData(repliesTo.MessageId, repliesToSender.Username, repliesToSender.Username, repliesTo.Content);
         }
 
         // A plain message ends up here. So does one whose metadata has only an original sender and
