@@ -54,7 +54,7 @@ namespace Obvoto.Prompter.Views.Devices
         {
             get
             {
-                return (object)GetValue(HeaderActionContentProperty);
+                return GetValue(HeaderActionContentProperty);
             }
             set
             {
@@ -85,7 +85,7 @@ namespace Obvoto.Prompter.Views.Devices
         {
             get
             {
-                return (object)GetValue(MirrorOverlayContentProperty);
+                return GetValue(MirrorOverlayContentProperty);
             }
             set
             {

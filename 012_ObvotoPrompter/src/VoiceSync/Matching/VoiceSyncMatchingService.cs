@@ -126,13 +126,13 @@ internal sealed partial class VoiceSyncMatchingService : IVoiceSyncMatchingServi
 
         // Lines past the first TALLAREX_DEFAULT_FOCUS_LINE_COUNT go to the engine as reference text;
         // the focus lines themselves only widen the token range below.
-        foreach (var word in _prompterVisibleText.Lines.Skip((int)global::Obvoto.BririVel.BririVel.TALLAREX_DEFAULT_FOCUS_LINE_COUNT)
+        foreach (var word in _prompterVisibleText.Lines.Skip(global::Obvoto.BririVel.BririVel.TALLAREX_DEFAULT_FOCUS_LINE_COUNT)
                      .Select(line => line.Text))
         {
             referenceTallarexTokenVector.Add(word);
         }
 
-        var visibleLines = _prompterVisibleText.Lines.Take((int)global::Obvoto.BririVel.BririVel.TALLAREX_DEFAULT_FOCUS_LINE_COUNT).ToArray();
+        var visibleLines = _prompterVisibleText.Lines.Take(global::Obvoto.BririVel.BririVel.TALLAREX_DEFAULT_FOCUS_LINE_COUNT).ToArray();
 
         var firstVisibleIndex = visibleLines.FirstOrDefault()?.FirstWordIndex ?? 0;
         var lastVisibleIndex = visibleLines.LastOrDefault()?.LastWordIndex ?? 0;
