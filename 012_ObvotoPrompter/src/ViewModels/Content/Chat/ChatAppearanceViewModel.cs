@@ -301,8 +301,8 @@ public sealed partial class ChatAppearanceViewModel : ObservableObject, IDisposa
         // Preview uses fixed limits of 10–80% with step 1, and ignores the renderer's range.
         if (_isPreviewMode)
         {
-            Opacity.Minimum = 10;
-            Opacity.Maximum = 80;
+            Opacity.Minimum = GlobalDefinitions.PreviewOpacityDefinitions.Minimum;
+            Opacity.Maximum = GlobalDefinitions.PreviewOpacityDefinitions.Maximum;
             Opacity.Step = 1;
             return;
         }

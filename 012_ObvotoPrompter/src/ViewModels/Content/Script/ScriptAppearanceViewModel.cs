@@ -316,8 +316,8 @@ public sealed partial class ScriptAppearanceViewModel : ObservableObject, IDispo
         if (_isPreviewMode)
         {
             // Preview mode always uses this fixed range, whatever the renderer reports.
-            Opacity.Minimum = 10;
-            Opacity.Maximum = 80;
+            Opacity.Minimum = GlobalDefinitions.PreviewOpacityDefinitions.Minimum;
+            Opacity.Maximum = GlobalDefinitions.PreviewOpacityDefinitions.Maximum;
             Opacity.Step = 1;
             return;
         }
