@@ -366,8 +366,7 @@ public partial class EditorViewModel : ObservableObject, IDisposable, IPrompterE
     {
         ObjectDisposedException.ThrowIf(_disposed, this);
 
-        var status = await LibraryService.RelinkScriptFileAsync(item.ScriptEntry, filePath);
-        return status;
+        return await LibraryService.RelinkScriptFileAsync(item.ScriptEntry, filePath);
     }
 
     internal async Task CloseDocumentAsync(DocumentViewModel documentViewModel)

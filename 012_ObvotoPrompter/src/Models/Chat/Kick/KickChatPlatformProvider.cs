@@ -280,8 +280,7 @@ namespace Obvoto.Prompter.Models.Chat.Kick
 
             string channelJson = await channelResponse.Content.ReadAsStringAsync(ct);
             KickChannelsResponse? channelsResponse = JsonSerializer.Deserialize(channelJson, KickJsonContext.Default.KickChannelsResponse);
-            KickChannel? channel = channelsResponse?.Data.FirstOrDefault();
-            return channel;
+            return channelsResponse?.Data.FirstOrDefault();
         }
 
         public void Dispose()
