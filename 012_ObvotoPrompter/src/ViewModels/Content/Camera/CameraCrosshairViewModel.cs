@@ -62,9 +62,9 @@ public sealed partial class CameraCrosshairViewModel : ObservableObject, IDispos
     // OnScaleChanged.
     Scale = new RangeValue<int>(
       CameraCrosshairDefinitions.ToPercent(_controller.Scale),
-      minimum: 50,
-      maximum: 200,
-      step: 5,
+      minimum: CameraCrosshairDefinitions.MinScalePercent,
+      maximum: CameraCrosshairDefinitions.MaxScalePercent,
+      step: CameraCrosshairDefinitions.ScaleStepPercent,
       onValueChanged: OnScaleChanged);
     Pan = CreatePositionRange(_controller.NormalizedX);
     Tilt = CreatePositionRange(_controller.NormalizedY);
@@ -110,9 +110,9 @@ public sealed partial class CameraCrosshairViewModel : ObservableObject, IDispos
   private RangeValue<int> CreatePositionRange(double normalizedValue) =>
     new(
       CameraCrosshairDefinitions.ToPercent(normalizedValue),
-      minimum: 0,
-      maximum: 100,
-      step: 1,
+      minimum: CameraCrosshairDefinitions.MinPositionPercent,
+      maximum: CameraCrosshairDefinitions.MaxPositionPercent,
+      step: CameraCrosshairDefinitions.PositionStepPercent,
       onValueChanged: _ => MoveOverlayToSliderPosition());
 
   internal void NotifyDisplayChanged() => _controller.NotifyDisplayChanged();
@@ -157,7 +157,7 @@ public sealed partial class CameraCrosshairViewModel : ObservableObject, IDispos
 
   [RelayCommand]
   private void ResetToCenter() {
-    var center = CameraCrosshairDefinitions.FromPercent(50);
+    var center = CameraCrosshairDefinitions.FromPercent(CameraCrosshairDefinitions.CenterPositionPercent);
     SetPosition(center, center);
   }
 
@@ -165,7 +165,7 @@ public sealed partial class CameraCrosshairViewModel : ObservableObject, IDispos
   private void ResetAppearance() {
     // Scale goes through the range value, so the change reaches the controller and settings via
     // OnScaleChanged.
-    Scale.Value = 100;
+    Scale.Value = CameraCrosshairDefinitions.DefaultScalePercent;
     CrosshairColor = CameraCrosshairDefinitions.DefaultColor;
   }
 
