@@ -277,7 +277,7 @@ internal static class Settings
     public static ScopedSetting<double> NotchHorizontalPositionPercent { get; } =
         new(PrompterCategory,
             "NotchHorizontalPositionPercent",
-            50.0,
+            GlobalDefinitions.WindowStateDefinitions.DefaultNotchHorizontalPositionPercent,
             PrompterSettingsJsonContext.Default.Double);
 
     /// <summary>
@@ -286,7 +286,7 @@ internal static class Settings
     public static ScopedSetting<double> NotchTopOffsetPercent { get; } =
         new(PrompterCategory,
             "NotchTopOffsetPercent",
-            0.0,
+            GlobalDefinitions.WindowStateDefinitions.DefaultNotchTopOffsetPercent,
             PrompterSettingsJsonContext.Default.Double);
 
     /// <summary>
@@ -296,13 +296,13 @@ internal static class Settings
     public static ScopedSetting<double> NotchWidthPercent { get; } =
         new(PrompterCategory,
             "NotchWidthPercent",
-            30.0,
+            GlobalDefinitions.WindowStateDefinitions.DefaultNotchWidthPercent,
             PrompterSettingsJsonContext.Default.Double);
 
     public static ScopedSetting<double> NotchHeightPercent { get; } =
         new(PrompterCategory,
             "NotchHeightPercent",
-            10.0,
+            GlobalDefinitions.WindowStateDefinitions.DefaultNotchHeightPercent,
             PrompterSettingsJsonContext.Default.Double);
 
     #region Nested types
@@ -390,7 +390,7 @@ internal static class Settings
         public static ScopedSetting<int> CountdownDuration { get; } =
             new(PrompterCategory,
                 "CountdownDuration",
-                3,
+                GlobalDefinitions.ScrollingDefinitions.DefaultCountdownSeconds,
                 PrompterSettingsJsonContext.Default.Int32);
 
         /// <summary>
