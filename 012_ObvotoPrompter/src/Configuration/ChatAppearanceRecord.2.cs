@@ -47,7 +47,7 @@ internal record ChatAppearanceRecord(
 		ShowPlatformBadges: true,
 		ShowAlternatingBackgrounds: false,
 		ShowOverlay: true,
-		BackgroundAlphaPercentForPreview: 50,
+		BackgroundAlphaPercentForPreview: GlobalDefinitions.PreviewOpacityDefinitions.Default,
 		SevenTvEmotesEnabled: false,
 		BttvEmotesEnabled: false,
 		FfzEmotesEnabled: false,

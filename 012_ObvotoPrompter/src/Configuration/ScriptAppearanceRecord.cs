@@ -21,7 +21,7 @@ internal record ScriptAppearanceRecord(
     int LineSpacingPercent,
     int ParagraphSpacingPercent,
     int VerticalMarginPercent,
-    int BackgroundAlphaPercentForPreview = 50)
+    int BackgroundAlphaPercentForPreview = GlobalDefinitions.PreviewOpacityDefinitions.Default)
 {
     // Font size constants for different prompter types
     internal const int DeskFontSize = 40;
@@ -46,7 +46,7 @@ internal record ScriptAppearanceRecord(
         LineSpacingPercent: 100,
         ParagraphSpacingPercent: 100,
         VerticalMarginPercent: 4,
-        BackgroundAlphaPercentForPreview: 50);
+        BackgroundAlphaPercentForPreview: GlobalDefinitions.PreviewOpacityDefinitions.Default);
 
     /// <summary>
     /// The default of a physical prompter of no known model, which the appearance panel resets to.
