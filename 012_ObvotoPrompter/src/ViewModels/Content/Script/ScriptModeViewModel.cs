@@ -172,10 +172,10 @@ public partial class ScriptModeViewModel : ObservableObject, IDisposable
     /// </summary>
     public int SelectedCountdownOption
     {
-        get => ShowCountdown ? CountdownDuration : 0;
+        get => ShowCountdown ? CountdownDuration : GlobalDefinitions.ScrollingDefinitions.CountdownOffSeconds;
         set
         {
-            if (value == 0)
+            if (value == GlobalDefinitions.ScrollingDefinitions.CountdownOffSeconds)
             {
                 ShowCountdown = false;
             }
@@ -339,7 +339,7 @@ public partial class ScriptModeViewModel : ObservableObject, IDisposable
         ScrollSpeed = new RangeValue<double>(OnScrollSpeedChanged);
         // Starts at 100% within 25-250 in steps of 5, until SyncStateAsync applies the renderer's
         // range.
-        ScrollSpeedPercent = new RangeValue<double>(100, 25, 250, 5, OnScrollSpeedPercentChanged);
+        ScrollSpeedPercent = new RangeValue<double>(ScrollSpeedConversion.DefaultPercent, ScrollSpeedConversion.MinPercent, ScrollSpeedConversion.MaxPercent, 5, OnScrollSpeedPercentChanged);
         ReadingLinePosition = new RangeValue<double>(OnReadingLinePositionChanged);
 
         ScrollingSection = new ExpandableSectionState(settingsService, deviceScopeKey, "ScriptSettings.Scrolling", true);
@@ -362,7 +362,7 @@ public partial class ScriptModeViewModel : ObservableObject, IDisposable
         ShowCountdown = settingsService.Get(Settings.Scrolling.ShowCountdown.WithScope(deviceScopeKey));
         // Stored durations outside 1-10 are clamped; for example, 0 loads as 1 and 15 as 10.
         CountdownDuration = Math.Clamp(
-            settingsService.Get(Settings.Scrolling.CountdownDuration.WithScope(deviceScopeKey)), 1, 10);
+            settingsService.Get(Settings.Scrolling.CountdownDuration.WithScope(deviceScopeKey)), GlobalDefinitions.ScrollingDefinitions.MinCountdownSeconds, GlobalDefinitions.ScrollingDefinitions.MaxCountdownSeconds);
         LoopScript = settingsService.Get(Settings.Scrolling.LoopScript.WithScope(deviceScopeKey));
         _isLoadingSettings = false;
 
@@ -1026,9 +1026,9 @@ public partial class ScriptModeViewModel : ObservableObject, IDisposable
 
         if (IsConstantMode)
         {
-            ScrollSpeedPercent.Value = 100.0;
+            ScrollSpeedPercent.Value = ScrollSpeedConversion.DefaultPercent;
             ShowCountdown = true;
-            CountdownDuration = 3;
+            CountdownDuration = GlobalDefinitions.ScrollingDefinitions.DefaultCountdownSeconds;
             LoopScript = true;
         }
         else if (IsVoiceSyncMode)
