@@ -185,9 +185,9 @@ public partial class VoiceSyncViewModel : ObservableObject, IDisposable
 		// OnSensitivityChanged writes later changes back to the per-device setting.
 		Sensitivity = new RangeValue<double>(
 			restoredSensitivity,
-			minimum: -20,
-			maximum: 10,
-			step: 5,
+			minimum: _sensitivityMinOffset,
+			maximum: _sensitivityMaxOffset,
+			step: _sensitivityStep,
 			OnSensitivityChanged);
 
 		// Apply the persisted sensitivity to the matching service.
