@@ -61,7 +61,7 @@ internal sealed partial class Prompter : IDisposable, IPrompter, IVirtualPrompte
     private readonly Obvoto.BaseClasses.Core.Wrapper.ITaskWrapper task;
     private readonly IServiceProvider serviceProvider;
 
-    private readonly Dictionary<PrompterDisplayId, Guid> _navigatonEntryMap = new();
+    private readonly Dictionary<PrompterDisplayId, Guid> _navigationEntryMap = new();
     private readonly List<BasePrompterViewModel> _prompterViewModel = new();
     private readonly Dictionary<string, PrompterRecord> _pendingSavedVirtualPrompters = new();
     private readonly SemaphoreSlim _runtimeInitializationLock = new(1, 1);
@@ -475,13 +475,13 @@ internal sealed partial class Prompter : IDisposable, IPrompter, IVirtualPrompte
             SavePrompters();
 
             // Reveal the new virtual prompter by selecting its navigation entry.
-            navigationInterface.SelectEntry(_navigatonEntryMap[viewModel.Id]);
+            navigationInterface.SelectEntry(_navigationEntryMap[viewModel.Id]);
         });
     }
 
     private System.Guid? GetNavbarEntry(VirtualPrompterViewModel vp)
     {
-        return _navigatonEntryMap.TryGetValue(vp.Id, out var guid) ? guid : (Guid?)null;
+        return _navigationEntryMap.TryGetValue(vp.Id, out var guid) ? guid : (Guid?)null;
     }
 
     /// <summary>
@@ -521,7 +521,7 @@ internal sealed partial class Prompter : IDisposable, IPrompter, IVirtualPrompte
             return;
         }
 
-        if (_navigatonEntryMap.TryGetValue(viewModel.Id, out var entryGuid))
+        if (_navigationEntryMap.TryGetValue(viewModel.Id, out var entryGuid))
         {
             navigationInterface.BeginRenameEntry(entryGuid);
         }
@@ -536,7 +536,7 @@ internal sealed partial class Prompter : IDisposable, IPrompter, IVirtualPrompte
 
         logger.LogInformation("Prompter {SerialNumber} name changed to {Name}", viewModel.Id.SerialNumber, viewModel.Name);
 
-        if (_navigatonEntryMap.TryGetValue(viewModel.Id, out var entryGuid))
+        if (_navigationEntryMap.TryGetValue(viewModel.Id, out var entryGuid))
         {
             navigationInterface.UpdateEntryTitle(entryGuid, viewModel.Name);
         }
@@ -568,7 +568,7 @@ internal sealed partial class Prompter : IDisposable, IPrompter, IVirtualPrompte
         }
 
         // Drop the sidebar entry; if an entry is absent the viewmodel is still torn down cleanly.
-        if (_navigatonEntryMap.Remove(viewModel.Id, out var navGuid))
+        if (_navigationEntryMap.Remove(viewModel.Id, out var navGuid))
         {
             try
             {
@@ -583,7 +583,7 @@ internal sealed partial class Prompter : IDisposable, IPrompter, IVirtualPrompte
                     // The removed entry has already left the map. When the map is empty,
                     // FirstOrDefault yields Guid.Empty, and the script editor entry is selected
                     // instead.
-                    var fallbackGuid = _navigatonEntryMap.Values.FirstOrDefault();
+                    var fallbackGuid = _navigationEntryMap.Values.FirstOrDefault();
                     navigationInterface.SelectEntry(fallbackGuid != default ? fallbackGuid : _scriptEditorNavGuid);
                 }
             }
@@ -900,7 +900,7 @@ internal sealed partial class Prompter : IDisposable, IPrompter, IVirtualPrompte
         var navGuid = navigationInterface.AddDevice(new NavigationData(viewModel.Name, navigationContext, contextMenuItems, viewModel.ApplyName, viewModel));
         // The map entry and list entry exist before the remaining handlers are wired, so a handler
         // that fires finds both.
-        _navigatonEntryMap[viewModel.Id] = navGuid;
+        _navigationEntryMap[viewModel.Id] = navGuid;
         _prompterViewModel.Add(viewModel);
         _editorViewModel?.NotifyAvailablePrompters(_prompterViewModel);
         prompterDeviceRegistry.Add(viewModel);
@@ -918,7 +918,7 @@ internal sealed partial class Prompter : IDisposable, IPrompter, IVirtualPrompte
             return;
         }
 
-        if (_navigatonEntryMap.TryGetValue(viewModel.Id, out var navGuid))
+        if (_navigationEntryMap.TryGetValue(viewModel.Id, out var navGuid))
         {
             navigationInterface.SelectEntry(navGuid);
         }
