@@ -11,6 +11,7 @@ using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.Xaml.Interactivity;
+using Obvoto.Icons;
 
 namespace Obvoto.BaseClasses.WinUI.Ui.Behaviors;
 
@@ -82,18 +83,18 @@ public sealed class NavigationViewSidebarMenuBehavior : Behavior<NavigationView>
             AddSeparatorAfterItems(flyout);
             // -1 moves up and 1 moves down. CanMove and Move get the same IsListed test within the
             // key's group, so the enabled state matches what a click does.
-            flyout.Items.Add(CreateItem(container, "Sidebar_MoveUp", "\uEA60", actions.CanMove(key, -1, id => viewModel.IsListed(new(key.Group, id))), () => actions.Move(key, -1, id => viewModel.IsListed(new(key.Group, id)))));
-            flyout.Items.Add(CreateItem(container, "Sidebar_MoveDown", "\uEA53", actions.CanMove(key, 1, id => viewModel.IsListed(new(key.Group, id))), () => actions.Move(key, 1, id => viewModel.IsListed(new(key.Group, id)))));
+            flyout.Items.Add(CreateItem(container, "Sidebar_MoveUp", ObvotoIcons.ArrowUp_Outlined_M, actions.CanMove(key, -1, id => viewModel.IsListed(new(key.Group, id))), () => actions.Move(key, -1, id => viewModel.IsListed(new(key.Group, id)))));
+            flyout.Items.Add(CreateItem(container, "Sidebar_MoveDown", ObvotoIcons.ArrowDown_Outlined_M, actions.CanMove(key, 1, id => viewModel.IsListed(new(key.Group, id))), () => actions.Move(key, 1, id => viewModel.IsListed(new(key.Group, id)))));
             if (actions.CanHide(key))
             {
-                flyout.Items.Add(CreateItem(container, "Sidebar_Hide", "\uF07C", true, () => actions.Hide(key)));
+                flyout.Items.Add(CreateItem(container, "Sidebar_Hide", ObvotoIcons.ViewOff_Outlined_M, true, () => actions.Hide(key)));
             }
         }
 
         if (CustomizeCommand is { } customize)
         {
             AddSeparatorAfterItems(flyout);
-            flyout.Items.Add(CreateItem(container, "Sidebar_Customize", "\uEEF1", customize.CanExecute(null), () => customize.Execute(null)));
+            flyout.Items.Add(CreateItem(container, "Sidebar_Customize", ObvotoIcons.PanelLeft_Outlined_M, customize.CanExecute(null), () => customize.Execute(null)));
         }
 
         // With nothing to show, the request is left unhandled so other handlers can still act on

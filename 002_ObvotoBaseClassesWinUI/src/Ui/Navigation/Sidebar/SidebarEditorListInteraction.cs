@@ -10,6 +10,7 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Obvoto.BaseClasses.WinUI.Ui.Controls;
 using Obvoto.BaseClasses.WinUI.Localization;
+using Obvoto.Icons;
 
 namespace Obvoto.BaseClasses.WinUI.Ui.Navigation.Sidebar;
 
@@ -174,9 +175,9 @@ internal static class SidebarEditorListInteraction
     }
 
     var menu = new MenuFlyout();
-    menu.Items.Add(CreateItem("Sidebar_MoveUp", "\uEA60", row.CanMoveUp,
+    menu.Items.Add(CreateItem("Sidebar_MoveUp", ObvotoIcons.ArrowUp_Outlined_M, row.CanMoveUp,
         () => Move(list, row, row.MoveUpCommand, FocusState.Programmatic)));
-    menu.Items.Add(CreateItem("Sidebar_MoveDown", "\uEA53", row.CanMoveDown,
+    menu.Items.Add(CreateItem("Sidebar_MoveDown", ObvotoIcons.ArrowDown_Outlined_M, row.CanMoveDown,
         () => Move(list, row, row.MoveDownCommand, FocusState.Programmatic)));
     if (row.IsHideable)
     {

@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Obvoto.BaseClasses.WinUI.DataTypes;
 using Obvoto.BaseClasses.WinUI.Helper;
+using Obvoto.Icons;
 
 namespace Obvoto.BaseClasses.WinUI.Ui.Navigation.Sidebar;
 
@@ -47,5 +48,5 @@ public partial class SidebarHeaderItem : SidebarItem, ISidebarCompactModeItem
     ///     Defaults to the universal three-dot ("more") glyph; replaceable at runtime by rebinding this property.
     /// </summary>
     [ObservableProperty]
-    public partial string ActionsGlyph { get; set; } = "\uEE81";
+    public partial string ActionsGlyph { get; set; } = ObvotoIcons.More_Outlined_M;
 }
