@@ -34,20 +34,20 @@ internal static class MonitorSnapshotProvider
         }
 
         var snapshots = EnumerateMonitors();
-        foreach (var m in snapshots)
+        foreach (var monitor in snapshots)
         {
             // All monitors are tried by device id before any by GDI name, so an id match wins.
-            if (m.MatchesDeviceId(deviceId))
+            if (monitor.MatchesDeviceId(deviceId))
             {
-                return m;
+                return monitor;
             }
         }
 
-        foreach (var m in snapshots)
+        foreach (var monitor in snapshots)
         {
-            if (m.MatchesGdiName(gdiName))
+            if (monitor.MatchesGdiName(gdiName))
             {
-                return m;
+                return monitor;
             }
         }
 

@@ -38,19 +38,19 @@ public static class NativeNavigationViewFaultGuard
     /// </remarks>
     public static bool IsNativeNavigationViewFault(Exception ex)
     {
-        if (ex is COMException ce1 && ce1.HResult == E_FAIL)
+        if (ex is COMException comException && comException.HResult == E_FAIL)
         {
             return true;
         }
 
-        if (ex is not ArgumentOutOfRangeException arge)
+        if (ex is not ArgumentOutOfRangeException argumentException)
         {
             return false;
         }
 
-        string? from = arge.TargetSite?.DeclaringType?.FullName;
-        return from?.Contains("ABI.System.Collections") == true
-            || from?.Contains("ToAbiHelper") == true;
+        string? declaringTypeName = argumentException.TargetSite?.DeclaringType?.FullName;
+        return declaringTypeName?.Contains("ABI.System.Collections") == true
+            || declaringTypeName?.Contains("ToAbiHelper") == true;
     }
 
     /// <summary>

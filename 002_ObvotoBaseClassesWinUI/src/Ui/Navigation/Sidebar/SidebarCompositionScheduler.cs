@@ -79,8 +79,8 @@ public sealed class SidebarCompositionScheduler<TItem> : IDisposable
         _isPending = true;
         // If the enqueue fails, the pending flag is cleared so a later request can try again. This
         // request is dropped.
-        var hr = _dispatcherQueue.TryEnqueue(DispatcherQueuePriority.Low, () => Apply(trigger, 0, 0));
-        if (!hr)
+        var enqueued = _dispatcherQueue.TryEnqueue(DispatcherQueuePriority.Low, () => Apply(trigger, 0, 0));
+        if (!enqueued)
         {
             _isPending = false;
         }

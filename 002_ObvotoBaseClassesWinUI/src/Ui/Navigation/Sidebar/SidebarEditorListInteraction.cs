@@ -226,7 +226,7 @@ internal static class SidebarEditorListInteraction
   /// <summary>
   /// Finds the row and list associated with an event source.
   /// </summary>
-  private static SidebarEditorRow? FindRow(object source, out ListViewBase future)
+  private static SidebarEditorRow? FindRow(object source, out ListViewBase list)
   {
     // Walks up from the source, so the nearest container wins and a row in a nested list resolves
     // to that list.
@@ -237,12 +237,12 @@ internal static class SidebarEditorListInteraction
           ItemsControl.ItemsControlFromItemContainer(container) is ListViewBase { } owner &&
           owner.ItemFromContainer(container) is SidebarEditorRow { } row)
       {
-        future = owner;
+        list = owner;
         return row;
       }
     }
     // The out list is null whenever no row is found; callers test the returned row first.
-    future = null!;
+    list = null!;
     return null;
   }
 

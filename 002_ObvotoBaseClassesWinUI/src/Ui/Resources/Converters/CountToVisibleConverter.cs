@@ -14,9 +14,9 @@ internal class CountToVisibleConverter : IValueConverter
     /// Static overload usable from compiled bindings; anything that is not a boxed int, including
     /// null, collapses rather than throwing.
     /// </summary>
-    public static Visibility Convert(object variable)
+    public static Visibility Convert(object value)
     {
-        if (variable is not int count)
+        if (value is not int count)
             return Visibility.Collapsed;
         // Negative counts collapse just like zero.
         return count > 0 ? Visibility.Visible : Visibility.Collapsed;
