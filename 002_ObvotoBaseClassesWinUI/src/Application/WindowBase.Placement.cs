@@ -18,7 +18,7 @@ public abstract partial class WindowBase
     private RectInt32? _normalBounds;
 
     private static ISettingsService? PlacementSettings =>
-        ((ApplicationBase?)ApplicationBase.Current)?.Services.GetService<ISettingsService>();
+        ApplicationBase.Current?.Services.GetService<ISettingsService>();
 
     private Setting<WindowPlacementData?> PlacementSetting => CommonUiSettings.WindowPlacement.WithScope(PlacementPersistenceKey);
 

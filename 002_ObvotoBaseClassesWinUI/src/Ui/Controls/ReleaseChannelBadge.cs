@@ -24,7 +24,7 @@ public sealed partial class ReleaseChannelBadge : Button
     {
         LaunchFeedbackUrlCommand = new AsyncRelayCommand(LaunchFeedbackUrlAsync);
         Command = LaunchFeedbackUrlCommand;
-        if (((ApplicationBase?)ApplicationBase.Current)?.Services.GetService<IApplicationConfiguration>() is { } configuration)
+        if (ApplicationBase.Current?.Services.GetService<IApplicationConfiguration>() is { } configuration)
         {
             ReleaseChannel = configuration.BuildReleaseChannel;
         }

@@ -77,8 +77,7 @@ public class RelativeDateConverter : IValueConverter
         // Any value that is not a DateTimeOffset, such as a DateTime, renders as empty.
         if (value is DateTimeOffset dateTimeOffset)
         {
-            DateTimeOffset? dt = dateTimeOffset;
-            return Convert(dt);
+            return Convert(dateTimeOffset);
         }
 
         return string.Empty;
