@@ -63,7 +63,7 @@ public sealed partial class UpdateWasInstalledContentDialog : ContentDialogEx
     /// <summary>
     /// Collapses the web view when no release notes link exists, matching the smaller dialog size.
     /// </summary>
-    private Visibility HasReleaseNotes(Uri? releaseNotesUri)
+    private Visibility GetReleaseNotesVisibility(Uri? releaseNotesUri)
     {
         return releaseNotesUri != null ? Visibility.Visible : Visibility.Collapsed;
     }
