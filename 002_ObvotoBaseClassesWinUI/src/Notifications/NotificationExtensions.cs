@@ -20,7 +20,7 @@ public static class NotificationExtensions
         // Expose the normal device-specific lookup many consumers need when
         // they want to run notification work only for one device at a time.
         return notification.Sources.FirstOrDefault(source =>
-            string.Equals(source.Kind, "Device", StringComparison.OrdinalIgnoreCase))?.Id;
+            string.Equals(source.Kind, NotificationSource.DeviceKind, StringComparison.OrdinalIgnoreCase))?.Id;
     }
 
     /// <summary>
@@ -31,7 +31,7 @@ public static class NotificationExtensions
         // Contexts expose the same device helper as notifications, looking
         // at the sources of their scope.
         return context.Scope.Sources.FirstOrDefault(source =>
-            string.Equals(source.Kind, "Device", StringComparison.OrdinalIgnoreCase))?.Id;
+            string.Equals(source.Kind, NotificationSource.DeviceKind, StringComparison.OrdinalIgnoreCase))?.Id;
     }
 
     /// <summary>
@@ -68,7 +68,7 @@ public static class NotificationExtensions
         // Scopes without a device source remain visible for every device.
         // Device-linked notifications are only projected to that device.
         var hasDeviceSource = sources.Any(source =>
-            string.Equals(source.Kind, "Device", StringComparison.OrdinalIgnoreCase));
+            string.Equals(source.Kind, NotificationSource.DeviceKind, StringComparison.OrdinalIgnoreCase));
 
         // A notification with no sources, or with only non-device sources, is visible on every
         // device. Once any device source exists, the device id must match one of them by kind and
