@@ -111,7 +111,7 @@ public sealed partial class SidebarEditorViewModel : ObservableObject, IDisposab
 
 		try
 		{
-			ApplyRows(Sections, "Sections", layout);
+			ApplyRows(Sections, SidebarLayoutDefinition.SectionsGroup, layout);
 
 			// Runs after the top level, so it walks the header rows as they stand after that
 			// rebuild.
@@ -138,7 +138,7 @@ public sealed partial class SidebarEditorViewModel : ObservableObject, IDisposab
 		string group,
 		SidebarLayoutDefinition definition) => new(this, key, group,
 		isHideable: definition.IsHideable(new SidebarItemKey(group, key)),
-		isHeader: group == "Sections" &&
+		isHeader: group == SidebarLayoutDefinition.SectionsGroup &&
 			definition.Groups.Contains(key));
 
 	/// <summary>

@@ -99,7 +99,7 @@ public sealed class SidebarSectionItems
 			SidebarHeaderItem header = pair.Value;
 			if (ReferenceEquals(header, item))
 			{
-				return new SidebarItemKey("Sections", sectionId);
+				return new SidebarItemKey(SidebarLayoutDefinition.SectionsGroup, sectionId);
 			}
 		}
 		foreach (KeyValuePair<String, List<SidebarDynamicEntry<SidebarItem>>> pair in _entries)
@@ -131,7 +131,7 @@ public sealed class SidebarSectionItems
 		{
 			// A hidden, unknown or empty section yields nothing, so its header and separator are
 			// dropped with it.
-			if (Layout.IsHidden(new SidebarItemKey("Sections", sectionId)) || !_entries.TryGetValue(sectionId, out List<SidebarDynamicEntry<SidebarItem>>? entries) || entries.Count <= 0)
+			if (Layout.IsHidden(new SidebarItemKey(SidebarLayoutDefinition.SectionsGroup, sectionId)) || !_entries.TryGetValue(sectionId, out List<SidebarDynamicEntry<SidebarItem>>? entries) || entries.Count <= 0)
 			{
 				return null;
 			}
