@@ -17,7 +17,7 @@ public static class MediaPlayerHelper
 		{
 			if (mediaPlayerElement.MediaPlayer != null)
 			{
-				SetMediaSourceAndPlayIfNecessary(mediaPlayerElement.MediaPlayer, startPlaying);
+				ConfigureMediaPlayer(mediaPlayerElement.MediaPlayer, startPlaying);
 			}
 			// A later Source change reapplies looping and, if requested, playback. Setting Source
 			// to null does not, because of the null check.
@@ -27,7 +27,7 @@ public static class MediaPlayerHelper
 				{
 					if (mediaPlayerElement.Source != null && mediaPlayerElement.MediaPlayer != null)
 					{
-						SetMediaSourceAndPlayIfNecessary(mediaPlayerElement.MediaPlayer, startPlaying);
+						ConfigureMediaPlayer(mediaPlayerElement.MediaPlayer, startPlaying);
 					}
 				}
 			});
@@ -44,7 +44,7 @@ public static class MediaPlayerHelper
 		}
 	}
 
-	internal static void SetMediaSourceAndPlayIfNecessary(MediaPlayer mediaPlayer, Boolean startPlaying = true)
+	internal static void ConfigureMediaPlayer(MediaPlayer mediaPlayer, Boolean startPlaying = true)
 	{
 		mediaPlayer.IsLoopingEnabled = true;
 		if (startPlaying)

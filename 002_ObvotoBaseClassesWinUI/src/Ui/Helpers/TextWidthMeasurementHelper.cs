@@ -32,7 +32,7 @@ public static class TextWidthMeasurementHelper
 		}
 		// Only size, family and weight are copied from the reference, so other text settings don't
 		// affect the result.
-		TextBlock output = new()
+		TextBlock measuringTextBlock = new()
 		{
 			FontSize = referenceElement.FontSize,
 			FontFamily = referenceElement.FontFamily,
@@ -41,10 +41,10 @@ public static class TextWidthMeasurementHelper
 		Double widestRequiredWidth = 0;
 		foreach (String word in words)
 		{
-			output.Text = word;
+			measuringTextBlock.Text = word;
 			// Unbounded size lets each word measure on one line at its natural width.
-			output.Measure(new Size(Double.PositiveInfinity, Double.PositiveInfinity));
-			widestRequiredWidth = Math.Max(widestRequiredWidth, output.DesiredSize.Width);
+			measuringTextBlock.Measure(new Size(Double.PositiveInfinity, Double.PositiveInfinity));
+			widestRequiredWidth = Math.Max(widestRequiredWidth, measuringTextBlock.DesiredSize.Width);
 		}
 		return widestRequiredWidth;
 	}
