@@ -374,7 +374,6 @@ internal sealed class WizardXlrProAudioRoutingHelper
             return null;
         }
 
-        // This cast throws InvalidCastException if the model does not implement IIOAudioDevice.
         var deviceModel = _inputModel.AudioDeviceModel;
         if (deviceModel == null)
         {
