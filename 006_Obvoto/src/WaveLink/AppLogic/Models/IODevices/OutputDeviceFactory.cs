@@ -28,8 +28,7 @@ namespace Obvoto.WaveLink.AppLogic.Models.IODevices
         public IOutputDevice Create(IOAudioDeviceInformation audioDeviceInformation)
         {
             // Prepared information is passed through unchanged.
-            var device = new OutputDevice(audioDeviceInformation, this._audioDeviceManager, this._loggerFactory.CreateLogger<OutputDevice>());
-            return device;
+            return new OutputDevice(audioDeviceInformation, this._audioDeviceManager, this._loggerFactory.CreateLogger<OutputDevice>());
 
         }
 

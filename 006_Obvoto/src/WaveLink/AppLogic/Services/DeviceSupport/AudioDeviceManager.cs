@@ -1001,8 +1001,7 @@ internal class AudioDeviceManager : IAudioDeviceManager, IInitializable, IDispos
 
     public List<AudioDeviceInfo> GetAllWaveHardwareDevices()
     {
-        var waveHardwareInputDevices = GetAllAudioDevicesByType(AudioDeviceType.WaveHardwareInputDevice).Select(AudioDeviceInfo.New).ToList();
-        return waveHardwareInputDevices;
+        return GetAllAudioDevicesByType(AudioDeviceType.WaveHardwareInputDevice).Select(AudioDeviceInfo.New).ToList();
     }
 
     public IMMAudioDeviceModel? GetHardwareInputDeviceWithInputId(string inputId)
@@ -1261,8 +1260,7 @@ internal class AudioDeviceManager : IAudioDeviceManager, IInitializable, IDispos
 
     public static string? GetInternalIdFromInternalName(string internalName)
     {
-        var internalId = WaveDeviceDefinitions.Mapping.FirstOrDefault(obj => obj.Value.Item1.Equals(internalName, StringComparison.OrdinalIgnoreCase)).Key;
-        return internalId;
+        return WaveDeviceDefinitions.Mapping.FirstOrDefault(obj => obj.Value.Item1.Equals(internalName, StringComparison.OrdinalIgnoreCase)).Key;
     }
 
     public IMMAudioDeviceModel? GetAudioDeviceFromInputId(string inputId)

@@ -427,8 +427,7 @@ internal partial class DeviceSupportService
     {
         // Gain is read and written through the same key as in GetMicGainDBLookupTable's device
         // mapping, with the trailing flag set to true on both sides.
-        float rawGain = _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Input.Gain, inputId), true);
-        return rawGain;
+        return _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Input.Gain, inputId), true);
     }
 
     private void SetGainForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float gain, AudioInputId inputId)
@@ -484,8 +483,7 @@ internal partial class DeviceSupportService
 
     private float GetOutputVolumeLineOutForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
     {
-        float retVal = _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolumeLineOut), true);
-        return retVal;
+        return _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolumeLineOut), true);
     }
 
     private void SetOutputVolumeLineOutForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float inVolumeLineOut)

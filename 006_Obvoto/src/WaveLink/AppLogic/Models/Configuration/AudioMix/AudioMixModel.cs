@@ -222,8 +222,7 @@ internal class AudioMixModel : IAudioMixModel, IDisposable, INotifyUpdated
             var leftLevelPercent = AudioMixUtility.MapFromMixerRange(leftLevel);
             rightLevel = AudioMixUtility.MapFromMixerRange(rightLevel);
 
-            var audioLevel = new AudioLevel(leftLevelPercent, rightLevel);
-            return audioLevel;
+            return new AudioLevel(leftLevelPercent, rightLevel);
         }
         catch (Exception exception)
         {
