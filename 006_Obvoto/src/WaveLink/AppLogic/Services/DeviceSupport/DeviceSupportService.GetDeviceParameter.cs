@@ -242,7 +242,7 @@ internal partial class DeviceSupportService
             // selections below are all device-wide reads with no input id.
             if (DeviceSettingParameters.Device.DialFunctionSelect == parameter)
             {
-                return _owner.GetDialFuctionSelect(_deviceHandle, _hardwareInput.WaveDeviceType);
+                return _owner.GetDialFunctionSelect(_deviceHandle, _hardwareInput.WaveDeviceType);
             }
 
             // The BetterMaker switch and knob, sample recorder and VST state are grouped under

@@ -746,7 +746,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
     /// The dial function is an int selector that is passed through unchanged. It is written back as
     /// given by SetDialFunctionSelect, and no range is checked here.
     /// </summary>
-    private int GetDialFuctionSelect(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
+    private int GetDialFunctionSelect(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
     {
         return _audioEngine.GetIntValueForKey(
             deviceHandle,
