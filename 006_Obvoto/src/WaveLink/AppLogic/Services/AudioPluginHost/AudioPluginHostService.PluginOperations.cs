@@ -721,7 +721,7 @@ namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost
             .FirstOrDefault(obj => obj.GetDisplayName() == pluginName);
             if (filterConfig == null)
             {
-                return -1f;
+                return DEFAULT_PLUGIN_PARAMETER_VALUE;
             }
 
             // Bypass Special Case, not where state is stored, need to get from GetDefaultPluginBypassState.
@@ -744,7 +744,7 @@ namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost
             // An empty XML tree means no readable state, reported as -1 like a missing parameter.
             if (xmlTree.Length == 0)
             {
-                return -1f;
+                return DEFAULT_PLUGIN_PARAMETER_VALUE;
             }
 
             var xdoc = XElement.Parse(xmlTree);
@@ -767,7 +767,7 @@ namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost
                 return float.Parse(xmlValue.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
             }
 
-            return -1f;
+            return DEFAULT_PLUGIN_PARAMETER_VALUE;
         }
 
         /// <inheritdoc />

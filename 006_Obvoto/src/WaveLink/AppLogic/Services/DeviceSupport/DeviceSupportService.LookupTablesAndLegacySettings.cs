@@ -313,7 +313,7 @@ internal partial class DeviceSupportService
             // The delay runs on the injected time provider, so tests can advance the clock;
             // cancelling the token ends it early with OperationCanceledException, which is
             // swallowed below.
-            await Task.Delay(TimeSpan.FromMilliseconds(2000), _timeProvider!, cts.Token).ConfigureAwait(false);
+            await Task.Delay(TimeSpan.FromMilliseconds(GainReassertDelayMs), _timeProvider!, cts.Token).ConfigureAwait(false);
 
             // Rechecked after the delay because disposal or a newer restore may have happened
             // while waiting.

@@ -896,7 +896,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
             s.HorizonSpeed = hs;
             // Speed and direction go to the device only while Horizon is the active effect.
             // Otherwise the value is stored and sent when Horizon is selected again.
-            if (s.SelectedEffect == 0)
+            if (s.SelectedEffect == EffectHorizon)
                 _ = device.SetExtraColorDataAsync(new VoxaraExtraColorData(
                     MapDirection(s.HorizonDirection), InvertSpeed(hs)));
             return;
@@ -905,7 +905,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         if (parameter.IsMatch<int>(DeviceSettingParameters.Lighting.HorizonDirection, value, out var hd))
         {
             s.HorizonDirection = hd;
-            if (s.SelectedEffect == 0)
+            if (s.SelectedEffect == EffectHorizon)
                 _ = device.SetExtraColorDataAsync(new VoxaraExtraColorData(MapDirection(hd), InvertSpeed(s.HorizonSpeed)));
             return;
         }
@@ -915,7 +915,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
             s.IsHorizonClippingModeOn = hcm;
             // A change to clipping re-runs the full selection so that the mode switches between
             // clip and the effect.
-            if (s.SelectedEffect == 0)
+            if (s.SelectedEffect == EffectHorizon)
                 EnqueueSelectedEffect(containerId, s, device);
             return;
         }
@@ -946,7 +946,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         if (parameter.IsMatch<int>(DeviceSettingParameters.Lighting.WatercolorSpeed, value, out var wcsp))
         {
             s.WcSpeed = wcsp;
-            if (s.SelectedEffect == 1)
+            if (s.SelectedEffect == EffectWatercolor)
                 _ = device.SetExtraColorDataAsync(new VoxaraExtraColorData(0, InvertSpeed(wcsp)));
             return;
         }
@@ -954,7 +954,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         if (parameter.IsMatch<bool>(DeviceSettingParameters.Lighting.IsWatercolorClippingModeOn, value, out var wcm))
         {
             s.IsWatercolorClippingModeOn = wcm;
-            if (s.SelectedEffect == 1)
+            if (s.SelectedEffect == EffectWatercolor)
                 EnqueueSelectedEffect(containerId, s, device);
             return;
         }
@@ -983,7 +983,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         if (parameter.IsMatch<int>(DeviceSettingParameters.Lighting.ColorShiftSpeed, value, out var css))
         {
             s.CsSpeed = css;
-            if (s.SelectedEffect == 2)
+            if (s.SelectedEffect == EffectColorShift)
                 _ = device.SetExtraColorDataAsync(new VoxaraExtraColorData(0, InvertSpeed(css)));
             return;
         }
@@ -991,7 +991,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         if (parameter.IsMatch<bool>(DeviceSettingParameters.Lighting.IsColorShiftClippingModeOn, value, out var csm2))
         {
             s.IsColorShiftClippingModeOn = csm2;
-            if (s.SelectedEffect == 2)
+            if (s.SelectedEffect == EffectColorShift)
                 EnqueueSelectedEffect(containerId, s, device);
             return;
         }
@@ -1020,7 +1020,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         if (parameter.IsMatch<int>(DeviceSettingParameters.Lighting.ColorPulseSpeed, value, out var cps))
         {
             s.CpSpeed = cps;
-            if (s.SelectedEffect == 3)
+            if (s.SelectedEffect == EffectColorPulse)
                 _ = device.SetExtraColorDataAsync(new VoxaraExtraColorData(0, InvertSpeed(cps)));
             return;
         }
@@ -1028,7 +1028,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         if (parameter.IsMatch<bool>(DeviceSettingParameters.Lighting.IsColorPulseClippingModeOn, value, out var cpc))
         {
             s.IsColorPulseClippingModeOn = cpc;
-            if (s.SelectedEffect == 3)
+            if (s.SelectedEffect == EffectColorPulse)
                 EnqueueSelectedEffect(containerId, s, device);
             return;
         }
@@ -1036,7 +1036,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         if (parameter.IsMatch<int>(DeviceSettingParameters.Lighting.RainbowSpeed, value, out var rs))
         {
             s.RainbowSpeed = rs;
-            if (s.SelectedEffect == 4)
+            if (s.SelectedEffect == EffectRainbow)
                 _ = device.SetExtraColorDataAsync(new VoxaraExtraColorData(0, InvertSpeed(rs)));
             return;
         }
@@ -1044,7 +1044,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         if (parameter.IsMatch<bool>(DeviceSettingParameters.Lighting.IsRainbowClippingModeOn, value, out var rc))
         {
             s.IsRainbowClippingModeOn = rc;
-            if (s.SelectedEffect == 4)
+            if (s.SelectedEffect == EffectRainbow)
                 EnqueueSelectedEffect(containerId, s, device);
             return;
         }
@@ -1109,7 +1109,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         if (parameter.IsMatch<bool>(DeviceSettingParameters.Lighting.IsStaticClippingModeOn, value, out var scm))
         {
             s.IsStaticClippingModeOn = scm;
-            if (s.SelectedEffect == 5)
+            if (s.SelectedEffect == EffectStatic)
                 EnqueueSelectedEffect(containerId, s, device);
             return;
         }
@@ -1156,7 +1156,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         // and HasKnownColorMode.
         switch (s.SelectedEffect)
         {
-            case 0:
+            case EffectHorizon:
                 if (s.IsHorizonClippingModeOn)
                 {
                     s.CurrentColorMode = VoxaraColorMode.InputClip;
@@ -1173,7 +1173,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
                 }
                 break;
 
-            case 1:
+            case EffectWatercolor:
                 if (s.IsWatercolorClippingModeOn)
                 {
                     s.CurrentColorMode = VoxaraColorMode.InputClip;
@@ -1187,7 +1187,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
                 }
                 break;
 
-            case 2:
+            case EffectColorShift:
                 if (s.IsColorShiftClippingModeOn)
                 {
                     s.CurrentColorMode = VoxaraColorMode.InputClip;
@@ -1201,7 +1201,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
                 }
                 break;
 
-            case 3:
+            case EffectColorPulse:
                 if (s.IsColorPulseClippingModeOn)
                 {
                     s.CurrentColorMode = VoxaraColorMode.InputClip;
@@ -1215,7 +1215,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
                 }
                 break;
 
-            case 4:
+            case EffectRainbow:
                 if (s.IsRainbowClippingModeOn)
                 {
                     s.CurrentColorMode = VoxaraColorMode.InputClip;
@@ -1229,7 +1229,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
                 }
                 break;
 
-            case 5:
+            case EffectStatic:
                 if (s.IsStaticClippingModeOn)
                 {
                     s.CurrentColorMode = VoxaraColorMode.InputClip;
@@ -1245,7 +1245,7 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
                 }
                 break;
 
-            case 6:
+            case EffectLevelMeter:
                 s.CurrentColorMode = VoxaraColorMode.InputClip;
                 device.SetColorModeAsync(VoxaraColorMode.InputClip);
                 break;
@@ -1592,13 +1592,13 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
     private static VoxaraColorMode? InferExpectedColorMode(VoxaraLightingState state)
         => state.SelectedEffect switch
         {
-            0 => state.IsHorizonClippingModeOn ? VoxaraColorMode.InputClip : VoxaraColorMode.MultiColor,
-            1 => state.IsWatercolorClippingModeOn ? VoxaraColorMode.InputClip : VoxaraColorMode.MultiColor,
-            2 => state.IsColorShiftClippingModeOn ? VoxaraColorMode.InputClip : VoxaraColorMode.MultiColor,
-            3 => state.IsColorPulseClippingModeOn ? VoxaraColorMode.InputClip : VoxaraColorMode.MultiColor,
-            4 => state.IsRainbowClippingModeOn ? VoxaraColorMode.InputClip : VoxaraColorMode.MultiColor,
-            5 => state.IsStaticClippingModeOn ? VoxaraColorMode.InputClip : VoxaraColorMode.SingleColor,
-            6 => VoxaraColorMode.InputClip,
+            EffectHorizon => state.IsHorizonClippingModeOn ? VoxaraColorMode.InputClip : VoxaraColorMode.MultiColor,
+            EffectWatercolor => state.IsWatercolorClippingModeOn ? VoxaraColorMode.InputClip : VoxaraColorMode.MultiColor,
+            EffectColorShift => state.IsColorShiftClippingModeOn ? VoxaraColorMode.InputClip : VoxaraColorMode.MultiColor,
+            EffectColorPulse => state.IsColorPulseClippingModeOn ? VoxaraColorMode.InputClip : VoxaraColorMode.MultiColor,
+            EffectRainbow => state.IsRainbowClippingModeOn ? VoxaraColorMode.InputClip : VoxaraColorMode.MultiColor,
+            EffectStatic => state.IsStaticClippingModeOn ? VoxaraColorMode.InputClip : VoxaraColorMode.SingleColor,
+            EffectLevelMeter => VoxaraColorMode.InputClip,
             _ => null,
         };
 
@@ -1700,19 +1700,19 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
     {
         switch (selectedEffect)
         {
-            case 0:
+            case EffectHorizon:
                 multiEffect = VoxaraMultiColorEffect.Horizon;
                 return true;
-            case 1:
+            case EffectWatercolor:
                 multiEffect = VoxaraMultiColorEffect.WaterColor;
                 return true;
-            case 2:
+            case EffectColorShift:
                 multiEffect = VoxaraMultiColorEffect.ShiftColor;
                 return true;
-            case 3:
+            case EffectColorPulse:
                 multiEffect = VoxaraMultiColorEffect.ColorPulse;
                 return true;
-            case 4:
+            case EffectRainbow:
                 multiEffect = VoxaraMultiColorEffect.Rainbow;
                 return true;
             default:
@@ -1730,16 +1730,16 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
         {
             VoxaraColorMode.MultiColor => multiEffect switch
             {
-                VoxaraMultiColorEffect.Horizon => 0,
-                VoxaraMultiColorEffect.WaterColor => 1,
-                VoxaraMultiColorEffect.ShiftColor => 2,
-                VoxaraMultiColorEffect.ColorPulse => 3,
-                VoxaraMultiColorEffect.Rainbow => 4,
-                _ => 0,
+                VoxaraMultiColorEffect.Horizon => EffectHorizon,
+                VoxaraMultiColorEffect.WaterColor => EffectWatercolor,
+                VoxaraMultiColorEffect.ShiftColor => EffectColorShift,
+                VoxaraMultiColorEffect.ColorPulse => EffectColorPulse,
+                VoxaraMultiColorEffect.Rainbow => EffectRainbow,
+                _ => EffectHorizon,
             },
-            VoxaraColorMode.SingleColor => 5,
-            VoxaraColorMode.InputClip => 6,
-            _ => 0,
+            VoxaraColorMode.SingleColor => EffectStatic,
+            VoxaraColorMode.InputClip => EffectLevelMeter,
+            _ => EffectHorizon,
         };
 
     /// <summary>
