@@ -16,7 +16,7 @@ namespace Obvoto.WaveLink.AppLogic.IAudioPolicyConfigAPI;
 public class AudioPolicyConfig : IAudioPolicyConfig
 {
     /// <summary>
-    /// Outcome of reading the process' persisted endpoint ahead of setting a new one. WL-749: telling the
+    /// Outcome of reading the process' persisted endpoint ahead of setting a new one. Telling the
     /// benign "never had a pin" case apart from a genuine read failure keeps the empty branch out of the
     /// Warning log.
     /// </summary>
@@ -31,7 +31,7 @@ public class AudioPolicyConfig : IAudioPolicyConfig
     }
 
     /// <summary>
-    /// The phase a failed per-process endpoint set was in. WL-749: distinguishes a set that was rejected
+    /// The phase a failed per-process endpoint set was in. Distinguishes a set that was rejected
     /// outright from one that cleared the process' pin but then failed to set the new device, so the log
     /// names which phase failed.
     /// </summary>
@@ -84,9 +84,9 @@ public class AudioPolicyConfig : IAudioPolicyConfig
                 : AudioEndpointPinResult.Rejected;
         }
 
-        // WL-736: when the process already carries a persisted endpoint ID, clear it before setting the new
+        // When the process already carries a persisted endpoint ID, clear it before setting the new
         // one, then read it back to confirm the set stuck.
-        // WL-749: a process without an audio policy entry is a normal case and is not pinned here. An
+        // A process without an audio policy entry is a normal case and is not pinned here. An
         // unchanged pin is not re-set unless the caller forces it.
         EndpointReadOutcome readOutcome = ReadPersistedEndpoint(processId, out string existing);
 
@@ -110,7 +110,7 @@ public class AudioPolicyConfig : IAudioPolicyConfig
             return AudioEndpointPinResult.Applied;
         }
 
-        // WL-749: track which phase is running so a failure is reported as what actually happened, and so
+        // Track which phase is running so a failure is reported as what actually happened, and so
         // the existing pin can be put back when a switch leaves the process cleared.
         SetPhase phase = SetPhase.Clear;
         try
@@ -134,7 +134,7 @@ public class AudioPolicyConfig : IAudioPolicyConfig
         }
         catch (Exception ex)
         {
-            // WL-749: a set aimed at a process that has already gone away is not worth a Warning.
+            // A set aimed at a process that has already gone away is not worth a Warning.
             if (!IsProcessAlive(processId))
             {
                 _log.LogDebug(ex, "Skipping persisted default audio endpoint set for exited process {ProcessId} and device {DeviceId}", processId, deviceId);
@@ -162,7 +162,7 @@ public class AudioPolicyConfig : IAudioPolicyConfig
         }
         catch (Exception ex)
         {
-            // WL-749: a clear aimed at a process that has already exited fails just like a set does, so it is
+            // A clear aimed at a process that has already exited fails just like a set does, so it is
             // logged at Debug, the same as the set path.
             if (!IsProcessAlive(processId))
             {
@@ -176,7 +176,7 @@ public class AudioPolicyConfig : IAudioPolicyConfig
     }
 
     /// <summary>
-    /// WL-749: puts the process' previous persisted endpoint back after a switch that left it cleared, so a
+    /// Puts the process' previous persisted endpoint back after a switch that left it cleared, so a
     /// rejected change does not silently unpin the app. Best effort only: if the restore itself fails the
     /// process simply stays unpinned, which is logged at Debug and never allowed to throw out of the pin path.
     /// </summary>
@@ -201,7 +201,7 @@ public class AudioPolicyConfig : IAudioPolicyConfig
     }
 
     /// <summary>
-    /// WL-749: classifies a persisted-endpoint read so the caller can tell a process that simply has no
+    /// Classifies a persisted-endpoint read so the caller can tell a process that simply has no
     /// policy entry from a read that genuinely failed. A missing entry surfaces as ArgumentException.
     /// </summary>
     private EndpointReadOutcome ReadPersistedEndpoint(uint processId, out string deviceId)
@@ -225,7 +225,7 @@ public class AudioPolicyConfig : IAudioPolicyConfig
     }
 
     /// <summary>
-    /// WL-749: true when the exception shows Windows reporting no persisted endpoint for the process, which
+    /// True when the exception shows Windows reporting no persisted endpoint for the process, which
     /// surfaces as ArgumentException.
     /// </summary>
     private static bool HasNoAudioPolicyEntry(Exception ex) => ex is ArgumentException;
@@ -242,7 +242,7 @@ public class AudioPolicyConfig : IAudioPolicyConfig
         }
         catch (Exception ex)
         {
-            // WL-749: a process that simply has no persisted endpoint is normal and stays at Debug. Only a
+            // A process that simply has no persisted endpoint is normal and stays at Debug. Only a
             // genuine read failure on a process that is still alive is worth a Warning.
             if (HasNoAudioPolicyEntry(ex))
             {
@@ -396,7 +396,7 @@ public class AudioPolicyConfig : IAudioPolicyConfig
     }
 
     /// <summary>
-    /// WL-749: returns whether the process behind a failing endpoint call still exists, used to downgrade a
+    /// Returns whether the process behind a failing endpoint call still exists, used to downgrade a
     /// Warning to Debug when the process has simply moved on.
     /// </summary>
     private static bool IsProcessAlive(uint processId)

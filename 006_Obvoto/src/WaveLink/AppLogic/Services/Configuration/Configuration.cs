@@ -480,7 +480,7 @@ internal class Configuration : IConfiguration, IDisposable
                         _logger.LogWarning("Found {Count} system input mixes for personal mix {MixId}. Activating the first match.", systemInputMixes.Count, mix.AudioMixId.Id);
                     systemInputMixes.FirstOrDefault()?.Activate();
 
-                    // Route Hardware monitoring outputs to Personal Mix (SBW-59).
+                    // Route Hardware monitoring outputs to Personal Mix.
                     foreach (var deviceInfo in _audioDeviceManager.GetAllIODeviceInformation().Where(d => d.DeviceType == AudioDeviceType.WaveHardwareOutputDevice))
                     {
                         // Skips the hardware output that is already the main output, so it is not

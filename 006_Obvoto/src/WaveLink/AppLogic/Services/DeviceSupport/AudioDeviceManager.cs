@@ -175,7 +175,7 @@ internal class AudioDeviceManager : IAudioDeviceManager, IInitializable, IDispos
     private readonly Lazy<IDeviceSupportService> _deviceSupportService;
     private readonly Lock _capturedDefaultDeviceLock = new();
 
-    // WL-1929: Default endpoints captured when an endpoint is made visible. If Windows promotes a Wave Link virtual
+    // Default endpoints captured when an endpoint is made visible. If Windows promotes a Wave Link virtual
     // endpoint to the default while the suppression window runs, the captured previous default is restored.
     private IMMAudioDeviceModel? _capturedDefaultOutputForVisibilityChange;
     private IMMAudioDeviceModel? _capturedDefaultInputForVisibilityChange;
@@ -359,14 +359,14 @@ internal class AudioDeviceManager : IAudioDeviceManager, IInitializable, IDispos
         // if the countdown elapses midway through this handler.
         bool suppressionWindowRunning = _blockedDefaultDeviceChangeNotificationsCountdown.IsRunning;
 
-        // WL-2473: Logged always, not only inside the suppression window.
+        // Logged always, not only inside the suppression window.
         _log.LogInformation("OnDefaultDeviceChanged: new default {EndpointId} ({DataFlow}), suppression window active: {SuppressionWindowActive} (WL-1928)",
             e.endpointId, e.flow, suppressionWindowRunning);
         switch (e.flow)
         {
             case EDataFlow.eRender:
                 {
-                    // WL-1929: See comment on _capturedDefaultOutputForVisibilityChange / _capturedDefaultInputForVisibilityChange.
+                    // See comment on _capturedDefaultOutputForVisibilityChange / _capturedDefaultInputForVisibilityChange.
                     if (suppressionWindowRunning)
                     {
                         using var capturedDefaultDeviceLockScope = _capturedDefaultDeviceLock.EnterScope();
@@ -420,7 +420,7 @@ internal class AudioDeviceManager : IAudioDeviceManager, IInitializable, IDispos
                 }
             case EDataFlow.eCapture:
                 {
-                    // WL-1929: See comment on _capturedDefaultOutputForVisibilityChange / _capturedDefaultInputForVisibilityChange.
+                    // See comment on _capturedDefaultOutputForVisibilityChange / _capturedDefaultInputForVisibilityChange.
                     if (suppressionWindowRunning)
                     {
                         using var capturedDefaultDeviceLockScope = _capturedDefaultDeviceLock.EnterScope();
@@ -483,7 +483,7 @@ internal class AudioDeviceManager : IAudioDeviceManager, IInitializable, IDispos
         // SetDefaultDevice call below from looping on its own change notification.
         if (e.endpointId != defaultAudioDevice.EndpointId)
         {
-            // WL-2473: No notification while a switch to a wave virtual endpoint is being reverted.
+            // No notification while a switch to a wave virtual endpoint is being reverted.
             if (!usingCapturedDefaultForWireVirtualSwitch && !_blockedDefaultDeviceChangeNotificationsCountdown.IsRunning)
             {
                 switch (e.flow)
