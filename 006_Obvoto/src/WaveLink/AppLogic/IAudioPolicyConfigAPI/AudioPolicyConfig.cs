@@ -361,15 +361,15 @@ public class AudioPolicyConfig : IAudioPolicyConfig
             var (other, vista) = _policyConfigLazy.Value;
             if (other is not null)
             {
-                other.SetPersistedDefaultAudioEndpoint(processId, EDataFlow.eRender, ERole.eMultimedia, (IntPtr)MarshalString.GetAbi(marshaler));
+                other.SetPersistedDefaultAudioEndpoint(processId, EDataFlow.eRender, ERole.eMultimedia, MarshalString.GetAbi(marshaler));
                 // Both roles get the same value so the pin covers multimedia and console playback
                 // alike. If the second call throws, the first role stays changed.
-                other.SetPersistedDefaultAudioEndpoint(processId, EDataFlow.eRender, ERole.eConsole, (IntPtr)MarshalString.GetAbi(marshaler));
+                other.SetPersistedDefaultAudioEndpoint(processId, EDataFlow.eRender, ERole.eConsole, MarshalString.GetAbi(marshaler));
             }
             else if (vista is not null)
             {
-                vista.SetPersistedDefaultAudioEndpoint(processId, EDataFlow.eRender, ERole.eMultimedia, (IntPtr)MarshalString.GetAbi(marshaler));
-                vista.SetPersistedDefaultAudioEndpoint(processId, EDataFlow.eRender, ERole.eConsole, (IntPtr)MarshalString.GetAbi(marshaler));
+                vista.SetPersistedDefaultAudioEndpoint(processId, EDataFlow.eRender, ERole.eMultimedia, MarshalString.GetAbi(marshaler));
+                vista.SetPersistedDefaultAudioEndpoint(processId, EDataFlow.eRender, ERole.eConsole, MarshalString.GetAbi(marshaler));
             }
             else
             {

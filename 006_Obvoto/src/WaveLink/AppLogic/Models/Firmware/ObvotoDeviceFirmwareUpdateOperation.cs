@@ -140,7 +140,7 @@ namespace Obvoto.WaveLink.AppLogic.Models.Firmware
                 }
 
                 var firmwareFileVersion = new Version(
-                    major: (int)firmwareInfo.major,
+                    major: firmwareInfo.major,
                     minor: minor,
                     build: patch,
                     revision: 0);
@@ -243,7 +243,7 @@ namespace Obvoto.WaveLink.AppLogic.Models.Firmware
 
                 // Disposed only after VID and PID have been read; reading them after disposal is
                 // not safe.
-                var firmwareDetails = _updateManager.GetFirmwareForDevice((int)deviceInfo.VID, (int)deviceInfo.PID, result.UpdateData);
+                var firmwareDetails = _updateManager.GetFirmwareForDevice(deviceInfo.VID, deviceInfo.PID, result.UpdateData);
 
                 // Dispose after VID/PID fields are consumed
                 deviceInfo.Dispose();

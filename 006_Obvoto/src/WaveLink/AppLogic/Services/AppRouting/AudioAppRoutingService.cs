@@ -1518,6 +1518,6 @@ internal class AudioAppRoutingService : IAudioAppRouting, IInitializable, IDispo
             .ToList();
         // The whole queue is written each time, so the stored list always mirrors the in-memory
         // keys.
-        _settingsService.Set(AppLogicSettings.AppsQueuedForDeviceReset, (IList<AudioAppSettings>)appsToSave);
+        _settingsService.Set(AppLogicSettings.AppsQueuedForDeviceReset, appsToSave);
     }
 }

@@ -405,7 +405,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                 return liveValue;
             }
 
-            if (DeviceSettingParameters.DefaultParameterValues.TryGetValue((DeviceSettingParameter)parameter, out var hidDefaultValue)
+            if (DeviceSettingParameters.DefaultParameterValues.TryGetValue(parameter, out var hidDefaultValue)
                 && hidDefaultValue is T hidTypedDefault)
             {
                 return hidTypedDefault;
@@ -418,7 +418,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
         // default(T), so a missing or mistyped default yields zero or false.
         if (waveHardwareInput.HardwareDevice.AudioDeviceModel is null)
         {
-            if (DeviceSettingParameters.DefaultParameterValues.TryGetValue((DeviceSettingParameter)parameter, out var defaultValue)
+            if (DeviceSettingParameters.DefaultParameterValues.TryGetValue(parameter, out var defaultValue)
                 && defaultValue is T typedDefault)
             {
                 return typedDefault;

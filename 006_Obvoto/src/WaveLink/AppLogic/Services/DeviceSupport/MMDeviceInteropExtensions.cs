@@ -98,8 +98,8 @@ internal static class IMMEndpointExtensions
 {
     internal static EDataFlow GetDataFlow(this IMMEndpoint endpoint)
     {
-        endpoint.GetDataFlow(out EDataFlow state);
-        return state;
+        endpoint.GetDataFlow(out EDataFlow dataFlow);
+        return dataFlow;
     }
 }
 
