@@ -366,7 +366,7 @@ internal partial class AudioPluginHostService : IAudioPluginHostService, System.
     }
     private void SampleRecorderParameterChanged(IAudioInputModel input, string parameterId, float valueFloat)
     {
-        if (!(input is IObvotoHardwareAudioInputModel helInput) || helInput.HardwareDevice.AudioDeviceModel is not IMMAudioDeviceModel deviceModel || deviceModel.WaveDeviceType == WaveDeviceType.Virtual || deviceModel.WaveDeviceType.IsLegacyDevice())
+        if (!(input is IObvotoHardwareAudioInputModel hardwareInput) || hardwareInput.HardwareDevice.AudioDeviceModel is not IMMAudioDeviceModel deviceModel || deviceModel.WaveDeviceType == WaveDeviceType.Virtual || deviceModel.WaveDeviceType.IsLegacyDevice())
         {
             return;
         }
@@ -398,9 +398,9 @@ internal partial class AudioPluginHostService : IAudioPluginHostService, System.
             _deviceSupport.SetDeviceSettingsParameterByInputId(input.InputId, DeviceSettingParameters.Device.IsSampleRecorderOn, true);
             // The current routing is saved before it is forced to 2, so Playing=0 can put it back;
             // -1 is kept when the device model is missing and then skips the restore.
-            _soundCheckInputSourceSelect = helInput.HardwareDevice.AudioDeviceModel?.DeviceSettings.GetParameter<int>(DeviceSettingParameters.Device.MixInputsSourceSelect) ?? (-1);
+            _soundCheckInputSourceSelect = hardwareInput.HardwareDevice.AudioDeviceModel?.DeviceSettings.GetParameter<int>(DeviceSettingParameters.Device.MixInputsSourceSelect) ?? (-1);
             _deviceSupport.SetDeviceSettingsParameterByInputId(input.InputId, DeviceSettingParameters.Device.MixInputsSourceSelect, 2);
-            _soundCheckHWOutputsSourceSelect = helInput.HardwareDevice.AudioDeviceModel?.DeviceSettings.GetParameter<int>(DeviceSettingParameters.Device.HWOutputsSourceSelect) ?? (-1);
+            _soundCheckHWOutputsSourceSelect = hardwareInput.HardwareDevice.AudioDeviceModel?.DeviceSettings.GetParameter<int>(DeviceSettingParameters.Device.HWOutputsSourceSelect) ?? (-1);
             _deviceSupport.SetDeviceSettingsParameterByInputId(input.InputId, DeviceSettingParameters.Device.HWOutputsSourceSelect, 2);
             return;
         }
@@ -504,7 +504,7 @@ internal partial class AudioPluginHostService : IAudioPluginHostService, System.
         {
             return false;
         }
-        if (input.WaveDeviceType.IsLegacyDevice() || !(input is IObvotoHardwareAudioInputModel helInput) || helInput.HardwareDevice.AudioDeviceModel == null)
+        if (input.WaveDeviceType.IsLegacyDevice() || !(input is IObvotoHardwareAudioInputModel hardwareInput) || hardwareInput.HardwareDevice.AudioDeviceModel == null)
         {
             return false;
         }
@@ -519,9 +519,9 @@ internal partial class AudioPluginHostService : IAudioPluginHostService, System.
         }
         // Devices are matched by the text from the last opening parenthesis, so input and output
         // of the same unit compare equal; names without a parenthesis never match.
-        int inputSerialStartIndex = helInput.HardwareDevice.AudioDeviceModel.FriendlyName.LastIndexOf('(');
+        int inputSerialStartIndex = hardwareInput.HardwareDevice.AudioDeviceModel.FriendlyName.LastIndexOf('(');
         int outputSerialStartIndex = outputDeviceName.LastIndexOf('(');
-        if (inputSerialStartIndex >= 0 && outputSerialStartIndex >= 0 && helInput.HardwareDevice.AudioDeviceModel.FriendlyName.Substring(inputSerialStartIndex) == outputDeviceName.Substring(outputSerialStartIndex))
+        if (inputSerialStartIndex >= 0 && outputSerialStartIndex >= 0 && hardwareInput.HardwareDevice.AudioDeviceModel.FriendlyName.Substring(inputSerialStartIndex) == outputDeviceName.Substring(outputSerialStartIndex))
         {
             return true;
         }

@@ -497,13 +497,12 @@ namespace Obvoto.WaveLink.AppLogic.Services.AudioPluginHost
         {
             // The start runs under the lifecycle lock and is skipped once the service is disposed.
             // In that case the default value false is returned.
-            bool didAttemptStart = await _pluginHostLifecycleLock.RunAsync(async () =>
+            bool allHostsCreated = await _pluginHostLifecycleLock.RunAsync(async () =>
             {
                 return await StartPluginHostsAsync();
             }, () => _isDisposed, defaultValue: false);
 
-            // Despite its name, didAttemptStart is true only when every host was created.
-            if (didAttemptStart)
+            if (allHostsCreated)
             {
                 // Every plugin host was created; nothing to recover.
                 return;

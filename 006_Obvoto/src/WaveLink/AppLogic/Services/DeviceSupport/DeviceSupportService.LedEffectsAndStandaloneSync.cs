@@ -250,10 +250,9 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
     /// <summary>
     /// DEVICE.BM.On
     /// </summary>
-    private void SetIsBetterMakerForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, bool GainLock, AudioInputId inputId)
+    private void SetIsBetterMakerForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, bool isBetterMakerOn, AudioInputId inputId)
     {
-        // The bool parameter is named GainLock but it sets the IsBetterMakerOn key for this input.
-        _audioEngine.SetBoolValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, DeviceSettingParameters.Device.IsBetterMakerOn, inputId), GainLock);
+        _audioEngine.SetBoolValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, DeviceSettingParameters.Device.IsBetterMakerOn, inputId), isBetterMakerOn);
     }
     #endregion
     #region BetterMakerKnob
@@ -288,11 +287,9 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
     /// <summary>
     /// DEVICE.SR.On
     /// </summary>
-    private void SetIsSampleRecorderForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, bool GainLock, AudioInputId inputId)
+    private void SetIsSampleRecorderForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, bool isSampleRecorderOn, AudioInputId inputId)
     {
-        // The bool parameter is named GainLock but it sets the IsSampleRecorderOn key for this
-        // input.
-        _audioEngine.SetBoolValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, DeviceSettingParameters.Device.IsSampleRecorderOn, inputId), GainLock);
+        _audioEngine.SetBoolValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, DeviceSettingParameters.Device.IsSampleRecorderOn, inputId), isSampleRecorderOn);
     }
     #endregion
 

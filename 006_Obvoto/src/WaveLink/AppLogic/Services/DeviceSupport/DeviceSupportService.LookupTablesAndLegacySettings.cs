@@ -454,9 +454,9 @@ internal partial class DeviceSupportService
         return retVal;
     }
 
-    private void SetOutputVolumeForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float inMicrophoneOutputVolume, AudioInputId inputId)
+    private void SetOutputVolumeForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float inOutputVolume, AudioInputId inputId)
     {
-        _audioEngine.SetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolume, inputId), inMicrophoneOutputVolume, true);
+        _audioEngine.SetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolume, inputId), inOutputVolume, true);
     }
 
     private float GetOutputVolumeHeadphone1ForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
@@ -497,11 +497,11 @@ internal partial class DeviceSupportService
         return _audioEngine.GetBoolValueForKey(deviceHandle, keyForParameter);
     }
 
-    private void SetOutputMuteForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, bool inMicrophoneMute)
+    private void SetOutputMuteForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, bool inMute)
     {
         _audioEngine.SetBoolValueForKey(deviceHandle,
             DeviceSettingKeys.GetKeyForParameter(deviceType, Output.IsOutputMuteOn),
-            inMicrophoneMute);
+            inMute);
     }
 
     private bool GetOutputMuteHeadphone1ForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)

@@ -8,13 +8,12 @@ namespace Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
 internal partial class DeviceSupportService : IDeviceSupportService, IConfigurationChangeSource, IDisposable
 {
     /// <summary>
-    /// Sets the output mute for headphone 1. The parameter is named for a microphone mute, but the
-    /// value is written to the headphone 1 output mute key.
+    /// Sets the output mute for headphone 1.
     /// </summary>
     private void SetOutputMuteHeadphone1ForHandle(
         EWLW_DEVICE_HANDLE deviceHandle,
         WaveDeviceType deviceType,
-        bool inMicrophoneMute
+        bool inMute
     )
     {
         _audioEngine.SetBoolValueForKey(
@@ -23,7 +22,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                 deviceType,
                 DeviceSettingParameters.Output.IsOutputMuteOnHeadphone1
             ),
-            inMicrophoneMute
+            inMute
         );
     }
 
@@ -52,7 +51,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
     private void SetOutputMuteHeadphone2ForHandle(
         EWLW_DEVICE_HANDLE deviceHandle,
         WaveDeviceType deviceType,
-        bool inMicrophoneMute
+        bool inMute
     )
     {
         _audioEngine.SetBoolValueForKey(
@@ -61,7 +60,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                 deviceType,
                 DeviceSettingParameters.Output.IsOutputMuteOnHeadphone2
             ),
-            inMicrophoneMute
+            inMute
         );
     }
 
@@ -77,13 +76,12 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
     }
 
     /// <summary>
-    /// Sets the line-out output mute. The value in the microphone-named parameter is stored under
-    /// the line-out output key.
+    /// Sets the line-out output mute.
     /// </summary>
     private void SetOutputMuteLineOutForHandle(
         EWLW_DEVICE_HANDLE deviceHandle,
         WaveDeviceType deviceType,
-        bool inMicrophoneMute
+        bool inMute
     )
     {
         _audioEngine.SetBoolValueForKey(
@@ -92,7 +90,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
                 deviceType,
                 DeviceSettingParameters.Output.IsOutputMuteOnLineOut
             ),
-            inMicrophoneMute
+            inMute
         );
     }
 
