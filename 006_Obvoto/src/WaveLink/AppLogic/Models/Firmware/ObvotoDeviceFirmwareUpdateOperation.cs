@@ -107,8 +107,7 @@ namespace Obvoto.WaveLink.AppLogic.Models.Firmware
 
         private FirmwareInfo GetFirmwareInfoForDevice()
         {
-            var firmwareInfo = new FirmwareInfo(_deviceSupportService.GetFirmwareVersionOfDevice(_obvotoDeviceID), _obvotoDeviceFirmwareType);
-            return firmwareInfo;
+            return new FirmwareInfo(_deviceSupportService.GetFirmwareVersionOfDevice(_obvotoDeviceID), _obvotoDeviceFirmwareType);
         }
 
         /// <summary>

@@ -21,8 +21,7 @@ namespace Obvoto.WaveLink.AppLogic.Models.IODevices
             var deviceInformation = IOAudioDeviceInformation.Create(audioDeviceInfo, isMuted: false, volume: 1.0f, AudioDeviceType.WaveSoftwareOutputDevice);
             // Every call returns a new device with its own logger; nothing is cached, so two calls
             // for one device give separate objects sharing one device manager.
-            var device = new OutputDevice(deviceInformation, this._audioDeviceManager, this._loggerFactory.CreateLogger<OutputDevice>());
-            return device;
+            return new OutputDevice(deviceInformation, this._audioDeviceManager, this._loggerFactory.CreateLogger<OutputDevice>());
         }
 
         public IOutputDevice Create(IOAudioDeviceInformation audioDeviceInformation)

@@ -1254,8 +1254,7 @@ internal class AudioDeviceManager : IAudioDeviceManager, IInitializable, IDispos
 
     public static string? GetInternalNameFromInternId(string internalId)
     {
-        var internalName = WaveDeviceDefinitions.Mapping.FirstOrDefault(obj => obj.Key.Equals(internalId, StringComparison.OrdinalIgnoreCase)).Value.Item1;
-        return internalName;
+        return WaveDeviceDefinitions.Mapping.FirstOrDefault(obj => obj.Key.Equals(internalId, StringComparison.OrdinalIgnoreCase)).Value.Item1;
     }
 
     public static string? GetInternalIdFromInternalName(string internalName)

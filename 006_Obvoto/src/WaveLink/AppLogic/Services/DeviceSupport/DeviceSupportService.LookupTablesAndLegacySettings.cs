@@ -413,8 +413,7 @@ internal partial class DeviceSupportService
     private bool GetMuteForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, AudioInputId inputId)
     {
         var keyForMute = DeviceSettingKeys.GetKeyForParameter(deviceType, Input.IsMuteOn, inputId);
-        bool retVal = _audioEngine.GetBoolValueForKey(deviceHandle, keyForMute);
-        return retVal;
+        return _audioEngine.GetBoolValueForKey(deviceHandle, keyForMute);
     }
 
     private void SetMuteForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, bool mute, AudioInputId inputId)
@@ -437,8 +436,7 @@ internal partial class DeviceSupportService
 
     private float GetInputVolumeForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, AudioInputId inputId)
     {
-        float retVal = _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Input.InputVolume, inputId), true);
-        return retVal;
+        return _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Input.InputVolume, inputId), true);
     }
 
     private void SetInputVolumeForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float volume, AudioInputId inputId)
@@ -450,8 +448,7 @@ internal partial class DeviceSupportService
     {
         // The output volume getter uses the device-wide key while the setter passes the input id,
         // so both must resolve to the same key for a value to read back.
-        float retVal = _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolume), true);
-        return retVal;
+        return _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolume), true);
     }
 
     private void SetOutputVolumeForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float inOutputVolume, AudioInputId inputId)
@@ -461,8 +458,7 @@ internal partial class DeviceSupportService
 
     private float GetOutputVolumeHeadphone1ForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
     {
-        float retVal = _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolumeHeadphone1), true);
-        return retVal;
+        return _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolumeHeadphone1), true);
     }
 
     private void SetOutputVolumeHeadphone1ForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float inVolumeHP1)
@@ -472,8 +468,7 @@ internal partial class DeviceSupportService
 
     private float GetOutputVolumeHeadphone2ForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
     {
-        float retVal = _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolumeHeadphone2), true);
-        return retVal;
+        return _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolumeHeadphone2), true);
     }
 
     private void SetOutputVolumeHeadphone2ForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float inVolumeHP2)

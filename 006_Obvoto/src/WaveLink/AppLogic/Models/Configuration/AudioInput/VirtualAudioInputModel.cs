@@ -122,8 +122,7 @@ sealed internal class VirtualAudioInputModel : AudioInputModel, IVirtualAudioInp
                 config.FallbackIcon
             );
 
-            var audioAppModel1 = new AudioAppModel(appInfo, AudioSessionState.AudioSessionStateExpired);
-            AddAudioSession(audioAppModel1);
+            AddAudioSession(new AudioAppModel(appInfo, AudioSessionState.AudioSessionStateExpired));
         }
         
         // One more update is raised at the end, so listeners are notified even when the input list
