@@ -1252,7 +1252,7 @@ internal class AudioDeviceManager : IAudioDeviceManager, IInitializable, IDispos
         return device?.GetId();
     }
 
-    public static string? GetInternalNameFromInternId(string internalId)
+    public static string? GetInternalNameFromInternalId(string internalId)
     {
         return WaveDeviceDefinitions.Mapping.FirstOrDefault(obj => obj.Key.Equals(internalId, StringComparison.OrdinalIgnoreCase)).Value.Item1;
     }
