@@ -274,7 +274,7 @@ internal partial class DeviceSupportService
 
             if (DeviceSettingParameters.Device.AutoGainWizardProgress == parameter)
             {
-                return _owner.GetAutoGainWizardProcess(_deviceHandle, _hardwareInput.WaveDeviceType);
+                return _owner.GetAutoGainWizardProgress(_deviceHandle, _hardwareInput.WaveDeviceType);
             }
 
             if (DeviceSettingParameters.Device.AutoGainWizardResult == parameter)

@@ -509,7 +509,7 @@ internal partial class DeviceSupportService : IDeviceSupportService, IConfigurat
 
     #region AutoGainWizard
 
-    private int GetAutoGainWizardProcess(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
+    private int GetAutoGainWizardProgress(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
     {
         // Read-only: wizard progress and result are reported by the device and there is no setter
         // here.
