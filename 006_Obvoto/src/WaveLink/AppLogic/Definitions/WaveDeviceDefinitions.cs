@@ -598,13 +598,13 @@ public static class WaveDeviceDefinitions
     /// </summary>
     public static string GetInputIdFromSerialNumber(string serialNumber, string hardwareId)
     {
-        var ret = WaveDeviceIdDefinitions.WaveLinkDeviceIds
+        var knownDeviceId = WaveDeviceIdDefinitions.WaveLinkDeviceIds
                         .SingleOrDefault(id => GetShortHardwareIdFromHardwareId(hardwareId).Equals(id.Id, StringComparison.OrdinalIgnoreCase));
-        if (ret == null)
+        if (knownDeviceId == null)
         {
            throw new ArgumentException($"Hardware ID {hardwareId} does not match any known devices.");
         }
-        return $@"{serialNumber}\\{ret.Id}";
+        return $@"{serialNumber}\\{knownDeviceId.Id}";
     }
 
     /// <summary>

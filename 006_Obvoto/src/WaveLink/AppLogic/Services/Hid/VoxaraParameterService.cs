@@ -325,11 +325,11 @@ internal sealed class VoxaraParameterService : IHidParameterService, IDisposable
             // While the LEDs are managed externally, report the stored brightness.
             if (bCached is { IsManagedByIcueMurals: true, LedBrightness: { } cached })
                 return (int)cached;
-            var b = device.GetLedBrightnessAsync().GetAwaiter().GetResult();
+            var brightness = device.GetLedBrightnessAsync().GetAwaiter().GetResult();
             // Keep the stored brightness in sync with the hardware.
-            if (bCached is not null && b is not null)
-                bCached.LedBrightness = b;
-            return b is null ? null : (int)b.Value;
+            if (bCached is not null && brightness is not null)
+                bCached.LedBrightness = brightness;
+            return brightness is null ? null : (int)brightness.Value;
         }
 
         // Lighting parameters come only from stored state, with no hardware read, so they are null

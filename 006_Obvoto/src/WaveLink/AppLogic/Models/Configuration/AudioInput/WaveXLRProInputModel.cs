@@ -106,7 +106,7 @@ internal sealed class WaveXLRProInputModel : AudioInputModel, IWaveXLRProAudioIn
             return false;
         }
 
-        var val = this._audioEngine.GetIntValueForKey(handle, AudioEngineCall.GetLowLatencyMonitoring(this.InputId, audioMixModel.AudioMixId));
+        var latencyMode = this._audioEngine.GetIntValueForKey(handle, AudioEngineCall.GetLowLatencyMonitoring(this.InputId, audioMixModel.AudioMixId));
 
         /*
          *  AUDIO_LATENCY_LOW = 0,
@@ -114,7 +114,7 @@ internal sealed class WaveXLRProInputModel : AudioInputModel, IWaveXLRProAudioIn
          *  AUDIO_LATENCY_HIGH = 2
          */
 
-        return val <= 1;
+        return latencyMode <= 1;
     }
 
     public void SetLowLatencyMonitoring(IAudioMixModel audioMixModel, bool isLowLatencyMonitoring)
