@@ -313,7 +313,7 @@ internal partial class DeviceSupportService
             // The delay runs on the injected time provider, so tests can advance the clock;
             // cancelling the token ends it early with OperationCanceledException, which is
             // swallowed below.
-            await Task.Delay(TimeSpan.FromMilliseconds(2000), _timeProvider!, cts.Token).ConfigureAwait(false);
+            await Task.Delay(TimeSpan.FromMilliseconds(GainReassertDelayMs), _timeProvider!, cts.Token).ConfigureAwait(false);
 
             // Rechecked after the delay because disposal or a newer restore may have happened
             // while waiting.
@@ -413,8 +413,7 @@ internal partial class DeviceSupportService
     private bool GetMuteForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, AudioInputId inputId)
     {
         var keyForMute = DeviceSettingKeys.GetKeyForParameter(deviceType, Input.IsMuteOn, inputId);
-        bool retVal = _audioEngine.GetBoolValueForKey(deviceHandle, keyForMute);
-        return retVal;
+        return _audioEngine.GetBoolValueForKey(deviceHandle, keyForMute);
     }
 
     private void SetMuteForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, bool mute, AudioInputId inputId)
@@ -427,8 +426,7 @@ internal partial class DeviceSupportService
     {
         // Gain is read and written through the same key as in GetMicGainDBLookupTable's device
         // mapping, with the trailing flag set to true on both sides.
-        float rawGain = _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Input.Gain, inputId), true);
-        return rawGain;
+        return _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Input.Gain, inputId), true);
     }
 
     private void SetGainForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float gain, AudioInputId inputId)
@@ -438,8 +436,7 @@ internal partial class DeviceSupportService
 
     private float GetInputVolumeForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, AudioInputId inputId)
     {
-        float retVal = _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Input.InputVolume, inputId), true);
-        return retVal;
+        return _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Input.InputVolume, inputId), true);
     }
 
     private void SetInputVolumeForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float volume, AudioInputId inputId)
@@ -451,19 +448,17 @@ internal partial class DeviceSupportService
     {
         // The output volume getter uses the device-wide key while the setter passes the input id,
         // so both must resolve to the same key for a value to read back.
-        float retVal = _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolume), true);
-        return retVal;
+        return _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolume), true);
     }
 
-    private void SetOutputVolumeForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float inMicrophoneOutputVolume, AudioInputId inputId)
+    private void SetOutputVolumeForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float inOutputVolume, AudioInputId inputId)
     {
-        _audioEngine.SetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolume, inputId), inMicrophoneOutputVolume, true);
+        _audioEngine.SetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolume, inputId), inOutputVolume, true);
     }
 
     private float GetOutputVolumeHeadphone1ForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
     {
-        float retVal = _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolumeHeadphone1), true);
-        return retVal;
+        return _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolumeHeadphone1), true);
     }
 
     private void SetOutputVolumeHeadphone1ForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float inVolumeHP1)
@@ -473,8 +468,7 @@ internal partial class DeviceSupportService
 
     private float GetOutputVolumeHeadphone2ForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
     {
-        float retVal = _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolumeHeadphone2), true);
-        return retVal;
+        return _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolumeHeadphone2), true);
     }
 
     private void SetOutputVolumeHeadphone2ForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float inVolumeHP2)
@@ -484,8 +478,7 @@ internal partial class DeviceSupportService
 
     private float GetOutputVolumeLineOutForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
     {
-        float retVal = _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolumeLineOut), true);
-        return retVal;
+        return _audioEngine.GetFloatValueForKey(deviceHandle, DeviceSettingKeys.GetKeyForParameter(deviceType, Output.OutputVolumeLineOut), true);
     }
 
     private void SetOutputVolumeLineOutForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, float inVolumeLineOut)
@@ -499,11 +492,11 @@ internal partial class DeviceSupportService
         return _audioEngine.GetBoolValueForKey(deviceHandle, keyForParameter);
     }
 
-    private void SetOutputMuteForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, bool inMicrophoneMute)
+    private void SetOutputMuteForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType, bool inMute)
     {
         _audioEngine.SetBoolValueForKey(deviceHandle,
             DeviceSettingKeys.GetKeyForParameter(deviceType, Output.IsOutputMuteOn),
-            inMicrophoneMute);
+            inMute);
     }
 
     private bool GetOutputMuteHeadphone1ForHandle(EWLW_DEVICE_HANDLE deviceHandle, WaveDeviceType deviceType)
