@@ -5,7 +5,6 @@ using Obvoto.WaveLink.AppLogic.Datatypes.Enums;
 using Obvoto.WaveLink.AppLogic.Events;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
-using Obvoto.WaveLink.AppLogic.Models.IODevices;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;
 using Microsoft.Extensions.DependencyInjection;

@@ -10,7 +10,6 @@ using Obvoto.WaveLink.AppLogic.Definitions;
 using Obvoto.WaveLink.AppLogic.Models;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.DeviceSettings;
-using Obvoto.WaveLink.AppLogic.Models.IODevices;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.AudioPluginHost;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;

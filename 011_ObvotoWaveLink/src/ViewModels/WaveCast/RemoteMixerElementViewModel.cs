@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 
 using Obvoto.WaveLink.AppLogic.Datatypes;
-using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Utility;
 using Obvoto.WaveLink.ViewModels.Ducking;
 using Obvoto.WaveLink.ViewModels.Misc;

@@ -1,6 +1,5 @@
 namespace Obvoto.WaveLink.Views.Settings;
 
-using System.ComponentModel;
 
 using Obvoto.BaseClasses.WinUI.Ui.Resources.Converters;
 using Obvoto.WaveLink.Models.Obs;

@@ -1,6 +1,5 @@
 using System.Collections.Concurrent;
 using System.Collections.Specialized;
-using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Messaging;
 using Obvoto.BaseClasses.Core.Collections;
 using Obvoto.BaseClasses.Core.Networking;

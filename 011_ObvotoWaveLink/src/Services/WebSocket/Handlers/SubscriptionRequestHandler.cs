@@ -4,7 +4,6 @@ using Obvoto.BaseClasses.Core.Networking.WebSocket.JsonRpc;
 using Obvoto.BaseClasses.Core.Wrapper;
 using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.WaveLink.AppLogic.Datatypes;
-using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Services.AppRouting;
 using Obvoto.WaveLink.Services.WebSocket.Dto;
 using Obvoto.WaveLink.ViewModels.AudioDevices;
