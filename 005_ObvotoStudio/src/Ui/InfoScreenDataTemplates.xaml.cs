@@ -61,12 +61,12 @@ namespace Obvoto.Studio.Ui
                 }
                 if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
-                    // RangeBase clamps Value into [Minimum, Maximum]. Maximum is applied before
-                    // the position, so a position above the previous maximum is not cut down by
-                    // it.
+                    // RangeBase clamps Value into [Minimum, Maximum]. Maximum and Minimum are
+                    // applied before the position, so a position outside the previous range is
+                    // not cut down by it.
                     Update_SliderMaximum(obj.SliderMaximum, phase);
-                    Update_SliderPosition(obj.SliderPosition, phase);
                     Update_SliderMinimum(obj.SliderMinimum, phase);
+                    Update_SliderPosition(obj.SliderPosition, phase);
                     Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                 }
             }
@@ -294,8 +294,8 @@ namespace Obvoto.Studio.Ui
                                 obj.Update_AudioVideoState(eventSource.AudioVideoState, DATA_CHANGED);
                                 obj.Update_SliderStepSize(eventSource.SliderStepSize, DATA_CHANGED);
                                 obj.Update_SliderMaximum(eventSource.SliderMaximum, DATA_CHANGED);
-                                obj.Update_SliderPosition(eventSource.SliderPosition, DATA_CHANGED);
                                 obj.Update_SliderMinimum(eventSource.SliderMinimum, DATA_CHANGED);
+                                obj.Update_SliderPosition(eventSource.SliderPosition, DATA_CHANGED);
                                 obj.Update_SliderDefaultPosition(eventSource.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }
@@ -793,8 +793,8 @@ namespace Obvoto.Studio.Ui
                 if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     Update_SliderMaximum(obj.SliderMaximum, phase);
-                    Update_SliderPosition(obj.SliderPosition, phase);
                     Update_SliderMinimum(obj.SliderMinimum, phase);
+                    Update_SliderPosition(obj.SliderPosition, phase);
                     Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                 }
             }
