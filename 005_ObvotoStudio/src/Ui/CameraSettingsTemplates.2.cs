@@ -74,8 +74,8 @@ namespace Obvoto.Studio.Ui
                                 bindings.Update_UiUnit(dataSource.UiUnit, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(dataSource.SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(dataSource.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(dataSource.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(dataSource.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(dataSource.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(dataSource.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }

@@ -41,8 +41,8 @@ namespace Obvoto.Studio.Ui
                         Update_IsEnabled((global::System.Boolean)obj.IsEnabled, phase);
                         Update_SliderStepSize((global::System.Double)obj.SliderStepSize, phase);
                         Update_SliderMaximum((global::System.Double)obj.SliderMaximum, phase);
-                        Update_SliderPosition((global::System.Double)obj.SliderPosition, phase);
                         Update_SliderMinimum((global::System.Double)obj.SliderMinimum, phase);
+                        Update_SliderPosition((global::System.Double)obj.SliderPosition, phase);
                         Update_SliderDefaultPosition((global::System.Double)obj.SliderDefaultPosition, phase);
                     }
                 }
@@ -395,8 +395,8 @@ namespace Obvoto.Studio.Ui
                               bindings.Update_IsEnabled((global::System.Boolean)dataSource.IsEnabled,DATA_CHANGED);
                               bindings.Update_SliderStepSize((global::System.Double)dataSource.SliderStepSize,DATA_CHANGED);
                               bindings.Update_SliderMaximum((global::System.Double)dataSource.SliderMaximum,DATA_CHANGED);
-                              bindings.Update_SliderPosition((global::System.Double)dataSource.SliderPosition,DATA_CHANGED);
                               bindings.Update_SliderMinimum((global::System.Double)dataSource.SliderMinimum,DATA_CHANGED);
+                              bindings.Update_SliderPosition((global::System.Double)dataSource.SliderPosition,DATA_CHANGED);
                               bindings.Update_SliderDefaultPosition((global::System.Double)dataSource.SliderDefaultPosition,DATA_CHANGED);
                           }
                       }

@@ -105,8 +105,8 @@ namespace Obvoto.Studio.Ui
                                 bindings.Update_IsEnabled(c0.IsEnabled, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(c0.SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(c0.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(c0.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(c0.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(c0.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(c0.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }
@@ -517,15 +517,15 @@ namespace Obvoto.Studio.Ui
                     }
                     if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
-                        // Maximum is set before Value and Minimum after it. RangeBase clamps Value
-                        // into the current range, so this order decides which clamped position is
-                        // kept and then written back to the view model.
+                        // Maximum and Minimum are set before Value. RangeBase clamps Value into
+                        // the current range, so this order decides which clamped position is kept
+                        // and then written back to the view model.
                         Update_SliderMaximum(obj.SliderMaximum, phase);
+                        Update_SliderMinimum(obj.SliderMinimum, phase);
                         // A position outside the current Minimum..Maximum is clamped by the
                         // slider, so the slider can show a value other than SliderPosition when
                         // the view model's range and position disagree.
                         Update_SliderPosition(obj.SliderPosition, phase);
-                        Update_SliderMinimum(obj.SliderMinimum, phase);
                         Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }
@@ -719,8 +719,8 @@ namespace Obvoto.Studio.Ui
                                 bindings.Update_IsEnabled(c0.IsEnabled, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(c0.SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(c0.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(c0.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(c0.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(c0.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(c0.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }

@@ -783,8 +783,8 @@ public sealed partial class CameraSettingsTemplates : global::Microsoft.UI.Xaml.
                 if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     Update_SliderMaximum(obj.SliderMaximum, phase);
-                    Update_SliderPosition(obj.SliderPosition, phase);
                     Update_SliderMinimum(obj.SliderMinimum, phase);
+                    Update_SliderPosition(obj.SliderPosition, phase);
                     Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                 }
             }

@@ -86,8 +86,8 @@ namespace Obvoto.Studio.Ui
                                 bindingObject.Update_UiUnit((instance80.UiUnit), DATA_CHANGED);
                                 bindingObject.Update_SliderStepSize((instance80.SliderStepSize), DATA_CHANGED);
                                 bindingObject.Update_SliderMaximum((instance80.SliderMaximum), DATA_CHANGED);
-                                bindingObject.Update_SliderPosition((instance80.SliderPosition), DATA_CHANGED);
                                 bindingObject.Update_SliderMinimum((instance80.SliderMinimum), DATA_CHANGED);
+                                bindingObject.Update_SliderPosition((instance80.SliderPosition), DATA_CHANGED);
                                 bindingObject.Update_SliderDefaultPosition((instance80.SliderDefaultPosition), DATA_CHANGED);
                             }
                         }
@@ -275,8 +275,8 @@ namespace Obvoto.Studio.Ui
                         if ((phase & (NOT_PHASED | DATA_CHANGED | 0x00000001)) != 0)
                         {
                             this.Update_SliderMaximum(obj.SliderMaximum, phase);
-                            this.Update_SliderPosition(obj.SliderPosition, phase);
                             this.Update_SliderMinimum(obj.SliderMinimum, phase);
+                            this.Update_SliderPosition(obj.SliderPosition, phase);
                             this.Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                         }
                     }
@@ -740,14 +740,14 @@ namespace Obvoto.Studio.Ui
                         this.Update_Cast_Root_To_ISOSettingViewModel(obj, phase);
                     }
 
-                    // Maximum is set before Value and Minimum after it. RangeBase coerces Value
+                    // Maximum and Minimum are set before Value. RangeBase coerces Value
                     // into the current range, so reordering these calls can change which position
                     // the slider shows.
                     if ((phase & (NOT_PHASED | DATA_CHANGED | 0x00000001)) != 0)
                     {
                         this.Update_SliderMaximum(obj.SliderMaximum, phase);
-                        this.Update_SliderPosition(obj.SliderPosition, phase);
                         this.Update_SliderMinimum(obj.SliderMinimum, phase);
+                        this.Update_SliderPosition(obj.SliderPosition, phase);
                         this.Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }

@@ -42,8 +42,8 @@ namespace Obvoto.Studio.Ui
                                 bindings.Update_AudioVideoState(data.AudioVideoState, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(data.SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(data.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(data.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(data.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(data.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(data.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }
@@ -253,8 +253,8 @@ namespace Obvoto.Studio.Ui
                                 bindings.Update_AudioVideoState(data.AudioVideoState, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(data.SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(data.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(data.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(data.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(data.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(data.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }
@@ -687,14 +687,14 @@ namespace Obvoto.Studio.Ui
                     {
                         Update_Cast_Root_To_VibrancySettingViewModel(obj, phase);
                     }
-                    // Maximum, position and minimum are pushed in this order. The slider keeps
+                    // Maximum, minimum and position are pushed in this order. The slider keeps
                     // Value inside its current range, so reordering these can change where the
                     // thumb lands when the range and position move together.
                     if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         Update_SliderMaximum(obj.SliderMaximum, phase);
-                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderMinimum(obj.SliderMinimum, phase);
+                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }

@@ -744,11 +744,11 @@ namespace Obvoto.Studio.Ui
                     }
                     if((phase & ((1 << 0) | NOT_PHASED | DATA_CHANGED)) != 0)
                     {
-                        // The limits and the value are written in the order Maximum, Value,
-                        // Minimum. Value is written after a raised Maximum is in place.
+                        // The limits and the value are written in the order Maximum, Minimum,
+                        // Value. Value is written after the new limits are in place.
                         this.Update_MaxValue(obj.MaxValue, phase);
-                        this.Update_Value(obj.Value, phase);
                         this.Update_MinValue(obj.MinValue, phase);
+                        this.Update_Value(obj.Value, phase);
                     }
                 }
                 // Outside the null check, so the header icon is set even when there is no view
@@ -869,8 +869,8 @@ namespace Obvoto.Studio.Ui
                             {
                                 bindings.Update_IsEnabled(referencedObj.IsEnabled, DATA_CHANGED);
                                 bindings.Update_MaxValue(referencedObj.MaxValue, DATA_CHANGED);
-                                bindings.Update_Value(referencedObj.Value, DATA_CHANGED);
                                 bindings.Update_MinValue(referencedObj.MinValue, DATA_CHANGED);
+                                bindings.Update_Value(referencedObj.Value, DATA_CHANGED);
                             }
                             return ;
                         }

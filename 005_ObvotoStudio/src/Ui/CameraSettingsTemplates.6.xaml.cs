@@ -644,8 +644,8 @@ namespace Obvoto.Studio.Ui
                         // Value is set. Reordering these three setters changes which range the new
                         // position is clamped against.
                         this.Update_SliderMaximum(obj.SliderMaximum, phase);
-                        this.Update_SliderPosition(obj.SliderPosition, phase);
                         this.Update_SliderMinimum(obj.SliderMinimum, phase);
+                        this.Update_SliderPosition(obj.SliderPosition, phase);
                         this.Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }

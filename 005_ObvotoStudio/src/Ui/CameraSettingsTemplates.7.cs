@@ -61,8 +61,8 @@ namespace Obvoto.Studio.Ui
                                 bindings.Update_AudioVideoState(typedSource.AudioVideoState, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(typedSource.SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(typedSource.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(typedSource.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(typedSource.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(typedSource.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(typedSource.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }

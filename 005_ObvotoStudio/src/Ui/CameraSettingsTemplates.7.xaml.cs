@@ -47,8 +47,8 @@ namespace Obvoto.Studio.Ui
                                 bindings.Update_IsEnabled(obj.IsEnabled, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(obj.SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(obj.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(obj.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(obj.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(obj.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(obj.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }
@@ -486,15 +486,15 @@ namespace Obvoto.Studio.Ui
                     }
                     if((phase & ((1 << 0) | NOT_PHASED | DATA_CHANGED)) != 0)
                     {
-                        // Maximum is set before Value and Minimum after it, because RangeBase
-                        // keeps Value inside [Minimum, Maximum]. For example, moving from range
-                        // 0..100 to 2000..10000 with position 6500 gives Maximum 10000, Value
-                        // 6500, then Minimum 2000. Setting Value first would pin it at 100. On the
+                        // Maximum and Minimum are set before Value, because RangeBase keeps
+                        // Value inside [Minimum, Maximum]. For example, moving from range
+                        // 0..100 to 2000..10000 with position 6500 gives Maximum 10000, Minimum
+                        // 2000, then Value 6500. Setting Value first would pin it at 100. On the
                         // per-property path the order is whatever order the view model raises its
                         // notifications in.
                         Update_SliderMaximum(obj.SliderMaximum, phase);
-                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderMinimum(obj.SliderMinimum, phase);
+                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }
@@ -686,8 +686,8 @@ namespace Obvoto.Studio.Ui
                                 bindings.Update_IsEnabled(obj.IsEnabled, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(obj.SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(obj.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(obj.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(obj.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(obj.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(obj.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }

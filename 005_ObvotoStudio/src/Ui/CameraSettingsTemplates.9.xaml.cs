@@ -320,12 +320,12 @@ namespace Obvoto.Studio.Ui
                     }
                     if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
-                        // Maximum is applied before Value and Minimum after. The control can hold
+                        // Maximum and Minimum are applied before Value. The control can hold
                         // Value within its current limits, so changing this order can change which
                         // value ends up in the box when the limits and the value change together.
                         this.Update_MaxValue(obj.MaxValue, phase);
-                        this.Update_Value(obj.Value, phase);
                         this.Update_MinValue(obj.MinValue, phase);
+                        this.Update_Value(obj.Value, phase);
                     }
                 }
                 // The header icon is set even when the data root is null, because it does not
@@ -477,8 +477,8 @@ namespace Obvoto.Studio.Ui
                             {
                                 bindingObject.Update_IsEnabled(propValue.IsEnabled, DATA_CHANGED);
                                 bindingObject.Update_MaxValue(propValue.MaxValue, DATA_CHANGED);
-                                bindingObject.Update_Value(propValue.Value, DATA_CHANGED);
                                 bindingObject.Update_MinValue(propValue.MinValue, DATA_CHANGED);
+                                bindingObject.Update_Value(propValue.Value, DATA_CHANGED);
                             }
                         }
                         else
@@ -1107,13 +1107,13 @@ namespace Obvoto.Studio.Ui
                     }
                     if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
-                        // The slider's Maximum is set before its position and Minimum after, the
-                        // same order as the pan template. A RangeBase keeps Value within Minimum
+                        // The slider's Maximum and Minimum are set before its position, the same
+                        // order as the pan template. A RangeBase keeps Value within Minimum
                         // and Maximum, so reordering can change where the thumb lands when limits
                         // and position arrive together.
                         this.Update_SliderMaximum(obj.SliderMaximum, phase);
-                        this.Update_SliderPosition(obj.SliderPosition, phase);
                         this.Update_SliderMinimum(obj.SliderMinimum, phase);
+                        this.Update_SliderPosition(obj.SliderPosition, phase);
                         // The default position goes to the behaviour object, not to the slider. It
                         // is applied on every data change so the behaviour always sees the current
                         // default.

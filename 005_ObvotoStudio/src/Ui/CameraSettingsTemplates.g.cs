@@ -43,8 +43,8 @@ namespace Obvoto.Studio.Ui
                     if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                             this.Update_MaxValue(obj.MaxValue, phase);
-                        this.Update_Value(obj.Value, phase);
                         this.Update_MinValue(obj.MinValue, phase);
+                        this.Update_Value(obj.Value, phase);
                     }
                 }
                 this.Update_Obvoto_Icons_ObvotoIcons_ArrowHorizontal_Outlined_L("\uEA57", phase);
@@ -151,8 +151,8 @@ namespace Obvoto.Studio.Ui
                             {
                                         bindings.Update_IsEnabled(dataRoot.IsEnabled, DATA_CHANGED);
                                         bindings.Update_MaxValue(dataRoot.MaxValue, DATA_CHANGED);
-                                        bindings.Update_Value(dataRoot.Value, DATA_CHANGED);
                                         bindings.Update_MinValue(dataRoot.MinValue, DATA_CHANGED);
+                                        bindings.Update_Value(dataRoot.Value, DATA_CHANGED);
                             }
                                     } else {
                         switch (propName)   {
@@ -477,8 +477,8 @@ namespace Obvoto.Studio.Ui
                         if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                         {
                                 this.Update_SliderMaximum(obj.SliderMaximum, phase);
-                            this.Update_SliderPosition(obj.SliderPosition, phase);
                             this.Update_SliderMinimum(obj.SliderMinimum, phase);
+                            this.Update_SliderPosition(obj.SliderPosition, phase);
                             this.Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                         }
                     }
@@ -666,8 +666,8 @@ namespace Obvoto.Studio.Ui
                                         bindings.Update_AudioVideoState(dataRoot.AudioVideoState, DATA_CHANGED);
                                         bindings.Update_SliderStepSize(dataRoot.SliderStepSize, DATA_CHANGED);
                                         bindings.Update_SliderMaximum(dataRoot.SliderMaximum, DATA_CHANGED);
-                                        bindings.Update_SliderPosition(dataRoot.SliderPosition, DATA_CHANGED);
                                         bindings.Update_SliderMinimum(dataRoot.SliderMinimum, DATA_CHANGED);
+                                        bindings.Update_SliderPosition(dataRoot.SliderPosition, DATA_CHANGED);
                                         bindings.Update_SliderDefaultPosition(dataRoot.SliderDefaultPosition, DATA_CHANGED);
                             }
                                     } else {

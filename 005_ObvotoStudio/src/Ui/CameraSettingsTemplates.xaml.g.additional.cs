@@ -43,8 +43,8 @@ CameraSettingsTemplates.CameraSettingsTemplates_obj66_Bindings bindings = TryGet
                                 bindings.Update_AudioVideoState(funcObj.AudioVideoState, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(funcObj.SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(funcObj.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(funcObj.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(funcObj.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(funcObj.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(funcObj.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }
@@ -529,16 +529,16 @@ CameraSettingsTemplates.XamlBindingSetters.Set_Microsoft_UI_Xaml_Controls_Slider
                     {
                         Update_Cast_Root_To_SaturationSettingViewModel(obj, phase);
                     }
-                    // Maximum is assigned before Value, and Minimum after it. Each setter can
+                    // Maximum and Minimum are assigned before Value. Each setter can
                     // clamp Value, so changing this order changes which position the slider ends
                     // up holding when the range and position change together.
                     if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         Update_SliderMaximum(obj.SliderMaximum, phase);
+                        Update_SliderMinimum(obj.SliderMinimum, phase);
                         // Setting Value here also fires the two-way callback registered in
                         // Connect, which writes the same number back to SliderPosition.
                         Update_SliderPosition(obj.SliderPosition, phase);
-                        Update_SliderMinimum(obj.SliderMinimum, phase);
                         Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }
@@ -808,8 +808,8 @@ CameraSettingsTemplates.XamlBindingSetters.Set_Microsoft_UI_Xaml_Controls_Slider
                                 bindings.Update_AudioVideoState(funcObj.AudioVideoState, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(funcObj.SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(funcObj.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(funcObj.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(funcObj.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(funcObj.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(funcObj.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }

@@ -126,8 +126,8 @@ namespace Obvoto.Studio.Ui
                                 bindings.Update_AudioVideoState(data.AudioVideoState, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(data.SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(data.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(data.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(data.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(data.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(data.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }
@@ -554,8 +554,8 @@ namespace Obvoto.Studio.Ui
                     if((phase & ((1 << 31) | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         this.Update_SliderMaximum(obj.SliderMaximum, phase);
-                        this.Update_SliderPosition(obj.SliderPosition, phase);
                         this.Update_SliderMinimum(obj.SliderMinimum, phase);
+                        this.Update_SliderPosition(obj.SliderPosition, phase);
                         this.Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }

@@ -76,8 +76,8 @@ namespace Obvoto.Studio.Ui
                                 bindings.Update_UiUnit(((Obvoto.Studio.ViewModels.Settings.Camera.ExposureCompensationSettingViewModel)sender).UiUnit, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(((Obvoto.Studio.ViewModels.Settings.Camera.ExposureCompensationSettingViewModel)sender).SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(((Obvoto.Studio.ViewModels.Settings.Camera.ExposureCompensationSettingViewModel)sender).SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(((Obvoto.Studio.ViewModels.Settings.Camera.ExposureCompensationSettingViewModel)sender).SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(((Obvoto.Studio.ViewModels.Settings.Camera.ExposureCompensationSettingViewModel)sender).SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(((Obvoto.Studio.ViewModels.Settings.Camera.ExposureCompensationSettingViewModel)sender).SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(((Obvoto.Studio.ViewModels.Settings.Camera.ExposureCompensationSettingViewModel)sender).SliderDefaultPosition, DATA_CHANGED);
                             }
                         }
@@ -525,18 +525,18 @@ namespace Obvoto.Studio.Ui
                         Update_Cast_Root_To_ExposureCompensationSettingViewModel(obj, phase);
                     }
 
-                    // Maximum is set before Value, and Minimum after it. The slider keeps Value
+                    // Maximum and Minimum are set before Value. The slider keeps Value
                     // within Minimum..Maximum, so reordering these writes can change which number
                     // ends up in Value and is written back through the two-way callback.
                     if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         Update_SliderMaximum(obj.SliderMaximum, phase);
-                        Update_SliderPosition(obj.SliderPosition, phase);
                     }
 
                     if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         Update_SliderMinimum(obj.SliderMinimum, phase);
+                        Update_SliderPosition(obj.SliderPosition, phase);
                     }
 
                     if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)

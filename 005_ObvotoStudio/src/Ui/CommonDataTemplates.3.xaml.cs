@@ -171,8 +171,8 @@ namespace Obvoto.Studio.Ui
                                 bindingObj.Update_AudioVideoState(eventArgsTypedSender.AudioVideoState,DATA_CHANGED);
                                 bindingObj.Update_SliderStepSize(eventArgsTypedSender.SliderStepSize,DATA_CHANGED);
                                 bindingObj.Update_SliderMaximum(eventArgsTypedSender.SliderMaximum,DATA_CHANGED);
-                                bindingObj.Update_SliderPosition(eventArgsTypedSender.SliderPosition,DATA_CHANGED);
                                 bindingObj.Update_SliderMinimum(eventArgsTypedSender.SliderMinimum,DATA_CHANGED);
+                                bindingObj.Update_SliderPosition(eventArgsTypedSender.SliderPosition,DATA_CHANGED);
                                 bindingObj.Update_SliderDefaultPosition(eventArgsTypedSender.SliderDefaultPosition,DATA_CHANGED);
                             }
                         }
@@ -703,8 +703,8 @@ namespace Obvoto.Studio.Ui
                     if ((phase & ((1 << 0) | NOT_PHASED | DATA_CHANGED)) != 0)
                     {
                         Update_SliderMaximum(obj.SliderMaximum, phase);
-                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderMinimum(obj.SliderMinimum, phase);
+                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }

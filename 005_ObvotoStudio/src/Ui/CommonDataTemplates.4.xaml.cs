@@ -221,8 +221,8 @@ namespace Obvoto.Studio.Ui
                     if ((phase & ((1 << 0) | (1 << 30) | (1 << 31))) != 0)
                     {
                         Update_SliderMaximum(obj.SliderMaximum, phase);
-                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderMinimum(obj.SliderMinimum, phase);
+                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }
@@ -410,8 +410,8 @@ CompleteUpdate(phase);
                                 bindings.Update_AudioVideoState(data_root.AudioVideoState, DATA_CHANGED);
                                 bindings.Update_SliderStepSize(data_root.SliderStepSize, DATA_CHANGED);
                                 bindings.Update_SliderMaximum(data_root.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(data_root.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(data_root.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(data_root.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(data_root.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }

@@ -64,11 +64,11 @@ namespace Obvoto.Studio.Ui
 
                     if ((phase & (global::System.Int32)(-1073741823)) != 0)
                     {
-                        // Maximum is applied before Value. This way a new position above the
-                        // previous maximum is not clamped to the old range when it is assigned.
+                        // Maximum and Minimum are applied before Value. This way a new position
+                        // outside the previous range is not clamped to it when it is assigned.
                         Update_SliderMaximum(obj.SliderMaximum, phase);
-                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderMinimum(obj.SliderMinimum, phase);
+                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }
@@ -343,8 +343,8 @@ namespace Obvoto.Studio.Ui
                 
                 
                                 bindings.Update_SliderMaximum(obj.SliderMaximum, DATA_CHANGED);
-                                bindings.Update_SliderPosition(obj.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderMinimum(obj.SliderMinimum, DATA_CHANGED);
+                                bindings.Update_SliderPosition(obj.SliderPosition, DATA_CHANGED);
                                 bindings.Update_SliderDefaultPosition(obj.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }
@@ -782,8 +782,8 @@ namespace Obvoto.Studio.Ui
                     if ((phase & (global::System.Int32)(-1073741823)) != 0)
                     {
                         Update_SliderMaximum(obj.SliderMaximum, phase);
-                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderMinimum(obj.SliderMinimum, phase);
+                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }

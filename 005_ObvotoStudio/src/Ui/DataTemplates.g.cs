@@ -647,8 +647,8 @@ UpdateChildListeners_Settings(null);
                     if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         Update_SliderMaximum(obj.SliderMaximum, phase);
-                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderMinimum(obj.SliderMinimum, phase);
+                        Update_SliderPosition(obj.SliderPosition, phase);
                         Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }

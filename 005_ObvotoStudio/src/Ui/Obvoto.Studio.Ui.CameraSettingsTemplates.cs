@@ -464,10 +464,10 @@ bindingsTracking.ReleaseAllListeners();
                         // The slider coerces Value into its current Minimum..Maximum range, so
                         // this order matters. With an old range of 0..100, setting position 150
                         // before raising Maximum to 200 would clamp it to 100, which is why
-                        // Maximum goes first.
+                        // Maximum and Minimum go first.
                         this.Update_SliderMaximum(obj.SliderMaximum, phase);
-                        this.Update_SliderPosition(obj.SliderPosition, phase);
                         this.Update_SliderMinimum(obj.SliderMinimum, phase);
+                        this.Update_SliderPosition(obj.SliderPosition, phase);
                         this.Update_SliderDefaultPosition(obj.SliderDefaultPosition, phase);
                     }
                 }
@@ -692,8 +692,8 @@ private global::Obvoto.Studio.ViewModels.IAudioVideoState cache_AudioVideoState;
                         bindings.Update_AudioVideoState(obj.AudioVideoState, DATA_CHANGED);
                         bindings.Update_SliderStepSize(obj.SliderStepSize, DATA_CHANGED);
                         bindings.Update_SliderMaximum(obj.SliderMaximum, DATA_CHANGED);
-                        bindings.Update_SliderPosition(obj.SliderPosition, DATA_CHANGED);
                         bindings.Update_SliderMinimum(obj.SliderMinimum, DATA_CHANGED);
+                        bindings.Update_SliderPosition(obj.SliderPosition, DATA_CHANGED);
                         bindings.Update_SliderDefaultPosition(obj.SliderDefaultPosition, DATA_CHANGED);
                             }
                         }
