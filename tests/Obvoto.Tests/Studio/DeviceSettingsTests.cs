@@ -126,6 +126,21 @@ public class DeviceSettingsTests
 	}
 
 	[Fact]
+	public async Task ACaptureCardThatNeedsTheVrrSwitch_ListsItsVrrMode_AndWritesTheChoice()
+	{
+		_device.RequiresVRRSwitchAsync().Returns(true);
+		_device.GetEDIDVRRModeAsync().Returns(EGAVDS_EDID_VRR_MODE.EGAVDS_EDID_VRR_MODE_AUTO);
+		_device.SetEDIDVRRModeAsync(EGAVDS_EDID_VRR_MODE.EGAVDS_EDID_VRR_MODE_OFF).Returns(true);
+		var video = await VideoSettingCategoryViewModel.CreateSettingsAsync(_device, _dispatcher, Substitute.For<IEDIDModelFactory>(), Substitute.For<IYearlyStatisticsRecorder>(),
+			Substitute.For<IAudioVideoState>(), SettingsTests.Open(new MockFileSystem()), Substitute.For<ILocalizationManager>(), Substitute.For<IRegionalSettingsProvider>());
+
+		var vrr = Assert.IsType<VRRModeSettingViewModel>(Assert.Single(video));
+		vrr.SelectedMode = vrr.Modes.Single(mode => mode.Value == EGAVDS_EDID_VRR_MODE.EGAVDS_EDID_VRR_MODE_OFF);
+
+		await _device.Received(1).SetEDIDVRRModeAsync(EGAVDS_EDID_VRR_MODE.EGAVDS_EDID_VRR_MODE_OFF);
+	}
+
+	[Fact]
 	public void ACamerasRecordingFramerateCap_IsReadBack_AndLeavesTheCaptureCardCapAlone()
 	{
 		_device.Info.Returns(new VideoDeviceInfo("cam-1", "Facecam MK.2", EGAVDS_OBVOTO_DEVICE_TYPE.EGAVDS_OBVOTO_DEVICE_TYPE_FACECAM_MK2, "SN1", "", 0, 0, default, "", "", IsCameraDevice: true));

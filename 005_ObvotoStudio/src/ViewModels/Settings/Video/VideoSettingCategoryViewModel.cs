@@ -71,13 +71,15 @@ internal class VideoSettingCategoryViewModel : CaptureSettingCategoryViewModel
             var colorRangeTask = ColorRangeSettingViewModel.TryCreateAsync(model, dispatcher, audioVideoState);
             var edidModeTask = EDIDModeSettingViewModel.TryCreateAsync(model, dispatcher, audioVideoState);
             var customEdidTask = CustomEDIDSettingViewModel.TryCreateAsync(model, dispatcher, edidModelFactory, audioVideoState);
+            var vrrModeTask = VRRModeSettingViewModel.TryCreateAsync(model, dispatcher, audioVideoState);
 
-            await Task.WhenAll(colorRangeTask, edidModeTask, customEdidTask);
+            await Task.WhenAll(colorRangeTask, edidModeTask, customEdidTask, vrrModeTask);
 
             videoDeviceSettings = new List<SettingItemViewModel>(5);
             Add(videoDeviceSettings, await colorRangeTask);
             Add(videoDeviceSettings, await edidModeTask);
             Add(videoDeviceSettings, await customEdidTask);
+            Add(videoDeviceSettings, await vrrModeTask);
         }
 
         // When no setting is supported, a fresh empty collection is returned instead of the built
