@@ -95,6 +95,8 @@ namespace Obvoto.Studio.Views
                 CreatePowerStateBinding(isPoweredOn => PrompterPowerToggle.ButtonToolTip(isPoweredOn)));
             powerButton.SetBinding(ToolTipService.ToolTipProperty,
                 CreatePowerStateBinding(isPoweredOn => PrompterPowerToggle.ButtonToolTip(isPoweredOn)));
+            powerButton.SetBinding(ButtonBase.CommandProperty,
+                CreateBinding($"{nameof(DeviceNavigationEntry.PowerState)}.{nameof(INavigationPowerState.TogglePowerCommand)}", BindingMode.OneWay));
 
             // The first column takes the remaining width for the title, and the Auto column keeps
             // the power button at its own size on the right.
