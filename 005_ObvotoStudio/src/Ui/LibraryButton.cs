@@ -22,7 +22,7 @@ public sealed partial class LibraryButton : Button
         nameof(BackgroundImage),
         typeof(BitmapImage),
         typeof(LibraryButton),
-        new PropertyMetadata(new BitmapImage()));
+        new PropertyMetadata(null));
 
     public static readonly DependencyProperty HasBackgroundImageProperty = DependencyProperty.Register(
         nameof(HasBackgroundImage),
@@ -53,6 +53,7 @@ public sealed partial class LibraryButton : Button
     public LibraryButton()
     {
         this.InitializeComponent();
+        BackgroundImage = new BitmapImage();
         this.Loaded += OnLoaded;
         this.Unloaded += OnUnloaded;
     }
