@@ -425,8 +425,15 @@ internal class AudioMixModel : IAudioMixModel, IDisposable, INotifyUpdated
         }
 
         // Delete before create so a replaced endpoint does not keep a pipeline next to the new
-        // one; if the model is now null, both steps only log and return.
-        UnloadOutputDevice(reloadableDevice.AudioDeviceModel);
+        // one. The delete goes by DeviceId, which still names the endpoint the old pipeline was
+        // built on while the model change is raised; if the model is now null, the create only
+        // logs and returns.
+        if (!_audioPipelines.DeletePipeline(AudioDeviceInfo, reloadableDevice.DeviceId))
+        {
+            _logger.LogWarning("Failed to delete pipeline on reload for output device {DeviceId} in mix {MixId}.",
+                               reloadableDevice.DeviceId,
+                               AudioMixId);
+        }
         LoadOutputDevice(reloadableDevice.AudioDeviceModel);
     }
 
