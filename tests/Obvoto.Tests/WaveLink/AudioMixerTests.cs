@@ -7,6 +7,7 @@ using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInputMix;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
 using Obvoto.WaveLink.AppLogic.Models.IODevices;
+using Obvoto.WaveLink.AppLogic.Models.Utility;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.AudioPipelines;
 using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
@@ -17,7 +18,8 @@ using Xunit;
 namespace Obvoto.Tests.WaveLink;
 
 // The mixer behind the mixing table links every channel to every mix, keeps the software pool's
-// limit and saves which mixes each channel plays in.
+// limit and saves which mixes each channel plays in; endpoint volumes are pushed through a
+// last-wins queue.
 public class AudioMixerTests
 {
 	private readonly IAudioMixModelFactory _mixFactory = Substitute.For<IAudioMixModelFactory>();
@@ -75,6 +77,33 @@ public class AudioMixerTests
 		Assert.False(_mixer.AddSoftwareInput("Ninth").IsValid);
 		Assert.False(_mixer.AddAudioMix("Sixth").IsValid);
 		Assert.Equal(40, _mixer.InputMixes.Count);
+	}
+
+	[Fact]
+	public async Task VolumeQueue_KeepsDispatchingAfterTheCallbackTimesOut()
+	{
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<float>();
+		using var queue = new LastWinsQueue<float>((volume, _) =>
+		{
+			sent.Enqueue(volume);
+			// The first push times out on a token of its own.
+			return sent.Count == 1 ? Task.FromCanceled(new CancellationToken(canceled: true)) : Task.CompletedTask;
+		}, TimeSpan.FromMilliseconds(10));
+
+		queue.Enqueue(0.5f);
+		await WaitUntil(() => sent.Count == 1);
+		queue.Enqueue(0.8f);
+		await WaitUntil(() => sent.Count == 2);
+
+		Assert.Equal([0.5f, 0.8f], sent);
+	}
+
+	private static async Task WaitUntil(Func<bool> condition)
+	{
+		for (var i = 0; i < 200 && !condition(); i++)
+		{
+			await Task.Delay(10);
+		}
 	}
 
 	private static IAudioMixModel Mix(string id)
