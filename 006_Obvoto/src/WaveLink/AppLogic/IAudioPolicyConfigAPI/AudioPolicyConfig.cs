@@ -86,17 +86,9 @@ public class AudioPolicyConfig : IAudioPolicyConfig
 
         // When the process already carries a persisted endpoint ID, clear it before setting the new
         // one, then read it back to confirm the set stuck.
-        // A process without an audio policy entry is a normal case and is not pinned here. An
-        // unchanged pin is not re-set unless the caller forces it.
+        // A process without an audio policy entry is a normal case: it has no pin yet and gets its
+        // first one here. An unchanged pin is not re-set unless the caller forces it.
         EndpointReadOutcome readOutcome = ReadPersistedEndpoint(processId, out string existing);
-
-        // A process with no policy entry is left alone and reported as NotApplicable, not as a
-        // failure.
-        if (readOutcome == EndpointReadOutcome.NoAudioPolicyEntry)
-        {
-            // The process has no audio policy entry, so there is nothing to pin.
-            return AudioEndpointPinResult.NotApplicable;
-        }
 
         if (readOutcome == EndpointReadOutcome.Failed)
         {
@@ -138,6 +130,14 @@ public class AudioPolicyConfig : IAudioPolicyConfig
             if (!IsProcessAlive(processId))
             {
                 _log.LogDebug(ex, "Skipping persisted default audio endpoint set for exited process {ProcessId} and device {DeviceId}", processId, deviceId);
+                return AudioEndpointPinResult.NotApplicable;
+            }
+
+            // A process with no policy entry that Windows will not give a first pin is reported as
+            // NotApplicable, not as a failure, and is left to later session events.
+            if (readOutcome == EndpointReadOutcome.NoAudioPolicyEntry)
+            {
+                _log.LogDebug(ex, "No audio policy entry for process {ProcessId}; device {DeviceId} could not be pinned yet.", processId, deviceId);
                 return AudioEndpointPinResult.NotApplicable;
             }
 
