@@ -74,10 +74,9 @@ internal partial class AudioPluginHostService : IAudioPluginHostService, IInitia
 					// fractions, takes the restore branch.
 					if (value == 1f)
 					{
-						// The list is cleared before it is refilled, so it only ever holds the
-						// mixes muted by the most recent start. A second start without a stop in
-						// between forgets the first set of mixes, and they stay muted.
-						_soundCheckMutedInputMixes.Clear();
+						// The set is only cleared by the restore, so a second start without a stop
+						// in between keeps the mixes of the first; those are muted by now and are
+						// not added again.
 						foreach (var mix in _audioMixer.Mixes)
 						{
 							var inputMix = _audioMixer.InputMixes.FirstOrDefault(im => im.AudioInputId == input.InputId
