@@ -292,15 +292,15 @@ internal class AudioDeviceManager : IAudioDeviceManager, IInitializable, IDispos
         {
             if (_allAudioDevices.TryGetValue(deviceId, out var device))
             {
-                // Device-added notifications carry no state, so the state held by the model before
+                // Update state and raise event
+                device.RefreshState();
+                // Device-added notifications carry no state, so the state the model holds after the
                 // refresh is reported as the new state.
                 if (newState == null)
                 {
                     DEVICE_STATE state = device.DeviceState;
                     newState = state;
                 }
-                // Update state and raise event
-                device.RefreshState();
                 RaiseAudioDeviceStateUpdated(new AudioDeviceUpdate(device, newState.Value));
                 RaiseAudioDeviceChange(device, DeviceAction.Updated);
                 _log.LogInformation("Updated device '{DisplayName}' to state {DeviceState} with ID: {DeviceId}", device.Name, newState, deviceId);
