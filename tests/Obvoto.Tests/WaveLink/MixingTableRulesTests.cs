@@ -1,12 +1,16 @@
+using NSubstitute;
+using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
 using Obvoto.WaveLink.AppLogic.Models.Utility;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
+using Obvoto.WaveLink.AppLogic.Services.DeviceSupport;
+using Obvoto.WaveLink.AppLogic.Services.HardwareMixingObserver;
 using Obvoto.WaveLink.AppLogic.Settings;
 using Xunit;
 
 namespace Obvoto.Tests.WaveLink;
 
-// The mixing table offers inputs by the shared software pool, picks the main output by priority
-// and snaps faders to the device's lookup table.
+// The mixing table offers inputs by the shared software pool and mixes by the mixer's limit,
+// picks the main output by priority and snaps faders to the device's lookup table.
 public class MixingTableRulesTests
 {
 	[Fact]
@@ -29,6 +33,18 @@ public class MixingTableRulesTests
 		Assert.True(InputPoolCapacity.CanAddWaveHardwarePoolInput(full));
 		Assert.False(InputPoolCapacity.CanAddWaveHardwarePoolInput(full with { IsHardwareMixingEnabled = true }));
 		Assert.False(InputPoolCapacity.CanAddExternalHardwareInput(new InputPoolUsage(0, 4, 0, false)));
+	}
+
+	[Fact]
+	public void MixCapacity_FollowsTheMixersLimit()
+	{
+		IAudioMixModel[] mixes = [Substitute.For<IAudioMixModel>(), Substitute.For<IAudioMixModel>(), Substitute.For<IAudioMixModel>()];
+		var mixer = Substitute.For<IAudioMixer>();
+		mixer.MaxOutputMixes.Returns(3);
+		mixer.Mixes.Returns(mixes);
+		using var capacity = new InputChannelCapacity(mixer, Substitute.For<IAudioDeviceManager>(), Substitute.For<IHardwareMixingObserverService>(), Substitute.For<IDeviceSupportService>());
+
+		Assert.False(capacity.CanAddOutputMix);
 	}
 
 	[Fact]

@@ -68,10 +68,10 @@ internal sealed class InputChannelCapacity : IInputChannelCapacity, IDisposable
         GetAddableHardwareInputs().Any(device => device.WaveDeviceType != WaveDeviceType.NoWaveDevice);
 
     /// <summary>
-    /// Five is the fixed mix limit, so adding is allowed while four or fewer mixes exist; a
-    /// connected DFU device blocks it.
+    /// Adding is allowed while fewer mixes exist than the mixer's limit; a connected DFU device
+    /// blocks it.
     /// </summary>
-    public bool CanAddOutputMix => !_isDfuDeviceConnected && _audioMixer.Mixes.Count < 5;
+    public bool CanAddOutputMix => !_isDfuDeviceConnected && _audioMixer.Mixes.Count < _audioMixer.MaxOutputMixes;
 
     public IReadOnlyList<IMMAudioDeviceModel> GetAddableHardwareInputs()
     {
