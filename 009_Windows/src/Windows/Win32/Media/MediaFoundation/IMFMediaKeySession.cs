@@ -13,15 +13,15 @@ public interface IMFMediaKeySession
     /// </summary>
     void GetError(out ushort code, out uint systemCode);
 
-    object KeySystem
+    string KeySystem
     {
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)]
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         get;
     }
 
-    object SessionId
+    string SessionId
     {
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)]
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         get;
     }
     /// <summary>

@@ -12,15 +12,15 @@ public interface IMFMediaKeySession2 : IMFMediaKeySession
 {
     new void GetError(out ushort code, out uint systemCode);
 
-    new object KeySystem
+    new string KeySystem
     {
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)]
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         get;
     }
 
-    new object SessionId
+    new string SessionId
     {
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)]
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         get;
     }
     new void Update(in byte key, uint cb);

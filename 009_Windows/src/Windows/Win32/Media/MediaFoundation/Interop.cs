@@ -18,11 +18,10 @@ public interface IMFMediaKeySession2 : IMFMediaKeySession
     /// </summary>
     unsafe void GetError(out ushort code, out uint systemCode);
     /// <summary>
-    /// MarshalAs IUnknown hands back a runtime callable wrapper for whatever interface pointer the
-    /// slot returns. Callers must cast or query it themselves.
+    /// MarshalAs BStr copies the BSTR the slot returns into a string and frees the native one.
     /// </summary>
-    new object KeySystem { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] get; }
-    new object SessionId { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] get; }
+    new string KeySystem { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+    new string SessionId { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
     /// <summary>
     /// "in byte" passes the address of the first byte of the caller's buffer. cb must be the byte
     /// length of that whole buffer, not 1. A mismatch lets the native side read past the data.

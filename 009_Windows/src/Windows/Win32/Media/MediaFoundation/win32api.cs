@@ -513,14 +513,14 @@ public interface IMFMediaKeySession
     /// Both codes come back as out values and are only meaningful when the call does not throw.
     /// </summary>
     void GetError(out ushort code, out uint systemCode);
-    object KeySystem
+    string KeySystem
     {
-        [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)]
+        [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         get;
     }
-    object SessionId
+    string SessionId
     {
-        [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)]
+        [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         get;
     }
     /// <summary>
