@@ -5,9 +5,9 @@ public partial struct D3D12_VIDEO_DECODE_REFERENCE_FRAMES
 {
     public uint NumTexture2Ds;
 
-    public Windows.Win32.Graphics.Direct3D12.ID3D12Resource[] ppTexture2Ds;
+    public unsafe Windows.Win32.Graphics.Direct3D12.ID3D12Resource_unmanaged** ppTexture2Ds;
 
     public unsafe uint* pSubresources;
 
-    public ID3D12VideoDecoderHeap[] ppHeaps;
+    public unsafe ID3D12VideoDecoderHeap_unmanaged** ppHeaps;
 }

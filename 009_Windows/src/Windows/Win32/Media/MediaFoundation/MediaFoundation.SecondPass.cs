@@ -51,17 +51,16 @@ namespace Windows.Win32.Media.MediaFoundation
         /// </summary>
         public uint NumTexture2Ds;
         /// <summary>
-        /// Arrays in a struct marshal as pointers to native arrays, so the native side sees only
-        /// the first NumTexture2Ds entries; ppTexture2Ds, pSubresources and ppHeaps must each hold
-        /// at least that many.
+        /// Pointers to native arrays, so the native side reads only the first NumTexture2Ds
+        /// entries; ppTexture2Ds, pSubresources and ppHeaps must each hold at least that many.
         /// </summary>
-        public ID3D12Resource[] ppTexture2Ds;
+        public unsafe ID3D12Resource_unmanaged** ppTexture2Ds;
         /// <summary>
         /// Raw pointer rather than array: the caller owns this memory and must keep it pinned or
         /// allocated for as long as the native call may read it.
         /// </summary>
         public unsafe uint* pSubresources;
-        public ID3D12VideoDecoderHeap[] ppHeaps;
+        public unsafe ID3D12VideoDecoderHeap_unmanaged** ppHeaps;
     }
 
     /// <summary>
