@@ -119,7 +119,7 @@ public sealed class DetailedTimingDescriptor
     /// <summary>
     ///     Pixel clock in kHz.
     /// </summary>
-    public ushort PixelClockKHz { get; init; }
+    public uint PixelClockKHz { get; init; }
 
     /// <summary>
     ///     Horizontal active width.

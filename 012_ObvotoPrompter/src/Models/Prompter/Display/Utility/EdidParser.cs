@@ -148,7 +148,7 @@ public static class EdidParser
 
             list.Add(new DetailedTimingDescriptor
             {
-                PixelClockKHz = (ushort)(pixelClock10kHz * 10),
+                PixelClockKHz = (uint)(pixelClock10kHz * 10),
                 HorizontalActive = hActive,
                 VerticalActive = vActive
             });
