@@ -62,6 +62,8 @@ public static class EditorContentCommandExtensions
 
             EditorContentCommand.Locale => _apiPath + ".setLocale({0})",
 
+            EditorContentCommand.AccentColor => _apiPath + ".setAccentColor({0})",
+
             EditorContentCommand.AutosaveInterval => _apiPath + ".setAutosaveInterval({0})",
 
             EditorContentCommand.Selection => _apiPath + ".setSelection({0}, {1})",
@@ -160,6 +162,8 @@ public static class EditorContentCommandExtensions
             EditorContentCommand.Strings => _apiPath + ".getStrings()",
 
             EditorContentCommand.Locale => _apiPath + ".getLocale()",
+
+            EditorContentCommand.AccentColor => _apiPath + ".getAccentColor()",
 
             EditorContentCommand.AutosaveInterval => _apiPath + ".getAutosaveInterval()",
 
