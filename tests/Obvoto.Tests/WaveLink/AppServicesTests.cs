@@ -16,6 +16,8 @@ using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.WaveLink;
 using Obvoto.WaveLink.AppLogic.Datatypes;
 using Obvoto.WaveLink.AppLogic.Models;
+using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInput;
+using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioInputMix;
 using Obvoto.WaveLink.AppLogic.Models.Configuration.AudioMix;
 using Obvoto.WaveLink.AppLogic.Models.IODevices;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
@@ -34,12 +36,42 @@ using Xunit;
 namespace Obvoto.Tests.WaveLink;
 
 // The services as App.RegisterServices (with AppLogicServices.Register) registers them build the mixing
-// table with a mix (whose view model reaches the Wave Cast remote mixer) and Wave Link's plug-in server; only what
-// calls Windows, WinUI or the native engines is faked.
+// table with a mix (whose view model reaches the Wave Cast remote mixer), which keeps the user's channel order when
+// it reloads, and Wave Link's plug-in server; only what calls Windows, WinUI or the native engines is faked.
 public class AppServicesTests
 {
 	[Fact]
 	public void MixingTableAndWebSocketService_ResolveFromAppsRegistrations()
+	{
+		using var provider = BuildProvider(out var dispatcher);
+		provider.GetRequiredService<IAudioMixer>().AddAudioMix("Stream Mix");
+
+		Assert.Equal(["Stream Mix"], provider.GetRequiredService<MixingTableViewModel>().OutputMixList.Select(mix => mix.Name));
+		// The plug-in server's remote mixer handler starts tracking the remote mixer.
+		new RemoteMixerChangeTracker(provider.GetRequiredService<IWaveCastEngine>(), dispatcher).Start(provider.GetRequiredService<Lazy<RemoteMixerViewModel>>().Value);
+		// WebSocketService gets all its services (its constructor then reads the WinUI application's resources, which
+		// can't run here).
+		Assert.All(typeof(WebSocketService).GetConstructors().Single().GetParameters(), p => provider.GetRequiredService(p.ParameterType));
+	}
+
+	[Fact]
+	public void MixingTable_KeepsTheUsersChannelOrderWhenReloaded()
+	{
+		using var provider = BuildProvider(out _);
+		var mixer = provider.GetRequiredService<IAudioMixer>();
+		mixer.AddAudioMix("Stream Mix");
+		mixer.AddSoftwareInput("System");
+		mixer.AddSoftwareInput("Music");
+		var table = provider.GetRequiredService<MixingTableViewModel>();
+		var order = table.InputChannelList.Select(channel => channel.Id).Reverse().ToList();
+		((IMixingTableViewModel)table).MoveInputChannel(1, 0);
+
+		table.ReloadFromAudioMixer();
+
+		Assert.Equal(order, table.InputChannelList.Select(channel => channel.Id));
+	}
+
+	private static ServiceProvider BuildProvider(out IDispatcherQueueWrapper dispatcher)
 	{
 		var config = Substitute.For<IApplicationConfiguration>();
 		config.SettingsFilePath.Returns("/appdata/settings.json");
@@ -49,7 +81,7 @@ public class AppServicesTests
 		var services = new ServiceCollection();
 		typeof(App).GetMethod("RegisterServices", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(app, [services]);
 
-		var dispatcher = Substitute.For<IDispatcherQueueWrapper>();
+		dispatcher = Substitute.For<IDispatcherQueueWrapper>();
 		dispatcher.TryEnqueue(Arg.Any<DispatcherQueueHandler>()).Returns(call =>
 		{
 			call.Arg<DispatcherQueueHandler>()();
@@ -59,19 +91,15 @@ public class AppServicesTests
 		audioEngine.GetOpenHidDevices().Returns(new ConcurrentDictionary<string, IHidDeviceModel>());
 		var mixes = Substitute.For<IAudioMixModelFactory>();
 		mixes.Create(Arg.Any<string>(), Arg.Any<string>(), Arg.Any<IAudioPipelines>()).Returns(call => Mix(call.ArgAt<string>(0)));
-		services.AddSingleton(dispatcher).AddSingleton(audioEngine).AddSingleton(mixes).AddSingleton<IFileSystem>(new MockFileSystem())
+		var inputs = Substitute.For<IAudioInputModelFactory>();
+		inputs.Create(Arg.Any<string>()).Returns(call => Input(call.Arg<string>()));
+		var links = Substitute.For<IAudioInputMixModelFactory>();
+		links.New(Arg.Any<IAudioInputModel>(), Arg.Any<IAudioMixModel>()).Returns(call => Link(call.ArgAt<IAudioInputModel>(0), call.ArgAt<IAudioMixModel>(1)));
+		services.AddSingleton(dispatcher).AddSingleton(audioEngine).AddSingleton(mixes).AddSingleton(inputs).AddSingleton(links).AddSingleton<IFileSystem>(new MockFileSystem())
 			.AddSingleton(Substitute.For<ILocalizationManager>()).AddSingleton(Substitute.For<IAppThemeWatcher>()).AddSingleton(Substitute.For<IAppCapabilityWrapperFactory>())
 			.AddSingleton(Substitute.For<IAudioDeviceManager, IConfigurationChangeSource>()).AddSingleton(Substitute.For<IEventTrackerService>())
 			.AddSingleton(Substitute.For<IAudioPluginHostService>()).AddSingleton(Substitute.For<IWaveCastEngine>());
-		using var provider = services.BuildServiceProvider();
-		provider.GetRequiredService<IAudioMixer>().AddAudioMix("Stream Mix");
-
-		Assert.Equal(["Stream Mix"], provider.GetRequiredService<MixingTableViewModel>().OutputMixList.Select(mix => mix.Name));
-		// The plug-in server's remote mixer handler starts tracking the remote mixer.
-		new RemoteMixerChangeTracker(provider.GetRequiredService<IWaveCastEngine>(), dispatcher).Start(provider.GetRequiredService<Lazy<RemoteMixerViewModel>>().Value);
-		// WebSocketService gets all its services (its constructor then reads the WinUI application's resources, which
-		// can't run here).
-		Assert.All(typeof(WebSocketService).GetConstructors().Single().GetParameters(), p => provider.GetRequiredService(p.ParameterType));
+		return services.BuildServiceProvider();
 	}
 
 	private static IAudioMixModel Mix(string id)
@@ -85,5 +113,30 @@ public class AppServicesTests
 		mix.Device.Returns(device);
 		mix.OutputDevicesSink.Returns(new ReadOnlyObservableCollection<IOutputDevice>([]));
 		return mix;
+	}
+
+	private static IAudioInputModel Input(string name)
+	{
+		var input = Substitute.For<IVirtualAudioInputModel>();
+		var inputId = AudioInputId.New(Guid.NewGuid().ToString());
+		input.InputId.Returns(inputId);
+		input.Name.Returns(name);
+		input.AudioDeviceType.Returns(AudioDeviceType.WaveSoftwareInputDevice);
+		input.AudioSessions.Returns(new ReadOnlyObservableCollection<AudioAppModel>([]));
+		input.PluginConfigsLock.Returns(new Lock());
+		input.UserAudioPluginConfigurations.Returns(new ReadOnlyObservableCollection<EWLWFilterConfiguration>([]));
+		return input;
+	}
+
+	private static IAudioInputMixModel Link(IAudioInputModel input, IAudioMixModel mix)
+	{
+		// Read before configuring: a substitute's call inside Returns would be taken for the configured one.
+		var inputId = input.InputId;
+		var mixId = mix.AudioMixId;
+		var link = Substitute.For<IAudioInputMixModel>();
+		link.AudioInputModel.Returns(input);
+		link.AudioInputId.Returns(inputId);
+		link.AudioMixId.Returns(mixId);
+		return link;
 	}
 }

@@ -194,27 +194,29 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 		_remoteMixerSyncService = remoteMixerSyncService;
 		_waveCastAudioRouter = waveCastAudioRouter;
 
-		// Any change to the mix list, whether an add, remove, move or clear, refreshes capacity,
-		// saves the order and updates the Stream Deck export. Drag reorders through MoveOutputMix
-		// are saved this way too.
-		OutputMixList.CollectionChanged += (_, _) =>
+		// Any change to the mix list, whether an add, remove, move or clear, refreshes capacity
+		// and updates the Stream Deck export; all but a clear save the order, so a reload keeps the
+		// saved order to sort by. Drag reorders through MoveOutputMix are saved this way too.
+		OutputMixList.CollectionChanged += (_, e) =>
 		{
 			if (_isDisposed)
 				return;
 
 			RefreshAddCapacity();
-			SaveOutputMixesSorting();
+			if (e.Action != NotifyCollectionChangedAction.Reset)
+				SaveOutputMixesSorting();
 			ExportToStreamDeckViewModel.RefreshMixes();
 		};
 		// Also rechecks the disconnected XLR Pro flag, because that flag depends on which inputs
-		// are listed.
-		InputChannelList.CollectionChanged += (_, _) =>
+		// are listed. As with the mixes, a clear does not save the order.
+		InputChannelList.CollectionChanged += (_, e) =>
 		{
 			if (_isDisposed)
 				return;
 
 			RefreshAddCapacity();
-			SaveInputChannelsSorting();
+			if (e.Action != NotifyCollectionChangedAction.Reset)
+				SaveInputChannelsSorting();
 			RefreshHasDisconnectedXLRProInputChannels();
 		};
 
