@@ -8,10 +8,12 @@ using Obvoto.BaseClasses.Core.Networking.WebSocket;
 using Obvoto.BaseClasses.Core.Networking.WebSocket.JsonRpc;
 using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI;
+using Obvoto.BaseClasses.WinUI.Wrappers;
 using Obvoto.Tests.Shared;
 using Obvoto.WaveLink.AppLogic.Models.Soundboard;
 using Obvoto.WaveLink.AppLogic.Services.AudioMixing;
 using Obvoto.WaveLink.AppLogic.Services.Soundboard;
+using Obvoto.WaveLink.Services;
 using Obvoto.WaveLink.Services.WebSocket;
 using Obvoto.WaveLink.Services.WebSocket.Dto;
 using Obvoto.WaveLink.Services.WebSocket.Handlers;
@@ -21,7 +23,8 @@ namespace Obvoto.Tests.WaveLink;
 
 // Wave Link's request handlers, registered on the shared JSON-RPC server as WebSocketService registers
 // them, answer a plug-in client over a WebSocket on 127.0.0.1; the soundboard's are backed by the real soundboard
-// service (no output input is chosen, so a trigger plays nothing and says why).
+// service (no output input is chosen, so a trigger plays nothing and says why), the window mode's by a stand-in for
+// the window navigation (the windows are WinUI's).
 public sealed class WebSocketTests : IAsyncLifetime
 {
     private readonly IJsonRpcServer _server = new ServiceCollection()
@@ -35,6 +38,7 @@ public sealed class WebSocketTests : IAsyncLifetime
     private readonly MockFileSystem _files = new();
     private readonly List<SoundboardTriggerBlockReason> _blocked = [];
     private readonly ISoundArtworkImageProvider _artwork = Substitute.For<ISoundArtworkImageProvider>();
+    private readonly IWindowNavigationService _navigation = Substitute.For<IWindowNavigationService>();
     private SettingsService _settings = null!;
     private SoundboardService _soundboard = null!;
 
@@ -51,11 +55,15 @@ public sealed class WebSocketTests : IAsyncLifetime
         _soundboard.AddSound("/sounds/air horn.mp3");
         _soundboard.TriggerBlocked += (_, e) => _blocked.Add(e.Reason);
 
+        var dispatcher = Substitute.For<IDispatcherQueueWrapper>();
+        dispatcher.EnqueueAsync(Arg.Any<Func<Task>>()).Returns(call => call.Arg<Func<Task>>()());
+
         _server.AddJsonSerializerContexts(DtoSerializerContext.Default);
         IRequestHandler[] handlers =
         [
             new ApplicationInfoRequestHandler(appConfig),
             new SoundboardRequestHandler(_soundboard, _artwork, TimeProvider.System, NullLogger<SoundboardRequestHandler>.Instance),
+            new WindowModeRequestHandler(_navigation, dispatcher),
         ];
         foreach (var handler in handlers)
         {
@@ -93,6 +101,15 @@ public sealed class WebSocketTests : IAsyncLifetime
         Assert.Equal(2417, info.GetProperty("build").GetInt32());
         Assert.Equal(3, info.GetProperty("interfaceRevision").GetInt32());
         Assert.Equal(-32601, unknown.GetProperty("error").GetProperty("code").GetInt32());
+    }
+
+    [Fact]
+    public async Task Client_SetsTheFullSizedWindowMode()
+    {
+        var answer = await _client.SendJsonAsync("""{"jsonrpc":"2.0","id":1,"method":"setWindowMode","params":{"windowMode":"fullSized"}}""");
+
+        Assert.True(answer.TryGetProperty("result", out _));
+        _navigation.Received().SetDesiredState(AppNavigationState.Main, null);
     }
 
     [Fact]

@@ -104,6 +104,10 @@ internal sealed class WindowModeRequestHandler : IRequestHandler
         {
             _navigationService.OpenOrFocusHorizontalCompactView();
         }
+        else
+        {
+            _navigationService.SetDesiredState(AppNavigationState.Main, null);
+        }
 
         return Task.CompletedTask;
     }
