@@ -131,6 +131,25 @@ public class WaveCastRoutingTests
 		Assert.Equal(3, pushed.Count);
 	}
 
+	[Fact]
+	public void RemoteEffects_AWriteThePeerRejects_IsShownUndoneWhenTheHoldRunsOut()
+	{
+		var clock = new FakeTimeProvider();
+		var panel = new RemoteChannelEffectsViewModel((_, _) => { }, clock);
+		RemoteChannelDeviceParameterDto[] report = [new() { Name = ChannelEffectParameters.CompressorEnabled.Key, Value = 0 }];
+		panel.Apply(WaveDeviceType.WaveXLR, report);
+		panel.IsCompressorOn = true;
+		panel.Apply(WaveDeviceType.WaveXLR, report);
+		var changed = new List<string?>();
+		panel.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
+
+		clock.Advance(TimeSpan.FromSeconds(2.5));
+		panel.Apply(WaveDeviceType.WaveXLR, report);
+
+		Assert.False(panel.IsCompressorOn);
+		Assert.Contains(nameof(RemoteChannelEffectsViewModel.IsCompressorOn), changed);
+	}
+
 	// While a command from the other computer is applied, not even the periodic resync sends the half-applied
 	// mixer; the config goes out on the first tick after the command is done.
 	[Fact]

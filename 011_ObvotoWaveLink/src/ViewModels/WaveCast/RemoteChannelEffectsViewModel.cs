@@ -280,10 +280,13 @@ public sealed class RemoteChannelEffectsViewModel : ObservableObject
         }
 
         // A mismatched echo keeps the hold until 2.5 s after the send; after that the peer value
-        // wins, so a rejected or clamped write cannot pin the control forever.
+        // wins, so a rejected or clamped write cannot pin the control forever. The stored peer value
+        // is dropped too, so the caller counts the adopted value as a change and the control is
+        // told to show it.
         if (_timeProvider.GetUtcNow() - pending.SentAt >= PendingWriteTimeout)
         {
             _pendingWrites.Remove(key);
+            _peerValues.Remove(key);
             return false;
         }
 
