@@ -37,7 +37,8 @@ namespace Obvoto.Tests.WaveLink;
 
 // The services as App.RegisterServices (with AppLogicServices.Register) registers them build the mixing
 // table with a mix (whose view model reaches the Wave Cast remote mixer), which keeps the user's channel order when
-// it reloads, and Wave Link's plug-in server; only what calls Windows, WinUI or the native engines is faked.
+// it reloads and offers the Stream Deck export once its choices are made, and Wave Link's plug-in server; only what
+// calls Windows, WinUI or the native engines is faked.
 public class AppServicesTests
 {
 	[Fact]
@@ -69,6 +70,22 @@ public class AppServicesTests
 		table.ReloadFromAudioMixer();
 
 		Assert.Equal(order, table.InputChannelList.Select(channel => channel.Id));
+	}
+
+	[Fact]
+	public void MixingTable_StreamDeckExportTurnsOnOnceADeviceTypeIsChosen()
+	{
+		using var provider = BuildProvider(out _);
+		provider.GetRequiredService<IAudioMixer>().AddAudioMix("Stream Mix");
+		var export = provider.GetRequiredService<MixingTableViewModel>().ExportToStreamDeckViewModel;
+		export.SetPluginConnectionState(true);
+		export.DeviceTypes.Add(Obvoto.WaveLink.Services.WebSocket.Dto.SdDeviceType.SD);
+		var enabled = export.ExportCommand.CanExecute(null);
+		export.ExportCommand.CanExecuteChanged += (_, _) => enabled = export.ExportCommand.CanExecute(null);
+
+		export.SelectedDeviceType = Obvoto.WaveLink.Services.WebSocket.Dto.SdDeviceType.SD;
+
+		Assert.True(enabled);
 	}
 
 	private static ServiceProvider BuildProvider(out IDispatcherQueueWrapper dispatcher)

@@ -39,6 +39,7 @@ public partial class ExportToStreamDeckViewModel : ObservableObject
 
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(CanExport))]
+    [NotifyCanExecuteChangedFor(nameof(ExportCommand))]
     public partial SdDeviceType? SelectedDeviceType { get; set; }
 
     [ObservableProperty]
@@ -52,7 +53,7 @@ public partial class ExportToStreamDeckViewModel : ObservableObject
 
     /// <summary>
     /// Also requires a connected device type and at least one selected mix; each of these sources
-    /// raises CanExport itself when it changes.
+    /// raises CanExport and the export command's CanExecute itself when it changes.
     /// </summary>
     public bool CanExport => HasConnectedDevices
                              && SelectedDeviceType.HasValue
@@ -75,6 +76,7 @@ public partial class ExportToStreamDeckViewModel : ObservableObject
         {
             OnPropertyChanged(nameof(HasConnectedDevices));
             OnPropertyChanged(nameof(CanExport));
+            ExportCommand.NotifyCanExecuteChanged();
         };
     }
 
@@ -94,6 +96,7 @@ public partial class ExportToStreamDeckViewModel : ObservableObject
                 if (e.PropertyName == nameof(SelectableMixItem.IsSelected))
                 {
                     OnPropertyChanged(nameof(CanExport));
+                    ExportCommand.NotifyCanExecuteChanged();
                 }
             };
             SelectableMixes.Add(item);
@@ -101,6 +104,7 @@ public partial class ExportToStreamDeckViewModel : ObservableObject
 
         OnPropertyChanged(nameof(HasMixes));
         OnPropertyChanged(nameof(CanExport));
+        ExportCommand.NotifyCanExecuteChanged();
     }
 
     public void SetPluginConnectionState(bool isConnected)
