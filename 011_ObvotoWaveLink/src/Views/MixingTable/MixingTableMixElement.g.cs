@@ -181,8 +181,7 @@ namespace Obvoto.WaveLink.Views.MixingTable
         {
             _isSliderDragging = isDragging;
 
-            // Dragging = IsNotDragging animation stopped
-            _ = global::Microsoft.UI.Xaml.VisualStateManager.GoToState(this, isDragging ? "IsNotDraggingSlider" : "IsDraggingSlider", true);
+            _ = global::Microsoft.UI.Xaml.VisualStateManager.GoToState(this, isDragging ? "IsDraggingSlider" : "IsNotDraggingSlider", true);
         }
 
         /// <summary>
