@@ -105,8 +105,9 @@ public static class GrayscaleHelper
 
         var surface = overlayCompositor.CreateVisualSurface();
         surface.SourceVisual = contentVisual;
-        // A zero SourceSize lets the surface take its size from the source visual.
-        surface.SourceSize = Vector2.Zero;
+        // The surface captures only the SourceSize area of the source visual, so it takes the
+        // content's laid-out size; a zero size would capture nothing.
+        surface.SourceSize = contentElement.ActualSize;
 
         var surfaceSource = overlayCompositor.CreateSurfaceBrush(surface);
         surfaceSource.Stretch = CompositionStretch.Fill;
