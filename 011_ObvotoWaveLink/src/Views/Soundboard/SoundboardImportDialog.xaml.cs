@@ -86,7 +86,7 @@ public sealed partial class SoundboardImportDialog : ContentDialogEx
         // count of 5 and a primary count of 3.
         bool hasSelection = ViewModel.IsMultiReview && ViewModel.TotalCount > 0;
         Title = hasSelection ? LocalizedString.GetFormatted("Soundboard_Import_TitleCount", ViewModel.TotalCount) : LocalizedString.Get("Soundboard_Import_Title");
-        PrimaryButtonText = hasSelection ? LocalizedString.GetFormatted("Soundboard_Import_TitleCount", ViewModel.ReadyCount) : LocalizedString.Get("Soundboard_Import_Confirm");
+        PrimaryButtonText = hasSelection ? LocalizedString.GetFormatted("Soundboard_Import_ConfirmCount", ViewModel.ReadyCount) : LocalizedString.Get("Soundboard_Import_Confirm");
         IsPrimaryButtonEnabled = ViewModel.CanImport;
     }
 
