@@ -111,7 +111,7 @@ public class AppServicesTests
 		var inputs = Substitute.For<IAudioInputModelFactory>();
 		inputs.Create(Arg.Any<string>()).Returns(call => Input(call.Arg<string>()));
 		var links = Substitute.For<IAudioInputMixModelFactory>();
-		links.New(Arg.Any<IAudioInputModel>(), Arg.Any<IAudioMixModel>()).Returns(call => Link(call.ArgAt<IAudioInputModel>(0), call.ArgAt<IAudioMixModel>(1)));
+		links.New(Arg.Any<IAudioInputModel>(), Arg.Any<IAudioMixModel>()).Returns(call => AudioFlowTests.Link(call.ArgAt<IAudioInputModel>(0), call.ArgAt<IAudioMixModel>(1)));
 		services.AddSingleton(dispatcher).AddSingleton(audioEngine).AddSingleton(mixes).AddSingleton(inputs).AddSingleton(links).AddSingleton<IFileSystem>(new MockFileSystem())
 			.AddSingleton(Substitute.For<ILocalizationManager>()).AddSingleton(Substitute.For<IAppThemeWatcher>()).AddSingleton(Substitute.For<IAppCapabilityWrapperFactory>())
 			.AddSingleton(Substitute.For<IAudioDeviceManager, IConfigurationChangeSource>()).AddSingleton(Substitute.For<IEventTrackerService>())
@@ -143,17 +143,5 @@ public class AppServicesTests
 		input.PluginConfigsLock.Returns(new Lock());
 		input.UserAudioPluginConfigurations.Returns(new ReadOnlyObservableCollection<EWLWFilterConfiguration>([]));
 		return input;
-	}
-
-	private static IAudioInputMixModel Link(IAudioInputModel input, IAudioMixModel mix)
-	{
-		// Read before configuring: a substitute's call inside Returns would be taken for the configured one.
-		var inputId = input.InputId;
-		var mixId = mix.AudioMixId;
-		var link = Substitute.For<IAudioInputMixModel>();
-		link.AudioInputModel.Returns(input);
-		link.AudioInputId.Returns(inputId);
-		link.AudioMixId.Returns(mixId);
-		return link;
 	}
 }

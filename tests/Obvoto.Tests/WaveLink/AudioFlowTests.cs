@@ -89,7 +89,7 @@ public class AudioFlowTests
 		return input;
 	}
 
-	private static IAudioInputMixModel Link(IAudioInputModel input, IAudioMixModel mix)
+	internal static IAudioInputMixModel Link(IAudioInputModel input, IAudioMixModel mix)
 	{
 		// Read before configuring: a substitute's call inside Returns would be taken for the configured one.
 		var inputId = input.InputId;
