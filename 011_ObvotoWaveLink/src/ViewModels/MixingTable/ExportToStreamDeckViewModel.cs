@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Obvoto.BaseClasses.WinUI.Services;
@@ -39,7 +40,6 @@ public partial class ExportToStreamDeckViewModel : ObservableObject
 
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(CanExport))]
-    [NotifyCanExecuteChangedFor(nameof(ExportCommand))]
     public partial SdDeviceType? SelectedDeviceType { get; set; }
 
     [ObservableProperty]
@@ -53,7 +53,7 @@ public partial class ExportToStreamDeckViewModel : ObservableObject
 
     /// <summary>
     /// Also requires a connected device type and at least one selected mix; each of these sources
-    /// raises CanExport and the export command's CanExecute itself when it changes.
+    /// raises CanExport itself when it changes.
     /// </summary>
     public bool CanExport => HasConnectedDevices
                              && SelectedDeviceType.HasValue
@@ -76,7 +76,6 @@ public partial class ExportToStreamDeckViewModel : ObservableObject
         {
             OnPropertyChanged(nameof(HasConnectedDevices));
             OnPropertyChanged(nameof(CanExport));
-            ExportCommand.NotifyCanExecuteChanged();
         };
     }
 
@@ -96,7 +95,6 @@ public partial class ExportToStreamDeckViewModel : ObservableObject
                 if (e.PropertyName == nameof(SelectableMixItem.IsSelected))
                 {
                     OnPropertyChanged(nameof(CanExport));
-                    ExportCommand.NotifyCanExecuteChanged();
                 }
             };
             SelectableMixes.Add(item);
@@ -104,7 +102,18 @@ public partial class ExportToStreamDeckViewModel : ObservableObject
 
         OnPropertyChanged(nameof(HasMixes));
         OnPropertyChanged(nameof(CanExport));
-        ExportCommand.NotifyCanExecuteChanged();
+    }
+
+    /// <summary>
+    /// The export command's CanExecute follows CanExport, whichever source raises it.
+    /// </summary>
+    protected override void OnPropertyChanged(PropertyChangedEventArgs e)
+    {
+        base.OnPropertyChanged(e);
+        if (e.PropertyName == nameof(CanExport))
+        {
+            ExportCommand.NotifyCanExecuteChanged();
+        }
     }
 
     public void SetPluginConnectionState(bool isConnected)
