@@ -202,6 +202,10 @@ namespace Obvoto.WaveCast.ViewModels
                     OutputDeviceNodes.Add(new AudioDeviceComboItem(device));
                 }
             }
+
+            // Clear replaced every item object, so the combo box must look up the selected output
+            // item again.
+            OnPropertyChanged(nameof(SelectedOutputNode));
         }
 
         public void BuildInputDeviceNodes(IEnumerable<AudioDevice> devices)

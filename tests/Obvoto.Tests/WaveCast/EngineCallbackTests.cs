@@ -127,6 +127,22 @@ public sealed class EngineCallbackTests : IDisposable
     }
 
     [Fact]
+    public void C3_AnOutputAddedAfterTheChoiceHasTheBoxLookUpItsSelectionAgain()
+    {
+        var devices = Get<DeviceViewModel>();
+        Send(DelegateMessage.ModeChange, Ints((int)PCType.Streaming));
+        Send(DelegateMessage.OutputDeviceAddedLocal, Device(5, "Speakers", AudioDeviceType.Output));
+        Send(DelegateMessage.OutputDeviceSetFromRemote, Device(5, "Speakers", AudioDeviceType.Output));
+        var raised = new List<string?>();
+        devices.PropertyChanged += (_, e) => raised.Add(e.PropertyName);
+
+        Send(DelegateMessage.OutputDeviceAddedLocal, Device(8, "Headphones", AudioDeviceType.Output));
+
+        Assert.Equal([nameof(DeviceViewModel.SelectedOutputNode)], raised);
+        Assert.Equal(5, devices.SelectedOutputNode.Device.DeviceID);
+    }
+
+    [Fact]
     public async Task C4_StatesReachTheViews_StabilityIsShown_AndExitEndsTheShutdownWait()
     {
         var monitor = Get<IStateMonitor>();
