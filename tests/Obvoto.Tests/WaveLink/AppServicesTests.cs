@@ -73,6 +73,23 @@ public class AppServicesTests
 	}
 
 	[Fact]
+	public void MixingTable_ReadsItsChannelOrderOnlyOnTheDispatcher()
+	{
+		using var provider = BuildProvider(out var dispatcher);
+		var mixer = provider.GetRequiredService<IAudioMixer>();
+		mixer.AddAudioMix("Stream Mix");
+		provider.GetRequiredService<MixingTableViewModel>();
+		dispatcher.TryEnqueue(Arg.Any<DispatcherQueueHandler>()).Returns(true);
+		var saved = false;
+		provider.GetRequiredService<IMixerOrderNotifier>().OrderChanged += (_, _) => saved = true;
+
+		// The mixer's event comes off the UI thread; nothing queued on the dispatcher has run yet.
+		mixer.AddSoftwareInput("Music");
+
+		Assert.False(saved);
+	}
+
+	[Fact]
 	public void MixingTable_StreamDeckExportTurnsOnOnceADeviceTypeIsChosen()
 	{
 		using var provider = BuildProvider(out _);

@@ -548,10 +548,9 @@ public sealed partial class MixingTableViewModel : ObservableObject, IMixingTabl
 			}
 		});
 
-		// Runs on the calling thread before the queued handler above has applied the change, so it
-		// saves the order as it stood before this event; the handlers' own collection changes save
-		// again when they run.
-		SaveInputChannelsSorting();
+		// Queued behind the handler above, so the bound list is read on the dispatcher after the
+		// change has been applied, never on the event's thread while the list changes.
+		_dispatcherQueueWrapper.TryEnqueue(SaveInputChannelsSorting);
 	}
 
 	private void LoadOutputMixesSorted()
