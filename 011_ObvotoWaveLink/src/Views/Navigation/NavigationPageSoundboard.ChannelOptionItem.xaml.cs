@@ -16,7 +16,7 @@ namespace Obvoto.WaveLink.Views.Navigation
     internal sealed partial class NavigationPageSoundboard : Page
     {
         // Item layout of the soundboard channel option list
-        private static FrameworkElement CreateChannelOptionItem(SoundboardChannelOptionViewModel option)
+        private FrameworkElement CreateChannelOptionItem(SoundboardChannelOptionViewModel option)
         {
             // A null option yields an empty Grid rather than throwing, so the list still gets a
             // container for the slot.
@@ -45,6 +45,7 @@ namespace Obvoto.WaveLink.Views.Navigation
                 HorizontalAlignment = HorizontalAlignment.Stretch,
                 HorizontalContentAlignment = HorizontalAlignment.Stretch
             };
+            button.Click += OnChannelOptionClick;
             // The automation name uses the same resolved name as the visible label, so screen
             // readers announce what is shown.
             AutomationProperties.SetName(button, optionName);
