@@ -35,7 +35,7 @@ internal sealed record BusConnectionIssue(
         : TimeSpan.Zero;
 
     /// <summary>
-    /// Arm order matters: the ERROR arm with BELOW_REQUIRED must stay above the plain ERROR arm, or
+    /// Arm order matters: the ERROR arm with PCIE_LANES must stay above the plain ERROR arm, or
     /// it is never reached. Any level other than WARNING, ERROR or FATAL gives null, which makes
     /// UpdateNotifications close every listed notice for the device.
     /// </summary>
@@ -48,7 +48,7 @@ internal sealed record BusConnectionIssue(
                 ConnectedSpeedName: status.ConnectedSpeedName ?? status.RequiredSpeedName ?? DefaultRequiredSpeedName
             ),
         EGAVDS_BUS_CONNECTION_STATUS_LEVEL.EGAVDS_BUS_CONNECTION_STATUS_LEVEL_ERROR
-            when status.Reason == EGAVDS_BUS_CONNECTION_STATUS.EGAVDS_BUS_CONNECTION_STATUS_BELOW_REQUIRED =>
+            when status.Reason == EGAVDS_BUS_CONNECTION_STATUS.EGAVDS_BUS_CONNECTION_STATUS_PCIE_LANES =>
             new(PredefinedNotifications.LowPCIeBandwidth),
         EGAVDS_BUS_CONNECTION_STATUS_LEVEL.EGAVDS_BUS_CONNECTION_STATUS_LEVEL_ERROR =>
             new(

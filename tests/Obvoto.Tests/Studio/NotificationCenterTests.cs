@@ -9,6 +9,8 @@ using Obvoto.BaseClasses.Core.Settings;
 using Obvoto.BaseClasses.WinUI.Localization;
 using Obvoto.BaseClasses.WinUI.Notifications;
 using Obvoto.BaseClasses.WinUI.Wrappers;
+using Obvoto.EGAVDeviceSupport;
+using Obvoto.Studio.Common.Models;
 using Obvoto.Studio.Configuration;
 using Obvoto.Studio.Models;
 using Obvoto.Tests.Shared;
@@ -19,8 +21,8 @@ namespace Obvoto.Tests.Studio;
 
 // The notification center's feed, as the frame and Studio register it. Studio's bridge relays the in-app
 // notifications it maps (low disk space) to the feed, one item per device, and marks an item read once the user closes
-// its notification; marketplace downloads keep one item from start to result. The dispatcher runs what it is given at
-// once; translations are substituted.
+// its notification; marketplace downloads keep one item from start to result. A device's bus connection status picks
+// its notice. The dispatcher runs what it is given at once; translations are substituted.
 public class NotificationCenterTests
 {
 	private readonly IMarketplaceDownloadManager _downloads = Substitute.For<IMarketplaceDownloadManager>();
@@ -102,5 +104,16 @@ public class NotificationCenterTests
 
 		_downloads.DownloadFailed += Raise.Event<EventHandler<Download.DownloadInformationEvent>>(_downloads, new Download.DownloadInformationEvent("d3", "Broken"));
 		Assert.Equal(NotificationCategory.Warning, feed.Notifications.Single(item => item.Id != started.Id).Category);
+	}
+
+	[Fact]
+	public void AnErrorLevelBusStatus_GivesTheUsbSpeedNotice_OrForTooFewPcieLanesTheBandwidthNotice()
+	{
+		static BusConnectionIssue? Issue(EGAVDS_BUS_CONNECTION_STATUS reason) => BusConnectionIssue.From(
+			new(EGAVDS_BUS_CONNECTION_STATUS_LEVEL.EGAVDS_BUS_CONNECTION_STATUS_LEVEL_ERROR, reason, RequiredSpeedName: "USB 3.2"));
+
+		var slowUsb = Issue(EGAVDS_BUS_CONNECTION_STATUS.EGAVDS_BUS_CONNECTION_STATUS_BELOW_REQUIRED);
+		Assert.Equal((PredefinedNotifications.InsufficientUSBSpeed, "USB 3.2"), (slowUsb?.Notification, slowUsb?.TargetSpeedName));
+		Assert.Equal(PredefinedNotifications.LowPCIeBandwidth, Issue(EGAVDS_BUS_CONNECTION_STATUS.EGAVDS_BUS_CONNECTION_STATUS_PCIE_LANES)?.Notification);
 	}
 }
