@@ -38,23 +38,23 @@ internal record VideoDeviceCapabilities(
             .FirstOrDefault();
 
     /// <summary>
-    /// Lists every NV12 format, in device order, without ranking.
+    /// Lists every P010 format, in device order, without ranking.
     /// </summary>
     public IReadOnlyList<VideoFormat> MaxHdrCaptureFormats =>
         SupportedCaptureFormats
-            .Where(f => f.Subtype == VideoSubtype.NV12)
+            .Where(f => f.Subtype == VideoSubtype.P010)
             .Select(f => f.ToVideoFormat())
             .ToList();
 
     public VideoFormat GetMaxHdrCaptureFormatForFramerate(decimal inputFramerate)
     {
         var hdrFormats = SupportedCaptureFormats
-            .Where(f => f.Subtype == VideoSubtype.NV12)
+            .Where(f => f.Subtype == VideoSubtype.P010)
             .ToList();
 
         if (hdrFormats.Count == 0)
         {
-            // With no NV12 formats the result is the default VideoFormat, the same as
+            // With no P010 formats the result is the default VideoFormat, the same as
             // MaxCaptureResolution on empty input.
             return default;
         }
