@@ -331,6 +331,11 @@ public record CategoryDto
     /// In Stream Deck, this might be used to show a context menu item to reset the category to defaults.
     /// </remarks>
     public required bool CanReset { get; set; }
+
+    /// <summary>
+    /// The category's supported properties, in descriptor order.
+    /// </summary>
+    public required IReadOnlyList<PropertyDescriptorDto> Properties { get; set; }
 }
 
 /// <summary>
