@@ -76,22 +76,22 @@ namespace Obvoto.Studio.Views
             "<NavigationViewItem DataContext=\"{Binding}\">" +
                "<NavigationViewItem.ContextFlyout>" +
                   "<MenuFlyout>" +
-                     "<controls:ExternalLinkMenuFlyoutItem Visibility=\"{Binding SignedInVisibility}\">" +
+                     "<controls:ExternalLinkMenuFlyoutItem Visibility=\"{Binding SignedInVisibility}\" Text=\"{Binding ManageAccountText}\" Command=\"{Binding ManageAccountCommand}\">" +
                         "<controls:ExternalLinkMenuFlyoutItem.Icon>" +
                            "<FontIcon Glyph=\"" + ObvotoIcons.Person_Outlined_L + "\"/>" +
                         "</controls:ExternalLinkMenuFlyoutItem.Icon>" +
                      "</controls:ExternalLinkMenuFlyoutItem>" +
-                     "<MenuFlyoutItem Visibility=\"{Binding SignedInVisibility}\">" +
+                     "<MenuFlyoutItem Visibility=\"{Binding SignedInVisibility}\" Text=\"{Binding SignOutText}\" Command=\"{Binding SignOutCommand}\">" +
                         "<MenuFlyoutItem.Icon>" +
                            "<FontIcon Glyph=\"" + ObvotoIcons.SignOut_Outlined_M + "\"/>" +
                         "</MenuFlyoutItem.Icon>" +
                      "</MenuFlyoutItem>" +
-                     "<MenuFlyoutItem Visibility=\"{Binding SignedOutVisibility}\">" +
+                     "<MenuFlyoutItem Visibility=\"{Binding SignedOutVisibility}\" Text=\"{Binding SignInText}\" Command=\"{Binding SignInCommand}\">" +
                         "<MenuFlyoutItem.Icon>" +
                            "<FontIcon Glyph=\"" + ObvotoIcons.SignIn_Outlined_M + "\"/>" +
                         "</MenuFlyoutItem.Icon>" +
                      "</MenuFlyoutItem>" +
-                     "<MenuFlyoutItem Visibility=\"{Binding SignedOutVisibility}\">" +
+                     "<MenuFlyoutItem Visibility=\"{Binding SignedOutVisibility}\" Text=\"{Binding CreateAccountText}\" Command=\"{Binding CreateAccountCommand}\">" +
                         "<MenuFlyoutItem.Icon>" +
                            "<FontIcon Glyph=\"" + ObvotoIcons.AdjustHorizontal_Outlined_M + "\"/>" +
                         "</MenuFlyoutItem.Icon>" +

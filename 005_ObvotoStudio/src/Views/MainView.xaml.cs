@@ -35,22 +35,22 @@ public sealed partial class MainView : IHasCustomTitleBar
             <NavigationViewItem DataContext="{Binding}">
                 <NavigationViewItem.ContextFlyout>
                     <MenuFlyout>
-                        <controls:ExternalLinkMenuFlyoutItem Visibility="{Binding SignedInVisibility}" Command="{Binding ManageAccountCommand}">
+                        <controls:ExternalLinkMenuFlyoutItem Visibility="{Binding SignedInVisibility}" Text="{Binding ManageAccountText}" Command="{Binding ManageAccountCommand}">
                             <controls:ExternalLinkMenuFlyoutItem.Icon>
                                 <FontIcon Glyph="&#xEF08;" />
                             </controls:ExternalLinkMenuFlyoutItem.Icon>
                         </controls:ExternalLinkMenuFlyoutItem>
-                        <MenuFlyoutItem Visibility="{Binding SignedInVisibility}" Command="{Binding SignOutCommand}">
+                        <MenuFlyoutItem Visibility="{Binding SignedInVisibility}" Text="{Binding SignOutText}" Command="{Binding SignOutCommand}">
                             <MenuFlyoutItem.Icon>
                                 <FontIcon Glyph="&#xEF96;" />
                             </MenuFlyoutItem.Icon>
                         </MenuFlyoutItem>
-                        <MenuFlyoutItem Visibility="{Binding SignedOutVisibility}" Command="{Binding SignInCommand}">
+                        <MenuFlyoutItem Visibility="{Binding SignedOutVisibility}" Text="{Binding SignInText}" Command="{Binding SignInCommand}">
                             <MenuFlyoutItem.Icon>
                                 <FontIcon Glyph="&#xEF94;" />
                             </MenuFlyoutItem.Icon>
                         </MenuFlyoutItem>
-                        <MenuFlyoutItem Visibility="{Binding SignedOutVisibility}" Command="{Binding CreateAccountCommand}">
+                        <MenuFlyoutItem Visibility="{Binding SignedOutVisibility}" Text="{Binding CreateAccountText}" Command="{Binding CreateAccountCommand}">
                             <MenuFlyoutItem.Icon>
                                 <FontIcon Glyph="&#xEA1A;" />
                             </MenuFlyoutItem.Icon>
@@ -80,7 +80,7 @@ public sealed partial class MainView : IHasCustomTitleBar
     /// <summary>
     /// The template is parsed at runtime, so its bindings must stay {Binding}; x:Bind needs
     /// generated code and cannot be loaded this way. SignedInVisibility, SignedOutVisibility,
-    /// UserInitials, UserAvatarImage, Title and the account commands are looked up on the item's data context only when
+    /// UserInitials, UserAvatarImage, Title and the account commands and texts are looked up on the item's data context only when
     /// bound, so a renamed property leaves the target at its default instead of failing the build.
     /// The controls prefix only resolves because its using: namespace is declared inside the
     /// string.

@@ -91,11 +91,15 @@ internal sealed class MarketplaceLoginNavigationEntry : SidebarNavigationEntry, 
         return _localizationManager.Get("NavigationBar_MarketplaceAccount");
     }
 
-    /// <summary>The account menu's actions (MainView's account entry template): manage account and sign out while signed in, sign in and create an account while signed out.</summary>
+    /// <summary>The account menu's actions and their texts (MainView's account entry template): manage account and sign out while signed in, sign in and create an account while signed out.</summary>
     public IAsyncRelayCommand ManageAccountCommand { get; }
     public IAsyncRelayCommand SignOutCommand { get; }
     public IAsyncRelayCommand SignInCommand { get; }
     public IAsyncRelayCommand CreateAccountCommand { get; }
+    public string ManageAccountText => _localizationManager.Get("NavigationBar_MarketplaceManageAccount");
+    public string SignOutText => _localizationManager.Get("NavigationBar_MarketplaceSignOut");
+    public string SignInText => _localizationManager.Get("NavigationBar_MarketplaceSignIn");
+    public string CreateAccountText => _localizationManager.Get("NavigationBar_MarketplaceCreateAccount");
 
     public bool IsSigningIn => _marketplaceViewModel.IsSignInInProgress;
     public MarketplaceViewModel MarketplaceViewModel => _marketplaceViewModel;
