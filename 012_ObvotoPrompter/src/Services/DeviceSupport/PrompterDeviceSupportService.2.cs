@@ -119,10 +119,21 @@ internal class PrompterDeviceSupportService : IPrompterDeviceSupportService
         );
 
         using var cts = new CancellationTokenSource(_timeout);
-        // Polls every 50 ms, so the 5000 ms timeout allows about 100 checks before giving up.
-        if (!await WaitForDeviceConnectionEstablished(prompter, cts.Token)) //Wait until the driver is initialized or timeout after 5s
+        try
         {
-            throw new TimeoutException();
+            // Polls every 50 ms, so the 5000 ms timeout allows about 100 checks before giving up.
+            if (!await WaitForDeviceConnectionEstablished(prompter, cts.Token)) //Wait until the driver is initialized or timeout after 5s
+            {
+                throw new TimeoutException();
+            }
+        }
+        catch
+        {
+            // No connection takes the prompter, so it is closed through the manager and disposed
+            // here, as PrompterConnection.Dispose would, and the device can be opened again.
+            _manager.CloseDevice(prompter.GetHandle());
+            prompter.Dispose();
+            throw;
         }
 
         return new PrompterConnection(prompter, _manager, _loggerFactory.CreateLogger<PrompterConnection>());
