@@ -17,7 +17,7 @@ internal sealed record EventSubNotificationPayload<TEvent>(
 internal static class TwitchChatFragmentTypeExtensions
 {
     /// <summary>
-    /// Only the four known kinds are mapped. Any other value, including a kind added later, throws
+    /// Only the five known kinds are mapped. Any other value, including a kind added later, throws
     /// NotSupportedException, so callers must handle or filter it.
     /// </summary>
     internal static PrompterChatFragmentType ToPrompterChatFragmentType(this TwitchChatFragmentType twitchChatFragmentType) =>
@@ -27,6 +27,7 @@ internal static class TwitchChatFragmentTypeExtensions
             TwitchChatFragmentType.Cheermote => PrompterChatFragmentType.Cheermote,
             TwitchChatFragmentType.Emote => PrompterChatFragmentType.Emote,
             TwitchChatFragmentType.Mention => PrompterChatFragmentType.Mention,
+            TwitchChatFragmentType.Gif => PrompterChatFragmentType.Gif,
             _ => throw new NotSupportedException($"Unsupported TwitchChatFragmentType: {twitchChatFragmentType}"),
         };
 }

@@ -10,7 +10,7 @@ internal static class TwitchFragmentExtension
 	internal static PrompterChatFragment ToPrompterChatFragment(this TwitchChatFragment twitchChatFragment)
 	{
 		// Each metadata block is copied only when present; a plain text fragment carries null
-		// emote, cheermote and mention data.
+		// emote, cheermote, mention and GIF data.
 		return new PrompterChatFragment(
 			Type: twitchChatFragment.Type.ToPrompterChatFragmentType(),
 			Text: twitchChatFragment.Text,
@@ -32,6 +32,11 @@ internal static class TwitchFragmentExtension
 					UserId: twitchChatFragment.Mention.UserId,
 					UserName: twitchChatFragment.Mention.UserName,
 					UserLogin: twitchChatFragment.Mention.UserLogin)
+				: null,
+			Gif: twitchChatFragment.Gif is not null
+				? new PrompterChatGifData(
+					Id: twitchChatFragment.Gif.Id ?? twitchChatFragment.Gif.GifId ?? twitchChatFragment.Gif.Url,
+					Url: twitchChatFragment.Gif.Url)
 				: null);
 	}
 }
