@@ -6,7 +6,7 @@ namespace Obvoto.Prompter.Rendering;
 /// Super Chat celebration payload.
 /// </summary>
 public record PrompterSuperChatData(
-    [property: JsonPropertyName("amountMicros")] int AmountMicros,
+    [property: JsonPropertyName("amountMicros")] long AmountMicros,
     [property: JsonPropertyName("currency")] string Currency,
     [property: JsonPropertyName("amountDisplayString")] string AmountDisplayString,
     [property: JsonPropertyName("tier")] int Tier);

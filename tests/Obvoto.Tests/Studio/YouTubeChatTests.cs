@@ -1,3 +1,4 @@
+using System.Text.Json;
 using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.Extensions.Time.Testing;
 using NSubstitute;
@@ -12,7 +13,8 @@ using MessageType = Obvoto.Prompter.Models.Chat.YouTube.Protos.LiveChatMessageSn
 namespace Obvoto.Tests.Studio;
 
 // A YouTube live chat as the prompter's chat client reads it from the chat stream (substituted): paid
-// messages, a super chat without a comment and a super sticker, arrive with their display text.
+// messages, a super chat without a comment and a super sticker, arrive with their display text. The renderer's
+// paid-message data reads an amount of more than 2,147 currency units in micros.
 public class YouTubeChatTests
 {
 	private static LiveChatMessage Paid(string id, MessageType type, string displayMessage) => new()
@@ -45,4 +47,8 @@ public class YouTubeChatTests
 		Assert.Equal(["$5.00 from Jane", "Jane sent a Super Sticker"], messages.Select(message => message.Text));
 		Assert.Equal(("$5.00", "s1"), (messages[0].SuperChat?.AmountDisplayString, messages[1].SuperSticker?.StickerId));
 	}
+
+	[Fact]
+	public void ASuperChatOfMoreThan2147Units_IsReadWithItsAmount() => Assert.Equal<long?>(50_000_000_000, JsonSerializer.Deserialize(
+		"""{"amountMicros":50000000000,"currency":"JPY","amountDisplayString":"¥50,000","tier":7}""", PrompterRenderingJsonContext.Default.PrompterSuperChatData)?.AmountMicros);
 }

@@ -285,6 +285,11 @@ namespace Obvoto.Prompter.Controller.SerializerContext
                 return Create_Int32(options);
             }
 
+            if (type == typeof(long))
+            {
+                return Create_Int64(options);
+            }
+
             if (type == typeof(string))
             {
                 return Create_String(options);

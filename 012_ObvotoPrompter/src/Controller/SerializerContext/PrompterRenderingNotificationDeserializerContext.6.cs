@@ -223,10 +223,10 @@ namespace Obvoto.Prompter.Controller.SerializerContext
                 global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::Obvoto.Prompter.Rendering.PrompterSuperChatData> objectInfo = new global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::Obvoto.Prompter.Rendering.PrompterSuperChatData>
                 {
                     ObjectCreator = null,
-                    ObjectWithParameterizedConstructorCreator = static args => new global::Obvoto.Prompter.Rendering.PrompterSuperChatData((int)args[0], (string)args[1], (string)args[2], (int)args[3]),
+                    ObjectWithParameterizedConstructorCreator = static args => new global::Obvoto.Prompter.Rendering.PrompterSuperChatData((long)args[0], (string)args[1], (string)args[2], (int)args[3]),
                     PropertyMetadataInitializer = _ => PrompterSuperChatDataPropInit(options),
                     ConstructorParameterMetadataInitializer = PrompterSuperChatDataCtorParamInit,
-                    ConstructorAttributeProviderFactory = static () => typeof(global::Obvoto.Prompter.Rendering.PrompterSuperChatData).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, new global::System.Type[] {typeof(int), typeof(string), typeof(string), typeof(int)}, null),
+                    ConstructorAttributeProviderFactory = static () => typeof(global::Obvoto.Prompter.Rendering.PrompterSuperChatData).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, new global::System.Type[] {typeof(long), typeof(string), typeof(string), typeof(int)}, null),
                     SerializeHandler = null
                 };
 
@@ -243,7 +243,7 @@ namespace Obvoto.Prompter.Controller.SerializerContext
             // Four slots must be filled below, one per constructor-bound property.
             global::System.Text.Json.Serialization.Metadata.JsonPropertyInfo[] properties = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfo[4];
 
-            var info0 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<int>
+            var info0 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<long>
             {
                 IsProperty = true,
                 IsPublic = true,
@@ -258,10 +258,10 @@ namespace Obvoto.Prompter.Controller.SerializerContext
                 NumberHandling = null,
                 PropertyName = "AmountMicros",
                 JsonPropertyName = "amountMicros",
-                AttributeProviderFactory = static () => typeof(global::Obvoto.Prompter.Rendering.PrompterSuperChatData).GetProperty("AmountMicros", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Array.Empty<global::System.Type>(), null)
+                AttributeProviderFactory = static () => typeof(global::Obvoto.Prompter.Rendering.PrompterSuperChatData).GetProperty("AmountMicros", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(long), global::System.Array.Empty<global::System.Type>(), null)
             };
 
-            properties[0] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<int>(options, info0);
+            properties[0] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<long>(options, info0);
 
             var info1 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<string>
             {
@@ -338,7 +338,7 @@ namespace Obvoto.Prompter.Controller.SerializerContext
         /// <summary>
         /// IsNullable false rejects a JSON null for a parameter only when
         /// RespectNullableAnnotations is enabled. A property missing from the JSON leaves its
-        /// parameter at the default, which is 0 for the ints and null for the strings, unless
+        /// parameter at the default, which is 0 for the numbers and null for the strings, unless
         /// RespectRequiredConstructorParameters is set.
         /// </summary>
         private static global::System.Text.Json.Serialization.Metadata.JsonParameterInfoValues[] PrompterSuperChatDataCtorParamInit() => new global::System.Text.Json.Serialization.Metadata.JsonParameterInfoValues[]
@@ -348,7 +348,7 @@ namespace Obvoto.Prompter.Controller.SerializerContext
                 // The parameter names repeat the CLR property names so that each JSON value binds
                 // to its matching position.
                 Name = "AmountMicros",
-                ParameterType = typeof(int),
+                ParameterType = typeof(long),
                 Position = 0,
                 HasDefaultValue = false,
                 DefaultValue = null,
