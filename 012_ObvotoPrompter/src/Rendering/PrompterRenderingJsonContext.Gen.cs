@@ -112,7 +112,7 @@ namespace Obvoto.Prompter.Rendering
             properties[1].IsGetNullable = false;
             properties[1].IsSetNullable = false;
 
-            var info2 = new JsonPropertyInfoValues<global::System.Int32>
+            var info2 = new JsonPropertyInfoValues<global::System.Int64>
             {
                 IsProperty = true,
                 IsPublic = true,
@@ -127,12 +127,12 @@ namespace Obvoto.Prompter.Rendering
                 NumberHandling = null,
                 PropertyName = "AmountMicros",
                 JsonPropertyName = "amountMicros",
-                AttributeProviderFactory = static () => typeof(global::Obvoto.Prompter.Rendering.PrompterSuperStickerData).GetProperty("AmountMicros", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, null, typeof(global::System.Int32), global::System.Array.Empty<global::System.Type>(), null),
+                AttributeProviderFactory = static () => typeof(global::Obvoto.Prompter.Rendering.PrompterSuperStickerData).GetProperty("AmountMicros", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, null, typeof(global::System.Int64), global::System.Array.Empty<global::System.Type>(), null),
             };
 
-            // No nullability flags are set, because an Int32 always has a value. A missing JSON
+            // No nullability flags are set, because an Int64 always has a value. A missing JSON
             // property leaves the constructor argument at 0.
-            properties[2] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<global::System.Int32>(options, info2);
+            properties[2] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<global::System.Int64>(options, info2);
 
             var info3 = new JsonPropertyInfoValues<global::System.String>
             {
@@ -196,8 +196,8 @@ namespace Obvoto.Prompter.Rendering
                 AttributeProviderFactory = static () => typeof(global::Obvoto.Prompter.Rendering.PrompterSuperStickerData).GetProperty("Tier", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, null, typeof(global::System.Int32), global::System.Array.Empty<global::System.Type>(), null),
             };
 
-            // Tier, like AmountMicros, is a plain Int32 with no number handling of its own. It is
-            // read and written as a JSON number unless the options say otherwise.
+            // Tier is a plain Int32 and, like AmountMicros, has no number handling of its own. It
+            // is read and written as a JSON number unless the options say otherwise.
             properties[5] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<global::System.Int32>(options, info5);
 
             return properties;
@@ -221,9 +221,8 @@ namespace Obvoto.Prompter.Rendering
             writer.WriteStartObject();
             writer.WriteString(PropName_stickerId, value.StickerId);
             writer.WriteString(PropName_altText, value.AltText);
-            // AmountMicros is an Int32, so it is written as a JSON number. On reading, a number
-            // outside -2,147,483,648 to 2,147,483,647, or one with a fractional part, cannot be
-            // stored.
+            // AmountMicros is an Int64, so it is written as a JSON number. On reading, a number
+            // outside the Int64 range, or one with a fractional part, cannot be stored.
             writer.WriteNumber(PropName_amountMicros, value.AmountMicros);
             writer.WriteString(PropName_currency, value.Currency);
             writer.WriteString(PropName_amountDisplayString, value.AmountDisplayString);
@@ -260,7 +259,7 @@ namespace Obvoto.Prompter.Rendering
             new()
             {
                 Name = "AmountMicros",
-                ParameterType = typeof(global::System.Int32),
+                ParameterType = typeof(global::System.Int64),
                 Position = 2,
                 HasDefaultValue = false,
                 DefaultValue = null,

@@ -8,7 +8,7 @@ namespace Obvoto.Prompter.Rendering;
 public record PrompterSuperStickerData(
     [property: JsonPropertyName("stickerId")] string StickerId,
     [property: JsonPropertyName("altText")] string AltText,
-    [property: JsonPropertyName("amountMicros")] int AmountMicros,
+    [property: JsonPropertyName("amountMicros")] long AmountMicros,
     [property: JsonPropertyName("currency")] string Currency,
     [property: JsonPropertyName("amountDisplayString")] string AmountDisplayString,
     [property: JsonPropertyName("tier")] int Tier);

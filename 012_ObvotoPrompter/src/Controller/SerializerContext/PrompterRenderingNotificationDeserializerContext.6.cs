@@ -402,16 +402,16 @@ namespace Obvoto.Prompter.Controller.SerializerContext
                 global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::Obvoto.Prompter.Rendering.PrompterSuperStickerData> objectInfo = new global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::Obvoto.Prompter.Rendering.PrompterSuperStickerData>
                 {
                     ObjectCreator = null,
-                    ObjectWithParameterizedConstructorCreator = static args => new global::Obvoto.Prompter.Rendering.PrompterSuperStickerData((string)args[0], (string)args[1], (int)args[2], (string)args[3], (string)args[4], (int)args[5]),
+                    ObjectWithParameterizedConstructorCreator = static args => new global::Obvoto.Prompter.Rendering.PrompterSuperStickerData((string)args[0], (string)args[1], (long)args[2], (string)args[3], (string)args[4], (int)args[5]),
                     PropertyMetadataInitializer = _ => PrompterSuperStickerDataPropInit(options),
                     ConstructorParameterMetadataInitializer = PrompterSuperStickerDataCtorParamInit,
-                    ConstructorAttributeProviderFactory = static () => typeof(global::Obvoto.Prompter.Rendering.PrompterSuperStickerData).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, new global::System.Type[] {typeof(string), typeof(string), typeof(int), typeof(string), typeof(string), typeof(int)}, null),
+                    ConstructorAttributeProviderFactory = static () => typeof(global::Obvoto.Prompter.Rendering.PrompterSuperStickerData).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, new global::System.Type[] {typeof(string), typeof(string), typeof(long), typeof(string), typeof(string), typeof(int)}, null),
                     SerializeHandler = null
                 };
 
                 jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateObjectInfo<global::Obvoto.Prompter.Rendering.PrompterSuperStickerData>(options, objectInfo);
-                // Null defers to the options here as well, so quoted numbers for the two int
-                // arguments depend on the options' NumberHandling.
+                // Null defers to the options here as well, so quoted numbers for the long and
+                // int arguments depend on the options' NumberHandling.
                 jsonTypeInfo.NumberHandling = null;
             }
 

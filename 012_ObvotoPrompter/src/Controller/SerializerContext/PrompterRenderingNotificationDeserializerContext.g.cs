@@ -76,7 +76,7 @@ namespace Obvoto.Prompter.Controller.SerializerContext
             properties[1].IsGetNullable = false;
             properties[1].IsSetNullable = false;
 
-            var info2 = new JsonPropertyInfoValues<int>
+            var info2 = new JsonPropertyInfoValues<long>
             {
                 IsProperty = true,
                 IsPublic = true,
@@ -91,7 +91,7 @@ namespace Obvoto.Prompter.Controller.SerializerContext
                 NumberHandling = null,
                 PropertyName = "AmountMicros",
                 JsonPropertyName = "amountMicros",
-                AttributeProviderFactory = static () => typeof(global::Obvoto.Prompter.Rendering.PrompterSuperStickerData).GetProperty("AmountMicros", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, typeof(int), global::System.Array.Empty<Type>(), null)!
+                AttributeProviderFactory = static () => typeof(global::Obvoto.Prompter.Rendering.PrompterSuperStickerData).GetProperty("AmountMicros", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, typeof(long), global::System.Array.Empty<Type>(), null)!
             };
             properties[2] = JsonMetadataServices.CreatePropertyInfo(options, info2);
 
@@ -182,7 +182,7 @@ namespace Obvoto.Prompter.Controller.SerializerContext
             new JsonParameterInfoValues
             {
                 Name = "AmountMicros",
-                ParameterType = typeof(int),
+                ParameterType = typeof(long),
                 Position = 2,
                 HasDefaultValue = false,
                 DefaultValue = null,
