@@ -13,8 +13,8 @@ using MessageType = Obvoto.Prompter.Models.Chat.YouTube.Protos.LiveChatMessageSn
 namespace Obvoto.Tests.Studio;
 
 // A YouTube live chat as the prompter's chat client reads it from the chat stream (substituted): paid
-// messages, a super chat without a comment and a super sticker, arrive with their display text. The renderer's
-// paid-message data reads an amount of more than 2,147 currency units in micros.
+// messages, a super chat without a comment and a super sticker, arrive with their display text, and one of more
+// than 2,147 currency units with its amount in micros, which the renderer's paid-message data also reads.
 public class YouTubeChatTests
 {
 	private static LiveChatMessage Paid(string id, MessageType type, string displayMessage) => new()
@@ -46,6 +46,22 @@ public class YouTubeChatTests
 
 		Assert.Equal(["$5.00 from Jane", "Jane sent a Super Sticker"], messages.Select(message => message.Text));
 		Assert.Equal(("$5.00", "s1"), (messages[0].SuperChat?.AmountDisplayString, messages[1].SuperSticker?.StickerId));
+	}
+
+	[Fact]
+	public async Task APaidMessageOfMoreThan2147Units_ArrivesWithItsAmount()
+	{
+		var superChat = Paid("m1", MessageType.SuperChatEvent, "¥50,000 from Jane");
+		superChat.Snippet.SuperChatDetails = new LiveChatSuperChatDetails { AmountMicros = 50_000_000_000, Currency = "JPY", AmountDisplayString = "¥50,000", Tier = 7 };
+		var api = Substitute.For<IYouTubeLiveChatApi>();
+		api.StreamListAsync(default!, default).ReturnsForAnyArgs(new[] { new LiveChatMessageListResponse { Items = { superChat }, OfflineAt = "2026-01-01T00:00:00Z" } }.ToAsyncEnumerable());
+		var client = new YouTubeChatClient(api, Substitute.For<ILocalizationManager>(), NullLogger<YouTubeChatClient>.Instance, new FakeTimeProvider());
+
+		// Cut off in time: a message that fails to convert makes the pump wait for a reconnect on the fake clock.
+		using var stop = new CancellationTokenSource(TimeSpan.FromSeconds(5));
+		var chatEvent = await client.ReadEventsAsync(new ChatSourceKey("source-1", "chat-1", "UC1"), null, stop.Token).SingleAsync(stop.Token);
+
+		Assert.Equal<long?>(50_000_000_000, ((PrompterYouTubeChatMessage)((ChatMessageEvent)chatEvent).Message).SuperChat?.AmountMicros);
 	}
 
 	[Fact]

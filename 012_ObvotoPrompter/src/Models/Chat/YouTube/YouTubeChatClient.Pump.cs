@@ -429,7 +429,7 @@ internal sealed partial class YouTubeChatClient
         PrompterSuperChatData? superChatData = snippet?.SuperChatDetails is null
             ? null
             : new PrompterSuperChatData(
-                Convert.ToInt32(snippet.SuperChatDetails.AmountMicros),
+                Convert.ToInt64(snippet.SuperChatDetails.AmountMicros),
                 snippet.SuperChatDetails.Currency,
                 snippet.SuperChatDetails.AmountDisplayString,
                 Convert.ToInt32(snippet.SuperChatDetails.Tier));
@@ -439,7 +439,7 @@ internal sealed partial class YouTubeChatClient
             : new PrompterSuperStickerData(
                 snippet.SuperStickerDetails.SuperStickerMetadata.StickerId,
                 snippet.SuperStickerDetails.SuperStickerMetadata.AltText,
-                Convert.ToInt32(snippet.SuperStickerDetails.AmountMicros),
+                Convert.ToInt64(snippet.SuperStickerDetails.AmountMicros),
                 snippet.SuperStickerDetails.Currency,
                 snippet.SuperStickerDetails.AmountDisplayString,
                 Convert.ToInt32(snippet.SuperStickerDetails.Tier));
