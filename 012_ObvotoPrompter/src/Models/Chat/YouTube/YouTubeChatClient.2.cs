@@ -212,7 +212,7 @@ internal sealed class YouTubeChatClient : IChatClient
         }
         var superChat = msg.Snippet?.SuperChatDetails != null
             ? new PrompterSuperChatData(
-                    System.Convert.ToInt32(msg.Snippet.SuperChatDetails.AmountMicros),
+                    System.Convert.ToInt64(msg.Snippet.SuperChatDetails.AmountMicros),
                     msg.Snippet.SuperChatDetails.Currency,
                     msg.Snippet.SuperChatDetails.AmountDisplayString,
                     System.Convert.ToInt32(msg.Snippet.SuperChatDetails.Tier))
@@ -221,7 +221,7 @@ internal sealed class YouTubeChatClient : IChatClient
             ? new PrompterSuperStickerData(
                     msg.Snippet.SuperStickerDetails.SuperStickerMetadata.StickerId,
                     msg.Snippet.SuperStickerDetails.SuperStickerMetadata.AltText,
-                    System.Convert.ToInt32(msg.Snippet.SuperStickerDetails.AmountMicros),
+                    System.Convert.ToInt64(msg.Snippet.SuperStickerDetails.AmountMicros),
                     msg.Snippet.SuperStickerDetails.Currency,
                     msg.Snippet.SuperStickerDetails.AmountDisplayString,
                     System.Convert.ToInt32(msg.Snippet.SuperStickerDetails.Tier))
