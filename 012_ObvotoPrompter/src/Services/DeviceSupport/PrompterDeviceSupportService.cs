@@ -146,8 +146,6 @@ internal class PrompterDeviceSupportService : IPrompterDeviceSupportService
         if (!prompter.IsOpen())
         {
             this._log.LogWarning("Could not open prompter {SerialNumber}", id.SerialNumber);
-            this._manager.CloseDevice(prompter.GetHandle());
-            prompter.Dispose();
             throw new DeviceNotInitializedException("Could not open prompter " + id.SerialNumber);
         }
         // The connection takes ownership of the opened prompter and closes it through the manager
