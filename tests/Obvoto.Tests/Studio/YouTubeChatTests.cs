@@ -65,10 +65,11 @@ public class YouTubeChatTests
 	}
 
 	[Fact]
-	public void ASuperChatOfMoreThan2147Units_IsReadWithItsAmount() => Assert.Equal<long?>(50_000_000_000, JsonSerializer.Deserialize(
-		"""{"amountMicros":50000000000,"currency":"JPY","amountDisplayString":"¥50,000","tier":7}""", PrompterRenderingJsonContext.Default.PrompterSuperChatData)?.AmountMicros);
-
-	[Fact]
-	public void ASuperStickerOfMoreThan2147Units_IsReadWithItsAmount() => Assert.Equal<long?>(50_000_000_000, JsonSerializer.Deserialize(
-		"""{"stickerId":"s1","altText":"Wave","amountMicros":50000000000,"currency":"JPY","amountDisplayString":"¥50,000","tier":7}""", PrompterRenderingJsonContext.Default.PrompterSuperStickerData)?.AmountMicros);
+	public void ThePaidMessagesRendererData_IsReadWithAnAmountOfMoreThan2147Units()
+	{
+		Assert.Equal<long?>(50_000_000_000, JsonSerializer.Deserialize(
+			"""{"amountMicros":50000000000,"currency":"JPY","amountDisplayString":"¥50,000","tier":7}""", PrompterRenderingJsonContext.Default.PrompterSuperChatData)?.AmountMicros);
+		Assert.Equal<long?>(50_000_000_000, JsonSerializer.Deserialize(
+			"""{"stickerId":"s1","altText":"Wave","amountMicros":50000000000,"currency":"JPY","amountDisplayString":"¥50,000","tier":7}""", PrompterRenderingJsonContext.Default.PrompterSuperStickerData)?.AmountMicros);
+	}
 }
