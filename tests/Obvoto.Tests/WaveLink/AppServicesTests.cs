@@ -151,10 +151,7 @@ public class AppServicesTests
 
 	private static IAudioInputModel Input(string name)
 	{
-		var input = Substitute.For<IVirtualAudioInputModel>();
-		var inputId = AudioInputId.New(Guid.NewGuid().ToString());
-		input.InputId.Returns(inputId);
-		input.Name.Returns(name);
+		var input = (IVirtualAudioInputModel)AudioMixerTests.Input(name);
 		input.AudioDeviceType.Returns(AudioDeviceType.WaveSoftwareInputDevice);
 		input.AudioSessions.Returns(new ReadOnlyObservableCollection<AudioAppModel>([]));
 		input.PluginConfigsLock.Returns(new Lock());

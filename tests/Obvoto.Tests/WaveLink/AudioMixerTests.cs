@@ -115,7 +115,7 @@ public class AudioMixerTests
 		return mix;
 	}
 
-	private static IAudioInputModel Input(string name)
+	internal static IAudioInputModel Input(string name)
 	{
 		var input = Substitute.For<IVirtualAudioInputModel>();
 		var inputId = AudioInputId.New(Guid.NewGuid().ToString());
