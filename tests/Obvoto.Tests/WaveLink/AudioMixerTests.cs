@@ -91,19 +91,11 @@ public class AudioMixerTests
 		}, TimeSpan.FromMilliseconds(10));
 
 		queue.Enqueue(0.5f);
-		await WaitUntil(() => sent.Count == 1);
+		await SoundboardDeepLinkTests.WaitUntilAsync(() => sent.Count == 1);
 		queue.Enqueue(0.8f);
-		await WaitUntil(() => sent.Count == 2);
+		await SoundboardDeepLinkTests.WaitUntilAsync(() => sent.Count == 2);
 
 		Assert.Equal([0.5f, 0.8f], sent);
-	}
-
-	private static async Task WaitUntil(Func<bool> condition)
-	{
-		for (var i = 0; i < 200 && !condition(); i++)
-		{
-			await Task.Delay(10);
-		}
 	}
 
 	private static IAudioMixModel Mix(string id)

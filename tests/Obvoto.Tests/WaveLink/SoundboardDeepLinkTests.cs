@@ -135,7 +135,7 @@ public sealed class SoundboardDeepLinkTests : IDisposable
 		}
 	}
 
-	private static async Task WaitUntilAsync(Func<bool> condition)
+	internal static async Task WaitUntilAsync(Func<bool> condition)
 	{
 		for (var i = 0; i < 200 && !condition(); i++)
 		{
