@@ -18,6 +18,11 @@ public abstract class MarketplaceOrchestrator
     private readonly IZipFileHelper _zipFile;
     private readonly IFileSystem _fileSystem;
 
+    /// <summary>
+    /// keeps the next download from taking over the download manager's last-download state before this one has read it
+    /// </summary>
+    private readonly SemaphoreSlim _downloadLock = new(1, 1);
+
     protected readonly IBasicMarketplace BasicMarketplace;
     protected readonly IMarketplaceDownloadManager MarketplaceDownloadManager;
     protected readonly MarketplaceFileHandler FileHandler;
@@ -143,24 +148,35 @@ public abstract class MarketplaceOrchestrator
                         return;
                     }
                     var downloadInfo = await BasicMarketplace.NetworkAccessManager.GetDownloadInfoAsync(token.AccessToken, deeplinkInfo.VariantID);
-                    var success = await MarketplaceDownloadManager.StartDownloadAsync(downloadInfo, deeplinkInfo, token.AccessToken);
+                    bool success;
+                    string downloadedFilePath;
+                    await _downloadLock.WaitAsync();
+                    try
+                    {
+                        success = await MarketplaceDownloadManager.StartDownloadAsync(downloadInfo, deeplinkInfo, token.AccessToken);
+                        downloadedFilePath = MarketplaceDownloadManager.LastDownloadedFilePath;
+                    }
+                    finally
+                    {
+                        _downloadLock.Release();
+                    }
 
                     if (success)
                     {
                         _log.LogInformation("download finished");
 
-                        // The processing path is read back from the download manager's
-                        // last-download state; the variant ID is this link's own, as the next
-                        // download may take over that state while this item is processed.
+                        // The processing path was read back from the download manager's
+                        // last-download state before the next download could take it over; the
+                        // variant ID is this link's own.
                         if (MarketplaceDownloadManager.LastDeeplinkSchemeInfo != null &&
-                            MarketplaceDownloadManager.LastDownloadedFilePath != null)
+                            downloadedFilePath != null)
                         {
                             // Processing errors are caught here so that the download processing
                             // info below is still removed whether handling succeeds or fails.
                             try
                             {
                                 await ProcessDownloadedItemAsync(deeplinkInfo.VariantID,
-                                                                 MarketplaceDownloadManager.LastDownloadedFilePath);
+                                                                 downloadedFilePath);
                             }
                             catch (Exception ex)
                             {
